@@ -1,0 +1,5 @@
+using ProtoBuf;
+
+namespace EA.Draneto.Network
+{
+}

@@ -1,0 +1,28 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace EA.Draneto.Network
+{
+
+    /// <summary>
+    /// Unknown wire fields are kept in the extension data and written back on reserialization.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract()]
+    public class SetFootprint : global::SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension __pbn__extensionData;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        private ResourceKey _key;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+        public ResourceKey key
+        {
+            get { return this._key; }
+            // object.Equals accepts null on either side without throwing.
+            set { if (object.Equals(this._key, value)) return; this._key = value; this.OnPropertyChanged("key"); }
+        }
+
+    }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

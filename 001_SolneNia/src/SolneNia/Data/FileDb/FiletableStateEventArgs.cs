@@ -1,0 +1,18 @@
+using SolneNia.Data.FileDb.Types;
+using SolneNia.Data.IO.Reader;
+using SolneNia.Data.IO.Writer;
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics.CodeAnalysis;
+
+namespace SolneNia.Data.FileDb
+{
+    public class FiletableStateEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Has no public setter or constructor here, so it stays at its default unless set inside
+        /// this class.
+        /// </summary>
+        public FiletableState FiletableState { get; private set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SolneNia.Data.IO.BuyBuild;
+
+namespace SolneNia.Data.FileDb.Models;
+
+/// <summary>
+/// Catalog index row for wall trim resources, with no extra fields.
+/// </summary>
+public class WallTrimContentMetadata : BuyBuildContentMetadataBase<WallTrimResource>
+{
+}

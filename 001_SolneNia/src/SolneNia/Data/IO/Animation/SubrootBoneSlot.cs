@@ -1,0 +1,49 @@
+using SolneNia.Data.IO.Modeling;
+
+namespace SolneNia.Data.IO.Animation;
+
+public class SubrootBoneSlot
+{
+    private const string SUBROOT = "b__subroot__";
+
+    public SubrootBoneSlot(IBoneSlot slot)
+    {
+        Slot = slot;
+    }
+
+    public IBoneSlot Slot { get; }
+
+    public int Number
+    {
+        get
+        {
+            var number = -1;
+
+            foreach (var part in Slot.Name.Split('_'))
+            {
+                // The first underscore-separated part that parses as an int wins, so
+                // "b__subroot__3" gives 3. A failed TryParse resets number to 0, so a name with no
+                // numeric part yields 0, not -1.
+                if (int.TryParse(part, out number))
+                {
+                    break;
+                }
+            }
+
+            return number;
+        }
+        // Replaces the whole name; setting 3 gives "b__subroot__3".
+        set => Slot.Name = SUBROOT + value;
+    }
+
+    public static bool Is(IBoneSlot slt)
+    {
+        // Lowercasing makes the match case-insensitive.
+        if (slt.Name.ToLower().Contains(SUBROOT))
+        {
+            return true;
+        }
+
+        return false;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Numerics;
+using SolneNia.Core.Util;
+using SolneNia.Data.IO.Core.Types;
+
+namespace SolneNia.Data.IO.BuyBuild.Slots;
+
+/// <summary>
+/// Adds nothing to Slot. Its record is name hash, bone hash, transform and offset.
+/// </summary>
+public class TargetSlot : Slot
+{
+}

@@ -1,0 +1,42 @@
+using ProtoBuf;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace SolneNia.Shared;
+
+/// <summary>
+/// Shared base for the generated contracts: raises change notifications and holds unknown wire
+/// fields so they survive a read and write back.
+/// </summary>
+[ProtoContract]
+public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
+{
+    /// <summary>
+    /// Excluded from XML serialization; not marked as a proto member, so it is not written to the
+    /// binary form either.
+    /// </summary>
+    [XmlIgnore]
+    public BasePackage? Tag { get; set; }
+    [XmlIgnore]
+    public Dictionary<string, object>? PropertyCollection { get; set; }
+
+    #region INotifyPropertyChanged implementation 
+
+    [field: NonSerialized]
+    public event PropertyChangedEventHandler? PropertyChanged;
+
+    protected void OnPropertyChanged([CallerMemberName] string? propertyName = null)
+    {
+        // The event argument carries the calling member's name when none is passed.
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName!));
+    }
+
+    #endregion
+
+    private IExtension extension;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        => Extensible.GetExtensionObject(ref extension, createIfMissing);
+}

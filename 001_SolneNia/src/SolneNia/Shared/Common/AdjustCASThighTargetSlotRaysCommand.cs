@@ -1,0 +1,36 @@
+using Microsoft.Win32;
+using SolneNia.Core;
+using SolneNia.Data;
+using SolneNia.Data.IO.CAS;
+using SolneNia.Data.IO.Package;
+using SolneNia.Data.Windows;
+using SolneNia.Utilities;
+using System;
+using System.Linq;
+
+namespace SolneNia.Shared.Common
+{
+    [StudioCheatCode("thightargetslotrays")]
+    public class AdjustCASThighTargetSlotRaysCommand : StudioPackageCommand
+    {
+        public override void Run(StudioDocumentModel d, params string[] args)
+        {
+            // Only the first CAS part in the package is used as the reference for every geometry.
+            var caspart = d.PackageSource.FindAllByType(0x034AEECB)
+                .Select(x => x.Data<CASPartResource>())
+                .FirstOrDefault();
+            // With no CAS part there is nothing to adjust against, so the command ends without an
+            // alert.
+            if (caspart == null)
+                return;
+
+            foreach (var geom in d.PackageSource.FindAllByType(GeometryResource.Type).Select(x => x.Data<GeometryResource>()))
+            {
+                // Every geometry resource in the package is changed in place.
+                geom.AdjustSlotRays(caspart, d.App.GlobalFiles, false, true);
+            }
+
+            d.Window.Alert("Done", null);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using SolneNia.Data.IO.Package;
+using System.IO;
+using System.Text;
+
+namespace SolneNia.Shared.Common
+{
+    [StudioCheatCode("gamefiles.find",
+        Flags = CheatCodeFlags.Package | CheatCodeFlags.CAS,
+        Description = "Attempts to reconstruct data lost from editing the Sim head mesh. Only try this if you are making a head replacement.")]
+    public class GameFileResourceSearchCommand : StudioPackageCommand
+    {
+        public override async void Run(StudioDocumentModel d, params string[] args)
+        {
+            var sb = new StringBuilder();
+
+            var id = args.Length > 0 ? args[0] : await d.Window.Prompt("Enter the id of the resource you are looking for.");
+            // Only a lower-case "0x" selects hex. The trim also strips leading zeros, so "0x00FF"
+            // gives 255. Invalid input throws here, inside async void.
+            var instance = id.StartsWith("0x") ? Convert.ToUInt64(id.TrimStart('0', 'x'), 16) : Convert.ToUInt64(id);
+
+            var gp = AppModel.Instance.Settings.GamePath;
+            Search(sb, instance, gp);
+
+            // The packs folder is looked for beside the game path, in the game path's parent
+            // directory.
+            var epPath = Path.Combine(Path.GetDirectoryName(gp), "The Sims 4 Packs");
+            Search(sb, instance, epPath);
+
+            d.Window.ShowInfo(sb.ToString(), "Results");
+        }
+
+        private static void Search(StringBuilder sb, ulong i, string gp)
+        {
+            var files = Directory.EnumerateFiles(gp, "*.package", SearchOption.AllDirectories);
+            foreach (var file in files)
+            {
+                var package = new DBPFPackage(file);
+                var pointers = package.FindAllByInstance(i);
+                // Packages with no match add nothing. Each match is listed under its package name,
+                // followed by a blank line.
+                if (pointers.Any())
+                {
+                    sb.AppendLine($"[{package.Filename}]");
+                    foreach (var p in pointers)
+                        sb.AppendLine($"{p}");
+                    sb.AppendLine();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using SolneNia.Data.IO.Hash;
+using SolneNia.Data.IO.Package;
+using SolneNia.Shared;
+using System.Collections.Concurrent;
+
+namespace SolneNia.Shared.Util
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class EnumUtil
+    {
+    }
+}

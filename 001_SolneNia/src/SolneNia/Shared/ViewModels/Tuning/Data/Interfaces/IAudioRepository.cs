@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using SolneNia.Shared.ViewModels.Tuning.Data.Items;
+
+namespace SolneNia.Shared.ViewModels.Tuning.Data.Interfaces
+{
+    public interface IAudioRepository
+    {
+        /// <summary>
+        /// Returns every known audio reference.
+        /// </summary>
+        IEnumerable<AudioReference> FindAll();
+    }
+}

@@ -1,0 +1,13 @@
+using SolneNia.Shared;
+
+namespace SolneNia.ViewModels.BuildBuy;
+
+public class BuyBuildCloneOptions
+{
+    public CloneRenumberOption Mode { get; set; }
+
+    /// <summary>
+    /// Every mode except Override assigns new identifiers to the cloned content.
+    /// </summary>
+    public bool Renumber => Mode != CloneRenumberOption.Override;
+}

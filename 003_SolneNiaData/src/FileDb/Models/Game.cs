@@ -1,0 +1,20 @@
+using SQLite;
+
+namespace SolneNia.Data.FileDb.Models
+{
+    /// <summary>
+    /// An installed game or pack. Path is its install folder, which the handle Source property uses
+    /// to build package paths.
+    /// </summary>
+    public class Game
+    {
+        [PrimaryKey, AutoIncrement]
+        public int Id { get; set; }
+        public string ProductVersion { get; set; }
+        public string Name { get; set; }
+        public string DisplayName { get; set; }
+        public string Path { get; set; }
+        public bool Enabled { get; set; }
+        public ProductType ProductType { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Util;
+
+namespace SolneNia.Data.IO.Animation
+{
+	/// <summary>
+	/// Clip event type codes as stored in clip data. The names follow the stored integer values.
+	/// </summary>
+	public enum ClipEventType : int
+	{
+		Invalid = 0,
+		Parent = 1,
+		Unparent = 2,
+		Sound = 3,
+		Script = 4,
+		Effect = 5,
+		Visibility = 6,
+		FootPlant = 7,
+		CreateProp = 8,
+		DestroyProp = 9,
+		StopEffect = 10,
+		BlockTransition = 11,
+		Snap = 12,
+		Reaction = 13,
+		DoubleModifierSound = 14,
+		DspInterval = 15,
+		MaterialState = 16,
+		GeometryState = 17,
+		FocusCompatability = 18,
+		SuppressLipSync = 19,
+		Censor = 20,
+		ServerSoundStart = 21,
+		ServerSoundStop = 22,
+		EnableFacialOverlay = 23,
+		FadeObject = 24,
+		Type25 = 25,
+	}
+}

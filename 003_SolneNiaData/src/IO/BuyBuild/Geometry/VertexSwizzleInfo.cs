@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using SolneNia.Data.IO.Core;
+
+namespace SolneNia.Data.IO.BuyBuild.Geometry
+{
+    public class VertexSwizzleInfo : InternalLinkedResource, IEquatable<VertexSwizzleInfo>
+    {
+        private List<VertexSwizzleSegment> segments;
+
+        public List<VertexSwizzleSegment> Segments
+        {
+            get { return segments; }
+            set
+            {
+                if (Equals(value, segments)) return;
+                segments = value;
+                OnPropertyChanged("Segments");
+            }
+        }
+
+        protected override string Tag
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public VertexSwizzleInfo(IResourceKey key)
+            : base(key)
+        {
+            segments = new List<VertexSwizzleSegment>();
+        }
+
+        public VertexSwizzleInfo()
+            : this(new ResourceKey())
+        {
+        }
+
+        public override void WriteData(System.IO.Stream stream, IReferenceList references)
+        {
+            new BinaryWriter(stream).Write(segments.Count);
+            foreach (var x in segments)
+            {
+                x.Write(stream);
+            }
+        }
+
+        public override void ReadData(System.IO.Stream stream, IReferenceList references)
+        {
+            uint n = new BinaryReader(stream).ReadUInt32();
+            segments = new List<VertexSwizzleSegment>();
+            for (int i = 0; i < n; i++)
+            {
+                VertexSwizzleSegment p = new VertexSwizzleSegment();
+                p.Read(stream);
+                segments.Add(p);
+            }
+        }
+
+        public override int GetHashCode()
+        {
+            int hash = Key.GetHashCode() ^
+                       segments.Count;
+            foreach (var s in segments)
+            {
+                hash = hash ^
+                       s.ByteOffset.GetHashCode() ^
+                       s.VertexSize.GetHashCode() ^
+                       s.VertexCount.GetHashCode();
+                foreach (var c in s.Commands)
+                {
+                    hash = hash ^ c.GetHashCode();
+                }
+            }
+            return hash;
+        }
+
+        public bool Equals(VertexSwizzleInfo other)
+        {
+            if (other == null) return false;
+            return other.GetHashCode() == GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SolneNia.Data.IO.BuyBuild.Slots
+{
+    public class EffectSlot : Slot
+    {
+    }
+}

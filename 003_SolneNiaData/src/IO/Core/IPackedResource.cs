@@ -1,0 +1,14 @@
+using System.ComponentModel;
+using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
+
+namespace SolneNia.Data.IO.Core
+{
+	/// <summary>
+	/// Packed resource addressed by its key; ReadOnly is hidden in the property grid.
+	/// </summary>
+	public interface IPackedResource : ISerializable
+	{
+		[ExpandableObject] IResourceKey Key { get; set; }
+		[Browsable(false)] bool ReadOnly { get; }
+	}
+}

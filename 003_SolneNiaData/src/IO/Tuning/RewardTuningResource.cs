@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using SolneNia.Data.IO.Core;
+using Newtonsoft.Json;
+using SolneNia.Data.IO.Util;
+
+namespace SolneNia.Data.IO.Tuning
+{
+    public class RewardTuningResource : TuningResourceBase
+    {
+        /// <summary>
+        /// Numeric type id for reward tuning resources; the parameterless constructor stamps it
+        /// into a fresh key. It is a mutable static field, so changing it affects every key created
+        /// afterwards.
+        /// </summary>
+        public static uint Type = 1873057832;
+
+        /// <summary>
+        /// Creates a new <see cref="TuningResource"/> from a given resource <see cref="IResourceKey"/>.
+        /// </summary>
+        /// <param name="key">The resource key to create this tuning resource from.</param>
+        public RewardTuningResource(IResourceKey key)
+            : base(key)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new empty <see cref="TuningResource"/>.
+        /// </summary>
+        public RewardTuningResource()
+            : this(new ResourceKey(RewardTuningResource.Type))
+        {
+        }
+
+
+    }
+}
