@@ -257,6 +257,906 @@ namespace SolneNia.Resources {
                 return ResourceManager.GetString(nameof(AnimationListWindow_Title), Culture);
             }
         }
+
+        public static string animation_export_blank_clip {
+            get {
+                return ResourceManager.GetString(nameof(animation_export_blank_clip), Culture);
+            }
+        }
+
+        public static string BatchEdit_ChangeCASDisplayIndex {
+            get {
+                return ResourceManager.GetString(nameof(BatchEdit_ChangeCASDisplayIndex), Culture);
+            }
+        }
+
+        public static string BatchEdit_ChangeCASDisplayIndex_Prompt {
+            get {
+                return ResourceManager.GetString(nameof(BatchEdit_ChangeCASDisplayIndex_Prompt), Culture);
+            }
+        }
+
+        public static string BatchEdit_ChangeCASDisplayIndexAlphabetical {
+            get {
+                return ResourceManager.GetString(nameof(BatchEdit_ChangeCASDisplayIndexAlphabetical), Culture);
+            }
+        }
+
+        public static string bb_tag_gameplay_effects_environment_water_consumer {
+            get {
+                return ResourceManager.GetString(nameof(bb_tag_gameplay_effects_environment_water_consumer), Culture);
+            }
+        }
+
+        public static string blender_blender {
+            get {
+                return ResourceManager.GetString(nameof(blender_blender), Culture);
+            }
+        }
+
+        public static string blender_checking_version {
+            get {
+                return ResourceManager.GetString(nameof(blender_checking_version), Culture);
+            }
+        }
+
+        public static string blender_version_incompatible {
+            get {
+                return ResourceManager.GetString(nameof(blender_version_incompatible), Culture);
+            }
+        }
+
+        public static string buycat_water_objects {
+            get {
+                return ResourceManager.GetString(nameof(buycat_water_objects), Culture);
+            }
+        }
+
+        public static string cas_tag_beard {
+            get {
+                return ResourceManager.GetString(nameof(cas_tag_beard), Culture);
+            }
+        }
+
+        public static string cas_tag_goatee {
+            get {
+                return ResourceManager.GetString(nameof(cas_tag_goatee), Culture);
+            }
+        }
+
+        public static string cas_tag_human {
+            get {
+                return ResourceManager.GetString(nameof(cas_tag_human), Culture);
+            }
+        }
+
+        public static string cas_tag_mustache {
+            get {
+                return ResourceManager.GetString(nameof(cas_tag_mustache), Culture);
+            }
+        }
+
+        public static string cas_tag_style {
+            get {
+                return ResourceManager.GetString(nameof(cas_tag_style), Culture);
+            }
+        }
+
+        public static string cas_tools_tuning_extractor_processing {
+            get {
+                return ResourceManager.GetString(nameof(cas_tools_tuning_extractor_processing), Culture);
+            }
+        }
+
+        public static string cheat_codes_error_cheat_code_not_found {
+            get {
+                return ResourceManager.GetString(nameof(cheat_codes_error_cheat_code_not_found), Culture);
+            }
+        }
+
+        public static string cheatcode_moved_menu {
+            get {
+                return ResourceManager.GetString(nameof(cheatcode_moved_menu), Culture);
+            }
+        }
+
+        public static string clone_filter_all {
+            get {
+                return ResourceManager.GetString(nameof(clone_filter_all), Culture);
+            }
+        }
+
+        public static string clone_filter_content_custom {
+            get {
+                return ResourceManager.GetString(nameof(clone_filter_content_custom), Culture);
+            }
+        }
+
+        public static string clone_filter_content_game {
+            get {
+                return ResourceManager.GetString(nameof(clone_filter_content_game), Culture);
+            }
+        }
+
+        public static string editor_cas_age_gender_applied_all {
+            get {
+                return ResourceManager.GetString(nameof(editor_cas_age_gender_applied_all), Culture);
+            }
+        }
+
+        public static string editor_cas_apply_all_confirm {
+            get {
+                return ResourceManager.GetString(nameof(editor_cas_apply_all_confirm), Culture);
+            }
+        }
+
+        public static string editor_cas_cat_applyAll_oncifmration {
+            get {
+                return ResourceManager.GetString(nameof(editor_cas_cat_applyAll_oncifmration), Culture);
+            }
+        }
+
+        public static string editor_cas_part_flag_applied_all {
+            get {
+                return ResourceManager.GetString(nameof(editor_cas_part_flag_applied_all), Culture);
+            }
+        }
+
+        public static string editor_delete {
+            get {
+                return ResourceManager.GetString(nameof(editor_delete), Culture);
+            }
+        }
+
+        public static string editor_export_batch {
+            get {
+                return ResourceManager.GetString(nameof(editor_export_batch), Culture);
+            }
+        }
+
+        public static string editor_export_mesh_loading {
+            get {
+                return ResourceManager.GetString(nameof(editor_export_mesh_loading), Culture);
+            }
+        }
+
+        public static string editor_footprint_adjust_complete {
+            get {
+                return ResourceManager.GetString(nameof(editor_footprint_adjust_complete), Culture);
+            }
+        }
+
+        public static string editor_import {
+            get {
+                return ResourceManager.GetString(nameof(editor_import), Culture);
+            }
+        }
+
+        public static string editor_import_batch {
+            get {
+                return ResourceManager.GetString(nameof(editor_import_batch), Culture);
+            }
+        }
+
+        public static string editor_import_mesh_loading {
+            get {
+                return ResourceManager.GetString(nameof(editor_import_mesh_loading), Culture);
+            }
+        }
+
+        public static string editor_tag_manager_apply_all_swatches_complete {
+            get {
+                return ResourceManager.GetString(nameof(editor_tag_manager_apply_all_swatches_complete), Culture);
+            }
+        }
+
+        public static string editor_tag_manager_apply_all_swatches_confirm {
+            get {
+                return ResourceManager.GetString(nameof(editor_tag_manager_apply_all_swatches_confirm), Culture);
+            }
+        }
+
+        public static string editor_tags_color {
+            get {
+                return ResourceManager.GetString(nameof(editor_tags_color), Culture);
+            }
+        }
+
+        public static string editor_wall_left {
+            get {
+                return ResourceManager.GetString(nameof(editor_wall_left), Culture);
+            }
+        }
+
+        public static string editor_wall_right {
+            get {
+                return ResourceManager.GetString(nameof(editor_wall_right), Culture);
+            }
+        }
+
+        public static string error_report_text {
+            get {
+                return ResourceManager.GetString(nameof(error_report_text), Culture);
+            }
+        }
+
+        public static string error_report_title {
+            get {
+                return ResourceManager.GetString(nameof(error_report_title), Culture);
+            }
+        }
+
+        public static string Error_RequiresSubfolderOfMods {
+            get {
+                return ResourceManager.GetString(nameof(Error_RequiresSubfolderOfMods), Culture);
+            }
+        }
+
+        public static string error_unable_to_find_the_sims_4 {
+            get {
+                return ResourceManager.GetString(nameof(error_unable_to_find_the_sims_4), Culture);
+            }
+        }
+
+        public static string generic_done {
+            get {
+                return ResourceManager.GetString(nameof(generic_done), Culture);
+            }
+        }
+
+        public static string generic_loading {
+            get {
+                return ResourceManager.GetString(nameof(generic_loading), Culture);
+            }
+        }
+
+        public static string main_confirm {
+            get {
+                return ResourceManager.GetString(nameof(main_confirm), Culture);
+            }
+        }
+
+        public static string main_package_save_confirmation {
+            get {
+                return ResourceManager.GetString(nameof(main_package_save_confirmation), Culture);
+            }
+        }
+
+        public static string menu_help {
+            get {
+                return ResourceManager.GetString(nameof(menu_help), Culture);
+            }
+        }
+
+        public static string Modding_CopyThumbnailToOppositeGenderPackageCommand_NoResults {
+            get {
+                return ResourceManager.GetString(nameof(Modding_CopyThumbnailToOppositeGenderPackageCommand_NoResults), Culture);
+            }
+        }
+
+        public static string Modding_CopyThumbnailToOppositeGenderPackageCommand_Results {
+            get {
+                return ResourceManager.GetString(nameof(Modding_CopyThumbnailToOppositeGenderPackageCommand_Results), Culture);
+            }
+        }
+
+        public static string my_cc_delete_confirm {
+            get {
+                return ResourceManager.GetString(nameof(my_cc_delete_confirm), Culture);
+            }
+        }
+
+        public static string my_cc_delete_error_package_in_use {
+            get {
+                return ResourceManager.GetString(nameof(my_cc_delete_error_package_in_use), Culture);
+            }
+        }
+
+        public static string my_cc_save_error_package_in_use {
+            get {
+                return ResourceManager.GetString(nameof(my_cc_save_error_package_in_use), Culture);
+            }
+        }
+
+        public static string settings_language_not_found {
+            get {
+                return ResourceManager.GetString(nameof(settings_language_not_found), Culture);
+            }
+        }
+
+        public static string settings_saved_confirmation {
+            get {
+                return ResourceManager.GetString(nameof(settings_saved_confirmation), Culture);
+            }
+        }
+
+        public static string settings_saved_confirmation_restart {
+            get {
+                return ResourceManager.GetString(nameof(settings_saved_confirmation_restart), Culture);
+            }
+        }
+
+        public static string string_table_merge_ask_delete_originals {
+            get {
+                return ResourceManager.GetString(nameof(string_table_merge_ask_delete_originals), Culture);
+            }
+        }
+
+        public static string string_table_merge_complete {
+            get {
+                return ResourceManager.GetString(nameof(string_table_merge_complete), Culture);
+            }
+        }
+
+        public static string string_table_merge_no_string_tables_found {
+            get {
+                return ResourceManager.GetString(nameof(string_table_merge_no_string_tables_found), Culture);
+            }
+        }
+
+        public static string string_table_merge_select_folder {
+            get {
+                return ResourceManager.GetString(nameof(string_table_merge_select_folder), Culture);
+            }
+        }
+
+        public static string string_table_merge_select_package {
+            get {
+                return ResourceManager.GetString(nameof(string_table_merge_select_package), Culture);
+            }
+        }
+
+        public static string tag_build_pool_styles_build {
+            get {
+                return ResourceManager.GetString(nameof(tag_build_pool_styles_build), Culture);
+            }
+        }
+
+        public static string tag_build_water_styles_build {
+            get {
+                return ResourceManager.GetString(nameof(tag_build_water_styles_build), Culture);
+            }
+        }
+
+        public static string tag_build_water_styles_func {
+            get {
+                return ResourceManager.GetString(nameof(tag_build_water_styles_func), Culture);
+            }
+        }
+
+        public static string tag_misc {
+            get {
+                return ResourceManager.GetString(nameof(tag_misc), Culture);
+            }
+        }
+
+        public static string tag_style_anniversary21 {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_anniversary21), Culture);
+            }
+        }
+
+        public static string tag_style_arts_quarter {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_arts_quarter), Culture);
+            }
+        }
+
+        public static string tag_style_bhm {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_bhm), Culture);
+            }
+        }
+
+        public static string tag_style_bohemian {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_bohemian), Culture);
+            }
+        }
+
+        public static string tag_style_business {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_business), Culture);
+            }
+        }
+
+        public static string tag_style_classics {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_classics), Culture);
+            }
+        }
+
+        public static string tag_style_country {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_country), Culture);
+            }
+        }
+
+        public static string tag_style_depop {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_depop), Culture);
+            }
+        }
+
+        public static string tag_style_designedby {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_designedby), Culture);
+            }
+        }
+
+        public static string tag_style_fashion_district {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_fashion_district), Culture);
+            }
+        }
+
+        public static string tag_style_festival_dark {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_festival_dark), Culture);
+            }
+        }
+
+        public static string tag_style_festival_food {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_festival_food), Culture);
+            }
+        }
+
+        public static string tag_style_festival_light {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_festival_light), Culture);
+            }
+        }
+
+        public static string tag_style_festival_nerd {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_festival_nerd), Culture);
+            }
+        }
+
+        public static string tag_style_festival_romance {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_festival_romance), Culture);
+            }
+        }
+
+        public static string tag_style_formal_modern {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_formal_modern), Culture);
+            }
+        }
+
+        public static string tag_style_formal_trendy {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_formal_trendy), Culture);
+            }
+        }
+
+        public static string tag_style_gen_city_sleek {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_city_sleek), Culture);
+            }
+        }
+
+        public static string tag_style_gen_contemporary_basic {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_contemporary_basic), Culture);
+            }
+        }
+
+        public static string tag_style_gen_contemporary_designer {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_contemporary_designer), Culture);
+            }
+        }
+
+        public static string tag_style_gen_outdoor_explorer {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_outdoor_explorer), Culture);
+            }
+        }
+
+        public static string tag_style_gen_party_trendy {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_party_trendy), Culture);
+            }
+        }
+
+        public static string tag_style_gen_polished {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_polished), Culture);
+            }
+        }
+
+        public static string tag_style_gen_preppy {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_preppy), Culture);
+            }
+        }
+
+        public static string tag_style_gen_romantic {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_romantic), Culture);
+            }
+        }
+
+        public static string tag_style_gen_summer {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_gen_summer), Culture);
+            }
+        }
+
+        public static string tag_style_glamping {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_glamping), Culture);
+            }
+        }
+
+        public static string tag_style_goth_rock_punk {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_goth_rock_punk), Culture);
+            }
+        }
+
+        public static string tag_style_hipster {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_hipster), Culture);
+            }
+        }
+
+        public static string tag_style_islander {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_islander), Culture);
+            }
+        }
+
+        public static string tag_style_japanese_contemporary {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_japanese_contemporary), Culture);
+            }
+        }
+
+        public static string tag_style_jungle {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_jungle), Culture);
+            }
+        }
+
+        public static string tag_style_kenny {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_kenny), Culture);
+            }
+        }
+
+        public static string tag_style_mac {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_mac), Culture);
+            }
+        }
+
+        public static string tag_style_native_american {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_native_american), Culture);
+            }
+        }
+
+        public static string tag_style_professor_good {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_professor_good), Culture);
+            }
+        }
+
+        public static string tag_style_professor_grumpy {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_professor_grumpy), Culture);
+            }
+        }
+
+        public static string tag_style_professor_hip {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_professor_hip), Culture);
+            }
+        }
+
+        public static string tag_style_professor_smart {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_professor_smart), Culture);
+            }
+        }
+
+        public static string tag_style_sea {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_sea), Culture);
+            }
+        }
+
+        public static string tag_style_seasonal_fall {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_seasonal_fall), Culture);
+            }
+        }
+
+        public static string tag_style_seasonal_spring {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_seasonal_spring), Culture);
+            }
+        }
+
+        public static string tag_style_seasonal_summer {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_seasonal_summer), Culture);
+            }
+        }
+
+        public static string tag_style_seasonal_winter {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_seasonal_winter), Culture);
+            }
+        }
+
+        public static string tag_style_spice_market {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_spice_market), Culture);
+            }
+        }
+
+        public static string tag_style_street {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_street), Culture);
+            }
+        }
+
+        public static string tag_style_vampire {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_archetype_dracula {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_archetype_dracula), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_archetype_modern {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_archetype_modern), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_archetype_nosferatu {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_archetype_nosferatu), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_archetype_punk {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_archetype_punk), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_archetype_victorian {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_archetype_victorian), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_walkby_modern {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_walkby_modern), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_walkby_nosferatu {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_walkby_nosferatu), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_walkby_punk {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_walkby_punk), Culture);
+            }
+        }
+
+        public static string tag_style_vampire_walkby_victorian {
+            get {
+                return ResourceManager.GetString(nameof(tag_style_vampire_walkby_victorian), Culture);
+            }
+        }
+
+        public static string tools_add_pack_complete_plural {
+            get {
+                return ResourceManager.GetString(nameof(tools_add_pack_complete_plural), Culture);
+            }
+        }
+
+        public static string tools_add_pack_complete_singular {
+            get {
+                return ResourceManager.GetString(nameof(tools_add_pack_complete_singular), Culture);
+            }
+        }
+
+        public static string tools_add_pack_id_confirm_mesage {
+            get {
+                return ResourceManager.GetString(nameof(tools_add_pack_id_confirm_mesage), Culture);
+            }
+        }
+
+        public static string tools_add_pack_id_error_no_base_game_resources_found {
+            get {
+                return ResourceManager.GetString(nameof(tools_add_pack_id_error_no_base_game_resources_found), Culture);
+            }
+        }
+
+        public static string tools_add_pack_id_error_no_pack_id_resources_found {
+            get {
+                return ResourceManager.GetString(nameof(tools_add_pack_id_error_no_pack_id_resources_found), Culture);
+            }
+        }
+
+        public static string tools_clear_thumbnail_cache_complete {
+            get {
+                return ResourceManager.GetString(nameof(tools_clear_thumbnail_cache_complete), Culture);
+            }
+        }
+
+        public static string tools_clear_thumbnail_cache_confirm {
+            get {
+                return ResourceManager.GetString(nameof(tools_clear_thumbnail_cache_confirm), Culture);
+            }
+        }
+
+        public static string tools_clear_thumbnail_cache_error {
+            get {
+                return ResourceManager.GetString(nameof(tools_clear_thumbnail_cache_error), Culture);
+            }
+        }
+
+        public static string tools_color_palette {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette), Culture);
+            }
+        }
+
+        public static string tools_color_palette_default_palette_name {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_default_palette_name), Culture);
+            }
+        }
+
+        public static string tools_color_palette_delete_palette_title {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_delete_palette_title), Culture);
+            }
+        }
+
+        public static string tools_color_palette_delete_warning {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_delete_warning), Culture);
+            }
+        }
+
+        public static string tools_color_palette_duplicate_warning {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_duplicate_warning), Culture);
+            }
+        }
+
+        public static string tools_color_palette_invalid_filename {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_invalid_filename), Culture);
+            }
+        }
+
+        public static string tools_color_palette_oddbal_warning_title {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_oddbal_warning_title), Culture);
+            }
+        }
+
+        public static string tools_color_palette_oddball_warning {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_oddball_warning), Culture);
+            }
+        }
+
+        public static string tools_color_palette_oddballs_warning {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_oddballs_warning), Culture);
+            }
+        }
+
+        public static string tools_color_palette_overwrite_warning {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_overwrite_warning), Culture);
+            }
+        }
+
+        public static string tools_color_palette_package_required {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_package_required), Culture);
+            }
+        }
+
+        public static string tools_color_palette_remove_existing_text {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_remove_existing_text), Culture);
+            }
+        }
+
+        public static string tools_color_palette_remove_existing_title {
+            get {
+                return ResourceManager.GetString(nameof(tools_color_palette_remove_existing_title), Culture);
+            }
+        }
+
+        public static string tools_error_must_have_an_open_package {
+            get {
+                return ResourceManager.GetString(nameof(tools_error_must_have_an_open_package), Culture);
+            }
+        }
+
+        public static string tools_find_resource_complete {
+            get {
+                return ResourceManager.GetString(nameof(tools_find_resource_complete), Culture);
+            }
+        }
+
+        public static string tools_package_import_error_export_first {
+            get {
+                return ResourceManager.GetString(nameof(tools_package_import_error_export_first), Culture);
+            }
+        }
+
+        public static string tools_renumber_slot_error_no_object_definitions_found {
+            get {
+                return ResourceManager.GetString(nameof(tools_renumber_slot_error_no_object_definitions_found), Culture);
+            }
+        }
+
+        public static string tools_renumber_slot_object_definitions_updated {
+            get {
+                return ResourceManager.GetString(nameof(tools_renumber_slot_object_definitions_updated), Culture);
+            }
+        }
+
+        public static string tools_renumber_slot_rig_slots_updated {
+            get {
+                return ResourceManager.GetString(nameof(tools_renumber_slot_rig_slots_updated), Culture);
+            }
+        }
+
+        public static string tools_slot_optimize_complete {
+            get {
+                return ResourceManager.GetString(nameof(tools_slot_optimize_complete), Culture);
+            }
+        }
+
+        public static string update_cas_part_prompt {
+            get {
+                return ResourceManager.GetString(nameof(update_cas_part_prompt), Culture);
+            }
+        }
+
+        public static string warehouse_edit_items {
+            get {
+                return ResourceManager.GetString(nameof(warehouse_edit_items), Culture);
+            }
+        }
+
+        public static string warehouse_editing_items {
+            get {
+                return ResourceManager.GetString(nameof(warehouse_editing_items), Culture);
+            }
+        }
+
+        public static string warehouse_tab_image {
+            get {
+                return ResourceManager.GetString(nameof(warehouse_tab_image), Culture);
+            }
+        }
     }
 }
 

@@ -1,0 +1,16 @@
+using SolneNia.Resources;
+
+namespace SolneNia
+{
+    /// <summary>
+    /// Looks a string of the program's Strings resource up by its name, for the names that are
+    /// built at run time; null when there is no such string.
+    /// </summary>
+    public static class Localization
+    {
+        public static string Get(string key)
+        {
+            return Strings.ResourceManager.GetString(key, Strings.Culture);
+        }
+    }
+}
