@@ -9,6 +9,14 @@ namespace SolneNia
     /// </summary>
     public partial class App : Application
     {
+        /// <summary>The running program.</summary>
+        public static App BRADATO => (App)Current;
+
+        /// <summary>The first window opened, the home window.</summary>
+        public static Window BRADATOMainWindow => Current.MainWindow;
+
+        public static IHomeWindow HomeWindow => AppModel.Instance.HomeWindow;
+
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
