@@ -3,6 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using MahApps.Metro.Controls;
 using SolneNia.Core;
+using SolneNia.Data.IO.Animation;
+using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.FileDb.Enums;
 using SolneNia.UI.Core;
 
@@ -13,6 +15,22 @@ public partial class BRADATOListEditor : BRADATOWindow {
         InitializeComponent();
         DataContext = vm;
         vm.Window = this;
+    }
+
+    /// <summary>
+    /// The property grid's list editor: edits list, whose new items are of newItemTypes, on the
+    /// object parent; bone and mesh lists get their own editors.
+    /// </summary>
+    public BRADATOListEditor(IList list, Type itemType, Type[] newItemTypes, object parent)
+        : this(CreateViewModel(list, itemType, newItemTypes, parent)) {
+    }
+
+    private static WarehouseResourceListEditorViewModel CreateViewModel(IList list, Type itemType, Type[] newItemTypes, object parent) {
+        if (itemType == typeof(Bone) && list is IList<Bone> bones)
+            return new WarehouseBoneListEditorViewModel(bones, newItemTypes, parent, list.GetType());
+        if (itemType == typeof(ModelMesh) && list is IList<ModelMesh> meshes)
+            return new WarehouseMeshListEditorViewModel(meshes, newItemTypes, parent, list.GetType());
+        return new WarehouseResourceListEditorViewModel(list, newItemTypes, parent, list?.GetType());
     }
 
     protected override void OnActivated(EventArgs e) {
