@@ -271,8 +271,7 @@ namespace SolneNia.UI.Core
 
         public void GetPackID(Action<PackID> success_callback)
         {
-            var packs = Enum.GetValues(typeof(PackID)).Cast<object>();
-            var pack = PickFromList(packs, Title);
+            var pack = PickFromList(PackIDSorter.GetPackIDsSorted().Cast<object>(), Title);
             if (pack != null)
                 success_callback((PackID)pack);
         }
