@@ -96,19 +96,19 @@ namespace SolneNia.UI.Core
 
         public IFilePickerResult GetSaveFilepath(FilePickerOptions options)
         {
-            var dlg = new Microsoft.Win32.SaveFileDialog { Title = options.Caption, Filter = Filter(options), FileName = options.DefaultFilepath ?? "", AddExtension = options.AddExtension };
+            var dlg = new Microsoft.Win32.SaveFileDialog { Title = options.Caption, Filter = options.Filter, FileName = options.DefaultFilepath ?? "", AddExtension = options.AddExtension };
             return new FilePickerResult(dlg.ShowDialog(this) == true, dlg.FileNames, null);
         }
 
         public IFilePickerResult GetOpenFilepath(FilePickerOptions options)
         {
-            var dlg = new Microsoft.Win32.OpenFileDialog { Title = options.Caption, Filter = Filter(options), FileName = options.DefaultFilepath ?? "" };
+            var dlg = new Microsoft.Win32.OpenFileDialog { Title = options.Caption, Filter = options.Filter, FileName = options.DefaultFilepath ?? "", Multiselect = options.Multiselect };
             return new FilePickerResult(dlg.ShowDialog(this) == true, dlg.FileNames, null);
         }
 
         public IFilePickerResult GetFolderPath(FilePickerOptions options)
         {
-            var dlg = new Microsoft.Win32.OpenFolderDialog { Title = options.Caption, InitialDirectory = options.DefaultFilepath ?? "" };
+            var dlg = new Microsoft.Win32.OpenFolderDialog { Title = options.Caption, InitialDirectory = Directory.Exists(options.DefaultFilepath) ? options.DefaultFilepath : "" };
             return new FilePickerResult(dlg.ShowDialog(this) == true, new string[0], dlg.FolderName);
         }
 
@@ -393,12 +393,6 @@ namespace SolneNia.UI.Core
             var list = new ListBox { ItemsSource = items.ToList() };
             var win = new BRADATOWindow { Owner = this, Title = title ?? "", Width = 400, Height = 500 };
             return ShowViewModel(win, list, true) == true ? list.SelectedItem as T : null;
-        }
-
-        static string Filter(FilePickerOptions options)
-        {
-            if (options.Extensions == null || options.Extensions.Count == 0) return "";
-            return string.Join("|", options.Extensions.Select(x => x == FilePickerOptions.Ext.All ? $"{x}|*.*" : $"{x}|*.{x.ToString().ToLower()}"));
         }
 
         class WindowKeyboard : IKeyboard
