@@ -61,11 +61,14 @@ namespace SolneNia.UI.Core
             BRADATOAlertWindow.Alert(this, caption, text, false, out _);
         }
 
+        /// <summary>
+        /// Only a yes is remembered: a popup type the user chose to hide counts as confirmed.
+        /// </summary>
         public bool Confirm(string message, string caption = null, PopupType? popupType = null)
         {
             if (IsHidden(popupType)) return true;
             var result = BRADATOAlertWindow.Confirm(this, caption, message, popupType != null, out var doNotShowAgain);
-            Remember(popupType, doNotShowAgain);
+            Remember(popupType, doNotShowAgain && result);
             return result;
         }
 
