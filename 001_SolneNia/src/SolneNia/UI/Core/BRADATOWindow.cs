@@ -112,7 +112,9 @@ namespace SolneNia.UI.Core
         public IFilePickerResult GetFolderPath(FilePickerOptions options)
         {
             var dlg = new Microsoft.Win32.OpenFolderDialog { Title = options.Caption, InitialDirectory = Directory.Exists(options.DefaultFilepath) ? options.DefaultFilepath : "" };
-            return new FilePickerResult(dlg.ShowDialog(this) == true, new string[0], dlg.FolderName);
+            // Callers read the chosen folder as FileName or as FolderPath.
+            var ok = dlg.ShowDialog(this) == true;
+            return new FilePickerResult(ok, new[] { dlg.FolderName }, dlg.FolderName);
         }
 
         public ITransformDialog ShowTransformDialog()
