@@ -27,13 +27,15 @@ public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
     [field: NonSerialized]
     public event PropertyChangedEventHandler? PropertyChanged;
 
-    protected void OnPropertyChanged([CallerMemberName] string? propertyName = null)
+    public void OnPropertyChanged([CallerMemberName] string? propertyName = null)
     {
         // The event argument carries the calling member's name when none is passed.
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName!));
     }
 
     #endregion
+
+    public override string ToString() => GetType().Name;
 
     private IExtension extension;
 

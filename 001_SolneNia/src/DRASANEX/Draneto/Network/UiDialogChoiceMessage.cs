@@ -160,83 +160,83 @@ namespace DRASANEX.Draneto.Network
     [global::ProtoBuf.ProtoContract()]
     public enum UiDialogChoiceUiRequest
     {
-      [global::ProtoBuf.ProtoEnum(Name = @"NO_REQUEST", Value = 0)]
+      [global::ProtoBuf.ProtoEnum(Name = @"NO_REQUEST")]
       NO_REQUEST = 0,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_LESSONS", Value = 1)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_LESSONS")]
       SHOW_LESSONS = 1,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ACHIEVEMENTS", Value = 2)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ACHIEVEMENTS")]
       SHOW_ACHIEVEMENTS = 2,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_GALLERY_ITEM", Value = 3)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_GALLERY_ITEM")]
       SHOW_GALLERY_ITEM = 3,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FAMILY_INVENTORY", Value = 4)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FAMILY_INVENTORY")]
       SHOW_FAMILY_INVENTORY = 4,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SKILL_PANEL", Value = 5)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SKILL_PANEL")]
       SHOW_SKILL_PANEL = 5,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SUMMARY_PANEL", Value = 6)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SUMMARY_PANEL")]
       SHOW_SUMMARY_PANEL = 6,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_PANEL", Value = 7)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_PANEL")]
       SHOW_ASPIRATION_PANEL = 7,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_UI", Value = 8)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_UI")]
       SHOW_ASPIRATION_UI = 8,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_EVENT_UI", Value = 9)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_EVENT_UI")]
       SHOW_EVENT_UI = 9,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_CAREER_PANEL", Value = 10)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_CAREER_PANEL")]
       SHOW_CAREER_PANEL = 10,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_RELATIONSHIP_PANEL", Value = 11)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_RELATIONSHIP_PANEL")]
       SHOW_RELATIONSHIP_PANEL = 11,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SIM_INVENTORY", Value = 12)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SIM_INVENTORY")]
       SHOW_SIM_INVENTORY = 12,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_REWARD_STORE", Value = 13)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_REWARD_STORE")]
       SHOW_REWARD_STORE = 13,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_MOTIVE_PANEL", Value = 14)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_MOTIVE_PANEL")]
       SHOW_MOTIVE_PANEL = 14,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_STATS", Value = 15)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_STATS")]
       SHOW_STATS = 15,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_COLLECTIBLES", Value = 16)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_COLLECTIBLES")]
       SHOW_COLLECTIBLES = 16,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_CAREER_UI", Value = 17)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_CAREER_UI")]
       SHOW_CAREER_UI = 17,
-      [global::ProtoBuf.ProtoEnum(Name = @"TRANSITION_TO_NEIGHBORHOOD_SAVE", Value = 18)]
+      [global::ProtoBuf.ProtoEnum(Name = @"TRANSITION_TO_NEIGHBORHOOD_SAVE")]
       TRANSITION_TO_NEIGHBORHOOD_SAVE = 18,
-      [global::ProtoBuf.ProtoEnum(Name = @"TRANSITION_TO_MAIN_MENU_NO_SAVE", Value = 19)]
+      [global::ProtoBuf.ProtoEnum(Name = @"TRANSITION_TO_MAIN_MENU_NO_SAVE")]
       TRANSITION_TO_MAIN_MENU_NO_SAVE = 19,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SHARE_PLAYER_PROFILE", Value = 20)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SHARE_PLAYER_PROFILE")]
       SHOW_SHARE_PLAYER_PROFILE = 20,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_SELECTOR", Value = 21)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_ASPIRATION_SELECTOR")]
       SHOW_ASPIRATION_SELECTOR = 21,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SHARE_MY_LIBRARY", Value = 22)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SHARE_MY_LIBRARY")]
       SHOW_SHARE_MY_LIBRARY = 22,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_NOTEBOOK", Value = 23)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_NOTEBOOK")]
       SHOW_NOTEBOOK = 23,
-      [global::ProtoBuf.ProtoEnum(Name = @"SEND_COMMAND", Value = 24)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SEND_COMMAND")]
       SEND_COMMAND = 24,
-      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_GO_TO_WORK", Value = 25)]
+      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_GO_TO_WORK")]
       CAREER_GO_TO_WORK = 25,
-      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_WORK_FROM_HOME", Value = 26)]
+      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_WORK_FROM_HOME")]
       CAREER_WORK_FROM_HOME = 26,
-      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_TAKE_PTO", Value = 27)]
+      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_TAKE_PTO")]
       CAREER_TAKE_PTO = 27,
-      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_CALL_IN_SICK", Value = 28)]
+      [global::ProtoBuf.ProtoEnum(Name = @"CAREER_CALL_IN_SICK")]
       CAREER_CALL_IN_SICK = 28,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_OCCULT_POWERS_PANEL", Value = 29)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_OCCULT_POWERS_PANEL")]
       SHOW_OCCULT_POWERS_PANEL = 29,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FAME_PERKS_PANEL", Value = 30)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FAME_PERKS_PANEL")]
       SHOW_FAME_PERKS_PANEL = 30,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FACTION_REP_PANEL", Value = 31)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_FACTION_REP_PANEL")]
       SHOW_FACTION_REP_PANEL = 31,
-      [global::ProtoBuf.ProtoEnum(Name = @"SEND_UI_MESSAGE", Value = 32)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SEND_UI_MESSAGE")]
       SEND_UI_MESSAGE = 32,
-      [global::ProtoBuf.ProtoEnum(Name = @"PIVOTAL_MOMENT_ASK_LATER", Value = 33)]
+      [global::ProtoBuf.ProtoEnum(Name = @"PIVOTAL_MOMENT_ASK_LATER")]
       PIVOTAL_MOMENT_ASK_LATER = 33,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_GHOST_POWERS_PERKS_PANEL", Value = 34)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_GHOST_POWERS_PERKS_PANEL")]
       SHOW_GHOST_POWERS_PERKS_PANEL = 34,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_PERKS_PANEL", Value = 35)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_PERKS_PANEL")]
       SHOW_SMALL_BUSINESS_PERKS_PANEL = 35,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_PANEL", Value = 36)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_PANEL")]
       SHOW_SMALL_BUSINESS_PANEL = 36,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_BUILD_BUY_WITH_FILTER", Value = 37)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_BUILD_BUY_WITH_FILTER")]
       SHOW_BUILD_BUY_WITH_FILTER = 37,
-      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_CONFIGURATOR", Value = 38)]
+      [global::ProtoBuf.ProtoEnum(Name = @"SHOW_SMALL_BUSINESS_CONFIGURATOR")]
       SHOW_SMALL_BUSINESS_CONFIGURATOR = 38
     }
 

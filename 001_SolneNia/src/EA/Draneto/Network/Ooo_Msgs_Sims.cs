@@ -37,29 +37,29 @@ namespace EA.Draneto.Network
         [global::ProtoBuf.ProtoContract]
         public enum BalloonType
         {
-            [global::ProtoBuf.ProtoEnum(Name = @"THOUGHT_TYPE", Value = 0)]
+            [global::ProtoBuf.ProtoEnum(Name = @"THOUGHT_TYPE")]
             THOUGHT_TYPE = 0,
-            [global::ProtoBuf.ProtoEnum(Name = @"SPEECH_TYPE", Value = 1)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SPEECH_TYPE")]
             SPEECH_TYPE = 1,
-            [global::ProtoBuf.ProtoEnum(Name = @"DISTRESS_TYPE", Value = 2)]
+            [global::ProtoBuf.ProtoEnum(Name = @"DISTRESS_TYPE")]
             DISTRESS_TYPE = 2,
-            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_TYPE", Value = 3)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_TYPE")]
             SENTIMENT_TYPE = 3,
-            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_INFANT_TYPE", Value = 4)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_INFANT_TYPE")]
             SENTIMENT_INFANT_TYPE = 4,
         }
         [global::ProtoBuf.ProtoContract]
         public enum BalloonPriority
         {
-            [global::ProtoBuf.ProtoEnum(Name = @"MOTIVE_FAILURE_PRIORITY", Value = 0)]
+            [global::ProtoBuf.ProtoEnum(Name = @"MOTIVE_FAILURE_PRIORITY")]
             MOTIVE_FAILURE_PRIORITY = 0,
-            [global::ProtoBuf.ProtoEnum(Name = @"SPEECH_PRIORITY", Value = 1)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SPEECH_PRIORITY")]
             SPEECH_PRIORITY = 1,
-            [global::ProtoBuf.ProtoEnum(Name = @"THOUGHT_PRIORITY", Value = 2)]
+            [global::ProtoBuf.ProtoEnum(Name = @"THOUGHT_PRIORITY")]
             THOUGHT_PRIORITY = 2,
-            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_PRIORITY", Value = 3)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_PRIORITY")]
             SENTIMENT_PRIORITY = 3,
-            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_INFANT_PRIORITY", Value = 4)]
+            [global::ProtoBuf.ProtoEnum(Name = @"SENTIMENT_INFANT_PRIORITY")]
             SENTIMENT_INFANT_PRIORITY = 4,
         }
 
@@ -365,9 +365,9 @@ namespace EA.Draneto.Network
         [global::ProtoBuf.ProtoContract]
         public enum BuffDisplayType
         {
-            [global::ProtoBuf.ProtoEnum(Name = @"DEFAULT", Value = 0)]
+            [global::ProtoBuf.ProtoEnum(Name = @"DEFAULT")]
             DEFAULT = 0,
-            [global::ProtoBuf.ProtoEnum(Name = @"BURNOUT", Value = 1)]
+            [global::ProtoBuf.ProtoEnum(Name = @"BURNOUT")]
             BURNOUT = 1,
         }
 

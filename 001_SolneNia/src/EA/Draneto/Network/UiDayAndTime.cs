@@ -13,13 +13,13 @@ namespace EA.Draneto.Network {
 			/// Wire values 0 to 6 run from Sunday; renumbering them changes which day a stored
 			/// message decodes to.
 			/// </summary>
-			[ProtoEnum(Name=@"SUNDAY", Value=0)]SUNDAY = 0,
-			[ProtoEnum(Name=@"MONDAY", Value=1)]MONDAY = 1,
-			[ProtoEnum(Name=@"TUESDAY", Value=2)]TUESDAY = 2,
-			[ProtoEnum(Name=@"WEDNESDAY", Value=3)]WEDNESDAY = 3,
-			[ProtoEnum(Name=@"THURSDAY", Value=4)]THURSDAY = 4,
-			[ProtoEnum(Name=@"FRIDAY", Value=5)]FRIDAY = 5,
-			[ProtoEnum(Name=@"SATURDAY", Value=6)]SATURDAY = 6,
+			[ProtoEnum(Name=@"SUNDAY")]SUNDAY = 0,
+			[ProtoEnum(Name=@"MONDAY")]MONDAY = 1,
+			[ProtoEnum(Name=@"TUESDAY")]TUESDAY = 2,
+			[ProtoEnum(Name=@"WEDNESDAY")]WEDNESDAY = 3,
+			[ProtoEnum(Name=@"THURSDAY")]THURSDAY = 4,
+			[ProtoEnum(Name=@"FRIDAY")]FRIDAY = 5,
+			[ProtoEnum(Name=@"SATURDAY")]SATURDAY = 6,
 		}
 	
 		private DaysInWeek _day;
