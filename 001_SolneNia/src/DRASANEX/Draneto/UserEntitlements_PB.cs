@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using DRASANEX.Draneto;
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 namespace DRASANEX.Draneto;

@@ -33,6 +33,17 @@ public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName!));
     }
 
+    /// <summary>
+    /// Sets the field and raises PropertyChanged when the value changes.
+    /// </summary>
+    protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string? propertyName = null)
+    {
+        if (EqualityComparer<T>.Default.Equals(field, value)) return false;
+        field = value;
+        OnPropertyChanged(propertyName);
+        return true;
+    }
+
     #endregion
 
     public override string ToString() => GetType().Name;

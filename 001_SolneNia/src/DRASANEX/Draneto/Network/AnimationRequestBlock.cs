@@ -3,6 +3,7 @@ using SolneNia.Shared;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

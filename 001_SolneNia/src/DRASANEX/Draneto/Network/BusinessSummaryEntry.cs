@@ -3,6 +3,7 @@ using SolneNia.Shared;
 using System;
 using System.ComponentModel;
 using System.Text.Json.Serialization;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

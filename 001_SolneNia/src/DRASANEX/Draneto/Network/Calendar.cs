@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using SolneNia.Shared;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

@@ -12,7 +12,7 @@ namespace DRASANEX.Draneto.Network
 
 		private uint __pbn__outfit_index;
 
-		private global::DRASANEX.Draneto.Persistence.MannequinSimData __pbn__mannequin;
+		private global::EA.Draneto.Persistence.MannequinSimData __pbn__mannequin;
 
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -41,7 +41,7 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		[ProtoMember(2)]
-		public global::DRASANEX.Draneto.Persistence.MannequinSimData mannequin
+		public global::EA.Draneto.Persistence.MannequinSimData mannequin
 		{
 			get
 			{

@@ -1,3 +1,4 @@
+using EA.Draneto.Network;
 #nullable enable
 namespace DRASANEX.Draneto.Network
 {

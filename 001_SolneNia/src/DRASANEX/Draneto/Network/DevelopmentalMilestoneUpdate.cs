@@ -2,6 +2,7 @@ using ProtoBuf;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using EA.Draneto.Network;
 
 // Disable nullable context due to protobuf-net genereated code.
 #nullable disable

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

@@ -1,6 +1,7 @@
 using System; 
 using ProtoBuf; 
 using SolneNia.Shared; 
+using EA.Draneto.Network;
 
 #pragma warning disable CS1591
 

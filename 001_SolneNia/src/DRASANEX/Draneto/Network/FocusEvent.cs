@@ -2,6 +2,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

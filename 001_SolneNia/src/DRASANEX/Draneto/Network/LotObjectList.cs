@@ -2,6 +2,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using EA.Draneto.Network;
 
 #nullable enable
 namespace DRASANEX.Draneto.Network

@@ -1,5 +1,6 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
+using EA.Draneto.Persistence;
 using SolneNia.Shared;
 using System.Collections.Generic;
 

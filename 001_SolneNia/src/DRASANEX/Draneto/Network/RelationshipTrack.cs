@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

@@ -2,6 +2,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System;
 using System.ComponentModel;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

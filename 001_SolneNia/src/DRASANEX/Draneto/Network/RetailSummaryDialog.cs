@@ -3,6 +3,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System;
 using System.Collections.Generic;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network;
 

@@ -1,5 +1,6 @@
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network
 {

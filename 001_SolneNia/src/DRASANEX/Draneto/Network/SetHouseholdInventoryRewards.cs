@@ -2,6 +2,7 @@ using DRASANEX.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Shared;
 using System;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Network
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EA.Draneto.Network;
 
 #nullable enable
 namespace DRASANEX.Draneto.Network

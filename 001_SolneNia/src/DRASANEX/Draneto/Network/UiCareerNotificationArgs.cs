@@ -2,6 +2,7 @@ using DRASANEX.Draneto.Network;
 using ProtoBuf;
 using SolneNia.Shared;
 using System;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Network;
 

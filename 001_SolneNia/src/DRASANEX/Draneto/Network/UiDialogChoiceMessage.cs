@@ -1,3 +1,4 @@
+using EA.Draneto.Network;
 namespace DRASANEX.Draneto.Network
 {
   /// <summary>

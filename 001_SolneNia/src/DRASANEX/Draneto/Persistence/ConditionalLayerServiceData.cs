@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Persistence;
 

@@ -1,6 +1,8 @@
 using System;
 using ProtoBuf;
 using System.Collections.Generic;
+using EA.Draneto;
+using EA.Draneto.Persistence;
 namespace DRASANEX.Draneto.Persistence
 	{
 	/// <summary>

@@ -1,3 +1,4 @@
+using EA.Draneto.Persistence;
 namespace DRASANEX.Draneto.Persistence {
     /// <summary>
     /// Holiday list, seeded situations, and the type and time of a scheduled and a cancelled

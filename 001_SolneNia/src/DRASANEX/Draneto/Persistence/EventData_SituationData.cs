@@ -40,7 +40,7 @@ namespace DRASANEX.Draneto.Persistence
         /// null.
         /// </summary>
         [global::ProtoBuf.ProtoMemberAttribute(2)]
-        public global::System.Collections.Generic.List<global::DRASANEX.Draneto.Persistence.EventData_SituationEnums> results { get; } = new global::System.Collections.Generic.List<global::DRASANEX.Draneto.Persistence.EventData_SituationEnums>();
+        public global::System.Collections.Generic.List<global::EA.Draneto.Persistence.EventData_SituationEnums> results { get; } = new global::System.Collections.Generic.List<global::EA.Draneto.Persistence.EventData_SituationEnums>();
     }
 
 #pragma warning restore CS0162, CS1591, CS1573, CS1712

@@ -52,9 +52,9 @@ namespace DRASANEX.Draneto.Persistence
         public bool ShouldSerializeparticipant_str() => _participant_str != null;
         public void Resetparticipant_str() => _participant_str = null;
 
-        private DRASANEX.Draneto.Network.LocalizedString _participant_loc_str;
+        private EA.Draneto.Network.LocalizedString _participant_loc_str;
         [global::ProtoBuf.ProtoMember(4)]
-        public DRASANEX.Draneto.Network.LocalizedString participant_loc_str
+        public EA.Draneto.Network.LocalizedString participant_loc_str
         {
             get { return _participant_loc_str; }
             set { if (!Equals(_participant_loc_str, value)) { _participant_loc_str = value; OnPropertyChanged(); } }

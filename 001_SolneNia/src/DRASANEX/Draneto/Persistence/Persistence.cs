@@ -1,3 +1,4 @@
+using EA.Draneto.Persistence;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006, CA1801
 namespace DRASANEX.Draneto.Persistence
 {
@@ -36,10 +37,10 @@ namespace DRASANEX.Draneto.Persistence
 
         public static class Extensions
         {
-            public static PersistableModularObjectComponent Getpersistable_data(global::DRASANEX.Draneto.Persistence.PersistenceMaster.PersistableData obj)
+            public static PersistableModularObjectComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
                 => obj == null ? null : global::ProtoBuf.Extensible.GetValue<PersistableModularObjectComponent>(obj, 21063);
 
-            public static void Setpersistable_data(global::DRASANEX.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableModularObjectComponent value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableModularObjectComponent value)
                 => global::ProtoBuf.Extensible.AppendValue(obj, 21063, value);
 
         }
@@ -73,10 +74,10 @@ namespace DRASANEX.Draneto.Persistence
 
         public static class Extensions
         {
-            public static PersistableStoredActorLocationComponent Getpersistable_data(global::DRASANEX.Draneto.Persistence.PersistenceMaster.PersistableData obj)
+            public static PersistableStoredActorLocationComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
                 => obj == null ? null : global::ProtoBuf.Extensible.GetValue<PersistableStoredActorLocationComponent>(obj, 21064);
 
-            public static void Setpersistable_data(global::DRASANEX.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableStoredActorLocationComponent value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableStoredActorLocationComponent value)
                 => global::ProtoBuf.Extensible.AppendValue(obj, 21064, value);
 
         }

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using DRASANEX.Draneto.Hashing;
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Persistence;
 

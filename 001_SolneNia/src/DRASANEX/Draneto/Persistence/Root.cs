@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System.Collections.Generic;
 using SolneNia.Shared;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Persistence
 {

@@ -1,6 +1,8 @@
 using System.Collections.Concurrent;
 using System.ComponentModel;
 using SolneNia.Shared;
+using EA.Draneto;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Persistence;
 

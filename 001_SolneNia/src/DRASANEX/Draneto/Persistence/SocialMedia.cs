@@ -2,6 +2,7 @@ using System;
 using ProtoBuf;
 using System.Collections.Generic;
 using DRASANEX.Draneto.Network;
+using EA.Draneto.Network;
 
 namespace DRASANEX.Draneto.Persistence
 {

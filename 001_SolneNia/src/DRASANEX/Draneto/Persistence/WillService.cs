@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using global::ProtoBuf;
 using System.Windows.Documents;
 using DRASANEX.Draneto.Network;
+using EA.Draneto.Network;
+using EA.Draneto.Persistence;
 
 namespace DRASANEX.Draneto.Persistence
 {

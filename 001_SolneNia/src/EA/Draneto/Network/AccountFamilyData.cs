@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using EA.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Network;
 

@@ -1,3 +1,4 @@
+using DRASANEX.Draneto.Network;
 namespace EA.Draneto.Network
 {
   /// <summary>

@@ -3,7 +3,6 @@ using global::System.ComponentModel;
 using global::System.Diagnostics;
 using global::System.Threading;
 using global::ProtoBuf;
-using global::SolneNia.Core.Caspian.Protocol;
 using global::SolneNia.Shared;
 
 namespace EA.Draneto.Network

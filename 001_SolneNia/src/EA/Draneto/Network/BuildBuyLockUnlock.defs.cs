@@ -1,9 +1,5 @@
-using MahApps.Metro.Controls;
 using ProtoBuf;
 using SolneNia.Core;
-using SolneNia.Core.Common;
-using SolneNia.Core.Packages;
-using SolneNia.Core.Settings;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

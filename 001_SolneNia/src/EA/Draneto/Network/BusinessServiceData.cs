@@ -1,7 +1,6 @@
 using ProtoBuf;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using HL;
 using SolneNia.Shared;
 
 #pragma warning disable CS1591

@@ -1,3 +1,4 @@
+using EA.Draneto.Persistence;
 #pragma warning disable CS0108
 #pragma warning disable CS1591
 
@@ -477,9 +478,9 @@ namespace EA.Draneto.Network
         private global::ProtoBuf.IExtension __pbn__extensionData;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
-        private EA.Draneto.Persistence.OutfitList _outfits;
+        private DRASANEX.Draneto.Persistence.OutfitList _outfits;
         [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true)]
-        public EA.Draneto.Persistence.OutfitList outfits
+        public DRASANEX.Draneto.Persistence.OutfitList outfits
         {
             get => _outfits;
             set

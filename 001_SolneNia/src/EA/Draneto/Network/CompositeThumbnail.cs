@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network {
   /// <summary>

@@ -164,7 +164,7 @@ namespace EA.Draneto.Network {
     /// numbers, so tags must not be renumbered to match source order.
     /// </summary>
     [global::ProtoBuf.ProtoMember(4)]
-    public global::System.Collections.Generic.List<global::EA.Draneto.Network.EventDefinition> event_definition { get; } = new global::System.Collections.Generic.List<global::EA.Draneto.Network.EventDefinition>();
+    public global::System.Collections.Generic.List<global::DRASANEX.Draneto.Network.EventDefinition> event_definition { get; } = new global::System.Collections.Generic.List<global::DRASANEX.Draneto.Network.EventDefinition>();
 
     [global::ProtoBuf.ProtoMember(2)]
     public ulong transactionId {

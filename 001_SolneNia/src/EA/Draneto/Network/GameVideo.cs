@@ -2,6 +2,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DRASANEX.Draneto.Network;
 
 
 

@@ -49,7 +49,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__requestid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             // The check goes through the getter, not the backing field. Assigning 0 to an unset
             // field returns here and leaves it unset: nothing is written and no notification is
             // raised. Assigning 7 stores 7 and tag 1 is written. Assigning 0 after that stores 0,
@@ -59,7 +59,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
             __pbn__requestid = value;
             // Raised after the store, so a handler that reads the property sees the new value. It
             // fires only on an actual change.
-            field.OnPropertyChanged(nameof(requestid));
+            @field.OnPropertyChanged(nameof(requestid));
         }
     }
     /// <summary>
@@ -80,10 +80,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__reporter_nucleusid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (reporter_nucleusid == value) return;
             __pbn__reporter_nucleusid = value;
-            field.OnPropertyChanged(nameof(reporter_nucleusid));
+            @field.OnPropertyChanged(nameof(reporter_nucleusid));
         }
     }
     public bool ShouldSerializereporter_nucleusid() => __pbn__reporter_nucleusid != null;
@@ -95,10 +95,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__reported_nucleusid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (reported_nucleusid == value) return;
             __pbn__reported_nucleusid = value;
-            field.OnPropertyChanged(nameof(reported_nucleusid));
+            @field.OnPropertyChanged(nameof(reported_nucleusid));
         }
     }
     public bool ShouldSerializereported_nucleusid() => __pbn__reported_nucleusid != null;
@@ -110,10 +110,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__offense_field ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (offense_field == value) return;
             __pbn__offense_field = value;
-            field.OnPropertyChanged(nameof(offense_field));
+            @field.OnPropertyChanged(nameof(offense_field));
         }
     }
     public bool ShouldSerializeoffense_field() => __pbn__offense_field != null;
@@ -128,14 +128,14 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__offense_description ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             // This compares against the backing field, not the getter. Assigning "" to an unset
             // field stores "", and the field is then written as an empty string. Assigning null to
             // a set field clears it and notifies. Every string setter in these messages behaves
             // this way.
             if (string.Equals(__pbn__offense_description, value, System.StringComparison.Ordinal)) return;
             __pbn__offense_description = value;
-            field.OnPropertyChanged(nameof(offense_description));
+            @field.OnPropertyChanged(nameof(offense_description));
         }
     }
     public bool ShouldSerializeoffense_description() => __pbn__offense_description != null;
@@ -148,10 +148,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__content_uuid ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__content_uuid, value, System.StringComparison.Ordinal)) return;
             __pbn__content_uuid = value;
-            field.OnPropertyChanged(nameof(content_uuid));
+            @field.OnPropertyChanged(nameof(content_uuid));
         }
     }
     public bool ShouldSerializecontent_uuid() => __pbn__content_uuid != null;
@@ -163,10 +163,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__content_type ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (content_type == value) return;
             __pbn__content_type = value;
-            field.OnPropertyChanged(nameof(content_type));
+            @field.OnPropertyChanged(nameof(content_type));
         }
     }
     public bool ShouldSerializecontent_type() => __pbn__content_type != null;
@@ -179,12 +179,12 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__comment_id;
         set
         {
-            var field = this;
+            var @field = this;
             // Equals on arrays compares references. A new array with identical bytes counts as a
             // change and notifies, while editing the current array in place raises nothing.
             if (Equals(comment_id, value)) return;
             __pbn__comment_id = value;
-            field.OnPropertyChanged(nameof(comment_id));
+            @field.OnPropertyChanged(nameof(comment_id));
         }
     }
     public bool ShouldSerializecomment_id() => __pbn__comment_id != null;
@@ -197,10 +197,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__reporter_persona ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__reporter_persona, value, System.StringComparison.Ordinal)) return;
             __pbn__reporter_persona = value;
-            field.OnPropertyChanged(nameof(reporter_persona));
+            @field.OnPropertyChanged(nameof(reporter_persona));
         }
     }
     public bool ShouldSerializereporter_persona() => __pbn__reporter_persona != null;
@@ -213,10 +213,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__reported_persona ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__reported_persona, value, System.StringComparison.Ordinal)) return;
             __pbn__reported_persona = value;
-            field.OnPropertyChanged(nameof(reported_persona));
+            @field.OnPropertyChanged(nameof(reported_persona));
         }
     }
     public bool ShouldSerializereported_persona() => __pbn__reported_persona != null;
@@ -232,12 +232,12 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__content_metadata;
         set
         {
-            var field = this;
+            var @field = this;
             // Equals(object, object) treats the same reference as equal and otherwise defers to
             // TrayMetadata's own Equals.
             if (Equals(__pbn__content_metadata, value)) return;
             __pbn__content_metadata = value;
-            field.OnPropertyChanged(nameof(content_metadata));
+            @field.OnPropertyChanged(nameof(content_metadata));
         }
     }
 
@@ -248,10 +248,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__locale ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__locale, value, System.StringComparison.Ordinal)) return;
             __pbn__locale = value;
-            field.OnPropertyChanged(nameof(locale));
+            @field.OnPropertyChanged(nameof(locale));
         }
     }
     public bool ShouldSerializelocale() => __pbn__locale != null;
@@ -263,10 +263,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__bio_persona_id ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (bio_persona_id == value) return;
             __pbn__bio_persona_id = value;
-            field.OnPropertyChanged(nameof(bio_persona_id));
+            @field.OnPropertyChanged(nameof(bio_persona_id));
         }
     }
     public bool ShouldSerializebio_persona_id() => __pbn__bio_persona_id != null;
@@ -279,10 +279,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__reporter_platform ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__reporter_platform, value, System.StringComparison.Ordinal)) return;
             __pbn__reporter_platform = value;
-            field.OnPropertyChanged(nameof(reporter_platform));
+            @field.OnPropertyChanged(nameof(reporter_platform));
         }
     }
     public bool ShouldSerializereporter_platform() => __pbn__reporter_platform != null;
@@ -295,10 +295,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__petition_category ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (petition_category == value) return;
             __pbn__petition_category = value;
-            field.OnPropertyChanged(nameof(petition_category));
+            @field.OnPropertyChanged(nameof(petition_category));
         }
     }
     public bool ShouldSerializepetition_category() => __pbn__petition_category != null;
@@ -311,10 +311,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__petition_content_type ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (petition_content_type == value) return;
             __pbn__petition_content_type = value;
-            field.OnPropertyChanged(nameof(petition_content_type));
+            @field.OnPropertyChanged(nameof(petition_content_type));
         }
     }
     public bool ShouldSerializepetition_content_type() => __pbn__petition_content_type != null;
@@ -344,10 +344,10 @@ public class ExchangeWWCEHideMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__hide ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (hide == value) return;
             __pbn__hide = value;
-            field.OnPropertyChanged(nameof(hide));
+            @field.OnPropertyChanged(nameof(hide));
         }
     }
     public bool ShouldSerializehide() => __pbn__hide != null;
@@ -360,10 +360,10 @@ public class ExchangeWWCEHideMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__content_uuid ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__content_uuid, value, System.StringComparison.Ordinal)) return;
             __pbn__content_uuid = value;
-            field.OnPropertyChanged(nameof(content_uuid));
+            @field.OnPropertyChanged(nameof(content_uuid));
         }
     }
     public bool ShouldSerializecontent_uuid() => __pbn__content_uuid != null;
@@ -375,10 +375,10 @@ public class ExchangeWWCEHideMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__content_type ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (content_type == value) return;
             __pbn__content_type = value;
-            field.OnPropertyChanged(nameof(content_type));
+            @field.OnPropertyChanged(nameof(content_type));
         }
     }
     public bool ShouldSerializecontent_type() => __pbn__content_type != null;
@@ -409,10 +409,10 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         get => __pbn__petition_guid ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__petition_guid, value, System.StringComparison.Ordinal)) return;
             __pbn__petition_guid = value;
-            field.OnPropertyChanged(nameof(petition_guid));
+            @field.OnPropertyChanged(nameof(petition_guid));
         }
     }
     public bool ShouldSerializepetition_guid() => __pbn__petition_guid != null;
@@ -427,10 +427,10 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         get => __pbn__op_result ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (op_result == value) return;
             __pbn__op_result = value;
-            field.OnPropertyChanged(nameof(op_result));
+            @field.OnPropertyChanged(nameof(op_result));
         }
     }
     public bool ShouldSerializeop_result() => __pbn__op_result != null;
@@ -443,10 +443,10 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         get => __pbn__content_guid ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__content_guid, value, System.StringComparison.Ordinal)) return;
             __pbn__content_guid = value;
-            field.OnPropertyChanged(nameof(content_guid));
+            @field.OnPropertyChanged(nameof(content_guid));
         }
     }
     public bool ShouldSerializecontent_guid() => __pbn__content_guid != null;
@@ -458,10 +458,10 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         get => __pbn__content_type ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (content_type == value) return;
             __pbn__content_type = value;
-            field.OnPropertyChanged(nameof(content_type));
+            @field.OnPropertyChanged(nameof(content_type));
         }
     }
     public bool ShouldSerializecontent_type() => __pbn__content_type != null;
@@ -473,10 +473,10 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         get => __pbn__petition_code ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (petition_code == value) return;
             __pbn__petition_code = value;
-            field.OnPropertyChanged(nameof(petition_code));
+            @field.OnPropertyChanged(nameof(petition_code));
         }
     }
     public bool ShouldSerializepetition_code() => __pbn__petition_code != null;
@@ -505,10 +505,10 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__playerid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (playerid == value) return;
             __pbn__playerid = value;
-            field.OnPropertyChanged(nameof(playerid));
+            @field.OnPropertyChanged(nameof(playerid));
         }
     }
     public bool ShouldSerializeplayerid() => __pbn__playerid != null;
@@ -521,10 +521,10 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__playername ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__playername, value, System.StringComparison.Ordinal)) return;
             __pbn__playername = value;
-            field.OnPropertyChanged(nameof(playername));
+            @field.OnPropertyChanged(nameof(playername));
         }
     }
     public bool ShouldSerializeplayername() => __pbn__playername != null;
@@ -536,10 +536,10 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__platformplayerid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (platformplayerid == value) return;
             __pbn__platformplayerid = value;
-            field.OnPropertyChanged(nameof(platformplayerid));
+            @field.OnPropertyChanged(nameof(platformplayerid));
         }
     }
     public bool ShouldSerializeplatformplayerid() => __pbn__platformplayerid != null;
@@ -552,10 +552,10 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         get => __pbn__platformplayername ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__platformplayername, value, System.StringComparison.Ordinal)) return;
             __pbn__platformplayername = value;
-            field.OnPropertyChanged(nameof(platformplayername));
+            @field.OnPropertyChanged(nameof(platformplayername));
         }
     }
     public bool ShouldSerializeplatformplayername() => __pbn__platformplayername != null;
@@ -585,10 +585,10 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         get => __pbn__persona ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__persona, value, System.StringComparison.Ordinal)) return;
             __pbn__persona = value;
-            field.OnPropertyChanged(nameof(persona));
+            @field.OnPropertyChanged(nameof(persona));
         }
     }
     public bool ShouldSerializepersona() => __pbn__persona != null;
@@ -600,10 +600,10 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         get => __pbn__s4guid ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (s4guid == value) return;
             __pbn__s4guid = value;
-            field.OnPropertyChanged(nameof(s4guid));
+            @field.OnPropertyChanged(nameof(s4guid));
         }
     }
     public bool ShouldSerializes4guid() => __pbn__s4guid != null;
@@ -616,10 +616,10 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         get => __pbn__guid_descriptor ?? "";
         set
         {
-            var field = this;
+            var @field = this;
             if (string.Equals(__pbn__guid_descriptor, value, System.StringComparison.Ordinal)) return;
             __pbn__guid_descriptor = value;
-            field.OnPropertyChanged(nameof(guid_descriptor));
+            @field.OnPropertyChanged(nameof(guid_descriptor));
         }
     }
     public bool ShouldSerializeguid_descriptor() => __pbn__guid_descriptor != null;
@@ -631,10 +631,10 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         get => __pbn__nucleusId ?? default;
         set
         {
-            var field = this;
+            var @field = this;
             if (nucleusId == value) return;
             __pbn__nucleusId = value;
-            field.OnPropertyChanged(nameof(nucleusId));
+            @field.OnPropertyChanged(nameof(nucleusId));
         }
     }
     public bool ShouldSerializenucleusId() => __pbn__nucleusId != null;

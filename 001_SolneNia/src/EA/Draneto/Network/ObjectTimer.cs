@@ -1,8 +1,6 @@
 using System ;
 using  ProtoBuf ;
 using SolneNia.Shared ;
-using static SolneNia.Shared.CodeGenHelpers ;
-using static SolneNia.Shared.CodeGenHelpers_SimsText ;
 
 
 namespace EA.Draneto.Network

@@ -1,7 +1,6 @@
 using ProtoBuf;
 using System.Collections.Generic;
 using System.ComponentModel;
-using EA.Draneto.CAS;
 using SolneNia.Shared;
 
 namespace EA.Draneto.Network

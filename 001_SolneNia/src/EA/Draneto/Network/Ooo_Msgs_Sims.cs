@@ -6,6 +6,7 @@ using SolneNia.Shared;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DRASANEX.Draneto.Network;
 
 #endregion
 

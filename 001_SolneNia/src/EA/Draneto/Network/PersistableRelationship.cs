@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using SolneNia.Shared;
+using EA.Draneto.Persistence;
+using Timeout = EA.Draneto.Persistence.Timeout;
 
 namespace EA.Draneto.Network;
 

@@ -1,5 +1,4 @@
 using SolneNia.Shared;
-using SolneNia.Utils;
 using InteropServices = System.Runtime.InteropServices;
 using ProtoBuf;
 

@@ -1,5 +1,6 @@
 using ProtoBuf;
 using System.Collections.Generic;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

@@ -8,7 +8,6 @@ using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
 using global::System.Threading;
 using global::System.Threading.Tasks;
-using global::HL;
 using global::ProtoBuf;
 using global::ProtoBuf.Meta;
 using global::SolneNia.Shared;

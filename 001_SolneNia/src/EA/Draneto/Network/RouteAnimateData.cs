@@ -1,11 +1,7 @@
-using EA.Draneto.Network.Data;
-using EA.Draneto.Network.Service;
 using Microsoft.Win32.SafeHandles;
 using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Concurrent;
-using ProtoContract = ProtoBuf.ProtoContractAttribute;
-using ProtoMember = ProtoBuf.ProtoMemberAttribute;
 
 namespace EA.Draneto.Network;
 

@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

@@ -59,14 +59,14 @@ namespace EA.Draneto.Network
         /// Null means the member is absent; there is no Reset method, and assigning null is how
         /// presence is cleared, which does raise a notification.
         /// </summary>
-        private EA.Draneto.Network.SparseMessageData __pbn__sparse_data = null;
+        private DRASANEX.Draneto.Network.SparseMessageData __pbn__sparse_data = null;
 
         /// <summary>
         /// Each ProtoMember number is the field's identity on the wire. Renumbering or reusing a
         /// number makes existing data decode into the wrong member.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1)]
-        public EA.Draneto.Network.SparseMessageData sparse_data
+        public DRASANEX.Draneto.Network.SparseMessageData sparse_data
         {
             get => __pbn__sparse_data;
             set

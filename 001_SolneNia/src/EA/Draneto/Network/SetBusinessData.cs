@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using EA.Draneto.Persistence;
 using SolneNia.Core;
-using SolneNia.Extensions;
 using SolneNia.Shared;
 
 

@@ -1,5 +1,6 @@
 using System;
 using ProtoBuf;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

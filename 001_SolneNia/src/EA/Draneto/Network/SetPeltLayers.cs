@@ -4,13 +4,13 @@ namespace EA.Draneto.Network
 	public class SetPeltLayers : global::SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
 	{
 		private global::ProtoBuf.IExtension __pbn__extensionData;
-		private global::EA.Draneto.Persistence.PeltLayerDataList _pelt_layers;
+		private global::DRASANEX.Draneto.Persistence.PeltLayerDataList _pelt_layers;
 
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true)]
-		public global::EA.Draneto.Persistence.PeltLayerDataList pelt_layers
+		public global::DRASANEX.Draneto.Persistence.PeltLayerDataList pelt_layers
 		{
 			get
 			{

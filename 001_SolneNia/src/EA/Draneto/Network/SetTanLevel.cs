@@ -1,3 +1,4 @@
+using EA.Draneto.Persistence;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 namespace EA.Draneto.Network
 {

@@ -1,6 +1,5 @@
 using System;
 using EA.Draneto.Network;
-using HL;
 using ProtoBuf;
 using SolneNia.Shared;
 using System.ComponentModel;

@@ -2,7 +2,6 @@ using System;
 using ProtoBuf;
 using SolneNia.Core;
 using SolneNia.Shared;
-using SolneNia.Stbl;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 namespace EA.Draneto.Network

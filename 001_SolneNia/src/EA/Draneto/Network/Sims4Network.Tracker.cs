@@ -1,4 +1,4 @@
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -88,7 +88,7 @@ namespace EA.Draneto.Network
         }
         public static class Extensions
         {
-            public static PersistableEventDataTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static PersistableEventDataTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 // A null container yields null rather than throwing, so callers can chain this on
                 // optional data.
@@ -98,7 +98,7 @@ namespace EA.Draneto.Network
                 // would pick up a different record's bytes.
                 return ProtoBuf.Extensible.GetValue<PersistableEventDataTracker>(obj, 21013);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableEventDataTracker value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableEventDataTracker value)
             {
                 // AppendValue adds another occurrence of field 21013 instead of replacing one, so
                 // calling this twice leaves both copies in the container; for a message field
@@ -474,14 +474,14 @@ namespace EA.Draneto.Network
 
         public static class Extensions
         {
-            public static global::EA.Draneto.Network.PersistableNameComponent Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static global::EA.Draneto.Network.PersistableNameComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 if (obj == null) return null;
                 // Extension number 21014 is tied to this record type; the getter and setter must
                 // use the same number.
                 return ProtoBuf.Extensible.GetValue<global::EA.Draneto.Network.PersistableNameComponent>(obj, 21014);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableNameComponent value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableNameComponent value)
             {
                 ProtoBuf.Extensible.AppendValue(obj, 21014, value);
             }
@@ -535,12 +535,12 @@ namespace EA.Draneto.Network
         }
         public static class Extensions
         {
-            public static global::EA.Draneto.Network.PersistableStoredSimInfoComponent Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static global::EA.Draneto.Network.PersistableStoredSimInfoComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 if (obj == null) return null;
                 return ProtoBuf.Extensible.GetValue<global::EA.Draneto.Network.PersistableStoredSimInfoComponent>(obj, 21015);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableStoredSimInfoComponent value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableStoredSimInfoComponent value)
             {
                 ProtoBuf.Extensible.AppendValue(obj, 21015, value);
             }
@@ -594,12 +594,12 @@ namespace EA.Draneto.Network
         }
         public static class Extensions
         {
-            public static global::EA.Draneto.Network.PersistablePregnancyTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static global::EA.Draneto.Network.PersistablePregnancyTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 if (obj == null) return null;
                 return ProtoBuf.Extensible.GetValue<global::EA.Draneto.Network.PersistablePregnancyTracker>(obj, 21016);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistablePregnancyTracker value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistablePregnancyTracker value)
             {
                 ProtoBuf.Extensible.AppendValue(obj, 21016, value);
             }
@@ -634,12 +634,12 @@ namespace EA.Draneto.Network
 
         public static class Extensions
         {
-            public static global::EA.Draneto.Network.PersistableSimPermissions Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static global::EA.Draneto.Network.PersistableSimPermissions Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 if (obj == null) return null;
                 return ProtoBuf.Extensible.GetValue<global::EA.Draneto.Network.PersistableSimPermissions>(obj, 21017);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableSimPermissions value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableSimPermissions value)
             {
                 // Appends field 21017 rather than replacing it, so repeated calls add occurrences
                 // that readers merge.
@@ -675,12 +675,12 @@ namespace EA.Draneto.Network
         }
         public static class Extensions
         {
-            public static global::EA.Draneto.Network.PersistableTraitTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+            public static global::EA.Draneto.Network.PersistableTraitTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
             {
                 if (obj == null) return null;
                 return ProtoBuf.Extensible.GetValue<global::EA.Draneto.Network.PersistableTraitTracker>(obj, 21018);
             }
-            public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableTraitTracker value)
+            public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableTraitTracker value)
             {
                 ProtoBuf.Extensible.AppendValue(obj, 21018, value);
             }

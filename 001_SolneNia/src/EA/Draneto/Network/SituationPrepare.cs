@@ -2,6 +2,7 @@ using System.ComponentModel;
 using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network;
 

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.ComponentModel;
-using HL;
 using SolneNia.Shared;
 
 #pragma warning disable CS1591

@@ -1,6 +1,7 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using SolneNia.Shared;
 using System.ComponentModel;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System.ComponentModel;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {

@@ -2,8 +2,6 @@ using System ;
 using System.ComponentModel ;
 using  ProtoBuf ;
 using SolneNia.Shared ;
-using static SolneNia.Shared.CodeGenHelpers ;
-using static SolneNia.Shared.CodeGenHelpers_SimsText ;
 
 
 namespace EA.Draneto.Network

@@ -1,3 +1,4 @@
+using DRASANEX.Draneto.Network;
 using global::System;
 using global::System.Collections;
 using global::System.Collections.Concurrent;
@@ -8,7 +9,6 @@ using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
 using global::System.Threading;
 using global::System.Threading.Tasks;
-using global::HL;
 using global::ProtoBuf;
 using global::ProtoBuf.Meta;
 using global::SolneNia.Shared;

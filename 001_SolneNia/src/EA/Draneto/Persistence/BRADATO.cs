@@ -229,14 +229,14 @@ namespace EA.Draneto.Persistence
       /// Returns null when obj is null rather than throwing. Otherwise it reads extension field
       /// 21019 as a PersistableCanvasComponent.
       /// </summary>
-      public static PersistableCanvasComponent Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableCanvasComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableCanvasComponent>(obj, 21019);
 
       /// <summary>
       /// AppendValue adds another occurrence of field 21019 instead of replacing an earlier one, so
       /// calling this twice on the same object writes both.
       /// </summary>
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableCanvasComponent value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableCanvasComponent value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21019, value);
     }
   }
@@ -299,10 +299,10 @@ namespace EA.Draneto.Persistence
     
     public static class Extensions
     {
-      public static PersistableDeathTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableDeathTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableDeathTracker>(obj, 21020);
 
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableDeathTracker value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableDeathTracker value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21020, value);
     }
   }
@@ -367,10 +367,10 @@ namespace EA.Draneto.Persistence
     
     public static class Extensions
     {
-      public static PersistableOwnableComponent Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableOwnableComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableOwnableComponent>(obj, 21021);
 
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableOwnableComponent value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableOwnableComponent value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21021, value);
     }
   }
@@ -425,10 +425,10 @@ namespace EA.Draneto.Persistence
     
     public static class Extensions
     {
-      public static PersistableFlowingPuddleComponent Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableFlowingPuddleComponent Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableFlowingPuddleComponent>(obj, 21022);
 
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableFlowingPuddleComponent value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableFlowingPuddleComponent value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21022, value);
     }
   }
@@ -558,10 +558,10 @@ namespace EA.Draneto.Persistence
     
     public static class Extensions
     {
-      public static PersistableAdventureTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableAdventureTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableAdventureTracker>(obj, 21023);
 
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableAdventureTracker value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableAdventureTracker value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21023, value);
     }
   }
@@ -623,10 +623,10 @@ namespace EA.Draneto.Persistence
     
     public static class Extensions
     {
-      public static PersistableAppearanceTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+      public static PersistableAppearanceTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
         => obj == null ? default : global::ProtoBuf.Extensible.GetValue<PersistableAppearanceTracker>(obj, 21036);
 
-      public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, PersistableAppearanceTracker value)
+      public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, PersistableAppearanceTracker value)
         => global::ProtoBuf.Extensible.AppendValue(obj, 21036, value);
     }
   }

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
-using SolneNia.ResourceHandler.DBPF.Data.Common;
-using SolneNia.ResourceHandler.DBPF.Resources.Blocks;
 using SolneNia.Shared;
-using SolneNia.Util.IO;
 namespace EA.Draneto.Persistence;
 
 /// <summary>

@@ -1,6 +1,7 @@
 using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
+using EA.Draneto.Network;
 
 #nullable disable
 namespace EA.Draneto.Persistence

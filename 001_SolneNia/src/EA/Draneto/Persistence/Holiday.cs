@@ -4,11 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Xml.Serialization;
 using SolneNia.Core;
-using SolneNia.Core.Sims4Package;
-using SolneNia.Core.Sims4Package.Keys;
-using SolneNia.Core.Sims4Package.Resources;
-using SolneNia.Core.Sims4Save;
-using SolneNia.Core.Utilities;
 using SolneNia.Shared;
 
 

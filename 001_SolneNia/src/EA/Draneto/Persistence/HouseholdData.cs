@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence;
 

@@ -1,11 +1,11 @@
 using ProtoBuf;
 using SolneNia.Core;
-using SolneNia.Core.UI;
 using SolneNia.Shared;
 using SolneNia.UI;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence
 {

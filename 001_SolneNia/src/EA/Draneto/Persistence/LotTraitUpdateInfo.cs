@@ -1,5 +1,6 @@
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence;
 

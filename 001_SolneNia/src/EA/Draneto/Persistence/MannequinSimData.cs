@@ -17,6 +17,7 @@ using StreamingContextStates = System.Runtime.Serialization.StreamingContextStat
 using static System.Math;
 using EA.Draneto.Network;
 using EA.Draneto.Persistence;
+using DRASANEX.Draneto.Persistence;
 namespace EA.Draneto.Persistence
 {
     /// <summary>
@@ -266,7 +267,7 @@ namespace EA.Draneto.Persistence
         /// Reset for it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(51, IsRequired = false, Name = @"animation_pose", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public EA.Draneto.Network.AnimationStateRequest animation_pose
+        public DRASANEX.Draneto.Network.AnimationStateRequest animation_pose
         {
             get => __pbn__animation_pose;
             set
@@ -277,7 +278,7 @@ namespace EA.Draneto.Persistence
                 OnPropertyChanged(nameof(animation_pose));
             }
         }
-        private EA.Draneto.Network.AnimationStateRequest __pbn__animation_pose;
+        private DRASANEX.Draneto.Network.AnimationStateRequest __pbn__animation_pose;
         /// <summary>
         /// The declared default of 0 matches the getter; ShouldSerialize still decides output.
         /// </summary>

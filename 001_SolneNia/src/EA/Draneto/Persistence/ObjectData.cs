@@ -5,6 +5,7 @@ using SolneNia.Shared;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence;
 

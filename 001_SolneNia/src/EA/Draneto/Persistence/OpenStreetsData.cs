@@ -1,6 +1,7 @@
 using System;
 using ProtoBuf;
 using System.Collections.Generic;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence
 {

@@ -1,6 +1,4 @@
 using SolneNia.Core;
-using SolneNia.Core.Package;
-using SolneNia.Packages.Draneto.Core;
 using SolneNia.Shared;
 using System;
 using System.Collections.Generic;

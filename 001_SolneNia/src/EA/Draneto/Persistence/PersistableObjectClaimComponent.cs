@@ -1,6 +1,6 @@
 using ProtoBuf;
 using SolneNia.Shared;
-using static PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 
 namespace EA.Draneto.Persistence;
 

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 using ProtoBuf;
 using SolneNia.Shared;
 

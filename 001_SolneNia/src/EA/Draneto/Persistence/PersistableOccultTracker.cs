@@ -12,6 +12,7 @@ using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Xml.Serialization;
+using DRASANEX.Draneto.Persistence;
 using Buffer = System.Buffer;
 using Stream = System.IO.Stream;
 using StreamingContextStates = System.Runtime.Serialization.StreamingContextStates;

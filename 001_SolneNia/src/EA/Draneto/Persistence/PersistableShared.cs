@@ -34,13 +34,13 @@ namespace EA.Draneto.Persistence {
 			/// <summary>
 			/// A null container gives null back instead of reaching the protobuf-net lookup.
 			/// </summary>
-			public static global::EA.Draneto.Persistence.PersistableDegreeTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+			public static global::EA.Draneto.Persistence.PersistableDegreeTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
 				=> obj == null? null : global::ProtoBuf.Extensible.GetValue<global::EA.Draneto.Persistence.PersistableDegreeTracker>(obj, 21054);
 			/// <summary>
 			/// AppendValue adds another occurrence of field 21054 rather than replacing one already
 			/// present, so calling it twice leaves two copies in the container.
 			/// </summary>
-			public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableDegreeTracker value)
+			public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableDegreeTracker value)
 				=> global::ProtoBuf.Extensible.AppendValue(obj, 21054, value);
 		}
 
@@ -337,9 +337,9 @@ namespace EA.Draneto.Persistence {
 		
 		public static class Extensions
 		{
-			public static global::EA.Draneto.Persistence.PersistableOrganizationTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+			public static global::EA.Draneto.Persistence.PersistableOrganizationTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
 				=> obj == null? null : global::ProtoBuf.Extensible.GetValue<global::EA.Draneto.Persistence.PersistableOrganizationTracker>(obj, 21055);
-			public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableOrganizationTracker value)
+			public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableOrganizationTracker value)
 				=> global::ProtoBuf.Extensible.AppendValue(obj, 21055, value);
 		}
 
@@ -436,9 +436,9 @@ namespace EA.Draneto.Persistence {
 		
 		public static class Extensions
 		{
-			public static global::EA.Draneto.Persistence.PersistableFamiliarTracker Getpersistable_data(global::PersistenceMaster.PersistableData obj)
+			public static global::EA.Draneto.Persistence.PersistableFamiliarTracker Getpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj)
 				=> obj == null? null : global::ProtoBuf.Extensible.GetValue<global::EA.Draneto.Persistence.PersistableFamiliarTracker>(obj, 21052);
-			public static void Setpersistable_data(global::PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableFamiliarTracker value)
+			public static void Setpersistable_data(global::EA.Draneto.Persistence.PersistenceMaster.PersistableData obj, global::EA.Draneto.Persistence.PersistableFamiliarTracker value)
 				=> global::ProtoBuf.Extensible.AppendValue(obj, 21052, value);
 		}
 

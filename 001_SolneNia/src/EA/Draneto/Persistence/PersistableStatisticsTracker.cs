@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 
 using ProtoBuf;
 

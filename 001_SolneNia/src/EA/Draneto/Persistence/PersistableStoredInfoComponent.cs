@@ -1,4 +1,4 @@
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 using ProtoBuf;
 using SolneNia.Shared;
 

@@ -1,7 +1,7 @@
 using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
-using static PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 
 namespace EA.Draneto.Persistence;
 

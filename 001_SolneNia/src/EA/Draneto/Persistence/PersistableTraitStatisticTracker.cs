@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 using ProtoBuf;
 using SolneNia.Shared;
 

@@ -1,3 +1,4 @@
+using DRASANEX.Draneto.Persistence;
 namespace EA.Draneto.Persistence
 {
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using SolneNia.Shared;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence;
 

@@ -317,13 +317,13 @@ namespace EA.Draneto.Persistence
     #endregion
 
     #region deliveries
-    private readonly global::System.Collections.Generic.List<global::EA.Draneto.Persistence.Delivery> _deliveries = new global::System.Collections.Generic.List<global::EA.Draneto.Persistence.Delivery>();
+    private readonly global::System.Collections.Generic.List<global::DRASANEX.Draneto.Persistence.Delivery> _deliveries = new global::System.Collections.Generic.List<global::DRASANEX.Draneto.Persistence.Delivery>();
     /// <summary>
     /// Field tags, not declaration order, identify members on the wire. Changing a number breaks
     /// reading of existing saves.
     /// </summary>
     [global::ProtoBuf.ProtoMember(31)]
-    public global::System.Collections.Generic.List<global::EA.Draneto.Persistence.Delivery> deliveries => _deliveries;
+    public global::System.Collections.Generic.List<global::DRASANEX.Draneto.Persistence.Delivery> deliveries => _deliveries;
     #endregion
 
     #region household_milestone_tracker
@@ -357,9 +357,9 @@ namespace EA.Draneto.Persistence
     #endregion
 
     #region holiday_tracker
-    private global::EA.Draneto.Persistence.HolidayTracker _holiday_tracker;
+    private global::DRASANEX.Draneto.Persistence.HolidayTracker _holiday_tracker;
     [global::ProtoBuf.ProtoMember(30)]
-    public global::EA.Draneto.Persistence.HolidayTracker holiday_tracker
+    public global::DRASANEX.Draneto.Persistence.HolidayTracker holiday_tracker
     {
       get { return _holiday_tracker; }
       set { if (object.Equals(_holiday_tracker, value)) return; _holiday_tracker = value; OnPropertyChanged("holiday_tracker"); }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using PersistenceMaster;
+using static EA.Draneto.Persistence.PersistenceMaster;
 
 using ProtoBuf;
 

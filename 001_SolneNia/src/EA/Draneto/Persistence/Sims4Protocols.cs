@@ -2,7 +2,6 @@
 #region Designer generated code
 
 using EA.Draneto.Network;
-using HL.Common;
 using ProtoBuf;
 using SolneNia.Core;
 using SolneNia.Shared;
@@ -10,6 +9,7 @@ using System;
 using System.ComponentModel;
 using System.Numerics;
 using System.Collections.Generic;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence
 {

@@ -3,6 +3,7 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System;
 using System.Collections.Generic;
+using DRASANEX.Draneto.Persistence;
 using static EA.Draneto.Persistence.PersistenceMaster;
 
 namespace EA.Draneto.Persistence {

@@ -245,9 +245,9 @@ namespace EA.Draneto.Persistence
         public bool ShouldSerializepending_house_desc_id() => this.__pbn__pending_house_desc_id != null;
         public void Resetpending_house_desc_id() => this.__pbn__pending_house_desc_id = null;
 
-        private EA.Draneto.Network.UniversityHousingConfiguration __pbn__university_housing_configuration;
+        private DRASANEX.Draneto.Network.UniversityHousingConfiguration __pbn__university_housing_configuration;
         [global::ProtoBuf.ProtoMember(22)]
-        public EA.Draneto.Network.UniversityHousingConfiguration university_housing_configuration
+        public DRASANEX.Draneto.Network.UniversityHousingConfiguration university_housing_configuration
         {
             get { return __pbn__university_housing_configuration; }
             set { if(!object.Equals(this.__pbn__university_housing_configuration, value)) { this.__pbn__university_housing_configuration = value; this.OnPropertyChanged(nameof(this.university_housing_configuration)); } }
