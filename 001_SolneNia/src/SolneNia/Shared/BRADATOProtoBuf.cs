@@ -14,6 +14,13 @@ namespace SolneNia.Shared;
 public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
 {
     /// <summary>
+    /// The contracts' Get/Set extension helpers call Extensible without a model, which resolves
+    /// through protobuf-net's default model; that model exists only once RuntimeTypeModel has
+    /// loaded, so it is loaded with the first contract.
+    /// </summary>
+    static BRADATOProtoBuf() => _ = ProtoBuf.Meta.RuntimeTypeModel.Default;
+
+    /// <summary>
     /// Excluded from XML serialization; not marked as a proto member, so it is not written to the
     /// binary form either.
     /// </summary>

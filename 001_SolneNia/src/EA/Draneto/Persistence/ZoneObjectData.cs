@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using SolneNia.Shared;
 using System.Collections.Generic;
+using SolneNia.Data.IO.World.Architecture;
 using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence
