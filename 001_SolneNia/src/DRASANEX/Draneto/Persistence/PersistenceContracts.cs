@@ -3,37 +3,13 @@ using SolneNia.Shared;
 
 namespace DRASANEX.Draneto.Persistence;
 
-// Messages of the save-slot and outfit family that its contracts use and no file declared, written from their users.
+// Messages of the save-slot family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// The gameplay part of a save slot. Its fields are kept as extension data, so a read and write back loses none.
 /// </summary>
 [ProtoContract]
 public class GameplaySaveSlotData : BRADATOProtoBuf, IExtensible
-{
-    private IExtension __pbn__extensionData;
-
-    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-}
-
-/// <summary>
-/// One outfit of a sim. Its fields are kept as extension data, so a read and write back loses none.
-/// </summary>
-[ProtoContract]
-public class OutfitData : BRADATOProtoBuf, IExtensible
-{
-    private IExtension __pbn__extensionData;
-
-    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-}
-
-/// <summary>
-/// One pelt layer of a pet. Its fields are kept as extension data, so a read and write back loses none.
-/// </summary>
-[ProtoContract]
-public class PeltLayerData : BRADATOProtoBuf, IExtensible
 {
     private IExtension __pbn__extensionData;
 

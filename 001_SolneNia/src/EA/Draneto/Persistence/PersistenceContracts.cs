@@ -42,34 +42,10 @@ public class CurrentBillDetail : BRADATOProtoBuf, IExtensible
 }
 
 /// <summary>
-/// A sim's genetic data. Its fields are kept as extension data, so a read and write back loses none.
-/// </summary>
-[ProtoContract]
-public class GeneticData : BRADATOProtoBuf, IExtensible
-{
-    private IExtension __pbn__extensionData;
-
-    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-}
-
-/// <summary>
 /// A matchmaking candidate kept by the matchmaking service. Its fields are kept as extension data, so a read and write back loses none.
 /// </summary>
 [ProtoContract]
 public class MatchmakingCandidateData : BRADATOProtoBuf, IExtensible
-{
-    private IExtension __pbn__extensionData;
-
-    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-}
-
-/// <summary>
-/// One part of an outfit. Its fields are kept as extension data, so a read and write back loses none.
-/// </summary>
-[ProtoContract]
-public class PartData : BRADATOProtoBuf, IExtensible
 {
     private IExtension __pbn__extensionData;
 
