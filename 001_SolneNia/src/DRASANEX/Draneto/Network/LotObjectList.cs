@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using EA.Draneto.Network;
 
 #nullable enable
-namespace DRASANEX.Draneto.Network
+namespace EA.Draneto.Network
 {
   [ProtoContract]
   public class LotObjectList : BRADATOProtoBuf, IExtensible

@@ -150,6 +150,18 @@ public class RelationshipUpdate : BRADATOProtoBuf, IExtensible
 }
 
 /// <summary>
+/// A restaurant's configuration, as a world lot's restaurant info carries it. Its fields are kept as extension data, so a read and write back loses none.
+/// </summary>
+[ProtoContract]
+public class RestaurantConfiguration : BRADATOProtoBuf, IExtensible
+{
+    private IExtension __pbn__extensionData;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+}
+
+/// <summary>
 /// A work or communication schedule. Its fields are kept as extension data, so a read and write back loses none.
 /// </summary>
 [ProtoContract]

@@ -42,6 +42,18 @@ public class CurrentBillDetail : BRADATOProtoBuf, IExtensible
 }
 
 /// <summary>
+/// Live event progress, the data of LiveEventProgressResource. Its fields are kept as extension data, so a read and write back loses none.
+/// </summary>
+[ProtoContract]
+public class LiveEventProgress : BRADATOProtoBuf, IExtensible
+{
+    private IExtension __pbn__extensionData;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+}
+
+/// <summary>
 /// A matchmaking candidate kept by the matchmaking service. Its fields are kept as extension data, so a read and write back loses none.
 /// </summary>
 [ProtoContract]
