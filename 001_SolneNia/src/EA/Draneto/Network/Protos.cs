@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
 using SolneNia.Shared;
-using DRASANEX.Draneto.Network;
 
 namespace EA.Draneto.Network
 {
