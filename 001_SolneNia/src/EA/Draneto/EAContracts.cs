@@ -1,9 +1,9 @@
+// Messages of the account family that its contracts use and no file declared, written from their users.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace EA.Draneto;
-
-// Messages of the account family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// One achievement of the account. Its fields are kept as extension data, so a read and write back loses none.

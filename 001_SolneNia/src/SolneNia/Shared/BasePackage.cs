@@ -1,3 +1,4 @@
+// The package type that BRADATOProtoBuf.Tag names; nothing reads a member of it.
 namespace SolneNia.Shared;
 
 /// <summary>

@@ -1,9 +1,9 @@
+// Remote command arguments, written from UiCommandArgs, the one user.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace DRASANEX.Draneto.Commands;
-
-// Remote command arguments, written from UiCommandArgs, the one user.
 
 /// <summary>
 /// Arguments of a remote command. Its fields are kept as extension data, so a read and write back loses none.

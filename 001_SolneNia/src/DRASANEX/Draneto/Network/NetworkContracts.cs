@@ -1,9 +1,9 @@
+// Messages of the network family that its contracts use and no file declared, written from their users.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace DRASANEX.Draneto.Network;
-
-// Messages of the network family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// One control of a vehicle. Its fields are kept as extension data, so a read and write back loses none.

@@ -1,9 +1,9 @@
+// Messages of the save-slot family that its contracts use and no file declared, written from their users.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace DRASANEX.Draneto.Persistence;
-
-// Messages of the save-slot family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// The gameplay part of a save slot. Its fields are kept as extension data, so a read and write back loses none.

@@ -1,9 +1,9 @@
+// Messages and enums of the network family that its contracts use and no file declared, written from their users.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace EA.Draneto.Network;
-
-// Messages and enums of the network family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// Club building info of a lot, as CustomProtobuf carries it. Its fields are kept as extension data, so a read and write back loses none.

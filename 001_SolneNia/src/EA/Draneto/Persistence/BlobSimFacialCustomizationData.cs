@@ -1,14 +1,14 @@
-using System.Collections.Generic;
-using ProtoBuf;
-using SolneNia.Shared;
-
-namespace EA.Draneto.Persistence;
-
 // The face and body customization blob that SimData.facial_attr, GeneticData.sculpts_and_mods_attr
 // and OccultSimData.facial_attributes hold, written from its reader SimInfoResource (FromSavedSim,
 // ApplyOccultForm): the members are the ones it reads. No caller or file shows the field numbers,
 // so the fields are numbered in the order listed; fields of any other number are kept as
 // extension data and written back.
+
+using System.Collections.Generic;
+using ProtoBuf;
+using SolneNia.Shared;
+
+namespace EA.Draneto.Persistence;
 
 /// <summary>
 /// A sim's sculpts and its face and body modifiers, young and aged.

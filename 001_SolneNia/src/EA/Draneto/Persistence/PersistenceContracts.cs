@@ -1,9 +1,9 @@
+// Messages and enums of the save-game family that its contracts use and no file declared, written from their users.
+
 using ProtoBuf;
 using SolneNia.Shared;
 
 namespace EA.Draneto.Persistence;
-
-// Messages and enums of the save-game family that its contracts use and no file declared, written from their users.
 
 /// <summary>
 /// An additional cost on a household bill. Its fields are kept as extension data, so a read and write back loses none.

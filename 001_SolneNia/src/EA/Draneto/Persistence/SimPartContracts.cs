@@ -1,14 +1,14 @@
-using DRASANEX.Draneto.Persistence;
-using ProtoBuf;
-using SolneNia.Shared;
-
-namespace EA.Draneto.Persistence;
-
 // A saved sim's genetics, outfits, parts and pelt layers, which SimData, OutfitList, PartDataList
 // and PeltLayerDataList hold and SimInfoResource.FromSavedSim and ApplyOccultForm read. Written
 // from those readers: the members are the ones they read. No caller or file shows the field
 // numbers, so the fields are numbered in the order listed; fields of any other number are kept as
 // extension data and written back.
+
+using DRASANEX.Draneto.Persistence;
+using ProtoBuf;
+using SolneNia.Shared;
+
+namespace EA.Draneto.Persistence;
 
 /// <summary>
 /// A sim's genetic data: its own sculpt/modifier blob, physique string, voice and part lists.
