@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System.Collections.Generic;
 using System.ComponentModel;
+using EA.Draneto.CAS;
 using SolneNia.Shared;
 
 namespace EA.Draneto.Network
