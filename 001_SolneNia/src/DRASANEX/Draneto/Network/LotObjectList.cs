@@ -2,9 +2,10 @@ using ProtoBuf;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using EA.Draneto.Network;
 
 #nullable enable
-namespace DRASANEX.Draneto.Network
+namespace EA.Draneto.Network
 {
   [ProtoContract]
   public class LotObjectList : BRADATOProtoBuf, IExtensible

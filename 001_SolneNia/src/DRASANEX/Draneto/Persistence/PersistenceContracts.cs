@@ -1,0 +1,18 @@
+// Messages of the save-slot family that its contracts use and no file declared, written from their users.
+
+using ProtoBuf;
+using SolneNia.Shared;
+
+namespace DRASANEX.Draneto.Persistence;
+
+/// <summary>
+/// The gameplay part of a save slot. Its fields are kept as extension data, so a read and write back loses none.
+/// </summary>
+[ProtoContract]
+public class GameplaySaveSlotData : BRADATOProtoBuf, IExtensible
+{
+    private IExtension __pbn__extensionData;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+}
