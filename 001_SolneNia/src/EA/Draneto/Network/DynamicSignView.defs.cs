@@ -1,3 +1,4 @@
+using MahApps.Metro.Controls;
 using ProtoBuf;
 using SolneNia.Core;
 using SolneNia.Shared;
