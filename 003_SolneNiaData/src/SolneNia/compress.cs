@@ -14,12 +14,9 @@ using System.Runtime.CompilerServices;
 using System.IO.Compression;
 using System.Linq;
 
-using SimsDataLibrary;
 using Ionic.Zip;
 using Gibbed.IO;
-using Gibbed.Draneto.Formats;
 
-using Wrapped;
 
 
 namespace SolneNia
@@ -521,7 +518,7 @@ namespace SolneNia
                 Depth=1,
                 PitchOrLinearSize=0,
                 MipMapCount=(uint)texs.Count,
-                SurfaceFlags=0x401008, //MIPMAP/TEXTURE/COMPLEX
+                SurfaceFlags=(Gibbed.Draneto.TextureFormats.DDS.SurfaceFlags)0x401008, //MIPMAP/TEXTURE/COMPLEX
                 PixelFormat={
                     Size=Gibbed.Draneto.TextureFormats.DDS.PixelFormat.StructureSize,
                     Flags=Gibbed.Draneto.TextureFormats.DDS.PixelFormatFlags.FourCC,
