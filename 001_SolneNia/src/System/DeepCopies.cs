@@ -4,19 +4,13 @@ using SolneNia.Data.IO.Core;
 
 namespace System;
 
-public interface IDeepCopy<T> : IDeepCopy
-{
-    new T Copy();
-    object IDeepCopy.Copy() => Copy();
-}
-
 public static class ObjectCloneExtensions
 {
     /// <summary>
     /// Order matters. IDeepCopy is tried before ISerializable, and any type not matched falls back
     /// to a JSON round-trip of its runtime type.
     /// </summary>
-    public static T Copy2<T>(this T item)
+    public static T Copy<T>(this T item)
     {
         var type = item.GetType();
         var copyfn = typeof(IDeepCopy<>).MakeGenericType([type]);

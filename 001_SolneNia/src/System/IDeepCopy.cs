@@ -7,4 +7,13 @@ namespace System
     {
         object Copy();
     }
+
+    /// <summary>
+    /// The typed form; moved here from DeepCopies.cs, whose copy extensions wait on BRADATOJson.
+    /// </summary>
+    public interface IDeepCopy<T> : IDeepCopy
+    {
+        new T Copy();
+        object IDeepCopy.Copy() => Copy();
+    }
 }

@@ -1,0 +1,37 @@
+// DataObject: the base of the resource model's data classes (keys, pointers, flags, parts): it
+// raises PropertyChanged for the setters and carries the IsChanged mark the package reads.
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Newtonsoft.Json;
+
+namespace SolneNia.Data.IO.Core
+{
+    public abstract class DataObject : INotifyPropertyChanged
+    {
+        private bool isChanged;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Set by the setters that change data; the package clears it once the data is read or
+        /// saved.
+        /// </summary>
+        [Browsable(false)]
+        [JsonIgnore]
+        public virtual bool IsChanged
+        {
+            get => isChanged;
+            set
+            {
+                if (isChanged == value) return;
+                isChanged = value;
+                OnPropertyChanged(nameof(IsChanged));
+            }
+        }
+
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// UnknownResource: what the resource factory hands out for a type id no class reads; it keeps the
+// raw bytes.
+namespace SolneNia.Data.IO.Core
+{
+    public class UnknownResource : BasicResource
+    {
+        public UnknownResource(IResourceKey key) : base(key)
+        {
+        }
+
+        public UnknownResource()
+        {
+        }
+    }
+}
