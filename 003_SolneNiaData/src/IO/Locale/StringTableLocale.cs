@@ -1,11 +1,12 @@
 namespace SolneNia.Data.IO.Locale
 {
 	/// <summary>
-	/// Codes have gaps, such as 1, 9, 0x10 and 0x14, so do not treat the values as a dense index.
+	/// Codes have gaps, such as 9, 0x10 and 0x14, so do not treat the values as a dense index.
 	/// </summary>
 	public enum StringTableLocale
 	{
 		ENG_US = 0x00000000,
+		CHS_CN = 0x00000001,
 		CHT_CN = 0x00000002,
 		CZE_CZ = 0x00000003,
 		DAN_DK = 0x00000004,

@@ -13,11 +13,6 @@ using SolneNia.Logging;
 
 namespace SolneNia.Data.IO.Tuning
 {
-    public class StringData
-    {
-        public string text;
-    }
-
     public abstract class SimDataBase : XmlResource, IDisplayName
     {
         protected uint version;
@@ -469,7 +464,7 @@ namespace SolneNia.Data.IO.Tuning
 
                             nColumnAlignmentMask = SimDataBase.GetAlignmentForType(typeCode);
 
-                            ulong nColumnPos = rowStartPos + schemaCol.mnOffset;
+                            ulong nColumnPos = rowStartPos + (ulong)schemaCol.mnOffset;
                             ofs = 0;
                             uint col_alignment = schemaCol.AlignmentForColumn;
                             long pp = (prev_size) % (long)(col_alignment);

@@ -48,7 +48,7 @@ namespace SolneNia.Data.IO.Locale
 
             public override void Read(Stream stream)
             {
-                var br = new BinaryStreamWrapper(stream);
+                var br = new BinaryStreamWrapper(stream) { CharacterEncoding = Encoding.UTF8 };
 
                 key = br.ReadUInt32();
                 // The flags byte is not exposed but is kept so that Write reproduces it.
@@ -60,7 +60,7 @@ namespace SolneNia.Data.IO.Locale
 
             public override void Write(Stream stream)
             {
-                var bw = new BinaryStreamWrapper(stream);
+                var bw = new BinaryStreamWrapper(stream) { CharacterEncoding = Encoding.UTF8 };
 
                 bw.Write(key);
                 bw.Write(flags);

@@ -1,4 +1,3 @@
-using SolneNia.Data.Core.Extensions;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.Util;
 using System;
