@@ -6,16 +6,6 @@ using SolneNia.Data.IO.Core;
 namespace SolneNia.Data
 {
     /// <summary>
-    /// Handle to one resource key. Data loads the resource contents through the owning provider.
-    /// </summary>
-    public interface IResourceHandle : IResourceKey, INotifyPropertyChanged
-    {
-        IResourceProvider Provider { get; }
-        TResource Data<TResource>() where TResource : PackedResource, new();
-        void Save();
-    }
-
-    /// <summary>
     /// Lookup by any combination of type, group, instance and name. A null filter means that field
     /// is not constrained.
     /// </summary>
@@ -37,7 +27,7 @@ namespace SolneNia.Data
     /// </summary>
     public interface PackedResourceDB : IResourceProvider, IDisposable
     {
-        void Save(IResourceKey key, PackedResource resource);
+        void Save(IResourceKey key, IPackedResource resource);
         void Commit();
     }
 }

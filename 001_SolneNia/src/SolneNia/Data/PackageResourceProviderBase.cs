@@ -75,9 +75,9 @@ namespace SolneNia.Data
       #endregion
 
       #region properties
-      public override ulong Instance { get { return PackageResourcePointer.Instance; } }
-      public override uint Group { get { return PackageResourcePointer.Group; } }
-      public override uint Type { get { return PackageResourcePointer.Type; } }
+      public override ulong Instance { get { return PackageResourcePointer.Instance; } set { PackageResourcePointer.Instance = value; } }
+      public override uint Group { get { return PackageResourcePointer.Group; } set { PackageResourcePointer.Group = value; } }
+      public override uint Type { get { return PackageResourcePointer.Type; } set { PackageResourcePointer.Type = value; } }
       /// <summary>
       /// This only works while Provider is a PackageResourceProviderBase; any other provider makes
       /// this cast throw.

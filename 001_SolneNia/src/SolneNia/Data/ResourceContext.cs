@@ -1,4 +1,5 @@
 using System;
+using SolneNia.Data.IO.Core;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -19,11 +20,11 @@ namespace SolneNia.Data
         mBasis = basis;
       }
 
-      public override ulong Instance { get { return mBasis.Instance; } }
+      public override ulong Instance { get { return mBasis.Instance; } set { mBasis.Instance = value; } }
 
-      public override uint Group { get { return mBasis.Group; } }
+      public override uint Group { get { return mBasis.Group; } set { mBasis.Group = value; } }
 
-      public override uint Type { get { return mBasis.Type; } }
+      public override uint Type { get { return mBasis.Type; } set { mBasis.Type = value; } }
     }
 
     private readonly IList<ResourceProvider> mProviders;

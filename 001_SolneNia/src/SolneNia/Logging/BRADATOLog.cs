@@ -5,8 +5,6 @@ using System.Reflection;
 using Serilog;
 using Serilog.Core;
 using Serilog.Events;
-using SolneNia.Utilities;
-using SolneNia.Exceptions;
 using System.Diagnostics;
 
 namespace SolneNia.Logging

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
@@ -10,5 +11,7 @@ namespace SolneNia.Data.IO.Core
 	{
 		[ExpandableObject] IResourceKey Key { get; set; }
 		[Browsable(false)] bool ReadOnly { get; }
+		[Browsable(false)] bool IsChanged { get; set; }
+		event EventHandler<ResourceKeyChangedEventArgs> KeyChanged;
 	}
 }

@@ -301,7 +301,7 @@ namespace SolneNia.Data.IO.Core
                 // A new block has no Data. Write notices this and serializes the resource later.
                 b = new Block(block.Resource.Key);
                 b.LinkAccessLevel = block.AccessLevel;
-                b.Resource = block.Resource;
+                b.Resource = (PackedResource)block.Resource;
                 blocks.Add(b);
             }
             // Example: the third entry in its list gives 3, OR-ed with the level's flag bits.

@@ -52,6 +52,8 @@ namespace SolneNia.Data.IO.Core
 
         public PackedResource(uint type) : this(new ResourceKey()) { }
 
+        public event EventHandler<ResourceKeyChangedEventArgs> KeyChanged;
+
         [ExpandableObject]
         public virtual IResourceKey Key
         {
@@ -61,10 +63,11 @@ namespace SolneNia.Data.IO.Core
             }
             set
             {
-                // The key is changed without raising a property-change notification.
                 if (key != value)
                 {
+                    var from = key;
                     key = value;
+                    KeyChanged?.Invoke(this, new ResourceKeyChangedEventArgs { From = from, To = value });
                 }
             }
         }

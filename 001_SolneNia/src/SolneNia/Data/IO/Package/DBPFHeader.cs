@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Text;
 using SolneNia.Core;
-using SolneNia.Core.Utilities;
 using SolneNia.Data.IO.Core;
 using SolneNia.UI;
 

@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.IndexInfo;
 using SolneNia.Data.IO.Package;
 using SolneNia.Logging;
 using System;
