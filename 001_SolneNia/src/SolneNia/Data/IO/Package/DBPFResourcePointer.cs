@@ -37,7 +37,7 @@ namespace SolneNia.Data.IO.Package {
             set {
                 // Type, Group and Instance read through the key, so swapping the key raises change
                 // events for all three as well.
-                if (Equals(key, value))
+                if (object.Equals(key, value))
                     return;
                 key = value;
                 OnPropertyChanged(nameof(Type));

@@ -1,0 +1,42 @@
+using System.IO;
+using System.Linq;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Package;
+using Xunit;
+
+namespace SolneNia.Tests.Packages
+{
+    public class DBPFPackageTests
+    {
+        [Fact]
+        public void OpensListsFetchesEditsSavesAndReadsBack()
+        {
+            var dir = TestPackages.NewFolder();
+            var file = TestPackages.Write(Path.Combine(dir, "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")),
+                TestPackages.Resource(2, 0x80000000, 11, new byte[] { 1, 2, 3 }));
+
+            var package = new DBPFPackage(file);
+            Assert.Equal(2, package.EntryCount);
+            var alpha = package.FindKey(new ResourceKey(1, 0, 10));
+            Assert.Equal(DBPFCompressionType.Zlib, alpha.CompressionType);
+            Assert.True(alpha.Size < alpha.SizeDecompressed);
+            // Three bytes are never compressed.
+            Assert.Equal(DBPFCompressionType.Uncompressed, package.FindKey(new ResourceKey(2, 0x80000000, 11)).CompressionType);
+            Assert.Equal(TestPackages.Text("alpha"), package.FetchResource<BasicResource>(alpha).Data);
+
+            // Replace one, delete one, add one, save in place.
+            package.Add(TestPackages.Resource(1, 0, 10, TestPackages.Text("beta")));
+            package.Remove(new ResourceKey(2, 0x80000000, 11));
+            package.Add(TestPackages.Resource(3, 0, 12, new byte[] { 9, 8, 7, 6, 5 }), DBPFCompressionType.Uncompressed);
+            package.Save();
+
+            var back = new DBPFPackage(file);
+            Assert.Equal(new[] { 1u, 3u }, back.Entries.Select(x => x.Type).OrderBy(x => x));
+            Assert.Equal(TestPackages.Text("beta"), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+            Assert.Equal(new byte[] { 9, 8, 7, 6, 5 }, back.FetchResource<BasicResource>(new ResourceKey(3, 0, 12)).Data);
+            Assert.Null(back.FindKey(new ResourceKey(2, 0x80000000, 11)));
+            Assert.Equal(back.DefragmentedSize, new FileInfo(file).Length);
+        }
+    }
+}
