@@ -16,6 +16,10 @@ namespace SolneNia.Data.IO.Material
 		/// gains meaning from the enum it is cast to. Mixing them up compiles without complaint.
 		/// </summary>
 		Additive = 1525770033u,
+		/// <summary>
+		/// No parameter; the field of a new, empty ShaderData.
+		/// </summary>
+		None = 0u,
 		AdditiveLightMap = 1506156963u,
 		AlphaBlended = 4112102783u,
 		AlphaMap = 3287985231u,

@@ -1,7 +1,5 @@
 using BRADATO;
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.IFF;
-using SolneNia.Data.IO.IO;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.Util;
 using System.Collections;

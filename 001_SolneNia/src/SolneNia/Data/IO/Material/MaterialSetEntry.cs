@@ -11,29 +11,12 @@ namespace SolneNia.Data.IO.Material {
     /// Pairs one linked material with a state id and a variant id. On disk an entry is a 32-bit
     /// block index followed by the two 32-bit ids.
     /// </summary>
-    public class MaterialSetEntry : LinkedResourcePart, IDeepCopy<MaterialSetEntry> {
+    public partial class MaterialSetEntry : LinkedResourcePart {
         private ResourceLink _material = new ResourceLink();
         private uint _stateId;
         private uint _variantId;
 
         public MaterialSetEntry() {
-        }
-
-        /// <summary>
-        /// The ids are copied by value and the linked resource is duplicated through its own Copy,
-        /// so editing the new entry's material leaves this one untouched.
-        /// </summary>
-        public MaterialSetEntry Copy() {
-            MaterialSetEntry entry = new MaterialSetEntry {
-                StateId = StateId,
-                VariantId = VariantId,
-                Material = {
-                    Resource = Material.Resource != null
-                        ? (IPackedResource) Material.Resource.Copy()
-                        : new ExternalResource(new ResourceKey(Material.Resource.Key))
-                }
-            };
-            return entry;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace SolneNia.Data.IO.Material {
     /// One shader parameter: a field id, a type code and a value. Changing the type code leaves the
     /// value as an int[], a float[] or a resource.
     /// </summary>
-    public class ShaderData : DataObject, IDeepCopy<ShaderData> {
+    public partial class ShaderData : DataObject {
         private ShaderField _field;
         private ShaderFieldDataType _typecode;
         private object value;
@@ -241,17 +241,5 @@ namespace SolneNia.Data.IO.Material {
             return $"{Field.ToString() + ":  "} {FormatValue()}";
         }
 
-        /// <summary>
-        /// Arrays are cloned and resources copied, so the new parameter shares no mutable value
-        /// with this one.
-        /// </summary>
-        public ShaderData Copy() {
-            object value = this.value switch {
-                IPackedResource packedResource => packedResource.Copy(),
-                Array array => array.Clone()
-            };
-
-            return new ShaderData(Field, Typecode, value);
-        }
     }
 }
