@@ -70,7 +70,7 @@ namespace SolneNia.Data.IO.Locale
             for (int i = 0; i < STBLLanguageBytes.Length; i++)
             {
                 var newStbl = new StringTable(); //Each STBL have it's own instances hence clone is unusable
-                newStbl.Entries = new List<StringTable.Entry>(data); //Data is reference copied over despite each STBL have same instance bits. Fix this by using a new list
+                newStbl.Entries = data.Select(x => new StringTable.Entry { Key = x.Key, Value = x.Value }).ToList(); //Each STBL gets its own list and entries, so editing one language leaves the others alone
                 ulong language = STBLLanguageBytes[i];
                 var finalInstance = GetLocalStringTableInstance(instance) | (language << 56);
                 newStbl.Key.Set(new ResourceKey(StringTable.Type, 0x80000000, finalInstance));
