@@ -36,6 +36,14 @@ namespace SolneNia.Data.IO.Tuning {
 			base.Read(stream, resources);
 		}
 
+		/// <summary>
+		/// The package writes a resource through the plain form; SimData is encoded by the form
+		/// with the reference list.
+		/// </summary>
+		public override void Write(Stream stream) {
+			Write(stream, null);
+		}
+
 		public override void Write(Stream stream, IReferenceList resources = null) {
 			// Writing goes by the Xml text, not by ActualData, so edits made to the XML are what
 			// get encoded.

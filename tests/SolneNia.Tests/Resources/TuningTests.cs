@@ -1,0 +1,69 @@
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Package;
+using SolneNia.Data.IO.Tuning;
+using SolneNia.Data.Util;
+using SolneNia.Tests.Packages;
+using Xunit;
+
+namespace SolneNia.Tests.Resources
+{
+    public class TuningTests
+    {
+        [Fact]
+        public void TuningXmlIsSavedReadBackAndEditedThroughItsRootAttributes()
+        {
+            var buff = new BuffTuningResource(new ResourceKey(BuffTuningResource.Type, 0, 123))
+            {
+                XmlText = "<?xml version=\"1.0\" encoding=\"utf-8\"?><I c=\"Buff\" i=\"buff\" m=\"buffs.buff\" n=\"my_buff\" s=\"123\"><T n=\"visible\">True</T></I>"
+            };
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "t.package"), buff);
+
+            var back = new DBPFPackage(file).FetchResource<BuffTuningResource>(new ResourceKey(BuffTuningResource.Type, 0, 123));
+            Assert.Equal("Buff", back.Class);
+            Assert.Equal("buff", back.TuningType);
+            Assert.Equal("buffs.buff", back.Module);
+            Assert.Equal("my_buff", back.Name);
+            Assert.Equal("True", back.Root.Element("T").Value);
+
+            // A creator name ("creator:name") renumbers the tuning by its 64-bit hash, high bit set.
+            back.Name = "me:my_buff";
+            var id = FNV.Hash64("me:my_buff") | 0x8000000000000000ul;
+            Assert.Equal(id, back.Key.Instance);
+            Assert.Equal(id.ToString(), back.Root.Attribute("s").Value);
+
+            Assert.Equal(BuffTuningResource.Type, TuningResourceBase.GetTypeId("buff"));
+            Assert.Equal(TuningResource.Type, TuningResourceBase.GetTypeId(""));
+        }
+
+        const string SimDataXml =
+            "<SimData version=\"0x00000101\" u=\"0x00000000\">" +
+            "<Instances><I name=\"my_instance\" schema=\"MySchema\" type=\"Object\">" +
+            "<T name=\"count\">42</T><T name=\"label\">hello</T></I></Instances>" +
+            "<Schemas><Schema name=\"MySchema\" schema_hash=\"0x12345678\"><Columns>" +
+            "<Column name=\"count\" type=\"Int32\" flags=\"0x00000000\" />" +
+            "<Column name=\"label\" type=\"String\" flags=\"0x00000000\" />" +
+            "</Columns></Schema></Schemas></SimData>";
+
+        [Fact]
+        public void SimDataIsWrittenAsBinaryAndReadBackToTheSameXml()
+        {
+            var simdata = new SimDataResource(new ResourceKey(SimDataResource.Type, 0, 5)) { XmlText = SimDataXml };
+            var ms = new MemoryStream();
+            simdata.Write(ms);
+            Assert.Equal("DATA", System.Text.Encoding.ASCII.GetString(ms.ToArray(), 0, 4));
+
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "d.package"), simdata);
+            var back = new DBPFPackage(file).FetchResource<SimDataResource>(new ResourceKey(SimDataResource.Type, 0, 5));
+
+            var xdoc = XDocument.Parse(back.Xml);
+            var instance = xdoc.Descendants("I").Single();
+            Assert.Equal("my_instance", instance.Attribute("name").Value);
+            Assert.Equal("42", instance.Elements().Single(e => e.Attribute("name")?.Value == "count").Value);
+            Assert.Equal("hello", instance.Elements().Single(e => e.Attribute("name")?.Value == "label").Value);
+            Assert.Equal("0x12345678", xdoc.Descendants("Schema").Single().Attribute("schema_hash").Value);
+        }
+    }
+}
