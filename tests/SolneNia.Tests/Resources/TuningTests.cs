@@ -65,5 +65,15 @@ namespace SolneNia.Tests.Resources
             Assert.Equal("hello", instance.Elements().Single(e => e.Attribute("name")?.Value == "label").Value);
             Assert.Equal("0x12345678", xdoc.Descendants("Schema").Single().Attribute("schema_hash").Value);
         }
+        [Fact]
+        public void PackedTuningHeldAsXmlIsKeptAsXml()
+        {
+            const string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><combined><R n=\"a\" /></combined>";
+            var combined = new CombinedBinaryTuningResource(new ResourceKey(CombinedBinaryTuningResource.Type, 0, 7)) { Data = System.Text.Encoding.UTF8.GetBytes(xml) };
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "c.package"), combined);
+
+            var back = new DBPFPackage(file).FetchResource<CombinedBinaryTuningResource>(new ResourceKey(CombinedBinaryTuningResource.Type, 0, 7));
+            Assert.Equal(xml, back.XmlText);
+        }
     }
 }

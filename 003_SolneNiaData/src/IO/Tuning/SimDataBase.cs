@@ -270,16 +270,7 @@ namespace SolneNia.Data.IO.Tuning
                 BRADATOLog.Instance.Log(new InvalidDataException("SimData resource has invalid data in the padding bytes."));
         }
 
-        /// <summary>
-        /// The package reads a resource through the plain form; SimData is parsed by the form with
-        /// the reference list.
-        /// </summary>
         public override void Read(Stream stream)
-        {
-            Read(stream, null);
-        }
-
-        public override void Read(Stream stream, IReferenceList resources = null)
         {
             var s = new BinaryReader(stream, Encoding.ASCII);
 
