@@ -48,5 +48,24 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(new ResourceKey(0x00B2D882, 0, 0xABCDEFul), back.Material.DiffuseMap.Texture.Key);
             Assert.Equal(Bytes(matd), Bytes(back));
         }
+        [Fact]
+        public void MaterialSetKeepsItsLinkedDefinitionsSortedByVariant()
+        {
+            var set = new MaterialSet(new ResourceKey(MaterialSet.Type, 0, 0x20)) { NameHash = 7, Entries = new System.Collections.Generic.List<MaterialSetEntry>() };
+            var first = new MaterialSetEntry { StateId = 0, VariantId = 2 };
+            first.Material.Resource = Definition(0x21);
+            var second = new MaterialSetEntry { StateId = 0, VariantId = 1 };
+            second.Material.Resource = Definition(0x22);
+            ((MaterialDefinition)second.Material.Resource).MaterialName = 0x99;
+            set.Entries.Add(first);
+            set.Entries.Add(second);
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "s.package"), set);
+
+            var back = new DBPFPackage(file).FetchResource<MaterialSet>(new ResourceKey(MaterialSet.Type, 0, 0x20));
+
+            Assert.Equal(new uint[] { 1, 2 }, back.Entries.Select(x => x.VariantId));
+            Assert.Equal(new uint[] { 0x99, 0x1234 }, back.Entries.Select(x => ((MaterialDefinition)x.Material.Resource).MaterialName));
+            Assert.Equal(Bytes(set), Bytes(back));
+        }
     }
 }
