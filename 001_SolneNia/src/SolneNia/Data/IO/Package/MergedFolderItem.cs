@@ -150,7 +150,7 @@ namespace SolneNia.Data.IO.Package {
         }
         public override string ToString() => FileUtil.DirectorySeparatorChar + Name + FileUtil.DirectorySeparatorChar;
         [Browsable(false)]
-        public bool IsEmpty => Packages.Any() || Folders.Any(x => !x.IsEmpty);
+        public bool IsEmpty => !Packages.Any() && Folders.All(x => x.IsEmpty);
         [Browsable(false)]
         public MergedFolderItem Parent {
             get { return parent; }

@@ -189,11 +189,15 @@ public class PackageMergeUtility
             WriteMergedDataStream(packages_merged, final_stream);
             Package.WriteIndexTable(final_stream);
             // The estimate can exceed what was written, since duplicates are skipped and the
-            // manifest is not written here, so the file is trimmed.
+            // manifest is written afterwards, so the file is trimmed.
             if (final_stream.Position != final_stream.Length)
                 final_stream.SetLength(final_stream.Position);
             Package.WriteHeader(final_stream);
         }
+
+        // The manifest now lists the added packages; it is written after the new data.
+        if (manifest != null)
+            UpdateManifest();
     }
 
     public IEnumerable<IDBPFPackage> GetPackagesRecursive(string filepath)
