@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SolneNia.Core.Graphics;
 
 namespace SolneNia.Data.IO.Core.Geometry;
 
