@@ -665,6 +665,7 @@ namespace SolneNia.Data.IO.Package
             if (nameMap == null)
             {
                 nameMap = new NameMapResource();
+                Add(nameMap);
             }
 
             nameMap.Entries.Add(new NameMapResource.Entry()
