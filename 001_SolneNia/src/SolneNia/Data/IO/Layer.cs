@@ -1,5 +1,5 @@
 using System.IO;
-using SolneNia.Data.IO.BuyBuild;
+using SolneNia.Shared;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using SolneNia;

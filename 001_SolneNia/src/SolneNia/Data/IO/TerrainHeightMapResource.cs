@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using SolneNia.Core;
 using SolneNia.Data.IO.Core;
-using SolneNia.Properties;
 using SolneNia.UI;
 
 namespace SolneNia.Data.IO {

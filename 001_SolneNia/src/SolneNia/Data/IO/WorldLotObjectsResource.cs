@@ -1,6 +1,5 @@
 using SolneNia.Data.IO.Core;
 using SolneNia.Core;
-using SolneNia.Data.Windows;
 using System.Runtime.CompilerServices;
 
 namespace SolneNia.Data.IO

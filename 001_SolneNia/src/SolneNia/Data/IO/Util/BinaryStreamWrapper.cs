@@ -356,6 +356,58 @@ namespace SolneNia.Data.IO.Util
     }
 
     /// <summary>
+    /// Vectors, quaternions and colors stored as consecutive floats.
+    /// </summary>
+    public static class BinaryStreamWrapperVectorExt
+    {
+        public static System.Numerics.Vector2 DeserializeVector2(this BinaryStreamWrapper s) =>
+            new System.Numerics.Vector2(s.ReadFloat(), s.ReadFloat());
+
+        public static System.Numerics.Vector3 DeserializeVector3(this BinaryStreamWrapper s) =>
+            new System.Numerics.Vector3(s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        /// <summary>
+        /// X, Y, Z, then W.
+        /// </summary>
+        public static System.Numerics.Quaternion DeserializeQuaternion(this BinaryStreamWrapper s) =>
+            new System.Numerics.Quaternion(s.ReadFloat(), s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        /// <summary>
+        /// Red, green and blue as linear (scRGB) floats; alpha is 1.
+        /// </summary>
+        public static System.Windows.Media.Color DeserializeColorRgbSc(this BinaryStreamWrapper s) =>
+            System.Windows.Media.Color.FromScRgb(1f, s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        public static void SerializeVector2(this BinaryStreamWrapper s, System.Numerics.Vector2 v)
+        {
+            s.Write(v.X);
+            s.Write(v.Y);
+        }
+
+        public static void SerializeVector3(this BinaryStreamWrapper s, System.Numerics.Vector3 v)
+        {
+            s.Write(v.X);
+            s.Write(v.Y);
+            s.Write(v.Z);
+        }
+
+        public static void SerializeQuaternion(this BinaryStreamWrapper s, System.Numerics.Quaternion q)
+        {
+            s.Write(q.X);
+            s.Write(q.Y);
+            s.Write(q.Z);
+            s.Write(q.W);
+        }
+
+        public static void SerializeColorRgbSc(this BinaryStreamWrapper s, System.Windows.Media.Color c)
+        {
+            s.Write(c.ScR);
+            s.Write(c.ScG);
+            s.Write(c.ScB);
+        }
+    }
+
+    /// <summary>
     /// The key-side forms of ReadITG and WriteITG.
     /// </summary>
     public static class BinaryStreamWrapperExt
