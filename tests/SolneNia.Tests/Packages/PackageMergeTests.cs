@@ -32,6 +32,12 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(2, b.Resources.Count);
             Assert.False(merged.Manifest.Root.IsEmpty);
 
+            // A sub-package seen on its own.
+            var subset = new DBPFPackageSubset(merged.Package, b);
+            Assert.Equal(new ulong[] { 20, 21 }, subset.FindAll().Select(x => x.Instance).OrderBy(x => x));
+            Assert.Null(subset.FindKey(new ResourceKey(1, 0, 10)));
+            Assert.Equal(new byte[] { 1, 2, 3 }, subset.FetchResource<BasicResource>(new ResourceKey(2, 0, 21)).Data);
+
             var outDir = Path.Combine(dir, "out");
             merged.Unmerge(outDir);
             var b2 = new DBPFPackage(Path.Combine(outDir, "Hair", "Sub", "b.package"));

@@ -594,7 +594,7 @@ namespace SolneNia.Data.IO.Package
 
         public IEnumerable<IDBPFResourcePointer> FindAllByInstance(ulong instance) => entries.FindAllByInstance(instance);
 
-        public IEnumerable<IDBPFResourcePointer> FindByTypes(uint[] types) => entries.FindByTypes(types);
+        public IEnumerable<IDBPFResourcePointer> FindByTypes(params uint[] types) => entries.FindByTypes(types);
 
         public IEnumerable<IDBPFResourcePointer> FindByTypeAndInstance(uint typeId, ulong instance) => entries.FindByTypeAndInstance(typeId, instance);
 

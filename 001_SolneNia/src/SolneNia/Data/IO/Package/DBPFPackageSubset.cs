@@ -130,7 +130,7 @@ namespace SolneNia.Data.IO.Package {
         public IEnumerable<IDBPFResourcePointer> FindAll() => FindAll(x => true);
         public IEnumerable<IDBPFResourcePointer> FindAllByType(uint type_id) => FindAll(x => x.Type == type_id);
         public IEnumerable<IDBPFResourcePointer> FindAllByInstance(ulong instance) => FindAll(x => x.Instance == instance);
-        public IEnumerable<IDBPFResourcePointer> FindByTypes(uint[] types) => FindAll(x => types.Contains(x.Type));
+        public IEnumerable<IDBPFResourcePointer> FindByTypes(params uint[] types) => FindAll(x => types.Contains(x.Type));
         public IEnumerable<IDBPFResourcePointer> FindByTypeAndInstance(uint type_id, ulong instance) => FindAll(x => x.Type == type_id && x.Instance == instance);
         /// <summary>
         /// Searches the subset only. FindEntry searches the whole basis.

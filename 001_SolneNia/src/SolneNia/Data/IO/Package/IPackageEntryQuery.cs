@@ -21,7 +21,7 @@ namespace SolneNia.Data.IO.Package
     /// <summary>
     /// Takes several type ids in one call instead of one query per type.
     /// </summary>
-    IEnumerable<IDBPFResourcePointer> FindByTypes(uint[] types);
+    IEnumerable<IDBPFResourcePointer> FindByTypes(params uint[] types);
 
     IEnumerable<IDBPFResourcePointer> FindByTypeAndInstance(uint type_id, ulong instance);
   }
