@@ -20,4 +20,12 @@ namespace SolneNia.Data.Annotations
 		Members = 2,
 		WithMembers = Itself | Members
 	}
+
+	/// <summary>
+	/// Marks the method that raises PropertyChanged for the property named by its argument.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Method)]
+	public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+	{
+	}
 }
