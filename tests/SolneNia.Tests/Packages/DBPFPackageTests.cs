@@ -37,6 +37,11 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(new byte[] { 9, 8, 7, 6, 5 }, back.FetchResource<BasicResource>(new ResourceKey(3, 0, 12)).Data);
             Assert.Null(back.FindKey(new ResourceKey(2, 0x80000000, 11)));
             Assert.Equal(back.DefragmentedSize, new FileInfo(file).Length);
+
+            // Saved again untouched, the file is the same byte for byte.
+            var copy = Path.Combine(dir, "copy.package");
+            back.Save(copy);
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
         }
     }
 }
