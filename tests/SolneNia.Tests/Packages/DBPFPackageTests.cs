@@ -43,5 +43,25 @@ namespace SolneNia.Tests.Packages
             back.Save(copy);
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
         }
+    
+        [Fact]
+        public void TheSQLiteEntryStorageSavesLikeTheListStorage()
+        {
+            var dir = TestPackages.NewFolder();
+            var file = TestPackages.Write(Path.Combine(dir, "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")),
+                TestPackages.Resource(2, 0, 11, TestPackages.Text("gamma")));
+
+            var package = new DBPFPackage(file, true, new SQLitePackageEntryStorage());
+            Assert.Equal(2, package.EntryCount);
+            Assert.Single(package.FindByTypes(2));
+            // The first entry changes size, so the one after it moves.
+            package.Add(TestPackages.Resource(1, 0, 10, TestPackages.Text("a much longer text", 50)), DBPFCompressionType.Uncompressed);
+            package.Save();
+
+            var back = new DBPFPackage(file);
+            Assert.Equal(TestPackages.Text("a much longer text", 50), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+            Assert.Equal(TestPackages.Text("gamma"), back.FetchResource<BasicResource>(new ResourceKey(2, 0, 11)).Data);
+        }
     }
 }

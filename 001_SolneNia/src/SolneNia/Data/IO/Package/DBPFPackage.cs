@@ -967,6 +967,7 @@ namespace SolneNia.Data.IO.Package
                     byte[] data = new byte[(int)index.Size];
                     srcStream.Read(data, 0, data.Length);
                     index.Offset = (uint)finalStream.Position;
+                    entries.UpdateIndex(index);
                     finalStream.Write(data, 0, data.Length);
                 }
                 else

@@ -274,7 +274,7 @@ namespace SolneNia.Data.IO.Package
         public IEnumerable<IDBPFResourcePointer> FindByTypes(uint[] types)
         {
             // An empty array matches no rows.
-            return connection.Table<SQLitePackageEntry>().Where(x => types.Contains(x.Type)).ToArray();
+            return connection.Table<SQLitePackageEntry>().Where(x => Enumerable.Contains(types, x.Type)).ToArray();
         }
 
         public IEnumerable<IDBPFResourcePointer> FindByTypeAndInstance(uint type_id, ulong instance)
