@@ -63,5 +63,21 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(TestPackages.Text("a much longer text", 50), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
             Assert.Equal(TestPackages.Text("gamma"), back.FetchResource<BasicResource>(new ResourceKey(2, 0, 11)).Data);
         }
+    
+        [Fact]
+        public void AResourceGivenANewKeyMovesItsEntry()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")));
+            var package = new DBPFPackage(file);
+            var resource = package.FetchResource<BasicResource>(new ResourceKey(1, 0, 10));
+
+            resource.Key = new ResourceKey(1, 0, 99);
+            package.Save();
+
+            var back = new DBPFPackage(file);
+            Assert.Null(back.FindKey(new ResourceKey(1, 0, 10)));
+            Assert.Equal(TestPackages.Text("alpha"), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 99)).Data);
+        }
     }
 }
