@@ -159,7 +159,7 @@ namespace SolneNia.Data.IO.Core
                             var source = delayed_source.Find(block.Key);
                             // Calls the generic Data method on the found handle, with t as its
                             // type argument, so the loaded resource has the requested type.
-                            MethodInfo mi_data = typeof(IResourceHandle).GetMethod("Data");
+                            MethodInfo mi_data = typeof(IResourceHandle).GetMethod("Data", Type.EmptyTypes);
                             MethodInfo mi_data_G = mi_data.MakeGenericMethod(t);
                             obj = (PackedResource)mi_data_G.Invoke(source, new object[0]);
                         }
