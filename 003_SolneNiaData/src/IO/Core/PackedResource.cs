@@ -50,7 +50,7 @@ namespace SolneNia.Data.IO.Core
             OnPropertyChanged("Key");
         }
 
-        public PackedResource(uint type) : this(new ResourceKey()) { }
+        public PackedResource(uint type) : this(new ResourceKey(type)) { }
 
         public event EventHandler<ResourceKeyChangedEventArgs> KeyChanged;
 
