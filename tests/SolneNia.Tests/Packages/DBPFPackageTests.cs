@@ -37,6 +37,47 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(new byte[] { 9, 8, 7, 6, 5 }, back.FetchResource<BasicResource>(new ResourceKey(3, 0, 12)).Data);
             Assert.Null(back.FindKey(new ResourceKey(2, 0x80000000, 11)));
             Assert.Equal(back.DefragmentedSize, new FileInfo(file).Length);
+
+            // Saved again untouched, the file is the same byte for byte.
+            var copy = Path.Combine(dir, "copy.package");
+            back.Save(copy);
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+        }
+    
+        [Fact]
+        public void TheSQLiteEntryStorageSavesLikeTheListStorage()
+        {
+            var dir = TestPackages.NewFolder();
+            var file = TestPackages.Write(Path.Combine(dir, "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")),
+                TestPackages.Resource(2, 0, 11, TestPackages.Text("gamma")));
+
+            var package = new DBPFPackage(file, true, new SQLitePackageEntryStorage());
+            Assert.Equal(2, package.EntryCount);
+            Assert.Single(package.FindByTypes(2));
+            // The first entry changes size, so the one after it moves.
+            package.Add(TestPackages.Resource(1, 0, 10, TestPackages.Text("a much longer text", 50)), DBPFCompressionType.Uncompressed);
+            package.Save();
+
+            var back = new DBPFPackage(file);
+            Assert.Equal(TestPackages.Text("a much longer text", 50), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+            Assert.Equal(TestPackages.Text("gamma"), back.FetchResource<BasicResource>(new ResourceKey(2, 0, 11)).Data);
+        }
+    
+        [Fact]
+        public void AResourceGivenANewKeyMovesItsEntry()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")));
+            var package = new DBPFPackage(file);
+            var resource = package.FetchResource<BasicResource>(new ResourceKey(1, 0, 10));
+
+            resource.Key = new ResourceKey(1, 0, 99);
+            package.Save();
+
+            var back = new DBPFPackage(file);
+            Assert.Null(back.FindKey(new ResourceKey(1, 0, 10)));
+            Assert.Equal(TestPackages.Text("alpha"), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 99)).Data);
         }
     }
 }
