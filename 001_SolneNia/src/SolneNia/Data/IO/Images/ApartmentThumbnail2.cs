@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.IFF;
 using System;
 
 namespace SolneNia.Data.IO.Images

@@ -1,9 +1,6 @@
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.Images.Build;
-using SolneNia.Data.IO.Images.Catalog;
 using System.Buffers.Binary;
 using System.Xml.Serialization;
-using SolneNia.Core.Util;
 using SolneNia.Shared.Util;
 
 namespace SolneNia.Data.IO.Images

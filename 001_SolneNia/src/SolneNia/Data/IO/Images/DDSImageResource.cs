@@ -19,7 +19,7 @@ public class DDSImageResource : Sims4Image
 
     public override string Extension => "dds";
 
-    public override byte[] RawImageData => Data;
+    public override byte[] RawImageData { get => Data; set => Data = value; }
 
     /// <summary>
     /// Decodes Data again on every access; the result is not cached.

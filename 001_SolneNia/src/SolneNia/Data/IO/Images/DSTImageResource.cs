@@ -37,7 +37,7 @@ public class DSTImageResource : Sims4Image, IDisplayName
 	public override string Extension => "dds";
 
 	[Browsable(false)]
-	public override byte[] RawImageData => DDS;
+	public override byte[] RawImageData { get => DDS; set => DDS = value; }
 
 	public override IBitmap Bitmap => base.Data?.Length > 0 ? TC.DDS.DecompressImage(DDS, false) : null;
 
@@ -75,7 +75,7 @@ public class DSTImageResource : Sims4Image, IDisplayName
 		return h;
     }
 
-    public override void OnPropertyChanged(string propertyName)
+    protected override void OnPropertyChanged(string propertyName)
     {
         base.OnPropertyChanged(propertyName);
         if (propertyName == "Data")

@@ -18,5 +18,5 @@ public class PNGImageResource : Sims4Image
 
 	public override string Extension => "png";
 
-	public override byte[] RawImageData => Data;
+	public override byte[] RawImageData { get => Data; set => Data = value; }
 }

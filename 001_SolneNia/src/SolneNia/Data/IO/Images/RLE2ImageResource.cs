@@ -45,7 +45,7 @@ namespace SolneNia.Data.IO.Images
 
 		public override string Extension => "dds";
 
-		public override byte[] RawImageData => DDS;
+		public override byte[] RawImageData { get => DDS; set => DDS = value; }
 
 		public override bool RequiresAlpha => true;
 

@@ -39,7 +39,7 @@ namespace SolneNia.Data.IO.Images
 			}
 		}
 
-		public override byte[] RawImageData => DDS;
+		public override byte[] RawImageData { get => DDS; set => DDS = value; }
 		public override bool HasMask => true;
 		public override byte[] RawMaskData => cache_mask?.SaveBytes();
 		public override IBitmap Bitmap => TC.DDS.DecompressImage(DDS, false);

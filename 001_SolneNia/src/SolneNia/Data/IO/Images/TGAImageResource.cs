@@ -15,6 +15,6 @@ namespace SolneNia.Data.IO.Images
 		/// <summary>
 		/// Stored bytes are returned unchanged and loaded by the base Bitmap.
 		/// </summary>
-		public override byte[] RawImageData => Data;
+		public override byte[] RawImageData { get => Data; set => Data = value; }
 	}
 }
