@@ -50,6 +50,15 @@ namespace SolneNia.Tests.Packages
             Assert.NotNull(after.FindKey(new ResourceKey(1, 0, 10)));
             Assert.Empty(after.Manifest.FindPackages("b"));
             Assert.Equal(TestPackages.Text("alpha"), after.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+
+            // Deleting left gaps; defragmenting closes them.
+            var gaps = new PackageMergeUtility(after);
+            Assert.NotEmpty(gaps.CheckFragmentation());
+            gaps.Defragment();
+            var packed = new PackageMergeUtility(new DBPFPackage(mergedFile));
+            Assert.Empty(packed.CheckFragmentation());
+            Assert.Equal(packed.Package.DefragmentedSize, new FileInfo(mergedFile).Length);
+            Assert.Equal(TestPackages.Text("alpha"), packed.Package.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
         }
     }
 }
