@@ -159,7 +159,7 @@ namespace SolneNia.Data.IO.Core
                             var source = delayed_source.Find(block.Key);
                             // Calls the generic Data method on the found handle, with t as its
                             // type argument, so the loaded resource has the requested type.
-                            MethodInfo mi_data = typeof(IResourceHandle).GetMethod("Data");
+                            MethodInfo mi_data = typeof(IResourceHandle).GetMethod("Data", Type.EmptyTypes);
                             MethodInfo mi_data_G = mi_data.MakeGenericMethod(t);
                             obj = (PackedResource)mi_data_G.Invoke(source, new object[0]);
                         }
@@ -301,7 +301,7 @@ namespace SolneNia.Data.IO.Core
                 // A new block has no Data. Write notices this and serializes the resource later.
                 b = new Block(block.Resource.Key);
                 b.LinkAccessLevel = block.AccessLevel;
-                b.Resource = block.Resource;
+                b.Resource = (PackedResource)block.Resource;
                 blocks.Add(b);
             }
             // Example: the third entry in its list gives 3, OR-ed with the level's flag bits.
