@@ -2,14 +2,11 @@
 // raises PropertyChanged for the setters and carries the IsChanged mark the package reads.
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Newtonsoft.Json;
 
 namespace SolneNia.Data.IO.Core
 {
     public abstract class DataObject : INotifyPropertyChanged
     {
-        private bool isChanged;
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
@@ -17,17 +14,9 @@ namespace SolneNia.Data.IO.Core
         /// saved.
         /// </summary>
         [Browsable(false)]
-        [JsonIgnore]
-        public virtual bool IsChanged
-        {
-            get => isChanged;
-            set
-            {
-                if (isChanged == value) return;
-                isChanged = value;
-                OnPropertyChanged(nameof(IsChanged));
-            }
-        }
+        [Newtonsoft.Json.JsonIgnore]
+        [System.Text.Json.Serialization.JsonIgnore]
+        public virtual bool IsChanged { get; set; }
 
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
