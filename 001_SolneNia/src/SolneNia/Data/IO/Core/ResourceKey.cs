@@ -4,7 +4,7 @@ using System;
 
 namespace SolneNia.Data.IO.Core
 {
-    public class ResourceKey : DataObject, IResourceKey, IEquatable<IResourceKey>, IComparable<IResourceKey>
+    public class ResourceKey : DataObject, IResourceKey, IEquatable<IResourceKey>, IComparable<IResourceKey>, IDeepCopy<ResourceKey>
     {
         private uint type;
         private uint group;
@@ -81,6 +81,8 @@ namespace SolneNia.Data.IO.Core
         }
 
         public override string ToString() => $"[{Type:X8}:{Group:X8}:{Instance:X16}]";
+
+        public ResourceKey Copy() => new ResourceKey(this);
 
         /// <summary>
         /// One hash for every IResourceKey (keys, pointers, handles), so they meet in one
