@@ -6,7 +6,7 @@ namespace SolneNia;
 /// Converts between IBitmap and compressed texture bytes. Decoding accepts bytes, a file name or a
 /// stream, and fast defaults to false.
 /// </summary>
-public interface ITextureCompress
+public partial interface ITextureCompress
 {
     IBitmap DecompressImage(byte[] buffer, bool fast = false);
     IBitmap DecompressImage(string filename, bool fast = false);

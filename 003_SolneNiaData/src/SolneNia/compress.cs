@@ -858,7 +858,7 @@ namespace SolneNia
         }
     }
 
-    public interface ITextureCompress
+    public partial interface ITextureCompress
     {
         Bitmap LoadBitmap(string filename);
         byte[] LoadDDS(string filename);
