@@ -876,7 +876,7 @@ namespace SolneNia
         void BMP2DDS(Bitmap bmp, string file);
     }
 
-    public abstract class TextureCompressBase : ITextureCompress
+    public abstract partial class TextureCompressBase : ITextureCompress
     {
         /// <summary>
         /// All callers share this default, and it is the AMD-based implementation.

@@ -1,11 +1,14 @@
 // The RLE2 texture codec: a DXT5 DDS stored block by block with a command stream that marks runs of
 // fully transparent blocks (no data kept), opaque blocks (colour data only) and blocks with both
 // alpha and colour data. ConvertDDS turns a DXT5 DDS into RLE2 and an RLE2 back into a DXT5 DDS.
+// RLES (RLEUtilities.RLES.cs) is the same with a mask beside the image.
 //
-// Layout (little endian): FourCC DXT5, version RLE2, width, height, mip count (ushort each) and a
-// reserved ushort; per mip five offsets from the start of the data: commands, colour endpoints,
-// colour indices, alpha endpoints, alpha indices. Each command is a ushort: the low two bits are
-// the operation (0 transparent, 1 alpha and colour, 2 opaque), the rest the number of blocks.
+// Layout (little endian): FourCC DXT5, version RLE2 or RLES, width, height, mip count (ushort each)
+// and a reserved ushort; per mip five offsets from the start of the data: commands, colour
+// endpoints, colour indices, alpha endpoints, alpha indices; for RLES then the mask's offset. Each
+// command is a ushort: the low two bits are the operation (0 transparent, 1 alpha and colour,
+// 2 opaque), the rest the number of blocks. The mask is a count, then per 4x4 block of the top
+// level that is not fully opaque its index (blocks row by row) and its sixteen values.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +17,7 @@ using Gibbed.IO;
 
 namespace Gibbed.Draneto.TextureCompress;
 
-public static class RLEUtilities
+public static partial class RLEUtilities
 {
     const uint kDDSMagic = 0x20534444u;
     const int kHeaderSize = 16;
@@ -36,9 +39,9 @@ public static class RLEUtilities
     {
         if (data.Length >= 8 && BitConverter.ToUInt32(data, 0) == FourCC.DXT5 && BitConverter.ToUInt32(data, 4) == FourCC.RLE2)
         {
-            return ExportFromRLE2(data);
+            return Export(data, out _);
         }
-        return ImportToRLE2(data);
+        return Import(data, FourCC.RLE2, null);
     }
 
     static int BlockCount(int width, int height, int mip)
@@ -72,7 +75,7 @@ public static class RLEUtilities
         return all0 ? kTransparent : all255 ? kOpaque : kTranslucent;
     }
 
-    static byte[] ImportToRLE2(byte[] dds)
+    static byte[] Import(byte[] dds, uint version, Dictionary<uint, byte[]> mask)
     {
         using var input = new MemoryStream(dds);
         if (input.Length < 4 || input.ReadValueU32() != kDDSMagic)
@@ -143,13 +146,13 @@ public static class RLEUtilities
         using var output = new MemoryStream();
         using var writer = new BinaryWriter(output);
         writer.Write(FourCC.DXT5);
-        writer.Write(FourCC.RLE2);
+        writer.Write(version);
         writer.Write((ushort)header.Width);
         writer.Write((ushort)header.Height);
         writer.Write((ushort)mips);
         writer.Write((ushort)0);
 
-        long commandStart = kHeaderSize + mips * kMipEntrySize;
+        long commandStart = kHeaderSize + mips * kMipEntrySize + (version == FourCC.RLES ? 4 : 0);
         var commandTotal = 0;
         foreach (var cmds in commands)
         {
@@ -172,6 +175,10 @@ public static class RLEUtilities
             }
             commandOffset += commands[mip].Count * 2;
         }
+        if (version == FourCC.RLES)
+        {
+            writer.Write((uint)(partBase[parts.Length - 1] + parts[parts.Length - 1].Length));
+        }
         foreach (var cmds in commands)
         {
             foreach (var cmd in cmds)
@@ -184,14 +191,28 @@ public static class RLEUtilities
             part.Position = 0;
             part.CopyTo(output);
         }
+        if (version == FourCC.RLES)
+        {
+            writer.Write(mask?.Count ?? 0);
+            foreach (var block in mask ?? new Dictionary<uint, byte[]>())
+            {
+                writer.Write(block.Key);
+                writer.Write(block.Value, 0, 16);
+            }
+        }
         writer.Flush();
         return output.ToArray();
     }
 
-    static byte[] ExportFromRLE2(byte[] rle)
+    /// <summary>
+    /// The DXT5 DDS of an RLE2 or RLES; for RLES also its mask, one byte a pixel of the top level
+    /// (255 where no block is stored), else null.
+    /// </summary>
+    static byte[] Export(byte[] rle, out byte[] mask)
     {
         using var reader = new BinaryReader(new MemoryStream(rle));
-        reader.BaseStream.Position = 8;
+        reader.BaseStream.Position = 4;
+        var version = reader.ReadUInt32();
         int width = reader.ReadUInt16();
         int height = reader.ReadUInt16();
         int mips = reader.ReadUInt16();
@@ -203,6 +224,26 @@ public static class RLEUtilities
             for (var i = 0; i < 1 + kParts.Length; i++)
             {
                 table[mip, i] = reader.ReadUInt32();
+            }
+        }
+
+        mask = null;
+        if (version == FourCC.RLES)
+        {
+            reader.BaseStream.Position = reader.ReadUInt32();
+            mask = new byte[width * height];
+            Array.Fill(mask, (byte)255);
+            var columns = Math.Max(1, (width + 3) / 4);
+            for (int i = 0, count = reader.ReadInt32(); i < count; i++)
+            {
+                var index = reader.ReadUInt32();
+                var values = reader.ReadBytes(16);
+                for (var p = 0; p < 16; p++)
+                {
+                    int x = (int)(index % columns) * 4 + p % 4, y = (int)(index / columns) * 4 + p / 4;
+                    if (x < width && y < height)
+                        mask[y * width + x] = values[p];
+                }
             }
         }
 
