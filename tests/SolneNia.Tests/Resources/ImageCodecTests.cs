@@ -89,6 +89,7 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(big, reader.MipMaps[0].GetPixels(ms));
             Assert.Equal((8, 4), (reader.MipMaps[1].Width, reader.MipMaps[1].Height));
             Assert.Equal(small, reader.MipMaps[1].GetPixels(ms));
+            Assert.Throws<InvalidDataException>(() => LRLEUtility.GetReader(new MemoryStream(new byte[16])));
         }
 
         [Fact]

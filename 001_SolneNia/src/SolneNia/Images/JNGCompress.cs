@@ -116,7 +116,8 @@ public class JNGCompress : TextureCompressBase
     /// </summary>
     public override byte[] BMP2DDS(Bitmap bmp, bool requiresAlpha = false)
     {
-        var withAlpha = requiresAlpha || IsAlphaBitmap(bmp32(bmp));
+        var argb = bmp32(bmp);
+        var withAlpha = requiresAlpha || IsAlphaBitmap(argb);
         using var output = new MemoryStream();
         output.Write(kSignature, 0, kSignature.Length);
 
@@ -138,7 +139,7 @@ public class JNGCompress : TextureCompressBase
 
         if (withAlpha)
         {
-            var pixels = GetPixels(bmp32(bmp));
+            var pixels = GetPixels(argb);
             using var deflated = new MemoryStream();
             using (var z = new ZLibStream(deflated, CompressionLevel.Optimal, true))
             {
