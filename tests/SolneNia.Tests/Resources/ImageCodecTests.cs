@@ -58,6 +58,35 @@ namespace SolneNia.Tests.Resources
         }
 
         [Fact]
+        public void RLEKeepsAnL8MaskThroughTheRoundTrip()
+        {
+            // 8x8 (blocks all 0, all 255, mixed, mixed) and 4x4 levels, one byte a pixel, row by row.
+            var top = Enumerable.Range(0, 64).Select(i => (byte)(i % 8 < 4 ? (i < 32 ? 0 : i * 3) : (i < 32 ? 255 : i))).ToArray();
+            var mip = Enumerable.Range(0, 16).Select(i => (byte)(i * 16)).ToArray();
+            var header = new Header
+            {
+                Size = Header.StructureSize,
+                Flags = HeaderFlags.Texture | HeaderFlags.Mipmap,
+                Width = 8,
+                Height = 8,
+                MipMapCount = 2,
+                PixelFormat = { Size = PixelFormat.StructureSize, Flags = PixelFormatFlags.Luminance, RGBBitCount = 8 },
+            };
+            var ms = new MemoryStream();
+            ms.WriteValueU32(0x20534444u);
+            header.Serialize(ms, Endian.Little);
+            ms.Write(top, 0, top.Length);
+            ms.Write(mip, 0, mip.Length);
+
+            var rle = RLEUtilities.ConvertDDS(ms.ToArray());
+            var back = RLEUtilities.ConvertDDS(rle);
+
+            Assert.Equal(FourCC.L8, BitConverter.ToUInt32(rle, 0));
+            Assert.Equal((uint)('R' | 'L' << 8 | 'E' << 16 | ' ' << 24), BitConverter.ToUInt32(rle, 4));
+            Assert.Equal(top.Concat(mip).ToArray(), Blocks(back));
+        }
+
+        [Fact]
         public void RLE2RefusesWhatIsNoDXT5()
         {
             Assert.Equal(RLEErrorCode.NotDDS, Assert.Throws<RLEImageException>(() => RLEUtilities.ConvertDDS(new byte[] { 1, 2, 3, 4, 5 })).Code);

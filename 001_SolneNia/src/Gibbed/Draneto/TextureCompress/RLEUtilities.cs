@@ -33,13 +33,22 @@ public static partial class RLEUtilities
     static readonly (int offset, int size)[] kParts = { (8, 4), (12, 4), (0, 2), (2, 6) };
 
     /// <summary>
-    /// A DXT5 DDS comes back as RLE2, an RLE2 as a DXT5 DDS.
+    /// A DXT5 DDS comes back as RLE2, an RLE2 as a DXT5 DDS; an L8 DDS as RLE, an RLE as an L8 DDS
+    /// (RLEUtilities.L8.cs).
     /// </summary>
     public static byte[] ConvertDDS(byte[] data)
     {
         if (data.Length >= 8 && BitConverter.ToUInt32(data, 0) == FourCC.DXT5 && BitConverter.ToUInt32(data, 4) == FourCC.RLE2)
         {
             return Export(data, out _);
+        }
+        if (data.Length >= 8 && BitConverter.ToUInt32(data, 0) == FourCC.L8 && BitConverter.ToUInt32(data, 4) == FourCC.RLE)
+        {
+            return ExportL8(data);
+        }
+        if (IsL8(data))
+        {
+            return ImportL8(data);
         }
         return Import(data, FourCC.RLE2, null);
     }
