@@ -1,7 +1,7 @@
 namespace SolneNia.Data.IO.Images
 {
 	/// <summary>
-	/// Values run from 0x00 to 0x23 in order; they are stored codes, so keep them fixed.
+	/// Values run from 0x00 to 0x28 in order; they are stored codes, so keep them fixed.
 	/// </summary>
 	public enum ThumbnailType
 	{
@@ -41,5 +41,10 @@ namespace SolneNia.Data.IO.Images
 		BUNDLE_PREVIEW						= 0x00000021,
 		SIM_MANNEQUIN_OUTFIT				= 0x00000022,
 		SIM_PORTRAIT						= 0x00000023,
+		PETS1								= 0x00000024,
+		PETS2								= 0x00000025,
+		PET_BREED							= 0x00000026,
+		PET_BREED_COAT_PATTERN				= 0x00000027,
+		TATTOO								= 0x00000028,
 	}
 }
