@@ -74,7 +74,8 @@ public class WindowsBitmap : IBitmap
     public void LoadStream(Stream s)
     {
         using var image = Image.FromStream(s);
-        Replace(new Bitmap(image).Clone(new Rectangle(0, 0, image.Width, image.Height), PixelFormat.Format32bppArgb));
+        using var copy = new Bitmap(image);
+        Replace(copy.Clone(new Rectangle(0, 0, image.Width, image.Height), PixelFormat.Format32bppArgb));
     }
 
     /// <summary>
