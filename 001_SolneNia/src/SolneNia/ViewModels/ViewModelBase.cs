@@ -8,7 +8,18 @@ namespace SolneNia.ViewModels
     /// </summary>
     public abstract class ViewModelBase : INotifyPropertyChanged
     {
+        private bool is_changed;
+
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Set by the view models when their data is edited, cleared when it is saved.
+        /// </summary>
+        public bool IsChanged
+        {
+            get => is_changed;
+            set => Set(ref is_changed, value);
+        }
 
         public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
