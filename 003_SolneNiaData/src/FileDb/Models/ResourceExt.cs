@@ -1,4 +1,4 @@
-using SQLiteNetExtensions.Attributes;
+using SQLite;
 
 namespace SolneNia.Data.FileDb.Models {
     public class ResourceExt {
