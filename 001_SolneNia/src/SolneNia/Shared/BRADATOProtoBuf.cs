@@ -14,6 +14,13 @@ namespace SolneNia.Shared;
 public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
 {
     /// <summary>
+    /// The contracts' Get/Set extension helpers call Extensible without a model, which resolves
+    /// through protobuf-net's default model; that model exists only once RuntimeTypeModel has
+    /// loaded, so it is loaded with the first contract.
+    /// </summary>
+    static BRADATOProtoBuf() => _ = ProtoBuf.Meta.RuntimeTypeModel.Default;
+
+    /// <summary>
     /// Excluded from XML serialization; not marked as a proto member, so it is not written to the
     /// binary form either.
     /// </summary>
@@ -27,13 +34,26 @@ public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
     [field: NonSerialized]
     public event PropertyChangedEventHandler? PropertyChanged;
 
-    protected void OnPropertyChanged([CallerMemberName] string? propertyName = null)
+    public void OnPropertyChanged([CallerMemberName] string? propertyName = null)
     {
         // The event argument carries the calling member's name when none is passed.
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName!));
     }
 
+    /// <summary>
+    /// Sets the field and raises PropertyChanged when the value changes.
+    /// </summary>
+    protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string? propertyName = null)
+    {
+        if (EqualityComparer<T>.Default.Equals(field, value)) return false;
+        field = value;
+        OnPropertyChanged(propertyName);
+        return true;
+    }
+
     #endregion
+
+    public override string ToString() => GetType().Name;
 
     private IExtension extension;
 
