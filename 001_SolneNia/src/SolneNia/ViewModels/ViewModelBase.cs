@@ -9,6 +9,7 @@ namespace SolneNia.ViewModels
     public abstract class ViewModelBase : INotifyPropertyChanged
     {
         private bool is_changed;
+        private bool is_busy;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -19,6 +20,15 @@ namespace SolneNia.ViewModels
         {
             get => is_changed;
             set => Set(ref is_changed, value);
+        }
+
+        /// <summary>
+        /// Set while the view model runs a long job, so the screen can hold other commands back.
+        /// </summary>
+        public bool IsBusy
+        {
+            get => is_busy;
+            set => Set(ref is_busy, value);
         }
 
         public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)

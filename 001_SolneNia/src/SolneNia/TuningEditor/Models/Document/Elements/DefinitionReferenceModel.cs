@@ -38,7 +38,7 @@ public class DefinitionReferenceModel : TunableElementModel
 
             // The open document's source is searched first and the global files only after it, so
             // a local definition takes priority.
-            var resource = AppModel.Instance.CurrentDocument.DocumentSource.Find(ObjectDefinitionResource.Type, instance)?.Data<ObjectDefinitionResource>()
+            var resource = AppModel.Instance.CurrentDocument.PackageSource.Find(ObjectDefinitionResource.Type, instance)?.Data<ObjectDefinitionResource>()
                            ?? AppModel.Instance.GlobalFiles.Find(ObjectDefinitionResource.Type, instance)?.Data<ObjectDefinitionResource>();
             SelectedItem = new DefinitionReference
             {
