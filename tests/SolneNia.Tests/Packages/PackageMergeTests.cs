@@ -32,6 +32,12 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(2, b.Resources.Count);
             Assert.False(merged.Manifest.Root.IsEmpty);
 
+            // A sub-package seen on its own.
+            var subset = new DBPFPackageSubset(merged.Package, b);
+            Assert.Equal(new ulong[] { 20, 21 }, subset.FindAll().Select(x => x.Instance).OrderBy(x => x));
+            Assert.Null(subset.FindKey(new ResourceKey(1, 0, 10)));
+            Assert.Equal(new byte[] { 1, 2, 3 }, subset.FetchResource<BasicResource>(new ResourceKey(2, 0, 21)).Data);
+
             var outDir = Path.Combine(dir, "out");
             merged.Unmerge(outDir);
             var b2 = new DBPFPackage(Path.Combine(outDir, "Hair", "Sub", "b.package"));
@@ -44,6 +50,15 @@ namespace SolneNia.Tests.Packages
             Assert.NotNull(after.FindKey(new ResourceKey(1, 0, 10)));
             Assert.Empty(after.Manifest.FindPackages("b"));
             Assert.Equal(TestPackages.Text("alpha"), after.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+
+            // Deleting left gaps; defragmenting closes them.
+            var gaps = new PackageMergeUtility(after);
+            Assert.NotEmpty(gaps.CheckFragmentation());
+            gaps.Defragment();
+            var packed = new PackageMergeUtility(new DBPFPackage(mergedFile));
+            Assert.Empty(packed.CheckFragmentation());
+            Assert.Equal(packed.Package.DefragmentedSize, new FileInfo(mergedFile).Length);
+            Assert.Equal(TestPackages.Text("alpha"), packed.Package.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
         }
     }
 }

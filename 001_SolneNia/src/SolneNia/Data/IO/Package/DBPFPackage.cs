@@ -594,7 +594,7 @@ namespace SolneNia.Data.IO.Package
 
         public IEnumerable<IDBPFResourcePointer> FindAllByInstance(ulong instance) => entries.FindAllByInstance(instance);
 
-        public IEnumerable<IDBPFResourcePointer> FindByTypes(uint[] types) => entries.FindByTypes(types);
+        public IEnumerable<IDBPFResourcePointer> FindByTypes(params uint[] types) => entries.FindByTypes(types);
 
         public IEnumerable<IDBPFResourcePointer> FindByTypeAndInstance(uint typeId, ulong instance) => entries.FindByTypeAndInstance(typeId, instance);
 
@@ -665,6 +665,7 @@ namespace SolneNia.Data.IO.Package
             if (nameMap == null)
             {
                 nameMap = new NameMapResource();
+                Add(nameMap);
             }
 
             nameMap.Entries.Add(new NameMapResource.Entry()
@@ -966,6 +967,7 @@ namespace SolneNia.Data.IO.Package
                     byte[] data = new byte[(int)index.Size];
                     srcStream.Read(data, 0, data.Length);
                     index.Offset = (uint)finalStream.Position;
+                    entries.UpdateIndex(index);
                     finalStream.Write(data, 0, data.Length);
                 }
                 else
