@@ -77,7 +77,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             meshes = new List<ModelMesh>();
 
             for (int i = 0; i < num_meshes; i++) {
-                var mesh = new ModelMesh(this);
+                var mesh = new ModelMesh(version);
                 meshes.Add(mesh);
             }
 

@@ -60,7 +60,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             if (count < 0 || count > (stream.Length - stream.Position) / sizeof(uint))
                 throw new System.IO.InvalidDataException(string.Format("Invalid bind pose bone count {0} in skin controller {1}", count, Key));
             uint[] ui = new uint[count];
-            var matrices = new System.Windows.Media.Media3D.Matrix3D[count];
+            var matrices = new System.Numerics.Matrix4x4[count];
             for (int i = 0; i < count; i++)
             {
                 ui[i] = io.ReadUInt32();

@@ -109,6 +109,19 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             return buffer.ReadVertices(mesh);
         }
 
+        /// <summary>
+        /// The mesh's vertices; for a geometry state of the mesh, only that state's range, from its
+        /// MinVertexIndex on (the indices of IndexBuffer.GetIndices for the same state count from there).
+        /// </summary>
+        public Vertex[] ReadVertices(ModelMesh mesh, uint? state)
+        {
+            var vertices = buffer.ReadVertices(mesh);
+            var geostate = state == null ? null : mesh.GeometryStates.FirstOrDefault(x => x.State == state);
+            if (geostate == null)
+                return vertices;
+            return vertices.Skip(geostate.MinVertexIndex).Take(geostate.VertexCount).ToArray();
+        }
+
         public void Clear()
         {
             buffer.Stream = new MemoryStream();

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using SolneNia.Core.Graphics;
+using SolneNia;
 
 namespace SolneNia.Data.IO.Core.Geometry;
 

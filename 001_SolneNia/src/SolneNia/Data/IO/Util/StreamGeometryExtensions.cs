@@ -1,0 +1,85 @@
+using System;
+using System.Numerics;
+
+namespace SolneNia.Data.IO.Util
+{
+    /// <summary>
+    /// The vector, quaternion, matrix and colour forms that the resource readers and writers use on
+    /// a BinaryStreamWrapper (each component a float in the wrapper's byte order), and FlagSet,
+    /// which sets or clears one member of a flags enum.
+    /// </summary>
+    public static class StreamGeometryExtensions
+    {
+        public static Vector2 DeserializeVector2(this BinaryStreamWrapper s) =>
+            new Vector2(s.ReadFloat(), s.ReadFloat());
+
+        public static void SerializeVector2(this BinaryStreamWrapper s, Vector2 v)
+        {
+            s.Write(v.X);
+            s.Write(v.Y);
+        }
+
+        public static Vector3 DeserializeVector3(this BinaryStreamWrapper s) =>
+            new Vector3(s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        public static void SerializeVector3(this BinaryStreamWrapper s, Vector3 v)
+        {
+            s.Write(v.X);
+            s.Write(v.Y);
+            s.Write(v.Z);
+        }
+
+        public static Quaternion DeserializeQuaternion(this BinaryStreamWrapper s) =>
+            new Quaternion(s.ReadFloat(), s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        public static void SerializeQuaternion(this BinaryStreamWrapper s, Quaternion q)
+        {
+            s.Write(q.X);
+            s.Write(q.Y);
+            s.Write(q.Z);
+            s.Write(q.W);
+        }
+
+        /// <summary>
+        /// Four rows of three floats: the 3x3 rotation rows, then the translation row.
+        /// </summary>
+        public static Matrix4x4 DeserializeMatrix4X3(this BinaryStreamWrapper s)
+        {
+            var m = Matrix4x4.Identity;
+            m.M11 = s.ReadFloat(); m.M12 = s.ReadFloat(); m.M13 = s.ReadFloat();
+            m.M21 = s.ReadFloat(); m.M22 = s.ReadFloat(); m.M23 = s.ReadFloat();
+            m.M31 = s.ReadFloat(); m.M32 = s.ReadFloat(); m.M33 = s.ReadFloat();
+            m.M41 = s.ReadFloat(); m.M42 = s.ReadFloat(); m.M43 = s.ReadFloat();
+            return m;
+        }
+
+        public static void SerializeMatrix4X3(this BinaryStreamWrapper s, Matrix4x4 m)
+        {
+            s.Write(m.M11); s.Write(m.M12); s.Write(m.M13);
+            s.Write(m.M21); s.Write(m.M22); s.Write(m.M23);
+            s.Write(m.M31); s.Write(m.M32); s.Write(m.M33);
+            s.Write(m.M41); s.Write(m.M42); s.Write(m.M43);
+        }
+
+        /// <summary>
+        /// A colour as three scRGB floats (red, green, blue), fully opaque.
+        /// </summary>
+        public static System.Windows.Media.Color DeserializeColorRgbSc(this BinaryStreamWrapper s) =>
+            System.Windows.Media.Color.FromScRgb(1.0f, s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
+
+        public static void SerializeColorRgbSc(this BinaryStreamWrapper s, System.Windows.Media.Color c)
+        {
+            s.Write(c.ScR);
+            s.Write(c.ScG);
+            s.Write(c.ScB);
+        }
+
+        public static T FlagSet<T>(this T value, T flag, bool set) where T : struct, Enum
+        {
+            ulong bits = Convert.ToUInt64(value);
+            ulong mask = Convert.ToUInt64(flag);
+            bits = set ? bits | mask : bits & ~mask;
+            return (T)Enum.ToObject(typeof(T), bits);
+        }
+    }
+}
