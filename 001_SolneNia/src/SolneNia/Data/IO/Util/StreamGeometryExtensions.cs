@@ -4,42 +4,12 @@ using System.Numerics;
 namespace SolneNia.Data.IO.Util
 {
     /// <summary>
-    /// The vector, quaternion, matrix and colour forms that the resource readers and writers use on
-    /// a BinaryStreamWrapper (each component a float in the wrapper's byte order), and FlagSet,
-    /// which sets or clears one member of a flags enum.
+    /// The 4x3 matrix form that the slot and skin readers and writers use on a BinaryStreamWrapper
+    /// (twelve floats in the wrapper's byte order), and FlagSet, which sets or clears one member of
+    /// a flags enum.
     /// </summary>
     public static class StreamGeometryExtensions
     {
-        public static Vector2 DeserializeVector2(this BinaryStreamWrapper s) =>
-            new Vector2(s.ReadFloat(), s.ReadFloat());
-
-        public static void SerializeVector2(this BinaryStreamWrapper s, Vector2 v)
-        {
-            s.Write(v.X);
-            s.Write(v.Y);
-        }
-
-        public static Vector3 DeserializeVector3(this BinaryStreamWrapper s) =>
-            new Vector3(s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
-
-        public static void SerializeVector3(this BinaryStreamWrapper s, Vector3 v)
-        {
-            s.Write(v.X);
-            s.Write(v.Y);
-            s.Write(v.Z);
-        }
-
-        public static Quaternion DeserializeQuaternion(this BinaryStreamWrapper s) =>
-            new Quaternion(s.ReadFloat(), s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
-
-        public static void SerializeQuaternion(this BinaryStreamWrapper s, Quaternion q)
-        {
-            s.Write(q.X);
-            s.Write(q.Y);
-            s.Write(q.Z);
-            s.Write(q.W);
-        }
-
         /// <summary>
         /// Four rows of three floats: the 3x3 rotation rows, then the translation row.
         /// </summary>
@@ -59,19 +29,6 @@ namespace SolneNia.Data.IO.Util
             s.Write(m.M21); s.Write(m.M22); s.Write(m.M23);
             s.Write(m.M31); s.Write(m.M32); s.Write(m.M33);
             s.Write(m.M41); s.Write(m.M42); s.Write(m.M43);
-        }
-
-        /// <summary>
-        /// A colour as three scRGB floats (red, green, blue), fully opaque.
-        /// </summary>
-        public static System.Windows.Media.Color DeserializeColorRgbSc(this BinaryStreamWrapper s) =>
-            System.Windows.Media.Color.FromScRgb(1.0f, s.ReadFloat(), s.ReadFloat(), s.ReadFloat());
-
-        public static void SerializeColorRgbSc(this BinaryStreamWrapper s, System.Windows.Media.Color c)
-        {
-            s.Write(c.ScR);
-            s.Write(c.ScG);
-            s.Write(c.ScB);
         }
 
         public static T FlagSet<T>(this T value, T flag, bool set) where T : struct, Enum
