@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows.Media.Media3D;
+using System.Numerics;
 using Newtonsoft.Json;
 using SolneNia.Data.Util;
 
@@ -13,9 +13,9 @@ namespace SolneNia.Data.IO.Animation
 		#region Instance Fields
 
 		private RigResource skeleton;
-        private Vector3D position;
+        private Vector3 position;
         private Quaternion orientation;
-        private Vector3D scale;
+        private Vector3 scale;
 		private uint flags;
 		private Bone parent;
 		private Bone opposite;
@@ -31,7 +31,7 @@ namespace SolneNia.Data.IO.Animation
             this.skeleton = skeleton;
             flags = 0x9144;
             // Unit scale; a zero vector would collapse every point in LocalTransform.
-            scale = new Vector3D(1.0, 1.0, 1.0);
+            scale = new Vector3(1.0f, 1.0f, 1.0f);
         }
 
 		#region Instance Properties
@@ -52,7 +52,7 @@ namespace SolneNia.Data.IO.Animation
 			}
 		}
 
-        public Vector3D Position
+        public Vector3 Position
 		{
 			get
 			{
@@ -77,7 +77,7 @@ namespace SolneNia.Data.IO.Animation
 			}
 		}
 
-        public Vector3D Scale
+        public Vector3 Scale
         {
             get
             {
@@ -94,7 +94,7 @@ namespace SolneNia.Data.IO.Animation
             get { return position.X; }
             set
             {
-                position.X = value;
+                position.X = (float)value;
                 OnPropertyChanged("Position");
             }
         }
@@ -108,7 +108,7 @@ namespace SolneNia.Data.IO.Animation
             get { return -position.Z; }
             set
             {
-                position.Z = -value;
+                position.Z = (float)-value;
                 OnPropertyChanged("Position");
             }
         }
@@ -118,7 +118,7 @@ namespace SolneNia.Data.IO.Animation
             get { return position.Y; }
             set
             {
-                position.Y = value;
+                position.Y = (float)value;
                 OnPropertyChanged("Position");
             }
         }
@@ -135,26 +135,23 @@ namespace SolneNia.Data.IO.Animation
 			}
 		}
 
-		public Matrix3D LocalTransform
+		public Matrix4x4 LocalTransform
 		{
 			get
 			{
-                var orientation = Matrix3D.Identity;
-                orientation.Rotate(Orientation);
+                var orientation = Matrix4x4.CreateFromQuaternion(Orientation);
 
-                var scale = Matrix3D.Identity;
-                scale.Scale(Scale);
+                var scale = Matrix4x4.CreateScale(Scale);
 
-		        var translation = Matrix3D.Identity;
-                translation.Translate(Position);
+		        var translation = Matrix4x4.CreateTranslation(Position);
 
-			    // WPF multiplies row vectors, so a point is rotated, then scaled, then moved by
+			    // System.Numerics multiplies row vectors, so a point is rotated, then scaled, then moved by
 			    // Position.
 			    return orientation * scale * translation;
 			}
 		}
 
-        public Matrix3D AbsoluteTransform
+        public Matrix4x4 AbsoluteTransform
         {
             get
             {
@@ -276,7 +273,7 @@ namespace SolneNia.Data.IO.Animation
 			{
                 name = value;
                 OnPropertyChanged("Name");
-                RigResource.AddBone(value);
+                SolneNia.Cache.BoneNameProvider.AddBone(value);
 			}
 		}
 

@@ -7,7 +7,6 @@ using SolneNia.Data.IO.Core.Geometry;
 using System.IO;
 using SolneNia.Cache;
 using SolneNia.Data.Util;
-using SolneNia.Data.IO.Draneto;
 using SolneNia.Data.IO.Tuning;
 using System.Text.RegularExpressions;
 using System.Collections.ObjectModel;
