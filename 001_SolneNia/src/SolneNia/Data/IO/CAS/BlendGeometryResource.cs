@@ -1,6 +1,5 @@
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.CAS.Geometry;
-using SolneNia.Data.IO.CAS.TGIModule;
 using SolneNia.Data.IO.Util;
 using System.Numerics;
 

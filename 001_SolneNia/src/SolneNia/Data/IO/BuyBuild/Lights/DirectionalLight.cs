@@ -1,5 +1,4 @@
 using System.Numerics;
-using SolneNia.Core.Util;
 using SolneNia.Data.IO.Core.Geometry;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;

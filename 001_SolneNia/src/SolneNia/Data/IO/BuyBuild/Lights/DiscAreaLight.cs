@@ -1,6 +1,5 @@
 using System.IO;
 using System.Numerics;
-using SolneNia.Core.Util;
 using SolneNia.Data.IO.Core.Geometry;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Numerics;
 using System.Windows.Media;
-using SolneNia.Core.Util;
 using SolneNia.Data.IO.Core.Geometry;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;

@@ -1,6 +1,4 @@
 using System.Numerics;
-using SolneNia.Core.Util;
-using SolneNia.Data.IO.Core.Types;
 
 namespace SolneNia.Data.IO.BuyBuild.Slots;
 

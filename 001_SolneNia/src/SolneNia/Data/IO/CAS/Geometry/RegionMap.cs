@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SolneNia.Core.Util;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 
@@ -23,6 +22,9 @@ public partial class RegionMap : LinkedResource, IVersionResource
     public RegionMap() : this(new ResourceKey(Type))
     {
     }
+
+    // The map's data carries no tag: ReadData and WriteData neither read nor write one.
+    protected override string Tag => "RMAP";
 
     public List<RegionMapEntry> Entries
     {
