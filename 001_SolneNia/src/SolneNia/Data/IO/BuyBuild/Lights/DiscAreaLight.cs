@@ -1,6 +1,7 @@
 using System.IO;
 using System.Numerics;
 using SolneNia.Data.IO.Core.Geometry;
+using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;
 

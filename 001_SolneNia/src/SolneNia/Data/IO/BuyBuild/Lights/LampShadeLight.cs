@@ -2,6 +2,7 @@ using System.IO;
 using System.Numerics;
 using System.Windows.Media;
 using SolneNia.Data.IO.Core.Geometry;
+using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;
 

@@ -69,4 +69,11 @@ public class SlotOffset : DataObject
             this.OnPropertyChanged("Rotation");
         }
     }
+
+
+    /// <summary>
+    ///     Gets whether both vectors are exactly zero; any nonzero component, however small, makes
+    ///     the offset non-default. (Folded in from the other copy of this class.)
+    /// </summary>
+    public bool IsDefault => this.position.Length() == 0 && this.rotation.Length() == 0;
 }
