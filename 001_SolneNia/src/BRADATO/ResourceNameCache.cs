@@ -5,7 +5,6 @@ using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Tuning;
-using SolneNia.Data.IO.UI;
 using SolneNia.ViewModels.Warehouse;
 
 namespace BRADATO

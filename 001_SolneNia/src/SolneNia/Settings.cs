@@ -6,7 +6,6 @@ using SolneNia.Data;
 using SolneNia.Data.Util.Xml;
 using SolneNia.Data.Util.Win32;
 using SolneNia.Logging;
-using SolneNia.Properties;
 using SolneNia.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -640,7 +639,7 @@ namespace SolneNia
         /// these properties, but Initialized is still false during the first Default call, so
         /// building the instance there does not write the file.
         /// </summary>
-        public override void OnPropertyChanged(string propertyName)
+        public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
 

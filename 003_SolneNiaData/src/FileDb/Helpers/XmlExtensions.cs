@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
 
-namespace SolneNia.Data.FileDb.Helpers
+namespace SolneNia.Data.Util.Xml
 {
     static class XmlExtensions
     {
@@ -11,7 +11,7 @@ namespace SolneNia.Data.FileDb.Helpers
         /// Opens the file for reading only and closes it when deserialization ends, even if it
         /// throws.
         /// </summary>
-        public static T LoadXml<T>(string filename) where T : class
+        public static T LoadXml<T>(this string filename) where T : class
         {
             T result = null;
             using (var stream = File.OpenRead(filename))
@@ -35,6 +35,18 @@ namespace SolneNia.Data.FileDb.Helpers
             }
             // The cast throws if the root element deserializes to a type other than T.
             return (T)result;
+        }
+
+        /// <summary>
+        /// Writes the object as XML to the file, replacing it, in the shape LoadXml reads back.
+        /// </summary>
+        public static void SaveXml<T>(this string filename, T obj) where T : class
+        {
+            var serializer = new XmlSerializer(typeof(T));
+            using (var stream = File.Create(filename))
+            {
+                serializer.Serialize(stream, obj);
+            }
         }
 
     }

@@ -27,6 +27,6 @@ namespace SolneNia.Data.FileDb
 {
     public enum ProductType
     {
-        BG, EP, SP, DLC
+        BG, EP, SP, DLC, SDX
     }
 }

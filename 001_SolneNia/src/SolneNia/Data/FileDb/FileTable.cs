@@ -253,16 +253,19 @@ INNER JOIN Game AS g ON g.Id = p.GameId ";
       public override ulong Instance
       {
         get { return (ulong)Result.InstanceId; }
+        set { Result.InstanceId = (long)value; }
       }
 
       public override uint Group
       {
         get { return (uint)Result.GroupId; }
+        set { Result.GroupId = value; }
       }
 
       public override uint Type
       {
         get { return (uint)Result.TypeId; }
+        set { Result.TypeId = value; }
       }
 
       public FiletableResourceProvider FileTable { get { return (FiletableResourceProvider)Provider; } }

@@ -14,7 +14,6 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Data.IO.Tuning;
-using SolneNia.Extensions;
 using SolneNia.Logging;
 using SolneNia.Shared;
 using SolneNia.Util;
