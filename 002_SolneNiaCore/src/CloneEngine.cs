@@ -9,7 +9,6 @@ using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.CAS.Geometry;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Core.Geometry;
-using SolneNia.Data.IO.Geometry;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Material;

@@ -1,4 +1,3 @@
-using SolneNia.Core.Lua.Extensions;
 using SolneNia.Data;
 using SolneNia.Data.IO;
 using SolneNia.Data.IO.Core;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SolneNia.Core.Lua.Extensions;
 using SolneNia.Data;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Core.Geometry;

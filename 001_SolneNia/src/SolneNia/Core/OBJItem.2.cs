@@ -5,7 +5,6 @@ using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Locale;
-using SolneNia.Data.IO.Object;
 using SolneNia.Data.Util;
 using SolneNia.Util;
 using SolneNia.ViewModels;

@@ -1,4 +1,3 @@
-using SolneNia.Core.Windows;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
 using SolneNia.Resources;

@@ -321,12 +321,13 @@ namespace SolneNia.Shared
                         executed = true;
                         while (args.Any())
                         {
-                            opt = args.Dequeue();
-                            if (commandHandlers.ContainsKey(opt))
+                            // The next command stays in the queue, so the outer loop runs it.
+                            var next = args.Peek();
+                            if (IsOption(ref next) && commandHandlers.ContainsKey(next))
                             {
                                 break;
                             }
-                            list.Add(opt);
+                            list.Add(args.Dequeue());
                         }
                         // The command gets its own copy of the collected arguments. With no
                         // arguments after it, the list is empty, not null.

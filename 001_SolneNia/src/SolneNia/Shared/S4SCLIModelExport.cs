@@ -3,9 +3,6 @@ using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Images;
-using SolneNia.Data.IO.Rendering;
-using SolneNia.Data.IO.Script;
-using SolneNia.GUI.Resources.ResourcePanes;
 using SolneNia.Resources;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +21,8 @@ namespace SolneNia.Shared
         public override void Execute(IList<string> args)
         {
             AppModel.Instance.Init();
+            // Init loads the game files on a worker thread; the query needs them loaded.
+            AppModel.Instance.WaitForInit();
             BRADATO.Query.Default = new BRADATO.Query(AppModel.Instance.GlobalFiles);
 
             var key = UnHex(args[0]);

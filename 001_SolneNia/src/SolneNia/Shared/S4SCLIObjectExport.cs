@@ -18,6 +18,8 @@ namespace SolneNia.Shared
         {
             // Init must run before the query is built, because the query reads GlobalFiles.
             AppModel.Instance.Init();
+            // Init loads the game files on a worker thread; the query needs them loaded.
+            AppModel.Instance.WaitForInit();
             BRADATO.Query.Default = new BRADATO.Query(AppModel.Instance.GlobalFiles);
 
             var objOmRef = UnHex(args[0]);

@@ -3,8 +3,6 @@ using SolneNia.Core;
 using SolneNia.Data;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.Windows;
-using SolneNia.Utilities;
 using System;
 using System.Linq;
 

@@ -1,6 +1,4 @@
-using SolneNia.Data.IO.SPT;
 using SolneNia.Shared.Common;
-using SolneNia.Shared.Theme.PropertyEditors;
 using SolneNia.ViewModels.BuildBuy;
 using System;
 using System.Runtime.Serialization.Json;

@@ -1,4 +1,3 @@
-using SolneNia.Shared.UI;
 using System.Text;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;

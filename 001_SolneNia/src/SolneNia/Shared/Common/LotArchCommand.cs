@@ -1,4 +1,3 @@
-using SolneNia.Shared.UI;
 using System.IO;
 using SolneNia;
 using SolneNia.Data.IO;

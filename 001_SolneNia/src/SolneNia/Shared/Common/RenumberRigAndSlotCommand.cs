@@ -1,10 +1,8 @@
-using SolneNia.Data.Interface;
 using SolneNia.Data.IO.Animation;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Slots;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.IO.S4;
 using SolneNia.Data.Util;
 using SolneNia.Resources;
 using SolneNia.ViewModels;

@@ -1,7 +1,6 @@
 using SolneNia.Data.IO.CAS;
 using SolneNia.Logging;
 using SolneNia.Shared.IO.Audio;
-using SolneNia.TuningEditor.Models.TuningEditorData;
 using SolneNia.UI.Cheats.Batch;
 using SolneNia.ViewModels.CAS;
 using SolneNia.ViewModels.MyCC.Batch.Patches.BusinessesAndHobbies;
@@ -16,7 +15,6 @@ using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared.Cache;
 using SolneNia.Shared.ViewModels.Objects;
 using SolneNia.ViewModels;
-using SolneNia.ViewModels.Installer;
 using System;
 using System.IO;
 using System.Linq;
@@ -52,17 +50,17 @@ namespace SolneNia.Shared.Common
         }
 
         private static string CheatCodeToMenu(params string[] menus) {
-            return string.Format(Localization.Get(SolneNia.Resources.Strings.cheatcode_moved_menu), string.Join(">", menus.Select(x => Localization.Get(x))));
+            return string.Format(Localization.Get(nameof(SolneNia.Resources.Strings.cheatcode_moved_menu)), string.Join(">", menus.Select(x => Localization.Get(x))));
         }
 
         private static void RegisterOldBatchFixCodes() {
             Register<BatchFixPackageCommand<UpdatePosePacksBatchFix>>("posepacks.update");
             Register<BatchFixPackageCommand<FixDishwasherSlotsBatchFix>>("dishwashersforall");
-            Register<BatchFixPackageCommand<DisallowForRandomBatchFix>>("disallowforrandom");
-            Register<BatchFixPackageCommand<DisallowCCForShowerBatchFix>>("showernude");
-            Register<BatchFixPackageCommand<RestoreHumanityBatchFix>>("restorehumanity");
-            Register<BatchFixPackageCommand<NoDefaultForBodyTypeBatchFix>>("disallowfordefault");
-            Register<BatchFixPackageCommand<NoCCForAliensBatchFix>>("disallowforalien", "disallowforaliens");
+            Register<BatchFixPackageCommand<AllowForRandomCheatCode>>("disallowforrandom");
+            Register<BatchFixPackageCommand<ShowerNudeCheatCode>>("showernude");
+            Register<BatchFixPackageCommand<RestoreHumanityCheatCode>>("restorehumanity");
+            Register<BatchFixPackageCommand<NoDefaultForBodyTypeCheatCode>>("disallowfordefault");
+            Register<BatchFixPackageCommand<NoCCForOccultsBatchFix>>("disallowforalien", "disallowforaliens");
             Register<BatchFixPackageCommand<FixIslandLivingBathtubs>>("mermaidtubs");
             Register<BatchFixPackageCommand<RenumberChairs64BitMarch2021PatchBug>>("chairfix.instances.undo");
             Register<BatchFixPackageCommand<FixChairsMarch2021SaveGame>>("chairfix.savegames.update");
@@ -125,7 +123,7 @@ namespace SolneNia.Shared.Common
             // A deprecated code only adds an alert pointing to its menu entry. The command below
             // still runs.
             if (DeprecatedCodeHandlers.TryGetValue(code, out var deprecateHandler)) {
-                model.Window.Alert(deprecateHandler.Invoke(), type: PopupType.Alert_DeprecatedCheatCode);
+                model.Window.Alert(deprecateHandler.Invoke(), popupType: PopupType.Alert_DeprecatedCheatCode);
             }
             if (CodeHandlers.ContainsKey(code)) {
                 CodeHandlers[code].Run(model, codes.Skip(1).ToArray());

@@ -1,6 +1,5 @@
 using SolneNia.Core;
 using SolneNia.Data;
-using SolneNia.Utilities;
 
 namespace SolneNia.Shared.Common
 {

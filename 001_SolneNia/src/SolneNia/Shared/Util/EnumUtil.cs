@@ -1,4 +1,3 @@
-using SolneNia.Data.IO.Hash;
 using SolneNia.Data.IO.Package;
 using SolneNia.Shared;
 using System.Collections.Concurrent;

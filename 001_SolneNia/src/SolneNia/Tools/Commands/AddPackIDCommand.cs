@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;
+using SolneNia.Shared.Common;
 using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.Tools.Commands

@@ -1,6 +1,7 @@
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Material;
+using SolneNia.Shared.Common;
 using SolneNia.ViewModels;
 
 namespace SolneNia.Tools.Commands
