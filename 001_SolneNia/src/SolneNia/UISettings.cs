@@ -2,6 +2,7 @@ namespace SolneNia;
 
 using System.Collections.Generic;
 using System.Linq;
+using SolneNia.ViewModels;
 
 public class UISettings
 {
