@@ -5,6 +5,7 @@ using System.Linq;
 using SolneNia.Shared;
 using System.Collections.Generic;
 using SolneNia.Data.IO.World.Architecture;
+using DRASANEX.Draneto.Persistence;
 
 namespace EA.Draneto.Persistence
 {

@@ -1,0 +1,13 @@
+// The outfit category that OutfitEntry and SimInfoResource cast outfit categories to, written from those users.
+
+using ProtoBuf;
+
+namespace EA.Draneto.CAS;
+
+/// <summary>
+/// Category of a sim's outfit; the users only cast stored category numbers to it.
+/// </summary>
+[ProtoContract]
+public enum OutfitCategory
+{
+}
