@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.Package;
-using SolneNia.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO;
