@@ -1,5 +1,4 @@
 using SolneNia.Blender;
-using SolneNia.Data.IO.Tuning.Blend;
 
 namespace SolneNia.ViewModels
 {

@@ -2,7 +2,6 @@ using SolneNia.Resources;
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Core;
-using SolneNia.ViewModels.Download;
 using System;
 using System.Linq;
 

@@ -2,7 +2,6 @@ using SolneNia.Data.IO.Tags;
 using SolneNia.Resources;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Core;
-using SolneNia.ViewModels.Download;
 
 namespace SolneNia.Shared.ViewModels.Core;
 
