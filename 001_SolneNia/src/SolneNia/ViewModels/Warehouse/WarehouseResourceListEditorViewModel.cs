@@ -9,9 +9,7 @@
   using System.Windows.Input;
   using SolneNia.Data.IO.Locale;
   using SolneNia.Data.Util;
-  using SolneNia.Extensions;
   using SolneNia.Shared;
-  using SolneNia.Views.Dialog;
   
   // ReSharper disable UnusedVariable
   // ReSharper disable UnusedParameter.Local
