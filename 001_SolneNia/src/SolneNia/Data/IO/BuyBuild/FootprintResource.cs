@@ -5,7 +5,6 @@ using System.Numerics;
 using System.ComponentModel;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
-using SolneNia.Data.IO.Util.Conversion;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 
 namespace SolneNia.Data.IO.BuyBuild
