@@ -1,0 +1,56 @@
+// Footprints and slots: written into a package with the program's own classes and read back.
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using SolneNia.Data.IO.BuyBuild;
+using SolneNia.Data.IO.BuyBuild.Slots;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Core.Geometry;
+using SolneNia.Data.IO.Package;
+using SolneNia.Tests.Packages;
+using Xunit;
+
+namespace SolneNia.Tests.Geometry
+{
+    public class FootprintAndSlotTests
+    {
+        static T RoundTrip<T>(T resource) where T : class, IPackedResource, new()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "f.package"), resource);
+            return new DBPFPackage(file).FetchResource<T>(resource.Key);
+        }
+
+        [Fact]
+        public void AutoPolygonFootprintReadsBack()
+        {
+            var footprint = new FootprintResource(new ResourceKey(FootprintResource.Type, 0, 7)) { Version = 12, MaxHeight = 2, MinHeight = 0 };
+            var poly = new FootprintPolygon();
+            footprint.SetupAutoPolygon(new BoundingBox { Min = new Vector3(-0.5f, 0, -0.25f), Max = new Vector3(0.5f, 1, 0.25f) }, poly);
+            footprint.ObjectPolygons.Add(poly);
+
+            var back = RoundTrip(footprint);
+            var p = Assert.Single(back.ObjectPolygons);
+            Assert.Equal(new[] { (-0.5f, -0.25f), (-0.5f, 0.25f), (0.5f, 0.25f), (0.5f, -0.25f) }, p.PointList.Select(x => (x.X, x.Y)));
+            // Ground extent in X and Z, the stored order notwithstanding.
+            Assert.Equal(new Vector3(-0.5f, 0, -0.25f), p.Bounds.Min);
+            Assert.Equal(new Vector3(0.5f, 0, 0.25f), p.Bounds.Max);
+            Assert.Equal(2f, back.MaxHeight);
+            Assert.Empty(back.RoutingPolygons);
+        }
+
+        [Fact]
+        public void SlotsKeepTransformsAndOffsets()
+        {
+            var slots = new SlotResource(new ResourceKey(SlotResource.Type, 0, 8));
+            var moved = Matrix4x4.CreateTranslation(1, 2, 3);
+            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x11, BoneNameHash = 0x22, Transform = moved, Offset = new SlotOffset { Position = new Vector3(0, 0.5f, 0) } });
+            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x33, BoneNameHash = 0x44, Transform = Matrix4x4.Identity });
+
+            var back = RoundTrip(slots);
+            Assert.Equal(new uint[] { 0x11, 0x33 }, back.ContainerSlots.Select(x => x.NameHash));
+            Assert.Equal(moved, back.ContainerSlots[0].Transform);
+            Assert.Equal(new Vector3(0, 0.5f, 0), back.ContainerSlots[0].Offset.Position);
+            Assert.True(back.ContainerSlots[1].Offset == null || back.ContainerSlots[1].Offset.IsDefault);
+        }
+    }
+}
