@@ -93,7 +93,7 @@ namespace SolneNia.Data.IO.Animation
             var reader = new BinaryStreamWrapper(stream);
             VersionMajor = reader.ReadUInt32();
             VersionMinor = reader.ReadUInt32();
-            this.CheckVersion(3, 0);
+            this.CheckVersion(4, 0);
             int bones = reader.ReadInt32();
             // The count is checked before Bones.Clear, so a negative count throws with the current
             // bones still in place.
