@@ -270,7 +270,7 @@ namespace SolneNia.Data.IO.Tuning
                 BRADATOLog.Instance.Log(new InvalidDataException("SimData resource has invalid data in the padding bytes."));
         }
 
-        public override void Read(Stream stream, IReferenceList resources = null)
+        public override void Read(Stream stream)
         {
             var s = new BinaryReader(stream, Encoding.ASCII);
 
