@@ -176,7 +176,7 @@ public class Clip : Serializable, IVersionResource
 
     public override void Read(Stream stream)
     {
-        var reader = new BinaryReader(stream);
+        var reader = new BinaryStreamWrapper(stream);
 
         string res = Encoding.ASCII.GetString(reader.ReadBytes(8));
         // The first eight bytes must match the tag exactly. Otherwise reading stops before any
@@ -207,10 +207,10 @@ public class Clip : Serializable, IVersionResource
         // The pointers end in a different order than they begin: the first before the channel
         // headers, the third before the name, the fourth before the source asset name, and the
         // second before the palette. Write uses the same order.
-        var namePtr = StreamPtr.BeginRead(stream, false, false, false);
-        var sourceAssetPtr = StreamPtr.BeginRead(stream, false, false, false);
-        var channelPtr = StreamPtr.BeginRead(stream, false, false, false);
-        var rawPtr = StreamPtr.BeginRead(stream, false, false, false);
+        var namePtr = StreamPtr.BeginRead(stream);
+        var sourceAssetPtr = StreamPtr.BeginRead(stream);
+        var channelPtr = StreamPtr.BeginRead(stream);
+        var rawPtr = StreamPtr.BeginRead(stream);
         namePtr.End();
         var offsetPtr = new StreamPtr[channelCount];
         // Clearing keeps Channels indexes aligned with offsetPtr for the frame data below. It also
@@ -220,7 +220,7 @@ public class Clip : Serializable, IVersionResource
         {
             // Each channel's pointer begins just before its header and is ended where its frame
             // bytes start.
-            offsetPtr[index] = StreamPtr.BeginRead(stream, false, false, false);
+            offsetPtr[index] = StreamPtr.BeginRead(stream);
             var channel = new Channel();
             channel.Read(stream);
             Channels.Add(channel);
@@ -284,16 +284,16 @@ public class Clip : Serializable, IVersionResource
         writer.Write(channelCount);
         writer.Write(f1PaletteCount);
 
-        var namePtr = StreamPtr.BeginWrite(stream, false, false);
-        var sourceAssetPtr = StreamPtr.BeginWrite(stream, false, false);
-        var channelPtr = StreamPtr.BeginWrite(stream, false, false);
-        var rawPtr = StreamPtr.BeginWrite(stream, false, false);
+        var namePtr = StreamPtr.BeginWrite(stream);
+        var sourceAssetPtr = StreamPtr.BeginWrite(stream);
+        var channelPtr = StreamPtr.BeginWrite(stream);
+        var rawPtr = StreamPtr.BeginWrite(stream);
 
         namePtr.End();
         var offsetPtr = new StreamPtr[Channels.Count];
         for (int index = 0; index < Channels.Count; index++)
         {
-            offsetPtr[index] = StreamPtr.BeginWrite(stream, false, false);
+            offsetPtr[index] = StreamPtr.BeginWrite(stream);
             Channels[index].Write(stream);
         }
 

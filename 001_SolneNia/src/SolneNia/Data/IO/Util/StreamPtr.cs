@@ -33,6 +33,11 @@ namespace SolneNia.Data.IO.Util
             return ptr;
         }
 
+        /// <summary>
+        /// The position in the stream that a read pointer points at.
+        /// </summary>
+        public long AbsoluteOffset() => slot + offset;
+
         public void End()
         {
             if (mode == StreamPtrMode.Read)
