@@ -1,10 +1,6 @@
-using SolneNia.Data.IO.Resource;
 using System;
 using System.Linq;
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.Property;
-using SolneNia.Data.IO.Resource.SkeletonResource;
-using SolneNia.Data.IO.Util.Attribute;
 
 namespace SolneNia.Data.IO.Animation
 {

@@ -1,4 +1,3 @@
-using SolneNia.Data.IO.Modeling;
 
 namespace SolneNia.Data.IO.Animation;
 
