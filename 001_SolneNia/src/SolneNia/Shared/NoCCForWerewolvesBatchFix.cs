@@ -30,11 +30,8 @@ namespace SolneNia.Shared
                     c.Version = 0x2A;
                 c.HideForOccultFlags.Werewolf = true;
 
-                // Removes only the first werewolf tag; duplicates remain and would reselect the
-                // part on a later run.
-                var tag = c.Tags.FirstOrDefault(x => x.TagValue == TagValue.Occult_Werewolf);
-                if (tag != null)
-                    c.Tags.Remove(tag);
+                // Every werewolf tag goes, so a duplicate cannot reselect the part on a later run.
+                c.Tags.RemoveAll(x => x.TagValue == TagValue.Occult_Werewolf);
             }
         }
     }

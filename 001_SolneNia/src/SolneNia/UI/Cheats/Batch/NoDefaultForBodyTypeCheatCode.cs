@@ -6,7 +6,7 @@ using SolneNia.Data.IO.Package;
 namespace SolneNia.UI.Cheats.Batch {
 
   /// <summary>
-  /// Batch editor that finds part resources flagged as default for their body type and inverts
+  /// Batch editor that finds part resources flagged as default for their body type and clears
   /// those flags on each match.
   /// </summary>
   public class NoDefaultForBodyTypeCheatCode : BatchResourceEditor {
@@ -32,11 +32,10 @@ namespace SolneNia.UI.Cheats.Batch {
       // nothing to do.
       needs_modification = res.Any();
       foreach (CASPartResource item in res) {
-        // Each flag is inverted rather than cleared, so a flag that was clear on a matched part
-        // becomes set.
-        item.PartFlags.DefaultForBodyType = !item.PartFlags.DefaultForBodyType;
-        item.PartFlags2.DefaultForBodyTypeFemale = !item.PartFlags2.DefaultForBodyTypeFemale;
-        item.PartFlags2.DefaultForBodyTypeMale = !item.PartFlags2.DefaultForBodyTypeMale;
+        // All three flags are cleared, so no matched part stays a default.
+        item.PartFlags.DefaultForBodyType = false;
+        item.PartFlags2.DefaultForBodyTypeFemale = false;
+        item.PartFlags2.DefaultForBodyTypeMale = false;
       }
     }
   }
