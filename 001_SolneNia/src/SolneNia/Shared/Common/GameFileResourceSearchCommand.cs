@@ -6,7 +6,7 @@ namespace SolneNia.Shared.Common
 {
     [StudioCheatCode("gamefiles.find",
         Flags = CheatCodeFlags.Package | CheatCodeFlags.CAS,
-        Description = "Attempts to reconstruct data lost from editing the Sim head mesh. Only try this if you are making a head replacement.")]
+        Description = "Lists the game packages, base game and packs, that contain a particular instance id. ex. \"gamefiles.find 0x123456789\".")]
     public class GameFileResourceSearchCommand : StudioPackageCommand
     {
         public override async void Run(StudioDocumentModel d, params string[] args)
