@@ -71,7 +71,7 @@ public class WarehouseResourceClassMap : IResourceFactory
         InternalTypes = new List<Type>
     {
         typeof(SolneNia.Data.IO.Package.BRADATOMergedPackageManifest),
-        typeof(BatchFixHistory)
+        typeof(BatchFixHistoryResource)
     };
     }
 
