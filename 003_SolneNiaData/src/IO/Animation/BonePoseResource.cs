@@ -5,7 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
-using System.Windows.Media.Media3D;
+using System.Numerics;
 
 namespace SolneNia.Data.IO.Animation
 {
@@ -15,22 +15,22 @@ namespace SolneNia.Data.IO.Animation
     /// </summary>
     public class BonePose : Serializable
     {
-        public Vector3D Offset { get; set; }
-        public Vector3D Scale { get; set; }
+        public Vector3 Offset { get; set; }
+        public Vector3 Scale { get; set; }
         public Quaternion Orientation { get; set; }
         public uint BoneNameHash { get; set; }
         /// <summary>
         /// The name is looked up from the hash each time it is read and is never stored or
         /// serialized.
         /// </summary>
-        public string BoneName { get { return RigResource.LookupBone(BoneNameHash); } }
+        public string BoneName { get { return SolneNia.Cache.BoneNameProvider.LookupBone(BoneNameHash); } }
 
         public BonePose()
         {
-            Offset = new Vector3D();
+            Offset = new Vector3();
             // The defaults are an identity pose: zero offset, unit scale and the identity
             // quaternion (w = 1).
-            Scale = new Vector3D(1, 1, 1);
+            Scale = new Vector3(1, 1, 1);
             Orientation = new Quaternion(0, 0, 0, 1);
         }
 

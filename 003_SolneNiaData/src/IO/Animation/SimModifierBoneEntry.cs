@@ -15,7 +15,7 @@ namespace SolneNia.Data.IO.Animation
         public string BoneName
         {
             // Name comes from the rig lookup table; the hash alone is what is stored and written.
-            get { return RigResource.LookupBone(BoneNameHash); }
+            get { return SolneNia.Cache.BoneNameProvider.LookupBone(BoneNameHash); }
         }
 
         public override void Read(Stream stream, IReferenceList resources = null)
