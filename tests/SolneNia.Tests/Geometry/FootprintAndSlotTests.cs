@@ -1,4 +1,5 @@
-// Footprints and slots: written into a package with the program's own classes and read back.
+// Footprints and slots: written into a package with the program's own classes and read back;
+// the placement flag word they sit beside.
 using System.IO;
 using System.Linq;
 using System.Numerics;
@@ -51,6 +52,17 @@ namespace SolneNia.Tests.Geometry
             Assert.Equal(moved, back.ContainerSlots[0].Transform);
             Assert.Equal(new Vector3(0, 0.5f, 0), back.ContainerSlots[0].Offset.Position);
             Assert.True(back.ContainerSlots[1].Offset == null || back.ContainerSlots[1].Offset.IsDefault);
+        }
+
+        [Fact]
+        public void PlacementFlagsChangeOneBitAndKeepTheRest()
+        {
+            var flags = new PlacementFlagsHigh(0x80000001);
+            Assert.True(flags.U1);
+            Assert.True(flags.U32);
+            flags.RequiresTransparentFloor = true;
+            flags.U1 = false;
+            Assert.Equal(0x80000002u, flags.Value);
         }
     }
 }
