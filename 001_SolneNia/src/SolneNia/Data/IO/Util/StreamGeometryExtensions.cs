@@ -5,8 +5,8 @@ namespace SolneNia.Data.IO.Util
 {
     /// <summary>
     /// The 4x3 matrix form that the slot and skin readers and writers use on a BinaryStreamWrapper
-    /// (twelve floats in the wrapper's byte order), and FlagSet, which sets or clears one member of
-    /// a flags enum.
+    /// (twelve floats in the wrapper's byte order), and FlagSet, which sets or clears a flag's bits in
+    /// a flags enum or word, or, given no state, tells whether they are all set.
     /// </summary>
     public static class StreamGeometryExtensions
     {
@@ -31,12 +31,30 @@ namespace SolneNia.Data.IO.Util
             s.Write(m.M41); s.Write(m.M42); s.Write(m.M43);
         }
 
+        /// <summary>
+        /// The value with the flag's bits set (set true) or cleared (set false), the others kept.
+        /// </summary>
         public static T FlagSet<T>(this T value, T flag, bool set) where T : struct, Enum
         {
-            ulong bits = Convert.ToUInt64(value);
-            ulong mask = Convert.ToUInt64(flag);
-            bits = set ? bits | mask : bits & ~mask;
-            return (T)Enum.ToObject(typeof(T), bits);
+            return (T)Enum.ToObject(typeof(T), Convert.ToUInt64(value).FlagSet(Convert.ToUInt64(flag), set));
+        }
+
+        /// <summary>
+        /// Whether every bit of the flag is set in the value.
+        /// </summary>
+        public static bool FlagSet<T>(this T value, T flag) where T : struct, Enum
+        {
+            return Convert.ToUInt64(value).FlagSet(Convert.ToUInt64(flag));
+        }
+
+        public static ulong FlagSet(this ulong value, ulong flag, bool set)
+        {
+            return set ? value | flag : value & ~flag;
+        }
+
+        public static bool FlagSet(this ulong value, ulong flag)
+        {
+            return (value & flag) == flag;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
 
         public bool DisplayList
         {
-            get => Value.HasFlag(Flags.DisplayList);
+            get => Value.FlagSet(Flags.DisplayList);
             set => Value = Value.FlagSet(Flags.DisplayList, value);
         }
 
