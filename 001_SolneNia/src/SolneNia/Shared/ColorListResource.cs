@@ -3,6 +3,7 @@ using SolneNia.Data.IO.Tags;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Drawing;
 
 namespace SolneNia.Shared;
 
