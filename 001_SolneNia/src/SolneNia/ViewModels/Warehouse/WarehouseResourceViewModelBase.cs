@@ -2,13 +2,13 @@
 // class makes of it (image, XML, tuning...), its data read on demand, and its export to a file.
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
+using SolneNia.Util;
 
 namespace SolneNia.ViewModels.Warehouse
 {
@@ -129,10 +129,7 @@ namespace SolneNia.ViewModels.Warehouse
         /// <summary>
         /// "CASPartResource" gives "CAS Part Resource".
         /// </summary>
-        public static string SplitCamelCase(string name)
-        {
-            return Regex.Replace(name, "(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ");
-        }
+        public static string SplitCamelCase(string name) => name.SplitCamelCase();
 
         private static HashSet<uint> TypeIdsOf(Type kind)
         {
