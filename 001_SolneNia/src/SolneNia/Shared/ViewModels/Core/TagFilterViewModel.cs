@@ -15,7 +15,7 @@ public class TagFilterViewModel : CloneListFilter<TagValue>
     {
         if (value == TagValue.None && name_key == null)
         {
-            name_key = Strings.clone_filter_all;
+            NameKey = nameof(Strings.clone_filter_all);
         }
     }
 
