@@ -57,6 +57,13 @@ namespace SolneNia.Tests.ViewModels
             Assert.True(all.Filter(Game) && all.Filter(Custom));
             Assert.Equal("Mailbox", mailbox.DisplayName);
             Assert.True(mailbox.Filter(Game) && !mailbox.Filter(Custom));
+
+            // A category passes what any of its real tags passes; its None entry passes all.
+            var everything = new TagCategoryFilterViewModel(TagCategory.None);
+            var category = new TagCategoryFilterViewModel(TagCategory.Style) { Tags = { all, mailbox } };
+            Assert.Equal("All", everything.DisplayName);
+            Assert.True(everything.Filter(Custom));
+            Assert.True(category.Filter(Game) && !category.Filter(Custom));
         }
     }
 }

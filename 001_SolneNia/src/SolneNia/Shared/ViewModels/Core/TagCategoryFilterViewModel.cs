@@ -18,11 +18,9 @@ public class TagCategoryFilterViewModel : CloneListFilter<TagCategory>
     public TagCategoryFilterViewModel(TagCategory value, string name_key = null)
         : base(value, name_key)
     {
-        // This reassigns only the local parameter after the base call, so it has no effect on the
-        // base.
         if (value == TagCategory.None && name_key == null)
         {
-            name_key = Strings.clone_filter_all;
+            NameKey = nameof(Strings.clone_filter_all);
         }
     }
 
