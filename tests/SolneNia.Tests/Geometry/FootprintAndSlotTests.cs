@@ -44,14 +44,17 @@ namespace SolneNia.Tests.Geometry
         {
             var slots = new SlotResource(new ResourceKey(SlotResource.Type, 0, 8));
             var moved = Matrix4x4.CreateTranslation(1, 2, 3);
-            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x11, BoneNameHash = 0x22, Transform = moved, Offset = new SlotOffset { Position = new Vector3(0, 0.5f, 0) } });
-            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x33, BoneNameHash = 0x44, Transform = Matrix4x4.Identity });
+            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x11, BoneNameHash = 0x22, Transform = moved });
+            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x33, BoneNameHash = 0x44, Transform = Matrix4x4.Identity, Offset = new SlotOffset { Position = new Vector3(0, 0.5f, 0) } });
+            slots.ContainerSlots.Add(new ContainerSlot { NameHash = 0x55, BoneNameHash = 0x66, Transform = Matrix4x4.Identity });
 
             var back = RoundTrip(slots);
-            Assert.Equal(new uint[] { 0x11, 0x33 }, back.ContainerSlots.Select(x => x.NameHash));
+            Assert.Equal(new uint[] { 0x11, 0x33, 0x55 }, back.ContainerSlots.Select(x => x.NameHash));
             Assert.Equal(moved, back.ContainerSlots[0].Transform);
-            Assert.Equal(new Vector3(0, 0.5f, 0), back.ContainerSlots[0].Offset.Position);
-            Assert.True(back.ContainerSlots[1].Offset == null || back.ContainerSlots[1].Offset.IsDefault);
+            // Offsets carry no slot index: the second slot's offset stays on the second slot.
+            Assert.True(back.ContainerSlots[0].Offset.IsDefault);
+            Assert.Equal(new Vector3(0, 0.5f, 0), back.ContainerSlots[1].Offset.Position);
+            Assert.True(back.ContainerSlots[2].Offset.IsDefault);
         }
 
         [Fact]

@@ -330,9 +330,9 @@ public class SlotResource : LinkedResource, IVersionResource
         {
             if (slots.Any())
             {
-                // Only non-default offsets are written, in slot order and without an index.
-                // ReadData assigns entry i to slot i.
-                var nonzeroOffsets = slots.Where(x => !x.Offset.IsDefault).ToArray();
+                // Offsets are written in slot order and without an index, up to the last
+                // non-default one: ReadData assigns entry i to slot i.
+                var nonzeroOffsets = slots.Reverse().SkipWhile(x => x.Offset.IsDefault).Reverse().ToArray();
                 bw.Write(nonzeroOffsets.Length);
 
                 foreach (var slot in nonzeroOffsets)
