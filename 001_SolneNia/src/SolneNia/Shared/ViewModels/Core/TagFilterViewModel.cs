@@ -2,7 +2,6 @@ using SolneNia.Data.IO.Tags;
 using SolneNia.Resources;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Core;
-using SolneNia.ViewModels.Download;
 
 namespace SolneNia.Shared.ViewModels.Core;
 
@@ -16,7 +15,7 @@ public class TagFilterViewModel : CloneListFilter<TagValue>
     {
         if (value == TagValue.None && name_key == null)
         {
-            name_key = Strings.clone_filter_all;
+            NameKey = nameof(Strings.clone_filter_all);
         }
     }
 

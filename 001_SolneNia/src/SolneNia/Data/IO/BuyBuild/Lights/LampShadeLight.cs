@@ -1,8 +1,8 @@
 using System.IO;
 using System.Numerics;
 using System.Windows.Media;
-using SolneNia.Core.Util;
 using SolneNia.Data.IO.Core.Geometry;
+using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.BuyBuild.Lights;
 
