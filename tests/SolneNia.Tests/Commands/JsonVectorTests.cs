@@ -1,3 +1,4 @@
+// Tests of the JSON converters that store vectors, quaternions and matrices as strings.
 using System.Globalization;
 using System.Numerics;
 using System.Text.Json;

@@ -1,3 +1,4 @@
+// Tests of the game patch state that AppModel checks before it loads the game files.
 using System.IO;
 using SolneNia.ViewModels;
 using Xunit;
