@@ -1,3 +1,4 @@
+// VertexSeamBasis: the seam vertex tables the CAS vertex stitcher matches against.
 using System.Collections.Generic;
 
 namespace SolneNia.Data.IO.CAS

@@ -1,3 +1,4 @@
+// BindPoseBone: one bone of a skin controller (written for SkinController).
 using System.Numerics;
 
 namespace SolneNia.Data.IO.BuyBuild.Geometry

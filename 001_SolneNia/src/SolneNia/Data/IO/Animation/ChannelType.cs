@@ -1,3 +1,4 @@
+// ChannelType and SubTargetType: the stored byte codes of a clip channel (written for Channel).
 namespace SolneNia.Data.IO.Animation;
 
 /// <summary>

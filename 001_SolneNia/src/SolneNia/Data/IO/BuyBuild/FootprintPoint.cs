@@ -1,3 +1,4 @@
+// FootprintPoint: one corner of a footprint polygon (written for FootprintPolygon).
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// IBuildTrim: a build catalog resource that names its trim.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.BuyBuild

@@ -1,3 +1,4 @@
+// IBuyBuildCatalogDefinitonResource: marks a catalog resource paired with an object definition.
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// IBuyBuildModelResource: a build catalog resource that names its own models.
 using System.Collections.Generic;
 using SolneNia.Data.IO.Core;
 

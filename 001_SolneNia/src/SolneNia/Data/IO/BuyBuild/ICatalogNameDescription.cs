@@ -1,3 +1,4 @@
+// ICatalogNameDescription: a catalog resource's name and description string keys.
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// ObjectFlagsHighEnum: the bits of the high placement flag word (written for PlacementFlagsHigh).
 using System;
 
 namespace SolneNia.Data.IO.BuyBuild

@@ -1,3 +1,4 @@
+// SimRegion: the stored body-region code of sculpts, modifiers and presets.
 namespace SolneNia.Data.IO.CAS
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// StreamGeometryExtensions: the 4x3 matrix stream form and FlagSet, as the resource readers call them.
 using System;
 using System.Numerics;
 
