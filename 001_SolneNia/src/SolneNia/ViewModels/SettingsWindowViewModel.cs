@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using SolneNia.Commands;
 using System.Xml.Serialization;
 using SolneNia.Util;
 using System.ComponentModel;
