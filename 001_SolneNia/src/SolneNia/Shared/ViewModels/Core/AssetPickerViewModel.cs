@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Reactive.Linq;
 using SolneNia.ViewModels;
 
@@ -151,7 +153,11 @@ public abstract class AssetPickerViewModel : ViewModelBase, IDisposable, IAssetP
         }
     }
 
-    public virtual ICatalogItem SelectedItem => SelectedItems.FirstOrDefault();
+    public virtual ICatalogItem SelectedItem
+    {
+        get => SelectedItems.FirstOrDefault();
+        set => SelectedItems = value == null ? [] : [value];
+    }
 
     public ObservableCollection<ICatalogItem> FilteredItemsBinding =>
         filtered_items_binding ??= [];

@@ -1,0 +1,18 @@
+// UserFileUtil: shows a file the user just saved or exported in the system's file browser, with
+// the file selected (a folder is opened as it is).
+using System.Diagnostics;
+using System.IO;
+
+namespace SolneNia.Util
+{
+    public static class UserFileUtil
+    {
+        public static void ShowFile(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return;
+            string args = Directory.Exists(path) ? $"\"{path}\"" : $"/select,\"{path}\"";
+            Process.Start(new ProcessStartInfo("explorer.exe", args) { UseShellExecute = true });
+        }
+    }
+}
