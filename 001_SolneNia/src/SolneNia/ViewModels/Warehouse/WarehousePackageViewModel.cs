@@ -334,7 +334,7 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
 
     private async void ExecuteExportResourceBatchCommand()
     {
-        await ResourcePorter.ExportResources(Window, export_all: true, prompt_export: true, SelectedResource, SelectedResources);
+        await ResourcePorter.ExportResources(Window, show_explorer: true, batch: true, SelectedResource, SelectedResources);
     }
 
     private bool CanExecuteExportResourceBatchCommand()
@@ -442,7 +442,7 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
     {
         try
         {
-            await ResourcePorter.ExportResources(Window, export_all: true, prompt_export: false, SelectedResource, SelectedResources);
+            await ResourcePorter.ExportResources(Window, show_explorer: true, batch: false, SelectedResource, SelectedResources);
         }
         catch (Exception e)
         {
