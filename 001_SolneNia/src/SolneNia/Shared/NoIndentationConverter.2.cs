@@ -25,7 +25,7 @@ public class NoIndentationConverter<T> : DefaultConverterFactory<T>
 	protected override JsonSerializerOptions ModifyOptions(JsonSerializerOptions options)
 	{
 		options = base.ModifyOptions(options);
-		options.WriteIndented = true;
+		options.WriteIndented = false;
 		return options;
 	}
 }
