@@ -11,7 +11,7 @@ namespace SolneNia.Data.IO.Animation {
     public class Type25Event : ClipEvent {
         float u1;
 
-        public Type25Event() : base(ClipEventType.Type25) {
+        public Type25Event(ClipResource clip) : base(ClipEventType.Type25, clip) {
         }
 
         public float U1 {

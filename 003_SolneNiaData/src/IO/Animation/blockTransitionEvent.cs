@@ -8,7 +8,7 @@ namespace SolneNia.Data.IO.Animation
     {
         private float f1;
 
-        public BlockTransitionEvent() : base(ClipEventType.BlockTransition) { }
+        public BlockTransitionEvent(ClipResource clip) : base(ClipEventType.BlockTransition, clip) { }
 
         public float F1
         {

@@ -8,7 +8,7 @@ namespace SolneNia.Data.IO.Animation
     {
         private byte censor_flags;
 
-        public CensorEvent() : base(ClipEventType.Censor) { }
+        public CensorEvent(ClipResource clip) : base(ClipEventType.Censor, clip) { }
 
         public byte CensorFlags
         {
