@@ -22,6 +22,7 @@ namespace SolneNia.Tests.Geometry
             // Snap's last two fields are stored only from clip version 14 and 18 on.
             res.Events.Add(new SnapEvent(res) { F1 = 1, F7 = 7, B1 = 9 });
             res.Events.Add(new CensorEvent(res) { CensorFlags = 3 });
+            res.Events.Add(new SolneNia.Shared.FadeObjectEvent(res) { F2 = 0.25f });
             res.Events.Add(new UnknownClipEvent(ClipEventType.FootPlant, res) { Data = new byte[] { 4, 5 } });
             res.Clip.Name = "a_wave_x";
             res.Clip.SourceAssetName = "wave.blend";
@@ -44,11 +45,11 @@ namespace SolneNia.Tests.Geometry
             var back = new DBPFPackage(file).FetchResource<ClipResource>(clip.Key);
 
             Assert.Equal("a_wave_x", back.ClipName);
-            Assert.Equal(new[] { typeof(SoundEvent), typeof(SnapEvent), typeof(CensorEvent), typeof(UnknownClipEvent) }, back.Events.Select(e => e.GetType()));
+            Assert.Equal(new[] { typeof(SoundEvent), typeof(SnapEvent), typeof(CensorEvent), typeof(SolneNia.Shared.FadeObjectEvent), typeof(UnknownClipEvent) }, back.Events.Select(e => e.GetType()));
             Assert.Equal("wave", ((SoundEvent)back.Events[0]).SoundName);
             Assert.Equal((byte)9, ((SnapEvent)back.Events[1]).B1);
             Assert.Equal((byte)3, ((CensorEvent)back.Events[2]).CensorFlags);
-            Assert.Equal(new byte[] { 4, 5 }, ((UnknownClipEvent)back.Events[3]).Data);
+            Assert.Equal(new byte[] { 4, 5 }, ((UnknownClipEvent)back.Events[4]).Data);
             Assert.Equal(new byte[] { 8, 9 }, back.Clip.Channels.Single().FrameData);
             Assert.Equal(Bytes(clip), Bytes(back));
         }
@@ -76,13 +77,13 @@ namespace SolneNia.Tests.Geometry
             Assert.Equal(ClipHeaderResource.Type, header.Key.Type);
             Assert.Equal(clip.Key.Instance, header.Key.Instance);
             header.Events.RemoveAt(0);
-            Assert.Equal(4, clip.Events.Count);
+            Assert.Equal(5, clip.Events.Count);
 
             var back = new ClipHeaderResource();
             back.Read(new MemoryStream(Bytes(header)));
             Assert.Equal("a_wave_x", back.ClipName);
             Assert.Equal("wave.blend", back.Clip.SourceAssetName);
-            Assert.Equal(3, back.Events.Count);
+            Assert.Equal(4, back.Events.Count);
 
             // The indexer reads only the name, at the place the resource writes it.
             var fast = new ClipResourceFast();

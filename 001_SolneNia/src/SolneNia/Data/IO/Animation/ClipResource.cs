@@ -183,6 +183,7 @@ public class ClipResource : PackedResource, IVersionResource
         ClipEventType.BlockTransition => new BlockTransitionEvent(this),
         ClipEventType.Censor => new CensorEvent(this),
         ClipEventType.Type25 => new Type25Event(this),
+        ClipEventType.FadeObject => new SolneNia.Shared.FadeObjectEvent(this),
         _ => new UnknownClipEvent(type, this),
     };
 }
