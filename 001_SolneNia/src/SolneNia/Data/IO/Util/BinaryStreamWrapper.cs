@@ -76,7 +76,11 @@ namespace SolneNia.Data.IO.Util
         /// <summary>
         /// A color stored as one ARGB uint.
         /// </summary>
-        public System.Drawing.Color ReadColor() => System.Drawing.Color.FromArgb(ReadInt32());
+        public System.Windows.Media.Color ReadColor()
+        {
+            var argb = ReadUInt32();
+            return System.Windows.Media.Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb);
+        }
 
         /// <summary>
         /// Count bytes shown as a hex string (two digits a byte); WriteHex writes them back.
@@ -405,6 +409,13 @@ namespace SolneNia.Data.IO.Util
             s.Write(c.ScG);
             s.Write(c.ScB);
         }
+
+        /// <summary>
+        /// The swatch colour as ReadColor reads it: one ARGB uint. An extension, so that the
+        /// wrapper's other Write overloads stay usable where WPF is not referenced.
+        /// </summary>
+        public static void Write(this BinaryStreamWrapper s, System.Windows.Media.Color c) =>
+            s.Write((uint)(c.A << 24 | c.R << 16 | c.G << 8 | c.B));
     }
 
     /// <summary>
