@@ -152,7 +152,6 @@ public class LRLEImageResource : Sims4Image
             var pixels = ddsMS.ReadBytes( mipWidth * mipHeight * 4 );
 
             lrleWriter.AddMip( mipWidth, mipHeight, pixels );
-            header.MipMapCount++;
         }
 
         lrleWriter.Write( outputStream );
