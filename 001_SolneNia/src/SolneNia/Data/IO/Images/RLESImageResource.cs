@@ -41,7 +41,19 @@ namespace SolneNia.Data.IO.Images
 
 		public override byte[] RawImageData { get => DDS; set => DDS = value; }
 		public override bool HasMask => true;
-		public override byte[] RawMaskData => cache_mask?.SaveBytes();
+		public override byte[] RawMaskData
+		{
+			get => cache_mask?.SaveBytes();
+			set
+			{
+				if (cache_mask == null)
+					cache_mask = TC.CreateImage();
+				cache_mask.LoadBytes(value);
+				IsChanged = true;
+				OnPropertyChanged(nameof(RawMaskData));
+				OnPropertyChanged(nameof(MaskBitmap));
+			}
+		}
 		public override IBitmap Bitmap => TC.DDS.DecompressImage(DDS, false);
 		public override IBitmap MaskBitmap => cache_mask;
 

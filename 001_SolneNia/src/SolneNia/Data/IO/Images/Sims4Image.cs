@@ -49,7 +49,7 @@ namespace SolneNia.Data.IO.Images
 
 		[Browsable(false)]
 		[JsonIgnore]
-		public virtual byte[] RawMaskData => new byte[] { };
+		public virtual byte[] RawMaskData { get => new byte[] { }; set { } }
 
 		[Browsable(false)]
 		[JsonIgnore]
