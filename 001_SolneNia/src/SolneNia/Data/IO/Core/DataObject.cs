@@ -18,7 +18,7 @@ namespace SolneNia.Data.IO.Core
         [System.Text.Json.Serialization.JsonIgnore]
         public virtual bool IsChanged { get; set; }
 
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

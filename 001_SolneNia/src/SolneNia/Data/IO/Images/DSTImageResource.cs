@@ -75,7 +75,7 @@ public class DSTImageResource : Sims4Image, IDisplayName
 		return h;
     }
 
-    protected override void OnPropertyChanged(string propertyName)
+    public override void OnPropertyChanged(string propertyName)
     {
         base.OnPropertyChanged(propertyName);
         if (propertyName == "Data")
