@@ -395,19 +395,6 @@ namespace SolneNia.Shared
             JsonSerializer.Serialize(writer, value, t, options);
         }
     }
-    internal class KDNodeSerializer : JsonConverter<TerrainKDTreeResource.Node>
-    {
-        public override TerrainKDTreeResource.Node Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        {
-            throw new NotImplementedException();
-        }
-
-        public override void Write(Utf8JsonWriter writer, TerrainKDTreeResource.Node value, JsonSerializerOptions options)
-        {
-            var t = value.GetType();
-            JsonSerializer.Serialize(writer, value, t, options);
-        }
-    }
     internal class AudioConfigurationEntrySerializer : JsonConverter<IO.Audio.AudioConfigurationResource.ConfigurationEntry>
     {
         public override IO.Audio.AudioConfigurationResource.ConfigurationEntry Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)

@@ -1,7 +1,8 @@
 // The JSON converters and extensions of the command-line mode, moved unchanged out of S4SCLI.cs
 // (which waits on IWindow) so that BRADATOJson's converter list can use them. The
-// serializers of types not built yet (ClipEventData, TerrainKDTreeResource.Node, AudioConfigurationResource)
+// serializers of types not built yet (ClipEventData, AudioConfigurationResource)
 // stay there.
+using SolneNia.Data.IO;
 using SolneNia.Data.IO.BuyBuild.Lights;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -210,6 +211,19 @@ namespace SolneNia.Shared
         {
             // Serializes with the runtime type, so members declared only on derived event types
             // are written too.
+            var t = value.GetType();
+            JsonSerializer.Serialize(writer, value, t, options);
+        }
+    }
+    internal class KDNodeSerializer : JsonConverter<TerrainKDTreeResource.Node>
+    {
+        public override TerrainKDTreeResource.Node Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Write(Utf8JsonWriter writer, TerrainKDTreeResource.Node value, JsonSerializerOptions options)
+        {
             var t = value.GetType();
             JsonSerializer.Serialize(writer, value, t, options);
         }

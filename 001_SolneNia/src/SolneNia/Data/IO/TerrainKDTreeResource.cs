@@ -1,0 +1,24 @@
+// TerrainKDTreeResource: the terrain's k-d tree resource, whose nodes the command-line JSON writer
+// (KDNodeSerializer) converts. No file reads its members, so it keeps its bytes as read and writes
+// them back unchanged.
+using SolneNia.Data.IO.Core;
+
+namespace SolneNia.Data.IO;
+
+public class TerrainKDTreeResource : BasicResource
+{
+    public TerrainKDTreeResource(IResourceKey key) : base(key)
+    {
+    }
+
+    public TerrainKDTreeResource()
+    {
+    }
+
+    /// <summary>
+    /// A node of the tree, serialized by KDNodeSerializer with its runtime type.
+    /// </summary>
+    public class Node
+    {
+    }
+}
