@@ -1,0 +1,15 @@
+// The species a CAS part, preset, sim or deformer map is made for, as stored in the files (a 32-bit value).
+namespace SolneNia.Data.IO.CAS
+{
+    public enum Species
+    {
+        None = 0,
+        Unknown = None,
+        Human = 1,
+        LargeDog = 2,
+        Cat = 3,
+        SmallDog = 4,
+        Fox = 5,
+        Horse = 6
+    }
+}
