@@ -135,7 +135,7 @@ namespace SolneNia.Data.IO.CAS
 
                     var occults = Tags.Where(x => x.Category == TagCategory.Occult);
 
-                    if (species == nameof(Species.HUMAN))
+                    if (species == nameof(Species.Human).ToUpper())
                     {
                         // A human with exactly one occult tag shows that tag's name without the
                         // "Occult_" prefix, so Occult_Human alone still gives HUMAN. With no
