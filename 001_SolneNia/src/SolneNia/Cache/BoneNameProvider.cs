@@ -7,7 +7,7 @@ namespace SolneNia.Cache
     {
         private static Dictionary<uint, string> known_bone_map = new();
 
-        public static void Init(Dictionary<uint, string> known_bone_map) => known_bone_map = new();
+        public static void Init(Dictionary<uint, string> known_bone_map) => BoneNameProvider.known_bone_map = new(known_bone_map);
 
         /// <summary>
         /// The first name added for a hash is kept, so a later name with the same hash is ignored.
