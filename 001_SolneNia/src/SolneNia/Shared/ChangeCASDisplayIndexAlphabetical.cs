@@ -1,3 +1,4 @@
+using SolneNia.Core;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
 using SolneNia.Resources;
@@ -15,7 +16,7 @@ namespace SolneNia.Shared
         {
             get
             {
-                yield return (uint)ResourceType.CASP;
+                yield return (uint)ResourceTypes.CASP;
             }
         }
 

@@ -39,6 +39,8 @@ public class LRLEImageResource : Sims4Image
             // Exports up to 20 mip levels. The bitmap below uses only the first one.
             return ExportFromLRLE(Data, 20);
         }
+        // Images are handed in as DDS, the form the getter gives out.
+        set => Data = ImportToLRLE(value);
     }
 
     public override bool RequiresAlpha => true;

@@ -1,3 +1,4 @@
+using SolneNia.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +13,7 @@ namespace SolneNia.Shared
     {
         public override string TitleText => "BatchFix_NoCCForWerewolvesBatchFix";
 
-        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)ResourceType.CASP; } }
+        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)ResourceTypes.CASP; } }
 
         public override void ProcessResources(BatchFixContext ctx)
         {

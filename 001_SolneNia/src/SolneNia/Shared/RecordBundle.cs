@@ -245,14 +245,14 @@ namespace SolneNia.Shared {
 			if (num < 0 || (long)num * 8L > stream.Length) {
 				throw new InvalidDataException("Invalid record count.");
 			}
-			StreamPtr instancesPtr = StreamPtr.BeginRead(stream, false, false, false);
-			StreamPtr offsetsPtr = StreamPtr.BeginRead(stream, false, false, false);
-			StreamPtr dataPtr = StreamPtr.BeginRead(stream, false, false, false);
+			StreamPtr instancesPtr = StreamPtr.BeginRead(stream);
+			StreamPtr offsetsPtr = StreamPtr.BeginRead(stream);
+			StreamPtr dataPtr = StreamPtr.BeginRead(stream);
 			int num2 = binaryStreamWrapper.ReadInt32();
 			if (num2 < 0 || ((long)num2 + 1L) * 12L > stream.Length) {
 				throw new InvalidDataException("Invalid group count.");
 			}
-			StreamPtr headersPtr = StreamPtr.BeginRead(stream, false, false, false);
+			StreamPtr headersPtr = StreamPtr.BeginRead(stream);
 			dataPtr.End();
 			stream.Position = instancesPtr.AbsoluteOffset();
 			ulong[] array = new ulong[num];
@@ -305,11 +305,11 @@ namespace SolneNia.Shared {
 													   group x by (x.Key.Type, x.Key.Group) into x
 													   orderby x.Key.Item1, x.Key.Item2
 													   select x).ToArray();
-			StreamPtr instancesPtr = StreamPtr.BeginWrite(stream, false, false);
-			StreamPtr offsetsPtr = StreamPtr.BeginWrite(stream, false, false);
-			StreamPtr dataPtr = StreamPtr.BeginWrite(stream, false, false);
+			StreamPtr instancesPtr = StreamPtr.BeginWrite(stream);
+			StreamPtr offsetsPtr = StreamPtr.BeginWrite(stream);
+			StreamPtr dataPtr = StreamPtr.BeginWrite(stream);
 			binaryStreamWrapper.Write(array.Length);
-			StreamPtr headersPtr = StreamPtr.BeginWrite(stream, false, false);
+			StreamPtr headersPtr = StreamPtr.BeginWrite(stream);
 			List<int> list = new List<int>();
 			List<ulong> list2 = new List<ulong>();
 			dataPtr.End();
