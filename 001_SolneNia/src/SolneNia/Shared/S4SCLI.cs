@@ -395,18 +395,5 @@ namespace SolneNia.Shared
             JsonSerializer.Serialize(writer, value, t, options);
         }
     }
-    internal class AudioConfigurationEntrySerializer : JsonConverter<IO.Audio.AudioConfigurationResource.ConfigurationEntry>
-    {
-        public override IO.Audio.AudioConfigurationResource.ConfigurationEntry Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        {
-            throw new NotImplementedException();
-        }
-
-        public override void Write(Utf8JsonWriter writer, IO.Audio.AudioConfigurationResource.ConfigurationEntry value, JsonSerializerOptions options)
-        {
-            var t = value.GetType();
-            JsonSerializer.Serialize(writer, value, t, options);
-        }
-    }
     #endregion
 }

@@ -5,6 +5,8 @@ namespace SolneNia.Data.IO.Animation
 {
 	/// <summary>
 	/// Clip event type codes as stored in clip data. The names follow the stored integer values.
+	/// The values after Type25 are unverified: no stored code for them is known, they follow in the
+	/// order TimelineEventsResource's read switch names them.
 	/// </summary>
 	public enum ClipEventType : int
 	{
@@ -34,5 +36,19 @@ namespace SolneNia.Data.IO.Animation
 		EnableFacialOverlay = 23,
 		FadeObject = 24,
 		Type25 = 25,
+		OverrideIKFrameRange = 26,
+		OverrideReferenceMotionFrameRange = 27,
+		AdvanceFlipBook = 28,
+		TimelineScript = 29,
+		ClientLocationRestore = 30,
+		ClientLocationCapture = 31,
+		DisableLocomotionVFXEvent = 32,
+		EnableLocomotionVFXEvent = 33,
+		UnmuteLocomotionSoundEvent = 34,
+		DisableTerrainAlignmentFrameRange = 35,
+		MuteLocomotionSoundEvent = 36,
+		PreFootstepEvent = 37,
+		DisableDropShadowEvent = 38,
+		EnableDropShadowEvent = 39,
 	}
 }

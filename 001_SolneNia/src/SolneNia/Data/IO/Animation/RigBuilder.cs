@@ -69,8 +69,8 @@ namespace SolneNia.Data.IO.Animation
                 // reflects the full chain.
                 this.slot.TargetSlots.Add(new TargetSlot()
                 {
-                    BoneNameHash = Util.FNV.Hash32(r.Bone.Name),
-                    NameHash = Util.FNV.Hash32(r.Bone.Name),
+                    BoneNameHash = Data.Util.FNV.Hash32(r.Bone.Name),
+                    NameHash = Data.Util.FNV.Hash32(r.Bone.Name),
                     Transform = r.Bone.AbsoluteTransform
                 });
                 children?.Invoke(r);

@@ -115,5 +115,11 @@ namespace SolneNia.Data.IO.Core
         }
 
         public static ResourceKey Copy(this IResourceKey key) => new ResourceKey(key);
+
+        /// <summary>
+        /// A new key with the same group and instance and the given type: the resource of that
+        /// type that belongs with this one.
+        /// </summary>
+        public static ResourceKey OfType(this IResourceKey key, uint type) => new ResourceKey(type, key.Group, key.Instance);
     }
 }
