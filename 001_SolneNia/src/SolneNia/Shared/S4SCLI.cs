@@ -382,18 +382,5 @@ namespace SolneNia.Shared
         }
     }
     #region JSON Serializer
-    internal class ClipEventDataSerializer : JsonConverter<Data.IO.Animation.TimelineEventsResource.ClipEventData>
-    {
-        public override Data.IO.Animation.TimelineEventsResource.ClipEventData Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        {
-            throw new NotImplementedException();
-        }
-
-        public override void Write(Utf8JsonWriter writer, Data.IO.Animation.TimelineEventsResource.ClipEventData value, JsonSerializerOptions options)
-        {
-            var t = value.GetType();
-            JsonSerializer.Serialize(writer, value, t, options);
-        }
-    }
     #endregion
 }

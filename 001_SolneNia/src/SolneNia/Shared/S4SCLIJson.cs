@@ -1,7 +1,6 @@
 // The JSON converters and extensions of the command-line mode, moved unchanged out of S4SCLI.cs
 // (which waits on IWindow) so that BRADATOJson's converter list can use them. The
-// serializers of types not built yet (ClipEventData, AudioConfigurationResource)
-// stay there.
+// serializers of ClipEventData and AudioConfigurationResource entries have files of their own.
 using SolneNia.Data.IO;
 using SolneNia.Data.IO.BuyBuild.Lights;
 using System.Text.Json;
