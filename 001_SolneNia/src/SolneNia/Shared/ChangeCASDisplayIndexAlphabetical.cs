@@ -1,4 +1,3 @@
-using SolneNia.Core;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
 using SolneNia.Resources;
@@ -16,7 +15,7 @@ namespace SolneNia.Shared
         {
             get
             {
-                yield return (uint)ResourceTypes.CASP;
+                yield return (uint)Core.ResourceTypes.CASP;
             }
         }
 

@@ -1,4 +1,3 @@
-using SolneNia.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +12,7 @@ namespace SolneNia.Shared
     {
         public override string TitleText => "BatchFix_DisallowCC_Occults";
 
-        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)ResourceTypes.CASP; } }
+        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)Core.ResourceTypes.CASP; } }
 
         public override void ProcessResources(BatchFixContext ctx)
         {
