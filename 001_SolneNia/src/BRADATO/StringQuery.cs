@@ -18,6 +18,6 @@ public static class StringQuery
     /// </summary>
     public static IEnumerable<KeyValuePair<uint, string>> Find(string word)
     {
-        return StringTableCache.Default.GlobalCache.Where((KeyValuePair<uint, string> x) => x.Value.ToLower().Contains(word.ToLower()));
+        return ((StringTableCache)StringTableCache.Default).GlobalCache.Where((KeyValuePair<uint, string> x) => x.Value.ToLower().Contains(word.ToLower()));
     }
 }

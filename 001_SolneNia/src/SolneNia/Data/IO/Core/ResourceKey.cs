@@ -115,5 +115,10 @@ namespace SolneNia.Data.IO.Core
         }
 
         public static ResourceKey Copy(this IResourceKey key) => new ResourceKey(key);
+
+        /// <summary>
+        /// The key of the resource of another type that shares this key's group and instance.
+        /// </summary>
+        public static ResourceKey OfType(this IResourceKey key, uint type) => new ResourceKey(type, key.Group, key.Instance);
     }
 }
