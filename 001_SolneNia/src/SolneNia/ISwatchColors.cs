@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
+using System.Windows.Media;
 
 namespace SolneNia;
 

@@ -11,5 +11,11 @@ namespace SolneNia.Data.IO.BuyBuild
 		/// Product data shared by catalog resources; the setter lets editors swap the whole block.
 		/// </summary>
 		CTProduct Common { get; set; }
+
+		/// <summary>
+		/// The swatch sort order is the product block's colour sort priority, unless the resource
+		/// gives its own.
+		/// </summary>
+		int ISwatchResource.SortField => Common.SwatchColorsSortPriority;
 	}
 }

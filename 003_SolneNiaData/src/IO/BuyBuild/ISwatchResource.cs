@@ -16,11 +16,8 @@ namespace SolneNia.Data.IO.BuyBuild
 		/// <summary>
 		/// Kept out of the property grid, but still read and written with the resource.
 		/// </summary>
-		[Browsable(false)] ulong VariantThumbnailInstance { get; set; }
-		ulong ThumbnailInstance { get; set; }
-		/// <summary>
-		/// Materials are packed resources in their own right, so each one has its own key.
-		/// </summary>
-		List<IPackedResource> Materials { get; set; }
+		[Browsable(false)] ulong VariantThumbnailInstance { get; }
+		ulong ThumbnailInstance { get; }
+		int SortField { get; }
 	}
 }

@@ -59,9 +59,13 @@ namespace SolneNia.Data.IO.BuyBuild
 
 		AllowedOnWaterSurface = 1 << 26,
 		AllowedInPool = 1 << 27,
+		OnWallTop = 1 << 28,
 		/// <summary>
-		/// Bits 0 to 28 are used, so everything fits in a signed int without touching the sign bit.
+		/// The last three bits, in the order PlacementFlags exposes them; WallOptional is the sign
+		/// bit of the signed int.
 		/// </summary>
-		OnWallTop = 1 << 28
+		ForceDesignable = 1 << 29,
+		AlwaysBlueprintable = 1 << 30,
+		WallOptional = 1 << 31
 	}
 }

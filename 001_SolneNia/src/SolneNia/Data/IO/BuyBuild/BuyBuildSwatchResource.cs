@@ -5,13 +5,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;
+using System.Windows.Media;
 
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>
     /// Represents a swatch resource.
     /// </summary>
-    public abstract class BuyBuildSwatchResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public abstract class BuyBuildSwatchResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, ITagList, ICatalogNameDescription, IPackID
     {
         private CTProduct common;
         private ulong prototypeId;
@@ -223,9 +224,17 @@ namespace SolneNia.Data.IO.BuyBuild
         }
 
         /// <summary>
-        /// Gets <see cref="CTProduct.DescriptionHash"/>.
+        /// Gets or sets <see cref="CTProduct.DescriptionHash"/>.
         /// </summary>
-        uint ICatalogNameDescription.DescKey => Common.DescriptionHash;
+        uint ICatalogNameDescription.DescKey
+        {
+            get => Common.DescriptionHash;
+            set
+            {
+                Common.DescriptionHash = value;
+                IsChanged = true;
+            }
+        }
 
         /// <summary>
         /// Gets the localized display name.

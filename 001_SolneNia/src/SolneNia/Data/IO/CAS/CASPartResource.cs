@@ -18,6 +18,7 @@ using System.Text;
 using System.Text.Json.Serialization;
 using System.Windows;
 using Color = System.Windows.Media.Color;
+using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 namespace SolneNia.Data.IO.CAS
 {

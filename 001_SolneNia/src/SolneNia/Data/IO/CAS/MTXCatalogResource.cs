@@ -1,6 +1,7 @@
 using EA.Draneto.Network;
 using SolneNia.Data.IO.Core;
 using System.IO;
+using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 namespace SolneNia.Data.IO.CAS
 {

@@ -13,7 +13,7 @@ using System.Windows.Media;
 
 namespace SolneNia.Data.IO.CAS;
 
-public class SkintoneResource : PackedResource, IVersionResource, ISwatchResource
+public class SkintoneResource : PackedResource, IVersionResource, ISwatchResource, ITagList
 {
     #region field
 
@@ -565,7 +565,7 @@ public class SkintoneResource : PackedResource, IVersionResource, ISwatchResourc
     /// <summary>
     /// This record stores none of these, so they always report 0.
     /// </summary>
-    ulong ISwatchResource.PrototypeId => default;
+    ulong ISwatchResource.PrototypeId { get => default; set { } }
 
     ulong ISwatchResource.VariantThumbnailInstance => default;
 

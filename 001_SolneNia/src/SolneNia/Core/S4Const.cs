@@ -1,0 +1,17 @@
+// S4Const: the constants classes that the build catalog resources import statically (SpawnerResource,
+// WallResource, WallTrimResource); they use none of their members yet.
+namespace SolneNia.Core
+{
+    public static class S4Const
+    {
+        public static class Resources
+        {
+            public static class Object
+            {
+                public static class BuyBuild
+                {
+                }
+            }
+        }
+    }
+}
