@@ -117,7 +117,8 @@ namespace SolneNia.Data.IO.Core
         public static ResourceKey Copy(this IResourceKey key) => new ResourceKey(key);
 
         /// <summary>
-        /// The key of the resource of another type that shares this key's group and instance.
+        /// A new key with the same group and instance and the given type: the resource of that
+        /// type that belongs with this one.
         /// </summary>
         public static ResourceKey OfType(this IResourceKey key, uint type) => new ResourceKey(type, key.Group, key.Instance);
     }
