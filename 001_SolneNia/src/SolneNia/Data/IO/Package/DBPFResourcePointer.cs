@@ -24,7 +24,7 @@ namespace SolneNia.Data.IO.Package {
         }
 
         public DBPFResourcePointer(IDBPFResourcePointer pointer) {
-            Key = pointer.Copy();
+            Key = new ResourceKey(pointer);
             Offset = pointer.Offset;
             Committed = pointer.Committed;
             CompressionType = pointer.CompressionType;
