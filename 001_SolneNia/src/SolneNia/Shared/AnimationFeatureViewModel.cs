@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using SolneNia.Data.Core;
 using SolneNia.Data.FileDb;
 using SolneNia.Data.IO.Animation;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;
-using SolneNia.Shared.ViewModels.Animation;
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Animation;

@@ -4,7 +4,6 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;
-using SolneNia.UI.Controls.BuyBuild;
 using SolneNia.ViewModels.BuildBuy;
 using SolneNia.ViewModels.Generic;
 using System.Collections.Generic;

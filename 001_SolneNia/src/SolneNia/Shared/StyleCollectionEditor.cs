@@ -4,7 +4,6 @@ using SolneNia.Data.IO.Core;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Core;
 using SolneNia.ViewModels.Generic;
-using SolneNia.ViewModels.TMG;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;

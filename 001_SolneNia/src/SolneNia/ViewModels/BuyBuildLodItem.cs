@@ -9,18 +9,12 @@ using SolneNia.Shared;
 using SolneNia.Shared.ViewModels;
 using SolneNia.Shared.ViewModels.Objects;
 using SolneNia.ViewModels.Generic;
-using SolneNia.Views.Dialogs;
 using SolneNia.Util;
-using SolneNia.ViewModels.Draneto;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using SolneNia.Shared.BreadcrumbBar;
-using SolneNia.Shared.ContentDialogs;
-using SolneNia.Shared.Extensions;
-using SolneNia.ViewModels.Directories;
 using SolneNia.ViewModels.Objects;
 
 namespace SolneNia.ViewModels

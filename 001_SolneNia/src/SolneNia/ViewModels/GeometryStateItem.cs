@@ -3,7 +3,6 @@ using SolneNia.Blender;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using System.Linq;
 using SolneNia.ViewModels.Generic;
-using SolneNia.Core.GameModel;
 
 namespace SolneNia.ViewModels;
 public class GeometryStateItem : Sims4CustomContent, IExportMesh

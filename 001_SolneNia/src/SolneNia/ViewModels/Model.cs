@@ -1,4 +1,3 @@
-using SolneNia.Core.Extensions;
 using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Logging;
 using SolneNia.Resources;

@@ -1,5 +1,4 @@
 using HelixToolkit.Wpf;
-using SolneNia.Core.Utils;
 using SolneNia.Data.IO.Animation;
 using SolneNia.Data.IO.BuyBuild.Slots;
 using SolneNia.Data.Util;

@@ -8,7 +8,6 @@ using System.Linq;
 using SolneNia.Blender;
 using SolneNia.Resources;
 using SolneNia.Shared;
-using TSO;
 
 namespace SolneNia.ViewModels
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using SolneNia.Core.Commands;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Resources;

@@ -1,10 +1,7 @@
 using SolneNia.Data.FileDb.Models;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
-using SolneNia.Diagnostics;
-using SolneNia.Serialization.Readers;
 using SolneNia.Shared;
-using SolneNia.Shared.Collections;
 using SolneNia.TuningEditor.Data.Interfaces;
 using SolneNia.ViewModels.Warehouse;
 using System;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using HelixToolkit.Wpf;
 using SolneNia.Data;
 using SolneNia.Data.IO.Core.Geometry;
-using SolneNia.Data.IO.Entry;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Images;

@@ -3,7 +3,6 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.IO.Script;
 using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Material;

@@ -5,8 +5,6 @@ using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.IO.S4PatternXml;
-using SolneNia.Data.IO.Script;
 using SolneNia.Data;
 using SolneNia.Core;
 using SolneNia.Shared;

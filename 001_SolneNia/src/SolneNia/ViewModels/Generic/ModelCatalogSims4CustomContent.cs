@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.IO.Model;
 using System.Collections.ObjectModel;
 using System;
 

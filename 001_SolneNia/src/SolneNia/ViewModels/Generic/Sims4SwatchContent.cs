@@ -1,6 +1,5 @@
 using SolneNia.Resources;
 using SolneNia.UI.Core;
-using SolneNia.UI.Textures;
 using SolneNia.ViewModels.Thumbnails;
 using SolneNia.Data;
 using SolneNia.Data.IO;
@@ -12,8 +11,6 @@ using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tags;
 using SolneNia.UI;
-using SolneNia.UI.Joins;
-using SolneNia.UI.Overlay;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

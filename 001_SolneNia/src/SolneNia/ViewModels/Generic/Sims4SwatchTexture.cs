@@ -1,5 +1,4 @@
 using SolneNia.Resources;
-using SolneNia.UI.Views.Editors.Images;
 using SolneNia.Data;
 using SolneNia.Data.IO;
 using SolneNia.Data.IO.Images;

@@ -1,6 +1,5 @@
 using SolneNia.Resources;
 using SolneNia.Logging;
-using SolneNia.UI.Views.Editors.Images;
 using SolneNia.Data;
 using SolneNia.Data.IO;
 using SolneNia.Data.IO.Core;

@@ -12,18 +12,14 @@ using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Images;
-using SolneNia.Data.IO.Skin;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Data.IO.World.Architecture;
 using SolneNia.Data.Util;
-using SolneNia.IO.Package;
 using SolneNia.Resources;
 using SolneNia.Shared;
 using SolneNia.Shared.IO.Package.Batch;
 using SolneNia.Shared.ViewModels;
 using SolneNia.Shared.ViewModels.Core;
-using SolneNia.Shared.ViewModels.Editors;
-using SolneNia.Test.Game;
 
 namespace SolneNia.ViewModels.Warehouse
 {

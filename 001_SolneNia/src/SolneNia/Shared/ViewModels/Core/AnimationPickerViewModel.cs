@@ -1,6 +1,4 @@
 using SolneNia.Data;
-using SolneNia.Data.Geometry;
-using SolneNia.Data.IO.Core.Animation;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.BuildBuy;
 

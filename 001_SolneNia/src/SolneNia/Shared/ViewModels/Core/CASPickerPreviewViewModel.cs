@@ -1,6 +1,5 @@
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.Localization.API;
 using SolneNia.ViewModels.CAS;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;

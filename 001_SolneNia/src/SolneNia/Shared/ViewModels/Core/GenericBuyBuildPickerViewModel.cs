@@ -1,7 +1,6 @@
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.CAS;
-using SolneNia.ViewModels.Edit;
 
 namespace SolneNia.Shared.ViewModels.Core;
 

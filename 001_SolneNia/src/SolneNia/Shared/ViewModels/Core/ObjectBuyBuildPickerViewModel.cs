@@ -4,7 +4,6 @@ using SolneNia.Resources;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.BuildBuy.Tags;
 using SolneNia.ViewModels.Core;
-using SolneNia.ViewModels.Download;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,10 +1,7 @@
-using SolneNia.Control;
 using SolneNia.Core;
-using SolneNia.Data.IO.Extensions;
 using SolneNia.Data.IO.Package;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Core;
-using SolneNia.ViewModels.Download;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;
 using System;

@@ -1,6 +1,5 @@
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
-using SolneNia.ViewModels.Download;
 
 namespace SolneNia.Shared.ViewModels.Core;
 

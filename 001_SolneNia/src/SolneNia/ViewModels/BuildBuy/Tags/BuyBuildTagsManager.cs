@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Package;
-using SolneNia.Extensions;
 
 namespace SolneNia.ViewModels.BuildBuy.Tags;
 

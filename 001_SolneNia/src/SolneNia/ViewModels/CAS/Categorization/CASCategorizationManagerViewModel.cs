@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using SolneNia.Core.MVVM;
 using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;

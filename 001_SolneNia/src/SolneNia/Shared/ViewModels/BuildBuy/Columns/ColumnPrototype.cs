@@ -7,7 +7,6 @@ using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.Util;
 using SolneNia.ViewModels;
-using SolneNia.ViewModels.BuildBuy.Objects.Prototypes;
 using System;
 using System.Linq;
 

@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.BuyBuild;
-using SolneNia.Data.IO.Resources;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Resources;
 using SolneNia.ViewModels;

@@ -7,7 +7,6 @@ using SolneNia.Shared.ViewModels.Tuning.Data.Items;
 using SolneNia.ViewModels.Warehouse;
 using SolneNia.TuningEditor.Data;
 using SolneNia.ViewModels;
-using SolneNia.ViewModels.ResourceViewer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,13 +3,9 @@ using System.Linq;
 using System.Windows.Input;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using SolneNia.TuningEditor.Data.CCMS;
 using SolneNia.TuningEditor.Data.Interfaces;
 using SolneNia.TuningEditor.Models.Document;
-using SolneNia.TuningEditor.Models.Types;
 using SolneNia.ViewModels;
-using SolneNia.ViewModels.CCMS;
-using SolneNia.Views.Tuning;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;
 

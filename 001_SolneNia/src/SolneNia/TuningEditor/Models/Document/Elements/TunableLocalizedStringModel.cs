@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Xml.Linq;
 using SolneNia.TuningEditor.Data;
 using SolneNia.ViewModels;
-using SolneNia.Views.Tuning;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;
 

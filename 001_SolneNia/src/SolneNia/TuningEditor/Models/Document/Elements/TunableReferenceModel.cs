@@ -4,14 +4,12 @@ using System.Xml.Linq;
 using BRADATO;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
-using SolneNia.Data.IO.Tuning.TuningFixers;
 using SolneNia.Resources;
 using SolneNia.Shared;
 using SolneNia.TuningEditor.Data;
 using SolneNia.TuningEditor.Data.Interfaces;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Warehouse;
-using SolneNia.Views.Tuning;
 using Serilog;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;

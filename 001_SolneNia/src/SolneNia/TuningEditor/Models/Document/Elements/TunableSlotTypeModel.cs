@@ -2,7 +2,6 @@ using System.Linq;
 using System.Xml.Linq;
 using SolneNia.TuningEditor.Data;
 using SolneNia.ViewModels;
-using SolneNia.Views.Tuning;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;
 

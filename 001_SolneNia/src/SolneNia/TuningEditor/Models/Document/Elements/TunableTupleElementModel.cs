@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Xml.Linq;
 using SolneNia.TuningEditor.Data.Interfaces;
 using SolneNia.ViewModels;
-using SolneNia.Views.Tuning;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;
 
