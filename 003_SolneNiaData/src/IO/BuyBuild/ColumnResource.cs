@@ -10,7 +10,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Column catalog record. The fields after the swatches depend on both the version and u8, and
     /// Write mirrors the same branches so the record round-trips.
     /// </summary>
-    public class ColumnResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public class ColumnResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
     {
         public static uint Type = 0x1D6DF1CF;
 

@@ -11,7 +11,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Exterior trim catalog record: version, common block, trim key, u1, model key, prototype id,
     /// byte-counted swatches, then the material variant.
     /// </summary>
-    public class ExteriorTrimResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public class ExteriorTrimResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
     {
         public static uint Type = 0x84C23219;
 

@@ -16,7 +16,7 @@ namespace SolneNia.Data.IO.BuyBuild
 	/// Catalog record for a floor item. The field order in Read and Write defines the binary
 	/// layout.
 	/// </summary>
-	public class FloorResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+	public class FloorResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
 	{
 		public static uint Type = 0xB4F762C9;
 

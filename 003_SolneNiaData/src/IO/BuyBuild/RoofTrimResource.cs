@@ -13,7 +13,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// prototype id, then a one-byte count and the colours. Keys are written as instance, type,
     /// group.
     /// </summary>
-    public class RoofTrimResource : PackedResource, IBuyBuildCatalogResource
+    public class RoofTrimResource : PackedResource, IBuyBuildCatalogResource, IMaterialListResource
     {
         public static uint Type = 0xB0311D0F;
 

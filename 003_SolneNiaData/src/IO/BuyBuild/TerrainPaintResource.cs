@@ -14,7 +14,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Catalog record for a terrain paint: the common block, four hashes, then a list of material
     /// keys with a 32-bit count.
     /// </summary>
-    public class TerrainPaintResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public class TerrainPaintResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
     {
         public TerrainPaintResource(IResourceKey key) : base(key)
         {
