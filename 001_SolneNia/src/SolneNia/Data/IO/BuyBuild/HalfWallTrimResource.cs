@@ -1,4 +1,3 @@
-using HL;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using System;

@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.BuyBuild;
-using SolneNia.Data.IO.CAS.Seasons;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Locale;

@@ -1,6 +1,7 @@
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using System.IO;
+using System.Drawing;
 
 namespace SolneNia.Data.IO.CAS
 {

@@ -1,4 +1,3 @@
-using SolneNia.Core.Extensions;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Data.IO.Util;

@@ -1,10 +1,10 @@
-using SolneNia.Data.IO.Attributes;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Data.IO.Util;
 using SolneNia.ViewModels;
 using System.ComponentModel;
+using System.Windows.Media;
 
 namespace SolneNia.Data.IO.CAS
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Media;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Locale;
@@ -505,4 +506,13 @@ public partial class StyledLookResource : PackedResource, ISwatchResource, ISwat
     /// Each Tag is cast to ITagItem lazily, as the sequence is enumerated.
     /// </summary>
     IEnumerable<ITagItem> ITagList.Tags => Tags.Cast<ITagItem>();
+
+    /// <summary>
+    /// As on the skintone: a category is required.
+    /// </summary>
+    public bool AddTag(TagValue tag, TagCategory? category = null) => Tags.AddTag(category.Value, tag);
+
+    public bool HasTag(params TagValue[] tag) => Tags.HasTag(tag);
+
+    public bool RemoveTags(params TagValue[] tag) => Tags.RemoveTags(tag);
 }
