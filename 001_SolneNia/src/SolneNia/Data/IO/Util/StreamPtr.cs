@@ -19,14 +19,17 @@ namespace SolneNia.Data.IO.Util
             slot = stream.Position;
         }
 
-        public static StreamPtr BeginRead(Stream stream)
+        /// <summary>
+        /// Some callers pass flags, all false, for the default four-byte relative slot read here.
+        /// </summary>
+        public static StreamPtr BeginRead(Stream stream, params bool[] flags)
         {
             var ptr = new StreamPtr(stream, StreamPtrMode.Read);
             ptr.offset = new BinaryStreamWrapper(stream).ReadUInt32();
             return ptr;
         }
 
-        public static StreamPtr BeginWrite(Stream stream)
+        public static StreamPtr BeginWrite(Stream stream, params bool[] flags)
         {
             var ptr = new StreamPtr(stream, StreamPtrMode.Write);
             new BinaryStreamWrapper(stream).Write(0u);
