@@ -1,5 +1,4 @@
 using SolneNia.Data.IO.Package;
-using SolneNia.Data.Resource;
 using SolneNia.ViewModels.Thumbnails;
 
 namespace SolneNia.Data
