@@ -12,6 +12,8 @@ namespace SolneNia.Data.IO.BuyBuild
     public class ObjectFunctionFlags
     {
         private FlagValue _flag;
+        public ObjectFunctionFlags() { }
+
         public ObjectFunctionFlags(uint flags)
         {
             // Any uint is accepted as is. No bits are masked off or checked against the enum.

@@ -15,6 +15,10 @@ namespace SolneNia.Data.IO.BuyBuild
         /// </summary>
         public PlacementFlags(uint flags) => _flag = (ObjectFlagsEnum)flags;
         /// <summary>
+        /// No flag set, as a new catalog object starts.
+        /// </summary>
+        public PlacementFlags() { }
+        /// <summary>
         /// This is read-only. The mask can only be changed after construction through the per-flag
         /// setters, and Value then reflects those edits.
         /// </summary>

@@ -19,6 +19,8 @@ namespace SolneNia.Data.IO.BuyBuild
             _flag = (ObjectFlagsHighEnum)flags;
         }
 
+        public PlacementFlagsHigh() { }
+
         /// <summary>
         /// This is the only way the edited word leaves the object. Write this value back to the
         /// record; the properties hold no state of their own.

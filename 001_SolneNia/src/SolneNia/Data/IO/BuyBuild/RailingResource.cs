@@ -3,6 +3,7 @@ using System.IO;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Util;
+using System.Windows.Media;
 
 namespace SolneNia.Data.IO.BuyBuild;
 

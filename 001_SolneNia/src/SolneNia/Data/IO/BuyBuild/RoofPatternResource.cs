@@ -4,6 +4,7 @@ using System.IO;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Util;
+using System.Windows.Media;
 
 namespace SolneNia.Data.IO.BuyBuild;
 

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using static SolneNia.Core.S4Const;
+using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 namespace SolneNia.Data.IO.BuyBuild
 {

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using static SolneNia.Core.S4Const;
+using System.Windows.Media;
 
 namespace SolneNia.Data.IO.BuyBuild
 {
