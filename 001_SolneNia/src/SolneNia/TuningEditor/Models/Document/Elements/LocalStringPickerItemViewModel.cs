@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SolneNia.Data.IO.Locale;
 using SolneNia.ViewModels;
+using SolneNia.ViewModels.Tools;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements
 {

@@ -1,0 +1,17 @@
+// One entry of the string picker's language list: a string table locale, shown by its name.
+using SolneNia.Data.IO.Locale;
+
+namespace SolneNia.ViewModels.Tools
+{
+    public class StringTableLanguageOption
+    {
+        public StringTableLanguageOption(StringTableLocale locale)
+        {
+            Locale = locale;
+        }
+
+        public StringTableLocale Locale { get; }
+
+        public override string ToString() => Locale.ToString();
+    }
+}
