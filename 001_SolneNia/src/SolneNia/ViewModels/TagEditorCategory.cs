@@ -481,6 +481,25 @@ namespace SolneNia.ViewModels
 			// Computed from the selected swatch on every read rather than stored, which is why the
 			// manager raises IsChecked for each tag when the selection changes.
 			get { return Category?.Manager?.SelectedSwatch?.HasTag(Value) ?? false; }
+			// Checking adds the tag to the selected swatch, unchecking removes it.
+			set
+			{
+				ISwatchResource selected = Category?.Manager?.SelectedSwatch;
+				if (selected == null || selected.HasTag(Value) == value)
+				{
+					return;
+				}
+				if (value)
+				{
+					selected.AddTag(Value, category.Category);
+				}
+				else
+				{
+					selected.RemoveTags(Value);
+				}
+				category.OnTagChanged(selected);
+				OnPropertyChanged(nameof(IsChecked));
+			}
 		}
 
 		private void OnLocalizationOnLanguageChanged(object sender, EventArgs args)

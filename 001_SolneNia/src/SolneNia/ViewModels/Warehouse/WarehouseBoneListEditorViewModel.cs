@@ -63,7 +63,7 @@ namespace SolneNia.ViewModels.Warehouse
                         }
                     }
 
-                }) {CommandText = "Transform" }}
+                }), CommandText = "Transform" }
         });
         }
 

@@ -235,7 +235,7 @@
           if (obj is StringTable.Entry sEntry) {
               // New string entries get a key hashed from the current ticks and tick count, so
               // entries added one after another get different source text.
-              sEntry.Key = $"NEW_STRING_{DateTime.Now.Ticks}_{Environment.TickCount}".Hash32();
+              sEntry.Key = FNV.Hash32($"NEW_STRING_{DateTime.Now.Ticks}_{Environment.TickCount}");
           }
   
           items.Add(new WarehouseResourceListItemViewModel(obj, this));

@@ -285,7 +285,7 @@ public abstract class AssetPickerViewModel : ViewModelBase, IDisposable, IAssetP
         a.PackID == b.PackID &&
         a.GetType() == b.GetType();
 
-    public override void OnPropertyChanged(string propertyName)
+    public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
     {
         base.OnPropertyChanged(propertyName);
 

@@ -49,7 +49,7 @@ public class CASPartReferenceModel : TunableElementModel
 
     public ICommand ChooseValueCommand { get; }
 
-    public override void OnPropertyChanged(string propertyName)
+    public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
     {
         base.OnPropertyChanged(propertyName);
         if (propertyName == nameof(SelectedItem))

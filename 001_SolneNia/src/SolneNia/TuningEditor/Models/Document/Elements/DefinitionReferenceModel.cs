@@ -95,7 +95,7 @@ public class DefinitionReferenceModel : TunableElementModel
         }
     }
 
-    public override void OnPropertyChanged(string propertyName)
+    public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
     {
         base.OnPropertyChanged(propertyName);
         switch (propertyName)

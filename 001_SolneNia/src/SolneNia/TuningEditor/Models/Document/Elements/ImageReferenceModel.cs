@@ -51,7 +51,7 @@ public class ImageReferenceModel : ResourceKeyReferenceModel
     /// <summary>
     /// An empty Display gives an empty short name, even when a path is stored.
     /// </summary>
-    public string ShortName => string.IsNullOrWhiteSpace(Display) ? "" : Path.GetFileName(DisplayPath);
+    public string ShortName => string.IsNullOrWhiteSpace(Display) ? "" : System.IO.Path.GetFileName(DisplayPath);
 
     public override void OnPropertyChanged(string propertyName)
     {

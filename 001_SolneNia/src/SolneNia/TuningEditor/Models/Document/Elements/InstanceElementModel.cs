@@ -112,7 +112,7 @@ public class InstanceElementModel : ElementModel, ITuningRoot
         }
     }
 
-    public override void OnPropertyChanged(string propertyName)
+    public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
     {
         base.OnPropertyChanged(propertyName);
         // Renaming or changing the instance marks the whole document as changed.

@@ -1,9 +1,10 @@
-// String helpers of the view models: a class or enum name in words for display.
+// String helpers of the view models: a class or enum name in words for display (called as an
+// extension, and as StringUtil.SplitCamelCase by the tuning editor).
 using System.Text.RegularExpressions;
 
 namespace SolneNia.Util
 {
-    public static class StringExtensions
+    public static class StringUtil
     {
         /// <summary>
         /// "CASPartResource" gives "CAS Part Resource".

@@ -1,0 +1,17 @@
+// FileUtil.MakeValid: a resource's default export file name made safe for the file system.
+using System.IO;
+
+namespace SolneNia.Util
+{
+    public static partial class FileUtil
+    {
+        /// <summary>
+        /// Replaces every character a file name can't hold with an underscore.
+        /// </summary>
+        public static void MakeValid(ref string filename)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars())
+                filename = filename.Replace(c, '_');
+        }
+    }
+}
