@@ -19,7 +19,10 @@ namespace SolneNia.Data
         IEnumerable<IResourceHandle> FindAllByGroup(uint groupId);
         IEnumerable<IResourceHandle> FindAllByInstance(ulong instanceId);
         IEnumerable<IResourceHandle> FindAllByName(string name, bool exactName = false);
-        IEnumerable<IResourceHandle> FindAll(uint? typeId = null, uint? groupId = null, ulong? instanceId = null, string name = null, bool exactName = false);
+        /// <summary>
+        /// The program names the filters type, group and instance when it passes them by name.
+        /// </summary>
+        IEnumerable<IResourceHandle> FindAll(uint? type = null, uint? group = null, ulong? instance = null, string name = null, bool exactName = false);
     }
 
     /// <summary>

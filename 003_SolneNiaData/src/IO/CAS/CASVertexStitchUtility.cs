@@ -51,7 +51,7 @@ namespace SolneNia.Data.IO.CAS
             {
                 foreach (var lod_model in lod.LodModels)
                 {
-                    var geom_handle = local_source.Find(lod_model.Key);
+                    var geom_handle = local_source.Find(lod_model);
 
                     if (geom_handle == null)
                     {

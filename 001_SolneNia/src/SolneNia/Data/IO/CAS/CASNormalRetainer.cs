@@ -103,7 +103,7 @@ namespace SolneNia.Data.IO.CAS
             }
 
             // use highest basis LOD
-            IResourceKey[] basis_lod_models = basis.Lods.OrderBy(x => x.Level).First().LodModels;
+            IResourceKey[] basis_lod_models = basis.Lods.OrderBy(x => x.Level).First().LodModels.ToArray();
             // create a normalmap for each one
             foreach (IResourceKey basis_key in basis_lod_models)
             {

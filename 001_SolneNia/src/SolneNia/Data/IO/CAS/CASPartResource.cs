@@ -1291,7 +1291,7 @@ namespace SolneNia.Data.IO.CAS
         /// </summary>
         public override void Read(Stream stream)
         {
-            var reader = new BinaryReader(stream);
+            var reader = new Util.BinaryStreamWrapper(stream);
             VersionRaw = reader.ReadUInt32();
             this.CheckVersion(kMaxVersion);
             // Texture, geometry and part references are stored as one-byte indices into this key

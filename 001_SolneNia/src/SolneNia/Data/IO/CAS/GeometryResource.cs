@@ -1217,6 +1217,13 @@ namespace SolneNia.Data.IO.CAS
 			}
 		}
 
+		/// <summary>
+		/// A vertex whose first colour channel is still above the pets patch value has not been
+		/// rescaled yet; a vertex without colours needs nothing.
+		/// </summary>
+		private static bool VertexColorNeedsUpdating(Vertex vertex) =>
+			vertex.Color.Count > 0 && vertex.Color[0][0] > PetsPatchMagicVertexColorNumber;
+
 		public bool UpdateVertexPaint()
 		{
 			var geom = this;

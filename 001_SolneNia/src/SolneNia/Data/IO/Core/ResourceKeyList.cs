@@ -161,6 +161,11 @@ namespace SolneNia.Data.IO.Core
         /// </summary>
         public PackedResource GetResource(int index) => new ExternalResource(new ResourceKey(Keys[index]));
 
+        /// <summary>
+        /// The key at index, as a key of its own.
+        /// </summary>
+        public ResourceKey GetResourceKey(int index) => new ResourceKey(Keys[index]);
+
         public int GetResourceIndex(PackedResource resource) => GetResourceIndex(resource.Key);
 
         /// <summary>
