@@ -12,7 +12,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// <summary>
     /// Represents a swatch resource.
     /// </summary>
-    public abstract class BuyBuildSwatchResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, ITagList, ICatalogNameDescription, IPackID, IVersionResource
+    public abstract class BuyBuildSwatchResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, ITagList, ICatalogNameDescription, IPackID, IVersionResource, IDisplayName
     {
         private CTProduct common;
         private ulong prototypeId;

@@ -13,7 +13,7 @@ using System.Windows.Media;
 
 namespace SolneNia.Data.IO.CAS;
 
-public class SkintoneResource : PackedResource, IVersionResource, ISwatchResource, ITagList
+public class SkintoneResource : PackedResource, IVersionResource, ISwatchResource, ITagList, IDisplayName
 {
     #region field
 
