@@ -15,6 +15,8 @@ using Xunit;
 
 namespace SolneNia.Tests.FileDb
 {
+    // Query.Default is shared: the tests that set it run one at a time.
+    [Collection("Query.Default")]
     public class QueryTests
     {
         static BuffTuningResource Buff(uint group, ulong instance, string name) =>
