@@ -22,17 +22,6 @@ namespace SolneNia.Data.IO.Images
     }
 
     /// <summary>
-    /// Like the save thumbnails, this class only adds a fixed type id over CatalogThumbnail.
-    /// </summary>
-    public class PhonePhotoThumbnail : CatalogThumbnail
-    {
-        public static uint Type = 0xE8812B1F;
-
-        public PhonePhotoThumbnail(IResourceKey key) : base(key) { }
-        public PhonePhotoThumbnail() : this(new ResourceKey(Type)) { }
-    }
-
-    /// <summary>
     /// Each numbered save thumbnail differs from its siblings only by type id.
     /// </summary>
     public class SaveThumbnail2 : CatalogThumbnail
@@ -41,21 +30,5 @@ namespace SolneNia.Data.IO.Images
 
         public SaveThumbnail2(IResourceKey key) : base(key) { }
         public SaveThumbnail2() : this(new ResourceKey(Type)) { }
-    }
-
-    public class SaveThumbnail4 : CatalogThumbnail
-    {
-        public static uint Type = 0x00000014;
-
-        public SaveThumbnail4(IResourceKey key) : base(key) { }
-        public SaveThumbnail4() : this(new ResourceKey(Type)) { }
-    }
-
-    public class SaveThumbnail5 : CatalogThumbnail
-    {
-        public static uint Type = 0xF8DE7E5A;
-
-        public SaveThumbnail5(IResourceKey key) : base(key) { }
-        public SaveThumbnail5() : this(new ResourceKey(Type)) { }
     }
 }
