@@ -7,7 +7,6 @@ using SolneNia.TuningEditor.Models;
 using SolneNia.TuningEditor.Models.TuningEditorData;
 using SolneNia.ViewModels.Warehouse;
 using System.Xml.Linq;
-using SolneNia.TuningEditor.Views;
 
 namespace SolneNia.Data.IO.Tuning;
 

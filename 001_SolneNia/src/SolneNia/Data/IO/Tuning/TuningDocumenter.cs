@@ -8,26 +8,20 @@ using SolneNia.Data.IO.Locale;
 using System.Xml.Linq;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Logging;
-using SolneNia.Properties;
 using System.Text.Json;
 using SolneNia.Shared;
 using System.Text.RegularExpressions;
 using System.Numerics;
-using SolneNia.Core.Storage;
 using SolneNia.ViewModels.Warehouse;
 using System.Reflection;
 using static System.Net.Mime.MediaTypeNames;
 using System.Linq;
 using System.Security;
-using SolneNia.Data.IO.TerrainPaint;
-using SolneNia.Desktop.Effects.Foundation;
 using SolneNia.TuningEditor.Data;
 using IObj = SolneNia.Data.IO.Core.IDisplayName;
 using System.IO;
 using Autofac.Core;
 using System.Xml;
-using SolneNia.Content.Tunings.Queries;
-using SolneNia.Content.Queries;
 using SolneNia.TuningEditor.Models;
 
 namespace SolneNia.Data.IO.Tuning {
