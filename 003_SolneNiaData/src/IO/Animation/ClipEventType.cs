@@ -6,7 +6,9 @@ namespace SolneNia.Data.IO.Animation
 	/// <summary>
 	/// Clip event type codes as stored in clip data. The names follow the stored integer values.
 	/// The values after Type25 are unverified: no stored code for them is known, they follow in the
-	/// order TimelineEventsResource's read switch names them.
+	/// order TimelineEventsResource's read switch names them. The values after EnableDropShadowEvent
+	/// are unverified too and known nowhere in the tree: they follow in the order the clip event
+	/// classes that ClipResource reads name them.
 	/// </summary>
 	public enum ClipEventType : int
 	{
@@ -50,5 +52,11 @@ namespace SolneNia.Data.IO.Animation
 		PreFootstepEvent = 37,
 		DisableDropShadowEvent = 38,
 		EnableDropShadowEvent = 39,
+		DisableObjectHighlight = 40,
+		CameraTether = 41,
+		DisableTailOverlay = 42,
+		LocationSoundEvent = 43,
+		TargetOffset = 44,
+		ThighTargetOffsetEx = 45,
 	}
 }

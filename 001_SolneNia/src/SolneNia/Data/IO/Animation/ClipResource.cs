@@ -184,6 +184,12 @@ public class ClipResource : PackedResource, IVersionResource
         ClipEventType.Censor => new CensorEvent(this),
         ClipEventType.Type25 => new Type25Event(this),
         ClipEventType.FadeObject => new SolneNia.Shared.FadeObjectEvent(this),
+        ClipEventType.DisableObjectHighlight => new DisableObjectHighlightEvent(this),
+        ClipEventType.CameraTether => new SolneNia.Shared.CameraTetherEvent(this),
+        ClipEventType.DisableTailOverlay => new SolneNia.Shared.DisableTailOverlayEvent(this),
+        ClipEventType.LocationSoundEvent => new SolneNia.Shared.LocationSoundEvent(this),
+        ClipEventType.TargetOffset => new SolneNia.Shared.TargetOffsetEvent(this),
+        ClipEventType.ThighTargetOffsetEx => new SolneNia.Shared.ThighTargetOffsetExEvent(this),
         _ => new UnknownClipEvent(type, this),
     };
 }
