@@ -117,6 +117,11 @@ namespace SolneNia.Data.IO.Core
         public static ResourceKey Copy(this IResourceKey key) => new ResourceKey(key);
 
         /// <summary>
+        /// A new list of new keys, as a CAS part LOD copies its models.
+        /// </summary>
+        public static List<IResourceKey> Copy(this List<IResourceKey> keys) => keys.Select(x => (IResourceKey)x.Copy()).ToList();
+
+        /// <summary>
         /// A new key with the same group and instance and the given type: the resource of that
         /// type that belongs with this one.
         /// </summary>
