@@ -1222,7 +1222,7 @@ namespace SolneNia.Data.IO.CAS
 		/// rescaled yet; a vertex without colours needs nothing.
 		/// </summary>
 		private static bool VertexColorNeedsUpdating(Vertex vertex) =>
-			vertex.Color.Count > 0 && vertex.Color[0][0] > PetsPatchMagicVertexColorNumber;
+			vertex.Color?.Count > 0 && vertex.Color[0][0] > PetsPatchMagicVertexColorNumber;
 
 		public bool UpdateVertexPaint()
 		{

@@ -1,0 +1,83 @@
+// Catalog and CAS resources: an object definition and a CAS mesh written into a package with the
+// program's own classes and read back; the pets patch repaint of a mesh's vertex colours.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SolneNia.Data.IO.BuyBuild;
+using SolneNia.Data.IO.CAS;
+using SolneNia.Data.IO.CAS.Geometry;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Core.Geometry;
+using SolneNia.Data.IO.Package;
+using SolneNia.Data.IO.Tags;
+using SolneNia.Tests.Packages;
+using Xunit;
+
+namespace SolneNia.Tests.Resources
+{
+    public class CatalogAndCASTests
+    {
+        static T RoundTrip<T>(T resource) where T : class, IPackedResource, new()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "c.package"), resource);
+            return new DBPFPackage(file).FetchResource<T>(resource.Key);
+        }
+
+        static byte[] Bytes(IPackedResource resource)
+        {
+            using var ms = new MemoryStream();
+            resource.Write(ms);
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public void ObjectDefinitionKeepsItsPropertiesAndLists()
+        {
+            var def = new ObjectDefinitionResource(new ResourceKey(ObjectDefinitionResource.Type, 0, 0x51)) { Version = 2 };
+            def.Name = "chair";
+            def.Tuning = "object_chair";
+            def.Model = new List<ResourceKey> { new ResourceKey(0x01661233, 0, 0xAB) };
+            def.EnvironmentScoreEmotionTags.Add(new TagEntry { Tag = TagValue.Archetype_Asian });
+
+            var back = RoundTrip(def);
+            Assert.Equal("chair", back.Name);
+            Assert.Equal("object_chair", back.Tuning);
+            var model = Assert.Single(back.Model);
+            Assert.Equal((0x01661233u, 0xABul), (model.Type, model.Instance));
+            Assert.Equal(TagValue.Archetype_Asian, Assert.Single(back.EnvironmentScoreEmotionTags).Tag);
+            Assert.Equal(Bytes(def), Bytes(back));
+        }
+
+        static GeometryResource Mesh(params float[] reds)
+        {
+            var geom = new GeometryResource(new ResourceKey(GeometryResource.Type, 0, 0x61));
+            geom.VertexFormat.Declarations.Add(new VertexDeclaration { Usage = VertexElementUsage.Position, Format = VertexElementFormat.Float, Size = 12 });
+            geom.VertexFormat.Declarations.Add(new VertexDeclaration { Usage = VertexElementUsage.Color, Format = VertexElementFormat.ARGB, Size = 4 });
+            foreach (var (red, i) in reds.Select((r, i) => (r, i)))
+                geom.Vertices.Add(new Vertex { Position = new float[] { i, 0, 0 }, Color = new List<float[]> { new float[] { red, 0, 0, 255 } } });
+            geom.Indices.AddRange(new ushort[] { 0, 1, 2 });
+            // The bone list starts unset; a mesh is written with its (here empty) list.
+            geom.Bones = new List<uint>();
+            return geom;
+        }
+
+        [Fact]
+        public void CASMeshReadsBackItsVerticesAndFaces()
+        {
+            var back = RoundTrip(Mesh(255, 128, 10));
+            Assert.Equal(new[] { 0f, 1f, 2f }, back.Vertices.Select(v => v.Position[0]));
+            Assert.Equal(new[] { 255f, 128f, 10f }, back.Vertices.Select(v => v.Color[0][0]));
+            Assert.Equal(new ushort[] { 0, 1, 2 }, back.Indices);
+        }
+
+        [Fact]
+        public void PetsPatchRepaintScalesOldColoursOnce()
+        {
+            var geom = Mesh(255, 128, 10);
+            Assert.True(geom.UpdateVertexPaint());
+            // A channel already within the new range is left as it is.
+            Assert.Equal(new[] { 63f, 32f, 10f }, geom.Vertices.Select(v => v.Color[0][0]));
+            Assert.False(geom.UpdateVertexPaint());
+        }
+    }
+}
