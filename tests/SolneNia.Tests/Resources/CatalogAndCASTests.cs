@@ -48,6 +48,28 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(Bytes(def), Bytes(back));
         }
 
+        static CTProduct ReadProduct(CTProduct product)
+        {
+            using var ms = new MemoryStream();
+            product.Write(ms);
+            ms.Position = 0;
+            var back = new CTProduct();
+            back.Read(ms);
+            Assert.Equal(ms.Length, ms.Position);
+            return back;
+        }
+
+        [Fact]
+        public void CatalogProductBlockKeepsPriceTagsAndPack()
+        {
+            var product = new CTProduct { NameHash = 0x1234, SimoleonPrice = 250, PackIDInternal = (short)PackID.GP01_OutdoorRetreat };
+            product.Tags.Add(new TagEntry(TagValue.Archetype_Latin));
+
+            var back = ReadProduct(product);
+            Assert.Equal((0x1234u, 250, PackID.GP01_OutdoorRetreat), (back.NameHash, back.SimoleonPrice, back.PackID));
+            Assert.Equal(TagValue.Archetype_Latin, Assert.Single(back.Tags).Tag);
+        }
+
         static GeometryResource Mesh(params float[] reds)
         {
             var geom = new GeometryResource(new ResourceKey(GeometryResource.Type, 0, 0x61));
