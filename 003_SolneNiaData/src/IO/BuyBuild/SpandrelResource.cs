@@ -12,7 +12,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Catalog record for a spandrel. The field order in Read and Write is the binary layout, and
     /// the two methods must stay in step.
     /// </summary>
-    public class SpandrelResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public class SpandrelResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IBuyBuildCatalogVariantResource
     {
         public SpandrelResource(IResourceKey key) : base(key)
         {

@@ -3,7 +3,7 @@ using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.BuyBuild
 {
-    public abstract class BuyBuildSwatchVariantResource : BuyBuildSwatchResource
+    public abstract class BuyBuildSwatchVariantResource : BuyBuildSwatchResource, IBuyBuildCatalogVariantResource
     {
         protected BuyBuildSwatchVariantResource(IResourceKey key) : base(key) { }
 
