@@ -1,0 +1,21 @@
+// A tag group of a build catalog resource's tag editor, and one tag in it: the shared tag
+// category and tag rows, over the build tag manager.
+using SolneNia.Data.IO.BuyBuild;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Tags;
+
+namespace SolneNia.ViewModels.BuildBuy.Tags
+{
+    public class BuildBuyCategory : TagEditorCategory
+    {
+        public BuildBuyCategory(BuyBuildTagsManager _manager, TagCategory category, string localization_key)
+            : base(_manager, category, localization_key) { }
+    }
+
+    public class BuildBuyTag<T> : TagViewModel
+        where T : IPackedResource, IBuyBuildCatalogResource, new()
+    {
+        public BuildBuyTag(BuildBuyCategory category, TagValue value, string localization_key)
+            : base(category, value, localization_key) { }
+    }
+}
