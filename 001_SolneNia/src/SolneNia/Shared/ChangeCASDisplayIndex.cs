@@ -15,7 +15,7 @@ namespace SolneNia.Shared
         {
             get
             {
-                yield return (uint)ResourceType.CASP;
+                yield return (uint)Core.ResourceTypes.CASP;
             }
         }
 

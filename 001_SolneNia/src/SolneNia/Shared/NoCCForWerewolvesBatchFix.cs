@@ -12,7 +12,7 @@ namespace SolneNia.Shared
     {
         public override string TitleText => "BatchFix_NoCCForWerewolvesBatchFix";
 
-        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)ResourceType.CASP; } }
+        public override IEnumerable<uint> ResourceTypes { get { yield return (uint)Core.ResourceTypes.CASP; } }
 
         public override void ProcessResources(BatchFixContext ctx)
         {
