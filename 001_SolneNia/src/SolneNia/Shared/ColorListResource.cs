@@ -243,8 +243,9 @@ public class ColorListResource : PackedResource, IVersionResource, ITagList
         public override void Read( Stream stream )
         {
             var s = new SolneNia.Data.IO.Util.BinaryStreamWrapper( stream );
-            Color1 = s.ReadColor();
-            Color2 = s.ReadColor();
+            // One ARGB int each, as the wrapper writes this colour.
+            Color1 = Color.FromArgb( s.ReadInt32() );
+            Color2 = Color.FromArgb( s.ReadInt32() );
         }
 
         public override void Write( Stream stream )

@@ -47,5 +47,7 @@ public class TerrainHeightMapResource : Sims4Image
 			bitmap.LoadPixels(Width, Height, Pixels, 3);
 			return bitmap.SaveBytes();
 		}
+		// The image is built from the height samples alone; a picture set here is not stored.
+		set { }
 	}
 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Media;
 using Newtonsoft.Json;
 using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Tags;
 using SolneNia.Data.IO.Util;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
@@ -16,7 +17,7 @@ namespace SolneNia.Data.IO.BuyBuild
 	/// Catalog record for a floor item. The field order in Read and Write defines the binary
 	/// layout.
 	/// </summary>
-	public class FloorResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
+	public class FloorResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource, IDisplayName
 	{
 		public static uint Type = 0xB4F762C9;
 
@@ -51,6 +52,22 @@ namespace SolneNia.Data.IO.BuyBuild
 				if (value == version) return;
 				version = value;
 				OnPropertyChanged();
+			}
+		}
+
+		/// <summary>
+		/// The localized catalog name, looked up as the build swatch resources look theirs up; a
+		/// failed lookup gives null.
+		/// </summary>
+		[Browsable(false)]
+		[JsonIgnore]
+		public string DisplayName
+		{
+			get
+			{
+				try { return StringTableCache.Default.GetValue(Common.NameHash); }
+				catch (Exception) { }
+				return null;
 			}
 		}
 

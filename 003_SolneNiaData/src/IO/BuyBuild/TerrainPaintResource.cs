@@ -1,5 +1,6 @@
 using SolneNia.Data.IO.Util;
 using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Locale;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +15,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Catalog record for a terrain paint: the common block, four hashes, then a list of material
     /// keys with a 32-bit count.
     /// </summary>
-    public class TerrainPaintResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
+    public class TerrainPaintResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource, IDisplayName
     {
         public TerrainPaintResource(IResourceKey key) : base(key)
         {
@@ -27,6 +28,22 @@ namespace SolneNia.Data.IO.BuyBuild
         public TerrainPaintResource() : this(new ResourceKey(Type)) { }
 
         public uint Version { get { return version; } set { if (value == version) return; version = value; OnPropertyChanged("Version"); } }
+
+        /// <summary>
+        /// The localized catalog name, looked up as the build swatch resources look theirs up; a
+        /// failed lookup gives null.
+        /// </summary>
+        [Browsable(false)]
+        [JsonIgnore]
+        public string DisplayName
+        {
+            get
+            {
+                try { return StringTableCache.Default.GetValue(Common.NameHash); }
+                catch (Exception) { }
+                return null;
+            }
+        }
 
         public CTProduct Common { get => common; set { if (object.Equals(value, common)) return; common = value; OnPropertyChanged("Common"); } }
 
