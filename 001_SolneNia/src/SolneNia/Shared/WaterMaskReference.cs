@@ -1,6 +1,6 @@
 // WaterMaskReference: one entry of a WaterMaskListResource, the key of a water mask the world
-// uses. Its stored form is known nowhere in the tree; it is kept as the resource key (type, group,
-// instance), the form the other world lists in this folder store their references in.
+// uses. Its stored form is known nowhere in the tree; it is kept as a resource key in type, group,
+// instance order, as the lot architecture records store the keys they refer to.
 using System.IO;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
