@@ -1,11 +1,16 @@
 // Save-game, tray and lot object contracts written with protobuf-net and read back: fields the
-// contracts do not map are kept, and a lot object's attributes read as its persistence record.
+// contracts do not map are kept, a lot object's attributes read as its persistence record, and a
+// sim is named from its typed names or the string tables.
 using System.IO;
 using System.Linq;
 using EA.Draneto.Network;
 using EA.Draneto.Persistence;
 using ProtoBuf;
+using SolneNia.Data;
+using SolneNia.Data.IO.Locale;
+using SolneNia.Tests.Packages;
 using Xunit;
+using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 using NeighborhoodData = DRASANEX.Draneto.Persistence.NeighborhoodData;
 using PersistenceMaster = EA.Draneto.Network.PersistenceMaster;
 using PersistableOwnableComponent = EA.Draneto.Network.PersistableOwnableComponent;
@@ -89,6 +94,26 @@ namespace SolneNia.Tests.Contracts
             owned.attributes = Owned(4);
             Assert.Equal(4ul, PersistableOwnableComponent.Extensions.Getpersistable_data(owned.obj.data.Single()).owner_household_id);
             Assert.Null(back.lot_objects[1].obj);
+        }
+
+        [Fact]
+        public void ASimIsNamedByItsTypedNamesElseByItsNameKeysInTheStringTables()
+        {
+            var stbl = new StringTable(new ResourceKey(StringTable.Type, 0, ((ulong)StringTableLocale.ENG_US << 56) | 1)) { [0x11u] = "Ann", [0x22u] = "Smith" };
+            var strings = new StringTableCache();
+            strings.InitGlobal(new PackageResourceProvider(TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "strings.package"), stbl)));
+            var before = StringTableCache.Default;
+            StringTableCache.Default = strings;
+            try
+            {
+                Assert.Equal("Bob Smith", new SimData { first_name = "Bob", first_name_key = 0x11, last_name_key = 0x22 }.ToString());
+                Assert.Equal("Ann Smith", new SimData { first_name = " ", first_name_key = 0x11, last_name_key = 0x22 }.ToString());
+                Assert.Equal("Ann", new SimData { first_name_key = 0x11 }.ToString());
+            }
+            finally
+            {
+                StringTableCache.Default = before;
+            }
         }
     }
 }
