@@ -1,13 +1,16 @@
-// Save-game, tray and lot object contracts written with protobuf-net and read back: fields the
-// contracts do not map are kept, a lot object's attributes read as its persistence record, and a
-// sim is named from its typed names or the string tables.
+// Save-game, tray and lot object contracts written with protobuf-net and read back (a save file
+// written with the program's own DBPFPackage, read as the save query reads it): fields the
+// contracts do not map are kept, a save names its zones, a lot object's attributes read as its
+// persistence record, and a sim is named from its typed names or the string tables.
 using System.IO;
 using System.Linq;
 using EA.Draneto.Network;
 using EA.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Data;
+using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Locale;
+using SolneNia.Data.IO.Package;
 using SolneNia.Tests.Packages;
 using Xunit;
 using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
@@ -27,7 +30,7 @@ namespace SolneNia.Tests.Contracts
         }
 
         [Fact]
-        public void SaveGameDataIsReadBackWithItsHouseholdsSimsAndZonesAndWrittenBackByteForByte()
+        public void ASaveFilesGameDataIsReadBackWithFieldsItDoesNotMapAndNamesItsZones()
         {
             var data = new SaveGameData { guid = 7 };
             data.neighborhoods.Add(new NeighborhoodData { neighborhood_id = 1, name = "Oak" });
@@ -36,19 +39,27 @@ namespace SolneNia.Tests.Contracts
             data.sims.Add(new SimData { sim_id = 5, household_id = 3, first_name = "Ann" });
             // Field 13, which SaveGameData does not map.
             Extensible.AppendValue(data, 13, 42);
-            var written = Write(data);
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "saves", "Slot_00000001.save"),
+                new SaveGameDataResource(new ResourceKey(SaveGameDataResource.Type, 0, 1)) { SaveGameData = data },
+                new ZoneObjectDataResource(new ResourceKey(ZoneObjectDataResource.Type, 0, 0x10)) { ZoneObjectData = new ZoneObjectData { zone_id = 0x10 } });
 
-            var back = Serializer.Deserialize<SaveGameData>(new MemoryStream(written));
+            // Read as the save query reads a save file.
+            var save = new PackageResourceProvider(new DBPFPackage(file));
+            var resource = save.FindAllByType(SaveGameDataResource.Type).Single().Data<SaveGameDataResource>();
+            var zoneObjects = save.FindAllByType(ZoneObjectDataResource.Type).Single().Data<ZoneObjectDataResource>();
 
+            var back = resource.SaveGameData;
             Assert.Equal(7u, back.guid);
-            Assert.Equal("Oak", back.neighborhoods.Single().name);
             var zone = back.zones.Single();
             Assert.Equal((0x10ul, 1ul, "Lot 1"), (zone.zone_id, zone.neighborhood_id, zone.name));
             Assert.Equal("Family", back.households.Single().name);
             var sim = back.sims.Single();
             Assert.Equal((5ul, 3ul, "Ann"), (sim.sim_id, sim.household_id, sim.first_name));
             Assert.Equal(42, Extensible.GetValue<int>(back, 13));
-            Assert.Equal(written, Write(back));
+            Assert.Equal(Write(data), Write(back));
+            Assert.Empty(zoneObjects.ZoneObjectData.architecture_bundle.Records);
+            resource.LoadNames();
+            Assert.Equal("Oak: Lot 1", zoneObjects.DisplayName);
         }
 
         [Fact]
