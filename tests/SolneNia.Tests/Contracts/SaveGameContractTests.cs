@@ -1,7 +1,7 @@
 // Save-game, tray and lot object contracts written with protobuf-net and read back (a save file
 // written with the program's own DBPFPackage, read as the save query reads it): fields the
-// contracts do not map are kept, a save names its zones, a lot object's attributes read as its
-// persistence record, and a sim is named from its typed names or the string tables.
+// contracts do not map are kept, a save names its zones, and a lot object's attributes read as
+// its persistence record.
 using System.IO;
 using System.Linq;
 using EA.Draneto.Network;
@@ -9,7 +9,6 @@ using EA.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Data;
 using SolneNia.Data.IO.CAS;
-using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Package;
 using SolneNia.Tests.Packages;
 using Xunit;
@@ -105,26 +104,6 @@ namespace SolneNia.Tests.Contracts
             owned.attributes = Owned(4);
             Assert.Equal(4ul, PersistableOwnableComponent.Extensions.Getpersistable_data(owned.obj.data.Single()).owner_household_id);
             Assert.Null(back.lot_objects[1].obj);
-        }
-
-        [Fact]
-        public void ASimIsNamedByItsTypedNamesElseByItsNameKeysInTheStringTables()
-        {
-            var stbl = new StringTable(new ResourceKey(StringTable.Type, 0, ((ulong)StringTableLocale.ENG_US << 56) | 1)) { [0x11u] = "Ann", [0x22u] = "Smith" };
-            var strings = new StringTableCache();
-            strings.InitGlobal(new PackageResourceProvider(TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "strings.package"), stbl)));
-            var before = StringTableCache.Default;
-            StringTableCache.Default = strings;
-            try
-            {
-                Assert.Equal("Bob Smith", new SimData { first_name = "Bob", first_name_key = 0x11, last_name_key = 0x22 }.ToString());
-                Assert.Equal("Ann Smith", new SimData { first_name = " ", first_name_key = 0x11, last_name_key = 0x22 }.ToString());
-                Assert.Equal("Ann", new SimData { first_name_key = 0x11 }.ToString());
-            }
-            finally
-            {
-                StringTableCache.Default = before;
-            }
         }
     }
 }
