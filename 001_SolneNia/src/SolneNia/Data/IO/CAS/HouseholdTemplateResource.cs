@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using EA;
 using EA.Draneto.Network;
+using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 // ReSharper disable once CheckNamespace
 namespace SolneNia.Data.IO.CAS;
