@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using EA.Core;
+using EA.Draneto.CAS;
 using EA.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Data.IO.Core;
