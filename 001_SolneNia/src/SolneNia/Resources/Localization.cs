@@ -6,7 +6,7 @@ namespace SolneNia
     /// Looks a string of the program's Strings resource up by its name, for the names that are
     /// built at run time; null when there is no such string.
     /// </summary>
-    public static class Localization
+    public static partial class Localization
     {
         public static string Get(string key)
         {

@@ -2,6 +2,7 @@ using BRADATO;
 using SolneNia.Data;
 using SolneNia.Data.FileDb;
 using SolneNia.Data.IO.BuyBuild.Geometry;
+using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.CAS.Geometry;
 using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Material;
@@ -301,7 +302,7 @@ namespace SolneNia.Shared
             VertexSeamBasis.AdultDog    = BRADATOJson.DeserializeObject<Dictionary<byte, List<VertexSeamBasis>>>(Res.GetString("SolneNia.Resources.CAS.VertexSeamData_ad.txt"));
             VertexSeamBasis.ChildDog    = BRADATOJson.DeserializeObject<Dictionary<byte, List<VertexSeamBasis>>>(Res.GetString("SolneNia.Resources.CAS.VertexSeamData_cd.txt"));
             VertexSeamBasis.SmallDog    = BRADATOJson.DeserializeObject<Dictionary<byte, List<VertexSeamBasis>>>(Res.GetString("SolneNia.Resources.CAS.VertexSeamData_al.txt"));
-            Cache.BoneNameProvider.Init(BRADATOJson.DeserializeObject<Dictionary<uint, string>>(Res.GetString("SolneNia.Resources.BuyBuild.KnownBones.json")));
+            SolneNia.Cache.BoneNameProvider.Init(BRADATOJson.DeserializeObject<Dictionary<uint, string>>(Res.GetString("SolneNia.Resources.BuyBuild.KnownBones.json")));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using BRADATO;
 using SolneNia.Core;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;

@@ -25,7 +25,7 @@ namespace SolneNia.Shared.Common
             foreach (var geom in d.PackageSource.FindAllByType(GeometryResource.Type).Select(x => x.Data<GeometryResource>()))
             {
                 // Every geometry resource in the package is changed in place.
-                geom.AdjustSlotRays(caspart, d.App.GlobalFiles, false, true);
+                geom.AdjustSlotRays(caspart, d.App.GlobalFiles, true);
             }
 
             d.Window.Alert("Done", null);

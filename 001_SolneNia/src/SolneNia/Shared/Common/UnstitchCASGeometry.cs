@@ -1,4 +1,5 @@
 using SolneNia.Data.IO.CAS;
+using Geometry = SolneNia.Data.IO.CAS.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;

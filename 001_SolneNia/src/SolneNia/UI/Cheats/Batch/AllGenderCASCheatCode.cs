@@ -163,7 +163,7 @@ namespace SolneNia.UI.Cheats.Batch
 						new_opposite_cas_part.Key.Instance = FNV.Hash64(r2.Key.Instance, "_opposite") | 0x8000000000000000;
 						new_opposite_cas_part.DiffuseMap = r2.DiffuseMap.Copy<IResourceKey>();
 						new_opposite_cas_part.ShadowMap = r2.ShadowMap.Copy<IResourceKey>();
-						new_opposite_cas_part.PrototypeId = FNV.Hash64(r2.PrototypeId, "_opposite");
+						new_opposite_cas_part.PrototypeId = FNV.Hash32(r2.PrototypeId, "_opposite");
 						new_opposite_cas_part.VariantThumb.Set(r2.VariantThumb);
 						new_opposite_cas_part.DisplayIndex = r2.DisplayIndex;
 						new_opposite_cas_part.SecondaryDisplayIndex = r2.SecondaryDisplayIndex;
