@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace SolneNia.Data.IO.Package
 {
-    public class DBPFPackage : IDBPFPackage
+    public partial class DBPFPackage : IDBPFPackage
     {
         private readonly IPackageEntryStorage entries;
         private readonly IPackageResourceCache loadedResources;
@@ -568,6 +568,9 @@ namespace SolneNia.Data.IO.Package
                     throw new UnreadableResourceException(index, this);
                 }
             }
+
+            if (ProfileResourceAllocations)
+                Profiler.Add(resource);
 
             //Changing the key to make sure the resource stays at its index.
             if (!resource.Key.Equals(index))
