@@ -14,7 +14,10 @@ namespace SolneNia
         {
             var settings = Settings.Default;
             if (!string.IsNullOrEmpty(settings.UICulture))
+            {
                 Strings.Culture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo(settings.UICulture);
+                LanguageChanged?.Invoke(null, EventArgs.Empty);
+            }
             if (!string.IsNullOrEmpty(settings.Culture))
                 CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(settings.Culture);
         }

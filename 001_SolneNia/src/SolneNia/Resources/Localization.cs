@@ -8,6 +8,12 @@ namespace SolneNia
     /// </summary>
     public static partial class Localization
     {
+        /// <summary>
+        /// Raised when the program's strings change language, so the names shown from them are
+        /// read again.
+        /// </summary>
+        public static event EventHandler LanguageChanged;
+
         public static string Get(string key)
         {
             return Strings.ResourceManager.GetString(key, Strings.Culture);

@@ -210,7 +210,7 @@ namespace SolneNia.ViewModels
 
         public virtual void AddTag(TagValue tagValue)
 		{
-			ITagList selected = Manager.SelectedSwatch;
+			ITagList selected = Manager.SelectedSwatch as ITagList;
 			selected?.AddTag(tagValue, Category);
 
 			// Marked checked as soon as it is created, since the tag has just been added to the
@@ -274,10 +274,10 @@ namespace SolneNia.ViewModels
 					// Every tag of this category is removed first and only the checked ones
 					// re-added, so each other swatch ends up with exactly the selected swatch's
 					// choice for this category.
-					catalogResource.RemoveTags(tagViewModel.Value);
+					((ITagList)catalogResource).RemoveTags(tagViewModel.Value);
                     if (tagViewModel.IsChecked)
                     {
-						catalogResource.AddTag(tagViewModel.Value, Category);
+						((ITagList)catalogResource).AddTag(tagViewModel.Value, Category);
                     }
                 }
 
@@ -398,7 +398,7 @@ namespace SolneNia.ViewModels
                 {
                     Tags.Add(new TagViewModel(this, tag, tag.ToString())
                     {
-                        IsChecked = Manager.SelectedSwatch.HasTag(tag)
+                        IsChecked = ((ITagList)Manager.SelectedSwatch).HasTag(tag)
                     });
                 }
                 else
@@ -480,22 +480,22 @@ namespace SolneNia.ViewModels
 		{
 			// Computed from the selected swatch on every read rather than stored, which is why the
 			// manager raises IsChecked for each tag when the selection changes.
-			get { return Category?.Manager?.SelectedSwatch?.HasTag(Value) ?? false; }
+			get { return (Category?.Manager?.SelectedSwatch as ITagList)?.HasTag(Value) ?? false; }
 			// Checking adds the tag to the selected swatch, unchecking removes it.
 			set
 			{
 				ISwatchResource selected = Category?.Manager?.SelectedSwatch;
-				if (selected == null || selected.HasTag(Value) == value)
+				if (selected is not ITagList tags || tags.HasTag(Value) == value)
 				{
 					return;
 				}
 				if (value)
 				{
-					selected.AddTag(Value, category.Category);
+					tags.AddTag(Value, category.Category);
 				}
 				else
 				{
-					selected.RemoveTags(Value);
+					tags.RemoveTags(Value);
 				}
 				category.OnTagChanged(selected);
 				OnPropertyChanged(nameof(IsChecked));
@@ -528,10 +528,10 @@ namespace SolneNia.ViewModels
 			{
 				// Removed first and re-added only when checked, so each target ends up matching
 				// the selected swatch for this one tag.
-				catalogResource.RemoveTags(Value);
+				((ITagList)catalogResource).RemoveTags(Value);
 				if (IsChecked)
 				{
-					catalogResource.AddTag(Value, category.Category);
+					((ITagList)catalogResource).AddTag(Value, category.Category);
 				}
 
 				category.OnTagChanged(catalogResource);
