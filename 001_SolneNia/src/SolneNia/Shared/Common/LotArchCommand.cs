@@ -145,7 +145,7 @@ namespace SolneNia.Shared.Common
             if (rc.Data is PackedResource r)
             {
                 using var bm = File.CreateText(Path.Combine(dir.FullName, filename + ".json"));
-                bm.Write(Shared.Json.BRADATOJson.SerializeObject(r));
+                bm.Write(BRADATOJson.SerializeObject(r));
             }
 
             if (parent is BlueprintResource)
