@@ -1,4 +1,5 @@
 using SolneNia.Data.IO.Images;
+using SolneNia.Shared.IO.Audio;
 using SolneNia.ViewModels;
 using System;
 using System.Collections;
