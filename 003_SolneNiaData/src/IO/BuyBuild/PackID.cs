@@ -21,5 +21,11 @@ namespace SolneNia.Data.IO.BuyBuild
 		SP06_RomanticGarden = 12,
 		SP07_KidsRoom = 13,
 		SP08_Backyard = 14,
+
+		// The values below are unverified: they follow on from the last known value, and no
+		// file in the tree gives their number.
+		SP18_Paranormal = 15,
+		SP46_HomeChefHustle = 16,
+		SP49_CrystalCreations = 17,
 	}
 }

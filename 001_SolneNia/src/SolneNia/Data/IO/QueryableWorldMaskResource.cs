@@ -38,6 +38,8 @@ namespace SolneNia.Data.IO
                 i.LoadPixels(Width, Height, mult3(Pixels), 3);
                 return i.SaveBytes();
             }
+            // The image is built from the pixels alone; a picture set here is not stored.
+            set { }
         }
 
         public int Width
@@ -216,6 +218,23 @@ namespace SolneNia.Data.IO
             F2 = r.ReadFloat();
             U1 = r.ReadFloat();
             U2 = r.ReadFloat();
+        }
+
+        /// <summary>
+        /// Writes the fields in the order Read takes them.
+        /// </summary>
+        public override void Write(System.IO.Stream stream)
+        {
+            var w = new BinaryStreamWrapper(stream);
+            w.WriteChars(MAGIC);
+            w.Write(Version);
+            w.Write(Width);
+            w.Write(Height);
+            w.Write(Pixels ?? new byte[0]);
+            w.Write(F1);
+            w.Write(F2);
+            w.Write(U1);
+            w.Write(U2);
         }
     }
 }
