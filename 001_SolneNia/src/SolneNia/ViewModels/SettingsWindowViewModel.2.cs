@@ -12,7 +12,7 @@ using SolneNia.Shared;
 namespace SolneNia.ViewModels
 {
     /// <summary>
-    /// Each setting-backed property reads and writes Properties.Settings.Default directly, so edits
+    /// Each setting-backed property reads and writes Settings.Default directly, so edits
     /// live only in memory until a Save call. Every change also sets IsChanged.
     /// </summary>
     public class SettingsWindowViewModel : ViewModelBase
@@ -127,7 +127,7 @@ namespace SolneNia.ViewModels
                             // Save.
                             if (sts == BlenderInstallStatus.Installed)
                             {
-                                Properties.Settings.Default.Save();
+                                Settings.Default.Save();
                             }
                             else
                             {
@@ -153,7 +153,7 @@ namespace SolneNia.ViewModels
                 if (r.Result)
                 {
                     SimsDocumentsPath = r.FileName;
-                    Properties.Settings.Default.Save();
+                    Settings.Default.Save();
                 }
             });
         }
@@ -221,13 +221,13 @@ namespace SolneNia.ViewModels
 
         public int NumberOfRecentProjects
         {
-            get => Properties.Settings.Default.NumberOfRecentProjects;
+            get => Settings.Default.NumberOfRecentProjects;
             set
             {
                 // Unchanged values return early, so no change notification or IsChanged is raised.
                 if (NumberOfRecentProjects == value) return;
 
-                Properties.Settings.Default.NumberOfRecentProjects = value;
+                Settings.Default.NumberOfRecentProjects = value;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -236,12 +236,12 @@ namespace SolneNia.ViewModels
 
         public bool RememberWindowSize
         {
-            get => Properties.Settings.Default.RememberWindowSize;
+            get => Settings.Default.RememberWindowSize;
             set
             {
                 if (RememberWindowSize == value) return;
 
-                Properties.Settings.Default.RememberWindowSize = value;
+                Settings.Default.RememberWindowSize = value;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -250,12 +250,12 @@ namespace SolneNia.ViewModels
 
         public bool ShowFileInExplorer
         {
-            get => Properties.Settings.Default.ShowFileInExplorer;
+            get => Settings.Default.ShowFileInExplorer;
             set
             {
                 if (ShowFileInExplorer == value) return;
 
-                Properties.Settings.Default.ShowFileInExplorer = value;
+                Settings.Default.ShowFileInExplorer = value;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -264,12 +264,12 @@ namespace SolneNia.ViewModels
 
         public string SimsDocumentsPath
         {
-            get => Properties.Settings.Default.SimsDocumentsPath;
+            get => Settings.Default.SimsDocumentsPath;
             set
             {
                 if (string.Equals(SimsDocumentsPath, value)) return;
 
-                Properties.Settings.Default.SimsDocumentsPath = value;
+                Settings.Default.SimsDocumentsPath = value;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -278,12 +278,12 @@ namespace SolneNia.ViewModels
 
         public string CreatorName
         {
-            get => Properties.Settings.Default.CreatorName;
+            get => Settings.Default.CreatorName;
             set
             {
                 if (string.Equals(CreatorName, value)) return;
 
-                Properties.Settings.Default.CreatorName = value;
+                Settings.Default.CreatorName = value;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -292,12 +292,12 @@ namespace SolneNia.ViewModels
 
         public string BlenderPath
         {
-            get => Properties.Settings.Default.BlenderPath;
+            get => Settings.Default.BlenderPath;
             set
             {
                 if (string.Equals(BlenderPath, value)) return;
 
-                Properties.Settings.Default.BlenderPath = value;
+                Settings.Default.BlenderPath = value;
                 OnPropertyChanged();
                 IsChanged = true;
 
@@ -309,14 +309,14 @@ namespace SolneNia.ViewModels
 
         public string GamePath
         {
-            get => Properties.Settings.Default.GamePath;
+            get => Settings.Default.GamePath;
             set
             {
                 if (string.Equals(GamePath, value)) return;
 
-                if (Properties.Settings.Default.GamePath != value)
+                if (Settings.Default.GamePath != value)
                 {
-                    Properties.Settings.Default.GamePath = value;
+                    Settings.Default.GamePath = value;
 
                     OnPropertyChanged();
                     // A new game path takes effect only after a restart. SaveSettingsCommand
@@ -332,16 +332,16 @@ namespace SolneNia.ViewModels
         {
             // The stored flag is inverted. For example, ticking Disable stores
             // EnableHardwareRendering = false.
-            get => !Properties.Settings.Default.EnableHardwareRendering;
+            get => !Settings.Default.EnableHardwareRendering;
             set
             {
                 if (DisableHardwareRendering == value) return;
 
                 // The stored Enable flag equals the new Disable value exactly when the displayed
                 // value is changing.
-                if (Properties.Settings.Default.EnableHardwareRendering == value)
+                if (Settings.Default.EnableHardwareRendering == value)
                 {
-                    Properties.Settings.Default.EnableHardwareRendering = !value;
+                    Settings.Default.EnableHardwareRendering = !value;
                     RestartStudioRequired = true;
 
                     OnPropertyChanged();
@@ -371,14 +371,14 @@ namespace SolneNia.ViewModels
         {
             // A stored culture that is missing from Languages falls back to the first entry,
             // en-US.
-            get => Languages.FirstOrDefault(x => x.IetfLanguageTag == Properties.Settings.Default.UICulture) ?? Languages.First();
+            get => Languages.FirstOrDefault(x => x.IetfLanguageTag == Settings.Default.UICulture) ?? Languages.First();
             set
             {
                 if (Equals(Locale, value)) return;
 
                 // Both the UI culture and the formatting culture are set to the same tag.
-                Properties.Settings.Default.UICulture = value.IetfLanguageTag;
-                Properties.Settings.Default.Culture = value.IetfLanguageTag;
+                Settings.Default.UICulture = value.IetfLanguageTag;
+                Settings.Default.Culture = value.IetfLanguageTag;
 
                 OnPropertyChanged();
                 IsChanged = true;
@@ -427,7 +427,7 @@ namespace SolneNia.ViewModels
                         if (this.view_model.GamePath != r.FileName)
                         {
                             this.view_model.GamePath = r.FileName;
-                            Properties.Settings.Default.Save();
+                            Settings.Default.Save();
                         }
                     }
                     else
@@ -455,7 +455,7 @@ namespace SolneNia.ViewModels
             public override void Execute(object parameter)
             {
                 // Settings are written first. The culture check and restart handling come after.
-                Properties.Settings.Default.Save();
+                Settings.Default.Save();
 
                 try
                 {

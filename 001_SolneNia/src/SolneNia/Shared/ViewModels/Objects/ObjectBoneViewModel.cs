@@ -389,7 +389,7 @@ namespace SolneNia.Shared.ViewModels.Objects
         /// </summary>
         public BoneRotationMode RotationMode
         {
-            get => Shared.Properties.Settings.Default.BoneRotationMode;
+            get => Shared.Settings.Default.BoneRotationMode;
             set
             {
                 if (RotationMode == value)
@@ -397,7 +397,7 @@ namespace SolneNia.Shared.ViewModels.Objects
                     return;
                 }
 
-                var settings = Shared.Properties.Settings.Default;
+                var settings = Shared.Settings.Default;
                 if (settings.BoneRotationMode != value)
                 {
                     settings.BoneRotationMode = value;
