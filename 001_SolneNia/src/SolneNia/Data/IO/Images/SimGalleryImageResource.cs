@@ -1,0 +1,15 @@
+// SimGalleryImageResource: the tray gallery image of a household (file suffix "sgi"), read like the
+// other catalog thumbnails.
+using SolneNia.Data.IO.Core;
+
+namespace SolneNia.Data.IO.Images;
+
+public class SimGalleryImageResource(IResourceKey key) : CatalogThumbnail(key)
+{
+    public SimGalleryImageResource() : this(new ResourceKey(Type))
+    {
+    }
+
+    // Unverified: this type id is known nowhere in the tree.
+    public static uint Type = 0x2E75C765;
+}
