@@ -27,9 +27,11 @@ namespace SolneNia.Data.IO.CAS.Geometry
 		RightBicep = 18,
 		[System.ComponentModel.Description("Controls hiding dropshadow for necklaces")]
 		NecklaceShadow = 19,
+		// Unverified: the value of Necklace is known nowhere in the tree; it follows the last region.
+		Necklace = 20,
 		/// <summary>
-		/// Count of regions 0 to 19; keep it last if regions are added.
+		/// Count of regions 0 to 20; keep it last if regions are added.
 		/// </summary>
-		Max = 20,
+		Max = 21,
 	}
 }
