@@ -1,0 +1,18 @@
+// ObjectSlotViewModel: a slot of an object's rig, as the bone and rig view models show it.
+using SolneNia.Data.IO.BuyBuild.Slots;
+
+namespace SolneNia.ViewModels
+{
+    public class ObjectSlotViewModel : ViewModelBase
+    {
+        public ObjectSlotViewModel(ObjectRigViewModel rig, Slot slot)
+        {
+            Rig = rig;
+            Slot = slot;
+        }
+
+        public ObjectRigViewModel Rig { get; }
+
+        public Slot Slot { get; }
+    }
+}
