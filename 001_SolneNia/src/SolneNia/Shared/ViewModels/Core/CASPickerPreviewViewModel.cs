@@ -26,7 +26,7 @@ public class CASPickerPreviewViewModel : CASPickerViewModel, IAssetPreviewViewMo
         {
             SelectedGender = Genders.OfType<AgeGenderFilterViewModel>()
                 .FirstOrDefault(x => x.FilterAgeGender(basis));
-            SelectedAge = Genders.OfType<AgeGenderFilterViewModel>()
+            SelectedAge = Ages.OfType<AgeGenderFilterViewModel>()
                 .FirstOrDefault(x => x.FilterAgeGender(basis));
 
             SelectedBodyType = BodyTypes

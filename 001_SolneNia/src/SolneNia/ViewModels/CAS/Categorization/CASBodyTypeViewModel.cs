@@ -1,4 +1,6 @@
 // CASBodyTypeViewModel: one body type the CAS categorization panel offers, with its localized name.
+// LocalizationMap keeps the name key of each body type offered so far, for the pickers' filters.
+using System.Collections.Generic;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Resources;
 
@@ -12,7 +14,10 @@ namespace SolneNia.ViewModels.CAS.Categorization
         {
             BodyType = bodyType;
             this.localization_key = localization_key;
+            LocalizationMap[bodyType] = localization_key;
         }
+
+        public static Dictionary<BodyType, string> LocalizationMap { get; } = new Dictionary<BodyType, string>();
 
         public BodyType BodyType { get; }
 
