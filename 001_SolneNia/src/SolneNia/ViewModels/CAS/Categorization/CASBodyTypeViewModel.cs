@@ -1,12 +1,13 @@
 // CASBodyTypeViewModel: one body type the CAS categorization panel offers, with its localized name.
-// LocalizationMap keeps the name key of each body type offered so far, for the pickers' filters.
+// It follows the display language until disposed. LocalizationMap keeps the name key of each body type offered so far, for the pickers' filters.
+using System;
 using System.Collections.Generic;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Resources;
 
 namespace SolneNia.ViewModels.CAS.Categorization
 {
-    public class CASBodyTypeViewModel : ViewModelBase
+    public class CASBodyTypeViewModel : ViewModelBase, IDisposable
     {
         private readonly string localization_key;
 
@@ -15,6 +16,17 @@ namespace SolneNia.ViewModels.CAS.Categorization
             BodyType = bodyType;
             this.localization_key = localization_key;
             LocalizationMap[bodyType] = localization_key;
+            Localization.LanguageChanged += OnLocalizationOnLanguageChanged;
+        }
+
+        public void Dispose()
+        {
+            Localization.LanguageChanged -= OnLocalizationOnLanguageChanged;
+        }
+
+        private void OnLocalizationOnLanguageChanged(object sender, EventArgs e)
+        {
+            OnPropertyChanged(nameof(LocalizedName));
         }
 
         public static Dictionary<BodyType, string> LocalizationMap { get; } = new Dictionary<BodyType, string>();
