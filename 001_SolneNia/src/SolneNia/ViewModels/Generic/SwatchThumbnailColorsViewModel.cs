@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
+using System.Windows.Media;
 using SolneNia.Data.Util;
 using SolneNia.Resources;
 
@@ -17,9 +18,9 @@ namespace SolneNia.ViewModels.Generic
         private ICommand clear_color_c_command;
         private ICommand clear_color_b_command;
         private ICommand clear_color_a_command;
-        private Color _colorA = Color.Transparent;
-        private Color _colorB = Color.Transparent;
-        private Color _colorC = Color.Transparent;
+        private Color _colorA = Colors.Transparent;
+        private Color _colorB = Colors.Transparent;
+        private Color _colorC = Colors.Transparent;
 
         public SwatchThumbnailColorsViewModel(Sims4SwatchContent other)
             : base(other)
@@ -67,9 +68,9 @@ namespace SolneNia.ViewModels.Generic
                 this.ColorB = ((IEnumerable<Color>)list).ElementAtOrDefault<Color>(2);
             }
             // Clearing resets a colour to Transparent, which removes it from the stored list.
-            this.ClearColorA = (ICommand)new GenericUserCommand((Action)(() => this.ColorA = Color.Transparent));
-            this.ClearColorB = (ICommand)new GenericUserCommand((Action)(() => this.ColorB = Color.Transparent));
-            this.ClearColorC = (ICommand)new GenericUserCommand((Action)(() => this.ColorC = Color.Transparent));
+            this.ClearColorA = (ICommand)new GenericUserCommand((Action)(() => this.ColorA = Colors.Transparent));
+            this.ClearColorB = (ICommand)new GenericUserCommand((Action)(() => this.ColorB = Colors.Transparent));
+            this.ClearColorC = (ICommand)new GenericUserCommand((Action)(() => this.ColorC = Colors.Transparent));
         }
 
         public ICommand ClearColorC
@@ -129,7 +130,7 @@ namespace SolneNia.ViewModels.Generic
         /// <summary>
         /// True for any colour except Transparent.
         /// </summary>
-        public bool HasColorC => this.ColorC != Color.Transparent;
+        public bool HasColorC => this.ColorC != Colors.Transparent;
 
         public Color ColorB
         {
@@ -146,7 +147,7 @@ namespace SolneNia.ViewModels.Generic
             }
         }
 
-        public bool HasColorB => this.ColorB != Color.Transparent;
+        public bool HasColorB => this.ColorB != Colors.Transparent;
 
         public Color ColorA
         {
@@ -163,7 +164,7 @@ namespace SolneNia.ViewModels.Generic
             }
         }
 
-        public bool HasColorA => this.ColorA != Color.Transparent;
+        public bool HasColorA => this.ColorA != Colors.Transparent;
 
         /// <summary>
         /// Stores A, C, B in that order, drops Transparent entries and forces alpha to 255. For
@@ -177,7 +178,7 @@ namespace SolneNia.ViewModels.Generic
         this.ColorA,
         this.ColorC,
         this.ColorB
-            }).Where<Color>((Func<Color, bool>)(x => x != Color.Transparent)).Select<Color, Color>((Func<Color, Color>)(x => Color.FromArgb(byte.MaxValue, x.R, x.G, x.B))).ToList<Color>();
+            }).Where<Color>((Func<Color, bool>)(x => x != Colors.Transparent)).Select<Color, Color>((Func<Color, Color>)(x => Color.FromArgb(byte.MaxValue, x.R, x.G, x.B))).ToList<Color>();
         }
 
     }
