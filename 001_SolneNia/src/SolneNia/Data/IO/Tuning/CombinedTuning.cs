@@ -4,7 +4,6 @@ using SolneNia.Logging;
 using SolneNia.Shared;
 using SolneNia.TuningEditor.Data;
 using SolneNia.TuningEditor.Models;
-using SolneNia.TuningEditor.Models.TuningEditorData;
 using SolneNia.ViewModels.Warehouse;
 using System.Xml.Linq;
 
@@ -64,8 +63,8 @@ public static class CombinedTuning
     /// </summary>
     public static IEnumerable<TuningReference> ExtractTuningInstanceNames(IEnumerable<TuningMetadata> xds)
     {
-        TuningReferenceRepository.Init();
-        var lookup = TuningReferenceRepository.GameTunings;
+        TuningEditorData.TuningReferenceRepository.Init();
+        var lookup = TuningEditorData.TuningReferenceRepository.GameTunings;
 
         return lookup;
     }
@@ -93,7 +92,7 @@ public static class CombinedTuning
             var tuningDocumenter = add_comments ? new TuningDocumenter(AppModel.Instance.Settings.TuningPreferences) : null;
 
             DateTime s1 = DateTime.Now;
-            BRADATOLog.Instance.Log(LogLevel.Information, $"Extracting {instances.Length} {s1}");
+            BRADATOLog.Instance.Log(LogLevel.Info, $"Extracting {instances.Length} {s1}");
 
             void imb(Action<TuningResourceBase> action, TuningReference instance, TuningContext ctx, TuningDocumenter tuningDocumenter){
                 // This is a deep copy, so inlining references below never alters the shared index
@@ -194,7 +193,7 @@ public static class CombinedTuning
             DateTime s0 = DateTime.Now;
 
             // Both timings divide seconds by 60, so they are logged in minutes.
-            BRADATOLog.Instance.Log(LogLevel.Information, $"Done Extracting at {s0} at {(s0 - s1).TotalSeconds / 60} minutes.");
+            BRADATOLog.Instance.Log(LogLevel.Info, $"Done Extracting at {s0} at {(s0 - s1).TotalSeconds / 60} minutes.");
 
             s1 = DateTime.Now;
 
@@ -202,7 +201,7 @@ public static class CombinedTuning
 
             s0 = DateTime.Now;
 
-            BRADATOLog.Instance.Log(LogLevel.Information, $"Done Saving at {s0} at {(s0 - s1).TotalSeconds / 60} minutes.");
+            BRADATOLog.Instance.Log(LogLevel.Info, $"Done Saving at {s0} at {(s0 - s1).TotalSeconds / 60} minutes.");
         }
     }
 

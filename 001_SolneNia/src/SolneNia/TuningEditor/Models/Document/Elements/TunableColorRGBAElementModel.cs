@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Media;
 using System.Xml.Linq;
 
 namespace SolneNia.TuningEditor.Models.Document.Elements;
@@ -81,7 +82,7 @@ public class TunableColorRGBAElementModel : TunableTupleElementModel
             // The channels are set on the existing Color object without going through the Color
             // setter, so no change notification is raised here. byte.Parse throws on empty or
             // out-of-range text.
-            Color.A = byte.Parse(tunableElementModel.Value);
+            _color.A = byte.Parse(tunableElementModel.Value);
         }
 
         var tunableElementModel2 = (from y in base.Children.OfType<TunableElementModel>()
@@ -89,7 +90,7 @@ public class TunableColorRGBAElementModel : TunableTupleElementModel
             select y).FirstOrDefault();
         if (tunableElementModel2 != null)
         {
-            Color.R = byte.Parse(tunableElementModel2.Value);
+            _color.R = byte.Parse(tunableElementModel2.Value);
         }
 
         var tunableElementModel3 = (from y in base.Children.OfType<TunableElementModel>()
@@ -97,7 +98,7 @@ public class TunableColorRGBAElementModel : TunableTupleElementModel
             select y).FirstOrDefault();
         if (tunableElementModel3 != null)
         {
-            Color.G = byte.Parse(tunableElementModel3.Value);
+            _color.G = byte.Parse(tunableElementModel3.Value);
         }
 
         var tunableElementModel4 = (from y in base.Children.OfType<TunableElementModel>()
@@ -105,7 +106,7 @@ public class TunableColorRGBAElementModel : TunableTupleElementModel
             select y).FirstOrDefault();
         if (tunableElementModel4 != null)
         {
-            Color.B = byte.Parse(tunableElementModel4.Value);
+            _color.B = byte.Parse(tunableElementModel4.Value);
         }
     }
 }
