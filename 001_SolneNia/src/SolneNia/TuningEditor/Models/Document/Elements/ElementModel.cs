@@ -738,7 +738,7 @@ public abstract class ElementModel : ViewModelBase, IElementModel, IDisposable
                   {
                     result = new LargeImageReferenceModel(e, parent);
                   }
-                  else if (rt == "0x" + AudioConfigurationResource.TuningType.ToString("x8"))
+                  else if (rt == "0x" + Shared.IO.Audio.AudioConfigurationResource.TuningType.ToString("x8"))
                   {
                     result = new Shared.ViewModels.Tuning.Document.Elements.AudioReferenceModel(e, parent);
                   }
