@@ -26,6 +26,20 @@ namespace SolneNia.Data.IO.Tuning {
 		public byte[] ActualData { get; set; }
 
 		/// <summary>
+		/// The instance name: the first name attribute in the XML, as DisplayName reads it. Renaming
+		/// a tuning sets it on its SimData too.
+		/// </summary>
+		[Browsable(false)]
+		public string Name {
+			get => DisplayName;
+			set {
+				XDocument xdoc = XDocument.Parse(XmlText);
+				xdoc.Descendants().FirstOrDefault(x => x.Attribute("name") != null)?.SetAttributeValue("name", value);
+				XmlText = xdoc.ToString();
+			}
+		}
+
+		/// <summary>
 		/// The raw bytes are kept in ActualData for reference, and the position is then rewound so
 		/// the base reader parses the same stream from the start.
 		/// </summary>
