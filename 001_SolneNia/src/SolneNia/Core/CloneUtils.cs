@@ -106,6 +106,15 @@ namespace SolneNia.Core
             return newKey;
         }
 
+        /// <summary>
+        /// ISwatchResource exposes the thumbnail instances read-only; the implementers that keep
+        /// them give a public setter, which this sets.
+        /// </summary>
+        static void SetSwatchInstance(ISwatchResource item, string property, ulong value)
+        {
+            item.GetType().GetProperty(property)?.GetSetMethod()?.Invoke(item, new object[] { value });
+        }
+
         public static ulong GetLocalStringTableInstance(ulong instance)
         {
             // Keeps the low 56 bits and clears the top byte of the instance.
@@ -158,7 +167,7 @@ namespace SolneNia.Core
                 }
                 newItem.Key.Instance = newInst;
                 // The item's own thumbnail link is cleared for every option except Override.
-                newItem.ThumbnailInstance = 0;
+                SetSwatchInstance(newItem, nameof(ISwatchResource.ThumbnailInstance), 0);
             }
 
             if (newItem is ICatalogNameDescription nd && renumberOption != CloneRenumberOption.AddSwatch)
@@ -209,17 +218,17 @@ namespace SolneNia.Core
                         // Renumbering is already off under Override, so the thumbnails keep their
                         // original keys.
                         var clonedVariantThumb = CloneResource(variantThumbResource.Copy(), hashSalt, !overrideInst, result, true);
-                        newItem.VariantThumbnailInstance = clonedVariantThumb.Instance;
+                        SetSwatchInstance(newItem, nameof(ISwatchResource.VariantThumbnailInstance), clonedVariantThumb.Instance);
                     }
                     else
                     {
-                        newItem.VariantThumbnailInstance = 0;
+                        SetSwatchInstance(newItem, nameof(ISwatchResource.VariantThumbnailInstance), 0);
                     }
                 }
             }
             else if (renumberOption != CloneRenumberOption.Override)
             {
-                newItem.VariantThumbnailInstance = 0;
+                SetSwatchInstance(newItem, nameof(ISwatchResource.VariantThumbnailInstance), 0);
             }
 
             result.Add(newItem, DBPFCompressionType.Zlib);

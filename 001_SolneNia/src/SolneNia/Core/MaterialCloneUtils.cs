@@ -95,7 +95,7 @@ namespace SolneNia.Core
 				}
 
 				LinkedResourceCloneUtils.CloneLinkedResource(entry.Material, hashSalt, renumber,
-					result, withLinkables: true, withExternalIndexBuffer: false);
+					result, dontChangeHighBit: true, externalize: false);
 
 				// The variant id changes only after the linked material is cloned, and only for
 				// the original variant.
@@ -164,7 +164,7 @@ namespace SolneNia.Core
 				}
 
 				set.Texture.Key.Set(CloneUtils.CloneResourceKey(set.Texture.Key, game, hashSalt,
-					renumber, result, withExternalResources: false, withReferenceOriginal: false));
+					renumber, result, dontChangeHighBit: false, maskObject: false));
 
 				// A colour-blended terrain texture lists more textures. These are cloned as well,
 				// once the outer key is in the result package.
@@ -177,7 +177,7 @@ namespace SolneNia.Core
 						foreach (var txtr in terrain.Textures)
 						{
 							txtr.Set(CloneUtils.CloneResourceKey(txtr, game, hashSalt, renumber,
-								result, withExternalResources: false, withReferenceOriginal: false));
+								result, dontChangeHighBit: false, maskObject: false));
 						}
 					}
 				}

@@ -92,7 +92,7 @@ namespace SolneNia.Core
 						continue;
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.Material, hashSalt, opts.Renumber,
-						result, withLinkables: true, withExternalIndexBuffer: false);
+						result, dontChangeHighBit: true, externalize: false);
 
 					if (opts.Externalize)
 					{
@@ -102,19 +102,19 @@ namespace SolneNia.Core
 					}
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.VertexBuffer, hashSalt, opts.Renumber, result,
-						withLinkables: true, withExternalIndexBuffer: opts.Externalize);
+						dontChangeHighBit: true, externalize: opts.Externalize);
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.IndexBuffer, hashSalt, opts.Renumber, result,
-						withLinkables: true, withExternalIndexBuffer: opts.Externalize);
+						dontChangeHighBit: true, externalize: opts.Externalize);
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.VertexFormat, hashSalt, opts.Renumber, result,
-						withLinkables: true, withExternalIndexBuffer: false);
+						dontChangeHighBit: true, externalize: false);
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.SkinController, hashSalt, opts.Renumber, result,
-						withLinkables: true, withExternalIndexBuffer: false);
+						dontChangeHighBit: true, externalize: false);
 
 					LinkedResourceCloneUtils.CloneLinkedResource(mesh.ScaleOffsets, hashSalt, opts.Renumber, result,
-						withLinkables: true, withExternalIndexBuffer: false);
+						dontChangeHighBit: true, externalize: false);
 				}
 
 				if (!opts.CloneModel)
@@ -123,7 +123,7 @@ namespace SolneNia.Core
 				// The loaded copy is assigned back so the clone below works on the edited LOD.
 				lodEntry.Model.Resource = lod;
 				LinkedResourceCloneUtils.CloneLinkedResource(lodEntry.Model, hashSalt, opts.Renumber, result,
-					withLinkables: true, withExternalIndexBuffer: false);
+					dontChangeHighBit: true, externalize: false);
 			}
 		}
 		#endregion

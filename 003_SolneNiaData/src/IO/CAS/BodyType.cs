@@ -67,5 +67,7 @@ namespace SolneNia.Data.IO.CAS
 		SkinDetailMoleCheekLeft = 55,
 		SkinDetailMoleCheekRight = 56,
 		SkinDetailCreaseMouth = 57,
+		// Unverified: no file of the tree gives this code; it takes the next free number.
+		TattooHead = 58,
 	}
 }

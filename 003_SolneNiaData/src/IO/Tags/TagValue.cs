@@ -1360,6 +1360,9 @@ namespace SolneNia.Data.IO.Tags {
         Object_Bar = 0x15D,
         Occult_Alien = 0x301F,
         Occult_Human = 0x51E,
+        // Unverified: no file of the tree gives this tag's number; it takes the next number above
+        // the highest in use, so it reuses none.
+        Occult_Werewolf = 0x8004,
         OutfitCategory_Athletic = 0x50,
         OutfitCategory_Bathing = 0x52,
         OutfitCategory_Career = 0x107,
