@@ -51,7 +51,7 @@ namespace SolneNia.Data.IO.Core.Geometry
         }
     }
 
-    public class CutoutInfoTableEntry
+    public class CutoutInfoTableEntry : IDeepCopy<CutoutInfoTableEntry>
     {
         /// <summary>Instance of the model the entry belongs to.</summary>
         public ulong ModelId { get; set; }
@@ -66,6 +66,17 @@ namespace SolneNia.Data.IO.Core.Geometry
         public BoundingBox Bounds { get; set; } = new BoundingBox();
         public uint Flags { get; set; }
         public ulong VfxHash { get; set; }
+
+        /// <summary>The cloners copy an entry and point the copy at the new model.</summary>
+        public CutoutInfoTableEntry Copy()
+        {
+            var ms = new MemoryStream();
+            Write(ms);
+            ms.Position = 0;
+            var copy = new CutoutInfoTableEntry();
+            copy.Read(ms);
+            return copy;
+        }
 
         public void Read(Stream stream)
         {
