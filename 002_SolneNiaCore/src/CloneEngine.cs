@@ -87,7 +87,7 @@ namespace SolneNia.Core
 				// The group always has the high bit set, which marks the table as local to this
 				// package.
 				new_stbl.Key = new ResourceKey(StringTable.Type, GroupHighBit, stbl_instance);
-				package.Add(new_stbl, DBPFCompressionType.ZLIB);
+				package.Add(new_stbl, DBPFCompressionType.Zlib);
 			}
 		}
 
@@ -168,13 +168,13 @@ namespace SolneNia.Core
 				// its own texture instance even when several swatches share one source texture.
 				dst.Key.Instance = FNV.Hash64("texture" + dst.Key + new_timestamp);
 				shader.Texture = dst;
-				result.Add(dst, DBPFCompressionType.ZLIB);
+				result.Add(dst, DBPFCompressionType.Zlib);
 
 				// The material name is derived from the new wall instance, the prototype id and
 				// the wall height. The instance must therefore be assigned before this loop runs.
 				mtrl.MaterialName = GetWallMaterialNameHash(wall.Key.Instance, wall.PrototypeId, entry.WallHeight);
 				mtrl.Key.Instance = FNV.Hash64(mtrl.Key.Instance + "MATD" + new_timestamp);
-				result.Add(mtrl, DBPFCompressionType.ZLIB);
+				result.Add(mtrl, DBPFCompressionType.Zlib);
 				// The wall entry now points to the copied material and no longer to the one in the
 				// package it was copied from.
 				entry.Material = mtrl;
@@ -189,7 +189,7 @@ namespace SolneNia.Core
 				{
 					BuyBuildThumbnailResource thumb = thumb_handle.Data<BuyBuildThumbnailResource>().Copy();
 					thumb.Key.Instance = wall.Key.Instance;
-					result.Add(thumb, DBPFCompressionType.ZLIB);
+					result.Add(thumb, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -199,11 +199,11 @@ namespace SolneNia.Core
 				// The hash input is the number text followed by the timestamp.
 				value.Key.Instance = FNV.Hash64(value.Key.Instance + new_timestamp);
 				corner.TextureDiffuse = value;
-				result.Add(value, DBPFCompressionType.ZLIB);
+				result.Add(value, DBPFCompressionType.Zlib);
 			}
 
 			// The wall is added last, after everything it links to is already in the package.
-			result.Add(wall, DBPFCompressionType.ZLIB);
+			result.Add(wall, DBPFCompressionType.Zlib);
 
 			// Re-fetched through the provider so the caller gets a handle to the added copy.
 			var handle = provider.Find(wall.Key);
@@ -251,7 +251,7 @@ namespace SolneNia.Core
 			wall.Common.DescriptionHash = FNV.Hash32(wall.Common.DescriptionHash + new_timestamp);
 			new_stbl[wall.Common.NameHash] = old_name;
 			new_stbl[wall.Common.DescriptionHash] = old_desc;
-			result.Add(new_stbl, DBPFCompressionType.ZLIB);
+			result.Add(new_stbl, DBPFCompressionType.Zlib);
 
 			// Adds the per-language copies next to the table that was just added.
 			FixLanguageSTBL(result, local_stbl_instance, true);
@@ -283,12 +283,12 @@ namespace SolneNia.Core
 					texture.Key.Group = GroupHighBit;
 					texture.Key.Instance = FNV.Hash64("texture" + texture.Key.Instance + new_timestamp);
 					field.Texture = texture;
-					result.Add(texture, DBPFCompressionType.ZLIB);
+					result.Add(texture, DBPFCompressionType.Zlib);
 				}
 
 				mtrl.Key.Group = GroupHighBit;
 				mtrl.Key.Instance = FNV.Hash64(mtrl.Key.Instance + "MATD" + new_timestamp);
-				result.Add(mtrl, DBPFCompressionType.ZLIB);
+				result.Add(mtrl, DBPFCompressionType.Zlib);
 			}
 
 			//Loop through the thumbnails and add the orig wall instance as a key so it can be loaded up as a thumbnail
@@ -299,7 +299,7 @@ namespace SolneNia.Core
 				{
 					BuyBuildThumbnailResource thumb = thumb_handle.Data<BuyBuildThumbnailResource>().Copy();
 					thumb.Key.Instance = wall_instance;
-					result.Add(thumb, DBPFCompressionType.ZLIB);
+					result.Add(thumb, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -311,7 +311,7 @@ namespace SolneNia.Core
 				// specular copies of the same source never end up with the same instance.
 				diffuse.Key.Instance = FNV.Hash64(corner.TextureDiffuse.Key.Instance + "_CORNER_DIFFUSE_" + new_timestamp);
 				corner.TextureDiffuse = diffuse;
-				result.Add(diffuse, DBPFCompressionType.ZLIB);
+				result.Add(diffuse, DBPFCompressionType.Zlib);
 
 				// The normal and specular textures are copied only when the corner's flag says it
 				// has them.
@@ -324,13 +324,13 @@ namespace SolneNia.Core
 					// keep the keys apart.
 					normal.Key.Instance = FNV.Hash64(corner.TextureNormal.Key.Instance + "_CORNER_SPECULAR_" + new_timestamp);
 					corner.TextureNormal = normal;
-					result.Add(normal, DBPFCompressionType.ZLIB);
+					result.Add(normal, DBPFCompressionType.Zlib);
 
 					DSTImageResource specular = game.Find(corner.TextureSpecular.Key).Data<DSTImageResource>().Copy();
 					specular.Key.Group = GroupHighBit;
 					specular.Key.Instance = FNV.Hash64(corner.TextureSpecular.Key.Instance + "_CORNER_NORMAL_" + new_timestamp);
 					corner.TextureSpecular = specular;
-					result.Add(specular, DBPFCompressionType.ZLIB);
+					result.Add(specular, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -338,7 +338,7 @@ namespace SolneNia.Core
 			// and thumbnails.
 			wall.Key.Group = GroupHighBit;
 			wall.Key.Instance = wall_instance;
-			result.Add(wall, DBPFCompressionType.ZLIB);
+			result.Add(wall, DBPFCompressionType.Zlib);
 
 			return result;
 
@@ -445,7 +445,7 @@ namespace SolneNia.Core
 										ChangeHighBit(normal.Key);
 									}
 									geom.Material.NormalMap.Texture = normal;
-									clone.Add(normal, DBPFCompressionType.ZLIB);
+									clone.Add(normal, DBPFCompressionType.Zlib);
 								}
 							}
 
@@ -459,7 +459,7 @@ namespace SolneNia.Core
 							// The region map entry is pointed at the key of the copy, whether or
 							// not that key was changed.
 							component.Key = geom.Key;
-							clone.Add(geom, DBPFCompressionType.ZLIB);
+							clone.Add(geom, DBPFCompressionType.Zlib);
 						}
 					}
 
@@ -469,7 +469,7 @@ namespace SolneNia.Core
 						ChangeHighBit(regionResource.Key);
 					}
 
-					clone.Add(regionResource, DBPFCompressionType.ZLIB);
+					clone.Add(regionResource, DBPFCompressionType.Zlib);
 
 					// The LODs in the part are repointed at the shared geometry instance, so they
 					// match the renumbered region map.
@@ -497,7 +497,7 @@ namespace SolneNia.Core
 					mainCASP.EmissionMap.Key.Instance = FNV.Hash64(mainCASP.Name+"emission" + new_timestamp);
 					ChangeHighBit(mainCASP.EmissionMap.Key);
 				}
-				clone.Add(mainCASP.EmissionMap, DBPFCompressionType.ZLIB);
+				clone.Add(mainCASP.EmissionMap, DBPFCompressionType.Zlib);
 			}
 
 			if (mainCASP.DiffuseMap.Key.Type != 0)
@@ -508,7 +508,7 @@ namespace SolneNia.Core
 					mainCASP.DiffuseMap.Key.Instance = FNV.Hash64(mainCASP.Name+"diffuse" + new_timestamp);
 					ChangeHighBit(mainCASP.DiffuseMap.Key);
 				}
-				clone.Add(mainCASP.DiffuseMap, DBPFCompressionType.ZLIB);
+				clone.Add(mainCASP.DiffuseMap, DBPFCompressionType.Zlib);
 			}
 
 			if (mainCASP.ShadowMap.Key.Type != 0)
@@ -525,7 +525,7 @@ namespace SolneNia.Core
 						mainCASP.ShadowMap.Key.Instance = FNV.Hash64(mainCASP.Name+"shadow" + new_timestamp);
 						ChangeHighBit(mainCASP.ShadowMap.Key);
 					}
-					clone.Add(mainCASP.ShadowMap, DBPFCompressionType.ZLIB);
+					clone.Add(mainCASP.ShadowMap, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -541,7 +541,7 @@ namespace SolneNia.Core
 						mainCASP.SpecularMap.Key.Instance = FNV.Hash64(mainCASP.Name+"specular" + new_timestamp);
 						ChangeHighBit(mainCASP.SpecularMap.Key);
 					}
-					clone.Add(mainCASP.SpecularMap, DBPFCompressionType.ZLIB);
+					clone.Add(mainCASP.SpecularMap, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -555,7 +555,7 @@ namespace SolneNia.Core
 					mainCASP.VariantThumb.Key.Instance = FNV.Hash64(mainCASP.Name+"thumb" + new_timestamp);
 				}
 
-				clone.Add(mainCASP.VariantThumb, DBPFCompressionType.ZLIB);
+				clone.Add(mainCASP.VariantThumb, DBPFCompressionType.Zlib);
 			}
 
 			if (!isReplace)
@@ -568,7 +568,7 @@ namespace SolneNia.Core
 			// A new prototype id separates a standalone copy from the swatches of the original.
 			if (isStandalone) mainCASP.PrototypeId = FNV.Hash32(new_timestamp);
 
-			clone.Add(mainCASP, DBPFCompressionType.ZLIB);
+			clone.Add(mainCASP, DBPFCompressionType.Zlib);
 
 			// Reported to the caller so it can fetch the added part from the package.
 			newCASPInstance = mainCASP.Key.Instance;
@@ -708,7 +708,7 @@ namespace SolneNia.Core
 				foreach (var resource in package.Entries)
 				{
 					var current = package.FetchResource<BasicResource>(resource);
-					clone.Add(current, DBPFCompressionType.ZLIB);
+					clone.Add(current, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -756,7 +756,7 @@ namespace SolneNia.Core
 				diffuse.Key.Instance = FNV.Hash64(casp.Name);
 				diffuse.Key.Instance |= InstanceHighBit;
 				casp.DiffuseMap = diffuse;
-				clone.Add(diffuse, DBPFCompressionType.ZLIB);
+				clone.Add(diffuse, DBPFCompressionType.Zlib);
 			}
 
 			// The colours are replaced, not merged with those copied from the main part.
@@ -773,11 +773,11 @@ namespace SolneNia.Core
 				// The thumbnail instance is hashed from the name, without the high bit.
 				thumb.Key.Instance = FNV.Hash64(casp.Name + "thumb");
 				casp.VariantThumb = thumb;
-				clone.Add(thumb, DBPFCompressionType.ZLIB);
+				clone.Add(thumb, DBPFCompressionType.Zlib);
 			}
 
 			//Add set to the CAS package
-			clone.Add(casp, DBPFCompressionType.ZLIB);
+			clone.Add(casp, DBPFCompressionType.Zlib);
 
 			instance = casp.Key.Instance;
 
@@ -811,7 +811,7 @@ namespace SolneNia.Core
 			resource.Key = key;
 			if (package != null && package.FindKey(key) == null)
 			{
-				package.Add(resource, DBPFCompressionType.ZLIB);
+				package.Add(resource, DBPFCompressionType.Zlib);
 			}
 
 			return key;
@@ -834,7 +834,7 @@ namespace SolneNia.Core
 					var resource = handle.Data<BasicResource>();
 					var copy = resource.Copy();
 					copy.Key = new ResourceKey(key);
-					package.Add(copy, DBPFCompressionType.ZLIB);
+					package.Add(copy, DBPFCompressionType.Zlib);
 				}
 				else
 				{
@@ -887,7 +887,7 @@ namespace SolneNia.Core
 			if (link == null) return;
 			// Externalizing turns an internal resource into a separate linked resource, so it gets
 			// added below.
-			if (externalize) link.AccessLevel = LinkAccessLevel.AccessLinked;
+			if (externalize) link.AccessLevel = LinkAccessLevel.Delayed;
 			if (renumber)
 			{
 				//Reduce the chance of a name collision
@@ -896,8 +896,8 @@ namespace SolneNia.Core
 				if (!dontChangeHighBit) ChangeHighBit(link.Resource.Key);
 			}
 
-			if (package != null && link.AccessLevel == LinkAccessLevel.AccessLinked)
-				package.Add(link.Resource, DBPFCompressionType.ZLIB);
+			if (package != null && link.AccessLevel == LinkAccessLevel.Delayed)
+				package.Add(link.Resource, DBPFCompressionType.Zlib);
 		}
 
 		/// <summary>
@@ -1151,7 +1151,7 @@ namespace SolneNia.Core
 				foreach (var block in model.Lods)
 				{
 					// A linked LOD is looked up in the package. An internal LOD is used directly.
-					var lod = block.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
+					var lod = block.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
 					foreach (var mesh in lod.Meshes)
 					{
 						if (mesh.Material.Resource.Key.Type == MaterialDefinition.Type)
@@ -1165,7 +1165,7 @@ namespace SolneNia.Core
 							empty_entry.VariantId = FNV.Hash32(objd.MaterialVariant);
 							empty_entry.Material = new ResourceLink()
 							{
-								AccessLevel = LinkAccessLevel.AccessInternal,
+								AccessLevel = LinkAccessLevel.Private,
 								Resource = mesh.Material.Resource
 							};
 							set.Entries.Add(empty_entry);
@@ -1209,7 +1209,7 @@ namespace SolneNia.Core
 						for (int k = 0; k < modl.Lods.Count; k++)
 						{
 							var block = modl.Lods[k];
-							var lod = block.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
+							var lod = block.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
 						}
 					}
 				}
@@ -1310,7 +1310,7 @@ namespace SolneNia.Core
 				var model = provider.Find(child_key).Data<Model>();
 				foreach (var lod_ref in model.Lods)
 				{
-					ModelLOD lod = lod_ref.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(lod_ref.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)lod_ref.Model.Resource;
+					ModelLOD lod = lod_ref.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(lod_ref.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)lod_ref.Model.Resource;
 					foreach (var mesh in lod.Meshes)
 					{
 						if (mesh.Material.Resource is MaterialSet)
@@ -1348,7 +1348,7 @@ namespace SolneNia.Core
 								VariantId = 0,
 								Material = new ResourceLink()
 								{
-									AccessLevel = LinkAccessLevel.AccessInternal,
+									AccessLevel = LinkAccessLevel.Private,
 									Resource = original_mat
 								}
 							};
@@ -1362,7 +1362,7 @@ namespace SolneNia.Core
 								VariantId = FNV.Hash32(objd.MaterialVariant),
 								Material = new ResourceLink()
 								{
-									AccessLevel = LinkAccessLevel.AccessInternal,
+									AccessLevel = LinkAccessLevel.Private,
 									Resource = copy_mat
 								}
 							};
@@ -1732,7 +1732,7 @@ namespace SolneNia.Core
 									//Copy it to the new package with the new model name
 									var cutout = cutout_handle.Data<BasicResource>().Copy();
 									cutout.Key.Instance = FNV.Hash64(entry.ModelId, cutout_string);
-									result.Add(cutout, DBPFCompressionType.ZLIB);
+									result.Add(cutout, DBPFCompressionType.Zlib);
 								}
 							}
 						}
@@ -2015,7 +2015,7 @@ namespace SolneNia.Core
                 if (anim_handle != null)
                 {
                     var anim = anim_handle.Data<ClipResource>().Copy();
-                    result.Add(anim, DBPFCompressionType.ZLIB);
+                    result.Add(anim, DBPFCompressionType.Zlib);
                 }
             }
             return result;

@@ -38,6 +38,8 @@ namespace SolneNia.Data.IO.Material
 		BaseTime = 1829873937u,
 		BillboardOrigin = 1211876916u,
 		BillboardSize = 3848695377u,
+		// Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+		BlendGeomMask = 3891929402u,
 		BlendMap = 1032205008u,
 		BlendMap2 = 2856451394u,
 		BlendSelect = 2391112634u,
@@ -124,6 +126,8 @@ namespace SolneNia.Data.IO.Material
 		ColorMap6 = 3287135902u,
 		ColorMap7 = 3287135903u,
 		ColorTexMapping = 4149612821u,
+		// Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+		ColorTintMask = 940371801u,
 		ColorTransform = 1104051426u,
 		ColumnMode = 3046444574u,
 		Controls = 2625546787u,
@@ -171,6 +175,8 @@ namespace SolneNia.Data.IO.Material
 		DiffuseUVScale = 760107134u,
 		DiffUVScale = 193095205u,
 		DirectLightingScale = 2015965964u,
+		// Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+		DirtMap = 2041227656u,
 		DirtOverlay = 1211575906u,
 		DirtUVScale = 3109831659u,
 		DistortionBlend = 1368168081u,

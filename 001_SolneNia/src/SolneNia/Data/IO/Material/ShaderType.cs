@@ -34,6 +34,8 @@ namespace SolneNia.Data.IO.Material
         Cabinet = 4235037199u,
         CASRoom = 2495195189u,
         ClubIndicator = 643406756u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        ColorShift = 449909882u,
         ConvertLightmap = 46422856u,
         CounterCutoutProxy = 717090341u,
         Counters = 2752982882u,
@@ -47,6 +49,8 @@ namespace SolneNia.Data.IO.Material
         FloorThickness = 4274312745u,
         FloorTrim = 2227319321u,
         FootprintDecal = 1515014137u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        Foundation = 1834766190u,
         FountainWater = 690816042u,
         FullBright = 351941470u,
         Gizmo = 1114996413u,
@@ -84,6 +88,8 @@ namespace SolneNia.Data.IO.Material
         Landmark = 2321594729u,
         LargeObject = 1492535787u,
         LightBillboard = 946450320u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        LightBuffer = 903456629u,
         Lightmapgeneration = 2274359037u,
         LotPaint = 2164881482u,
         LotSkirtMaskThumbnail = 2818017609u,
@@ -93,6 +99,8 @@ namespace SolneNia.Data.IO.Material
         ModularFloorPiece = 3717940257u,
         Multicolor = 753656053u,
         Occluder = 119526356u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        Ocean = 3802555985u,
         Painting = 2856933409u,
         Particle = 1839757979u,
         ParticleAlpha = 1727836893u,
@@ -140,6 +148,8 @@ namespace SolneNia.Data.IO.Material
         ShadowDecal = 2548808816u,
         Shadowmap = 570302589u,
         Shadowmapmerged = 3801188249u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        ShadowVolume = 3676982411u,
         SimDropShadow = 394646129u,
         SimGhost = 2501288791u,
         SimGhostCAS = 1511421450u,
@@ -191,6 +201,8 @@ namespace SolneNia.Data.IO.Material
         WallCutoutProxy = 2111181967u,
         Walls = 2538584648u,
         WallTopBottom = 707261915u,
+        // Named by the cloner, in no data of the tree: the hash of the lowercase name (unverified).
+        Wat = 1113986031u,
         Water = 2654748154u,
         WaterStencil = 2500292742u,
         WorldMask = 2997392955u
