@@ -5,7 +5,6 @@ using MahApps.Metro.Controls;
 using SolneNia.Core;
 using SolneNia.Data.IO.Animation;
 using SolneNia.Data.IO.BuyBuild.Geometry;
-using SolneNia.Data.FileDb.Enums;
 using SolneNia.UI.Core;
 
 namespace SolneNia.ViewModels.Warehouse;
