@@ -18,6 +18,7 @@ using SolneNia.Shared.ViewModels.Tools.ColorPalette;
 using SolneNia.TuningEditor.Models;
 using SolneNia.TuningEditor.Models.Document.Elements;
 using SolneNia.UI.Cheats.Batch;
+using SolneNia.UI.Editors.Strings;
 using SolneNia.UI.Editors.Tuning;
 using SolneNia.UI.Warehouse;
 using SolneNia.ViewModels;
@@ -301,9 +302,14 @@ namespace SolneNia.UI.Core
         {
         }
 
+        /// <summary>
+        /// A string picker opens in the string picker view, any other picker in the tuning picker.
+        /// </summary>
         public Task<bool> PickTuningInstance(IEditorPickerViewModel dlg_model)
         {
-            return Task.FromResult(new TuningPickerWindow(dlg_model) { Owner = this }.ShowDialog() == true);
+            BRADATOWindow dlg = dlg_model is StringPickerViewModel strings ? new StringPickerView(strings) : new TuningPickerWindow(dlg_model);
+            dlg.Owner = this;
+            return Task.FromResult(dlg.ShowDialog() == true);
         }
 
         /// <summary>
