@@ -329,7 +329,7 @@ namespace SolneNia.Core
                     var resources = newDefinition.Icon.Where(x => x.Type != 0).ToArray();
                     if (resources.Any())
                     {
-                        var newResources = new List<IResourceKey>();
+                        var newResources = new List<ResourceKey>();
                         foreach (var res in resources)
                             newResources.Add(CloneUtils.CloneResourceKey(res, game, hashSalt, opts.Renumber, result));
                         newDefinition.Icon = newResources;
@@ -345,7 +345,7 @@ namespace SolneNia.Core
                     if (resources.Any())
                     {
                         var newResources =
-                            new List<IResourceKey>();
+                            new List<ResourceKey>();
                         foreach (var res in resources)
                             newResources.Add(CloneUtils.CloneResourceKey(res, game, hashSalt, opts.Renumber, result));
                         newDefinition.Rig = newResources;
@@ -361,7 +361,7 @@ namespace SolneNia.Core
                     if (resources.Any())
                     {
                         var newResources =
-                            new List<IResourceKey>();
+                            new List<ResourceKey>();
                         foreach (var res in resources)
                             newResources.Add(CloneUtils.CloneResourceKey(res, game, hashSalt, opts.Renumber, result));
                         newDefinition.Slot = newResources;
@@ -375,7 +375,7 @@ namespace SolneNia.Core
                 if (opts.CloneModel || opts.CloneTextures)
                 {
                     model = model.Where(x => x.Type != 0).ToList();
-                    var newListKeys = new List<IResourceKey>();
+                    var newListKeys = new List<ResourceKey>();
                     foreach (var modelBlock in model)
                     {
                         // The cutout entry is looked up by the source model instance. This happens
@@ -446,7 +446,7 @@ namespace SolneNia.Core
                     var resources = newDefinition.Footprint.Where(x => x.Type != 0).ToArray();
                     if (resources.Any())
                     {
-                        var newResources = new List<IResourceKey>();
+                        var newResources = new List<ResourceKey>();
                         foreach (var res in resources)
                         {
                             var originalFootprint = game.Find(res)?.Data<FootprintResource>().Copy();
