@@ -59,7 +59,7 @@ namespace SolneNia.Core
 		{
 			// Only the first string table found is used as the basis. Any later tables are
 			// ignored.
-			var basis_stbl = package.FindAll(x => x.Key.Type == StringTable.Type).FirstOrDefault();
+			var basis_stbl = package.FindAll(x => x.Type == StringTable.Type).FirstOrDefault();
 			if (basis_stbl != null)
 			{
 				var stbl = package.FetchResource<StringTable>(basis_stbl);
@@ -410,14 +410,13 @@ namespace SolneNia.Core
 
 			// A recolour reuses the original geometry, so the region map and the meshes are copied
 			// only for a new mesh.
-			if (!isRecolor && mainCASP.RegionMap.Key.Type != 0)
+			if (!isRecolor && mainCASP.RegionMap.Type != 0)
 			{
-				var regionHandle = source.Find(mainCASP.RegionMap.Key);
+				var regionHandle = source.Find(mainCASP.RegionMap);
 
 				if (regionHandle != null)
 				{
 					var regionResource = regionHandle.Data<RegionMap>().Copy();
-					mainCASP.RegionMap = regionResource;
 					// All geometry, the region map and the LOD model links share this one
 					// instance, so they stay linked to each other after renumbering.
 					ulong new_geom_instance = FNV.Hash64(userName + "geom" + new_timestamp) | InstanceHighBit;
@@ -426,7 +425,7 @@ namespace SolneNia.Core
 					{
 						foreach (var component in entry.Models)
 						{
-							var geomHandle = source.Find(component.Key);
+							var geomHandle = source.Find(component);
 							// Geometry that the source cannot find is skipped, and its reference
 							// in the region map is left unchanged.
 							if (geomHandle == null) continue;
@@ -458,7 +457,7 @@ namespace SolneNia.Core
 							}
 							// The region map entry is pointed at the key of the copy, whether or
 							// not that key was changed.
-							component.Key = geom.Key;
+							component.Set(geom.Key);
 							clone.Add(geom, DBPFCompressionType.Zlib);
 						}
 					}
@@ -469,6 +468,7 @@ namespace SolneNia.Core
 						ChangeHighBit(regionResource.Key);
 					}
 
+					mainCASP.RegionMap = regionResource.Key;
 					clone.Add(regionResource, DBPFCompressionType.Zlib);
 
 					// The LODs in the part are repointed at the shared geometry instance, so they
@@ -479,83 +479,88 @@ namespace SolneNia.Core
 						{
 							foreach (var model in lod.LodModels)
 							{
-								model.Key.Instance = new_geom_instance;
-								ChangeHighBit(model.Key);
+								model.Instance = new_geom_instance;
+								ChangeHighBit(model);
 							}
 						}
 					}
 				}
 			}
 
-			if (mainCASP.EmissionMap.Key.Type != 0)
+			if (mainCASP.EmissionMap.Type != 0)
 			{
 				// The emission map is looked up without a null check, unlike the shadow and
 				// specular maps.
-				mainCASP.EmissionMap = source.Find(mainCASP.EmissionMap.Key).Data<BasicResource>().Copy();
+				var emission = source.Find(mainCASP.EmissionMap).Data<BasicResource>().Copy();
 				if (!isReplace)
 				{
-					mainCASP.EmissionMap.Key.Instance = FNV.Hash64(mainCASP.Name+"emission" + new_timestamp);
-					ChangeHighBit(mainCASP.EmissionMap.Key);
+					emission.Key.Instance = FNV.Hash64(mainCASP.Name+"emission" + new_timestamp);
+					ChangeHighBit(emission.Key);
 				}
-				clone.Add(mainCASP.EmissionMap, DBPFCompressionType.Zlib);
+				mainCASP.EmissionMap = emission.Key;
+				clone.Add(emission, DBPFCompressionType.Zlib);
 			}
 
-			if (mainCASP.DiffuseMap.Key.Type != 0)
+			if (mainCASP.DiffuseMap.Type != 0)
 			{
-				mainCASP.DiffuseMap = source.Find(mainCASP.DiffuseMap.Key).Data<BasicResource>().Copy();
+				var diffuse = source.Find(mainCASP.DiffuseMap).Data<BasicResource>().Copy();
 				if (!isReplace)
 				{
-					mainCASP.DiffuseMap.Key.Instance = FNV.Hash64(mainCASP.Name+"diffuse" + new_timestamp);
-					ChangeHighBit(mainCASP.DiffuseMap.Key);
+					diffuse.Key.Instance = FNV.Hash64(mainCASP.Name+"diffuse" + new_timestamp);
+					ChangeHighBit(diffuse.Key);
 				}
-				clone.Add(mainCASP.DiffuseMap, DBPFCompressionType.Zlib);
+				mainCASP.DiffuseMap = diffuse.Key;
+				clone.Add(diffuse, DBPFCompressionType.Zlib);
 			}
 
-			if (mainCASP.ShadowMap.Key.Type != 0)
+			if (mainCASP.ShadowMap.Type != 0)
 			{
-				var shadowHandle = source.Find(mainCASP.ShadowMap.Key);
+				var shadowHandle = source.Find(mainCASP.ShadowMap);
 
 				if (shadowHandle != null)
 				{
 					// The handle fetched above is found a second time here instead of reusing
 					// shadowHandle.
-					mainCASP.ShadowMap = source.Find(mainCASP.ShadowMap.Key).Data<BasicResource>().Copy();
+					var shadow = source.Find(mainCASP.ShadowMap).Data<BasicResource>().Copy();
 					if (!isReplace)
 					{
-						mainCASP.ShadowMap.Key.Instance = FNV.Hash64(mainCASP.Name+"shadow" + new_timestamp);
-						ChangeHighBit(mainCASP.ShadowMap.Key);
+						shadow.Key.Instance = FNV.Hash64(mainCASP.Name+"shadow" + new_timestamp);
+						ChangeHighBit(shadow.Key);
 					}
-					clone.Add(mainCASP.ShadowMap, DBPFCompressionType.Zlib);
+					mainCASP.ShadowMap = shadow.Key;
+					clone.Add(shadow, DBPFCompressionType.Zlib);
 				}
 			}
 
-			if (mainCASP.SpecularMap.Key.Type != 0)
+			if (mainCASP.SpecularMap.Type != 0)
 			{
-				var specularHandle = source.Find(mainCASP.SpecularMap.Key);
+				var specularHandle = source.Find(mainCASP.SpecularMap);
 
 				if (specularHandle != null)
 				{
-					mainCASP.SpecularMap = specularHandle.Data<BasicResource>().Copy();
+					var specular = specularHandle.Data<BasicResource>().Copy();
 					if (!isReplace)
 					{
-						mainCASP.SpecularMap.Key.Instance = FNV.Hash64(mainCASP.Name+"specular" + new_timestamp);
-						ChangeHighBit(mainCASP.SpecularMap.Key);
+						specular.Key.Instance = FNV.Hash64(mainCASP.Name+"specular" + new_timestamp);
+						ChangeHighBit(specular.Key);
 					}
-					clone.Add(mainCASP.SpecularMap, DBPFCompressionType.Zlib);
+					mainCASP.SpecularMap = specular.Key;
+					clone.Add(specular, DBPFCompressionType.Zlib);
 				}
 			}
 
-			if (mainCASP.VariantThumb.Key.Type != 0)
+			if (mainCASP.VariantThumb.Type != 0)
 			{
-				mainCASP.VariantThumb = source.Find(mainCASP.VariantThumb.Key).Data<DSTImageResource>().Copy();
+				var thumb = source.Find(mainCASP.VariantThumb).Data<DSTImageResource>().Copy();
 				if (!isReplace)
 				{
 					// Only the instance of the thumbnail is renumbered. Its group is left without
 					// the high bit.
-					mainCASP.VariantThumb.Key.Instance = FNV.Hash64(mainCASP.Name+"thumb" + new_timestamp);
+					thumb.Key.Instance = FNV.Hash64(mainCASP.Name+"thumb" + new_timestamp);
 				}
 
-				clone.Add(mainCASP.VariantThumb, DBPFCompressionType.Zlib);
+				mainCASP.VariantThumb = thumb.Key;
+				clone.Add(thumb, DBPFCompressionType.Zlib);
 			}
 
 			if (!isReplace)
@@ -616,8 +621,8 @@ namespace SolneNia.Core
 					var casp = AddAdditionalTexture(clone, master_casp, chosen_casp.SwatchColors.ToArray(), out new_instance, true);
 
 					//Update values
-					var diffuse = clone.FetchResource<BasicResource>(casp.DiffuseMap.Key);
-					var clone_diffuse = source.Find(chosen_casp.DiffuseMap.Key).Data<BasicResource>();
+					var diffuse = clone.FetchResource<BasicResource>(casp.DiffuseMap);
+					var clone_diffuse = source.Find(chosen_casp.DiffuseMap).Data<BasicResource>();
 					// Only the pixel data is replaced. The swatch keeps the key of its copied
 					// diffuse map.
 					diffuse.Data = clone_diffuse.Data;
@@ -636,9 +641,9 @@ namespace SolneNia.Core
 						casp.Key.Instance = chosen_casp.Key.Instance;
 						casp.Name = chosen_casp.Name;
 
-						casp.DiffuseMap.Key.Type = chosen_casp.DiffuseMap.Key.Type;
-						casp.DiffuseMap.Key.Group = chosen_casp.DiffuseMap.Key.Group;
-						casp.DiffuseMap.Key.Instance = chosen_casp.DiffuseMap.Key.Instance;
+						casp.DiffuseMap.Type = chosen_casp.DiffuseMap.Type;
+						casp.DiffuseMap.Group = chosen_casp.DiffuseMap.Group;
+						casp.DiffuseMap.Instance = chosen_casp.DiffuseMap.Instance;
 					}
 
                     if (!isReplace && casp.PackID != 0) casp.PackFlags.HidePackIcon = true;
@@ -647,10 +652,10 @@ namespace SolneNia.Core
 						casp.Tags.Add(new Data.IO.Tags.Tag(Data.IO.Tags.TagCategory.Recolorizable, Data.IO.Tags.TagValue.Recolorizable));
 
 					//Add Variant Thumbnail
-					if (chosen_casp.VariantThumb.Key.Type != 0)
+					if (chosen_casp.VariantThumb.Type != 0)
 					{
-						var clone_thumb = source.Find(chosen_casp.VariantThumb.Key).Data<DSTImageResource>();
-						var thumb_handle = provider.Find(casp.VariantThumb.Key);
+						var clone_thumb = source.Find(chosen_casp.VariantThumb).Data<DSTImageResource>();
+						var thumb_handle = provider.Find(casp.VariantThumb);
 						if (thumb_handle != null)
 						{
 							//The thumbnail already exists in the clone; replace its image
@@ -671,15 +676,15 @@ namespace SolneNia.Core
 							}
 							// This assigns to chosen_casp and does not add the thumbnail to the
 							// clone, so casp keeps the thumbnail it copied from the master.
-							chosen_casp.VariantThumb = thumb;
+							chosen_casp.VariantThumb = thumb.Key;
 						}
 					}
-					else if (casp.VariantThumbnailInstance != 0)
+					else if (casp.VariantThumb.Instance != 0)
 					{
 						// The chosen part has no thumbnail, so the thumbnail copied from the
 						// master is removed and the link is cleared.
 						clone.Remove(casp.VariantThumb);
-						casp.VariantThumbnailInstance = 0;
+						casp.VariantThumb.Instance = 0;
 					}
 
 				}
@@ -749,13 +754,13 @@ namespace SolneNia.Core
 			casp.Key.Instance = FNV.Hash64(time_stamp);
 			casp.Key.Instance |= InstanceHighBit;
 
-			if (casp.DiffuseMap.Key.Type != 0)
+			if (casp.DiffuseMap.Type != 0)
 			{
 				//Copy the diffuse map under the new name
-				var diffuse = clone.FetchResource<RLE2ImageResource>(casp.DiffuseMap.Key).Copy();
+				var diffuse = clone.FetchResource<RLE2ImageResource>(casp.DiffuseMap).Copy();
 				diffuse.Key.Instance = FNV.Hash64(casp.Name);
 				diffuse.Key.Instance |= InstanceHighBit;
-				casp.DiffuseMap = diffuse;
+				casp.DiffuseMap = diffuse.Key;
 				clone.Add(diffuse, DBPFCompressionType.Zlib);
 			}
 
@@ -767,12 +772,12 @@ namespace SolneNia.Core
 				casp.SwatchColors.Add(color);
 			}
 
-			if (casp.VariantThumb.Key.Type != 0)
+			if (casp.VariantThumb.Type != 0)
 			{
-				var thumb = clone.FetchResource<DSTImageResource>(casp.VariantThumb.Key).Copy();
+				var thumb = clone.FetchResource<DSTImageResource>(casp.VariantThumb).Copy();
 				// The thumbnail instance is hashed from the name, without the high bit.
 				thumb.Key.Instance = FNV.Hash64(casp.Name + "thumb");
-				casp.VariantThumb = thumb;
+				casp.VariantThumb = thumb.Key;
 				clone.Add(thumb, DBPFCompressionType.Zlib);
 			}
 
@@ -1941,7 +1946,7 @@ namespace SolneNia.Core
 			var cobj = result.FetchResource<ObjectCatalogResource>(cobj_handle);
 
 			//Get the thumbnail reference
-			var thumbHandle = result.FindAll(x => x.Key.Instance == cobj.Common.VariantThumbImageHash && x.Type == DSTImageResource.Type).FirstOrDefault();
+			var thumbHandle = result.FindAll(x => x.Instance == cobj.Common.VariantThumbImageHash && x.Type == DSTImageResource.Type).FirstOrDefault();
 			if (thumbHandle != null)
 			{
 				//Delete the thumbnail explicitly.  We're not trying to see if another item uses it
@@ -1954,9 +1959,9 @@ namespace SolneNia.Core
 			var others = result.FindAll(x => x.Instance == instance);
 			// Removed only after the definition has been read, because its models and variant are
 			// needed below.
-			foreach (var resource in others.ToArray()) result.Remove(resource.Key);
+			foreach (var resource in others.ToArray()) result.Remove(resource);
 
-			var models = result.FindAll(x => x.Type == Model.Type && objd.Model.Contains(x.Key)).Select(result.FetchResource<Model>).ToArray();
+			var models = result.FindAll(x => x.Type == Model.Type && objd.Model.Contains(new ResourceKey(x))).Select(result.FetchResource<Model>).ToArray();
 			foreach (var model in models)
 			{
 				foreach (var entry in model.Lods)

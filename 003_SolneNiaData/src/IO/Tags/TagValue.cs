@@ -1407,6 +1407,9 @@ namespace SolneNia.Data.IO.Tags {
         Recipe_Meal_Lunch = 0x5E7,
         Recipe_Type_Drink = 0x5E2,
         Recipe_Type_Food = 0x5E1,
+        // Unverified: no file of the tree gives this tag's number; it takes the next number above
+        // the highest in use, so it reuses none.
+        Recolorizable = 0x8005,
         Region_ActiveCareer = 0x3095,
         Region_Camping = 0x4DD,
         Region_Residential = 0x4DC,

@@ -90,5 +90,7 @@ namespace SolneNia.Data.IO.Tags
     /// without editing this line.
     /// </summary>
     AtPo_TrainSpot = 137,
+    // Unverified: no file of the tree gives this category's number; it takes the next free one.
+    Recolorizable = 138,
   }
 }
