@@ -59,7 +59,7 @@ namespace SolneNia.Core
 		{
 			// Only the first string table found is used as the basis. Any later tables are
 			// ignored.
-			var basis_stbl = package.FindAll(x => x.Key.Type == StringTable.Type).FirstOrDefault();
+			var basis_stbl = package.FindAll(x => x.Type == StringTable.Type).FirstOrDefault();
 			if (basis_stbl != null)
 			{
 				var stbl = package.FetchResource<StringTable>(basis_stbl);
@@ -87,7 +87,7 @@ namespace SolneNia.Core
 				// The group always has the high bit set, which marks the table as local to this
 				// package.
 				new_stbl.Key = new ResourceKey(StringTable.Type, GroupHighBit, stbl_instance);
-				package.Add(new_stbl, DBPFCompressionType.ZLIB);
+				package.Add(new_stbl, DBPFCompressionType.Zlib);
 			}
 		}
 
@@ -168,13 +168,13 @@ namespace SolneNia.Core
 				// its own texture instance even when several swatches share one source texture.
 				dst.Key.Instance = FNV.Hash64("texture" + dst.Key + new_timestamp);
 				shader.Texture = dst;
-				result.Add(dst, DBPFCompressionType.ZLIB);
+				result.Add(dst, DBPFCompressionType.Zlib);
 
 				// The material name is derived from the new wall instance, the prototype id and
 				// the wall height. The instance must therefore be assigned before this loop runs.
 				mtrl.MaterialName = GetWallMaterialNameHash(wall.Key.Instance, wall.PrototypeId, entry.WallHeight);
 				mtrl.Key.Instance = FNV.Hash64(mtrl.Key.Instance + "MATD" + new_timestamp);
-				result.Add(mtrl, DBPFCompressionType.ZLIB);
+				result.Add(mtrl, DBPFCompressionType.Zlib);
 				// The wall entry now points to the copied material and no longer to the one in the
 				// package it was copied from.
 				entry.Material = mtrl;
@@ -189,7 +189,7 @@ namespace SolneNia.Core
 				{
 					BuyBuildThumbnailResource thumb = thumb_handle.Data<BuyBuildThumbnailResource>().Copy();
 					thumb.Key.Instance = wall.Key.Instance;
-					result.Add(thumb, DBPFCompressionType.ZLIB);
+					result.Add(thumb, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -199,11 +199,11 @@ namespace SolneNia.Core
 				// The hash input is the number text followed by the timestamp.
 				value.Key.Instance = FNV.Hash64(value.Key.Instance + new_timestamp);
 				corner.TextureDiffuse = value;
-				result.Add(value, DBPFCompressionType.ZLIB);
+				result.Add(value, DBPFCompressionType.Zlib);
 			}
 
 			// The wall is added last, after everything it links to is already in the package.
-			result.Add(wall, DBPFCompressionType.ZLIB);
+			result.Add(wall, DBPFCompressionType.Zlib);
 
 			// Re-fetched through the provider so the caller gets a handle to the added copy.
 			var handle = provider.Find(wall.Key);
@@ -251,7 +251,7 @@ namespace SolneNia.Core
 			wall.Common.DescriptionHash = FNV.Hash32(wall.Common.DescriptionHash + new_timestamp);
 			new_stbl[wall.Common.NameHash] = old_name;
 			new_stbl[wall.Common.DescriptionHash] = old_desc;
-			result.Add(new_stbl, DBPFCompressionType.ZLIB);
+			result.Add(new_stbl, DBPFCompressionType.Zlib);
 
 			// Adds the per-language copies next to the table that was just added.
 			FixLanguageSTBL(result, local_stbl_instance, true);
@@ -283,12 +283,12 @@ namespace SolneNia.Core
 					texture.Key.Group = GroupHighBit;
 					texture.Key.Instance = FNV.Hash64("texture" + texture.Key.Instance + new_timestamp);
 					field.Texture = texture;
-					result.Add(texture, DBPFCompressionType.ZLIB);
+					result.Add(texture, DBPFCompressionType.Zlib);
 				}
 
 				mtrl.Key.Group = GroupHighBit;
 				mtrl.Key.Instance = FNV.Hash64(mtrl.Key.Instance + "MATD" + new_timestamp);
-				result.Add(mtrl, DBPFCompressionType.ZLIB);
+				result.Add(mtrl, DBPFCompressionType.Zlib);
 			}
 
 			//Loop through the thumbnails and add the orig wall instance as a key so it can be loaded up as a thumbnail
@@ -299,7 +299,7 @@ namespace SolneNia.Core
 				{
 					BuyBuildThumbnailResource thumb = thumb_handle.Data<BuyBuildThumbnailResource>().Copy();
 					thumb.Key.Instance = wall_instance;
-					result.Add(thumb, DBPFCompressionType.ZLIB);
+					result.Add(thumb, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -311,7 +311,7 @@ namespace SolneNia.Core
 				// specular copies of the same source never end up with the same instance.
 				diffuse.Key.Instance = FNV.Hash64(corner.TextureDiffuse.Key.Instance + "_CORNER_DIFFUSE_" + new_timestamp);
 				corner.TextureDiffuse = diffuse;
-				result.Add(diffuse, DBPFCompressionType.ZLIB);
+				result.Add(diffuse, DBPFCompressionType.Zlib);
 
 				// The normal and specular textures are copied only when the corner's flag says it
 				// has them.
@@ -324,13 +324,13 @@ namespace SolneNia.Core
 					// keep the keys apart.
 					normal.Key.Instance = FNV.Hash64(corner.TextureNormal.Key.Instance + "_CORNER_SPECULAR_" + new_timestamp);
 					corner.TextureNormal = normal;
-					result.Add(normal, DBPFCompressionType.ZLIB);
+					result.Add(normal, DBPFCompressionType.Zlib);
 
 					DSTImageResource specular = game.Find(corner.TextureSpecular.Key).Data<DSTImageResource>().Copy();
 					specular.Key.Group = GroupHighBit;
 					specular.Key.Instance = FNV.Hash64(corner.TextureSpecular.Key.Instance + "_CORNER_NORMAL_" + new_timestamp);
 					corner.TextureSpecular = specular;
-					result.Add(specular, DBPFCompressionType.ZLIB);
+					result.Add(specular, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -338,7 +338,7 @@ namespace SolneNia.Core
 			// and thumbnails.
 			wall.Key.Group = GroupHighBit;
 			wall.Key.Instance = wall_instance;
-			result.Add(wall, DBPFCompressionType.ZLIB);
+			result.Add(wall, DBPFCompressionType.Zlib);
 
 			return result;
 
@@ -410,14 +410,13 @@ namespace SolneNia.Core
 
 			// A recolour reuses the original geometry, so the region map and the meshes are copied
 			// only for a new mesh.
-			if (!isRecolor && mainCASP.RegionMap.Key.Type != 0)
+			if (!isRecolor && mainCASP.RegionMap.Type != 0)
 			{
-				var regionHandle = source.Find(mainCASP.RegionMap.Key);
+				var regionHandle = source.Find(mainCASP.RegionMap);
 
 				if (regionHandle != null)
 				{
 					var regionResource = regionHandle.Data<RegionMap>().Copy();
-					mainCASP.RegionMap = regionResource;
 					// All geometry, the region map and the LOD model links share this one
 					// instance, so they stay linked to each other after renumbering.
 					ulong new_geom_instance = FNV.Hash64(userName + "geom" + new_timestamp) | InstanceHighBit;
@@ -426,7 +425,7 @@ namespace SolneNia.Core
 					{
 						foreach (var component in entry.Models)
 						{
-							var geomHandle = source.Find(component.Key);
+							var geomHandle = source.Find(component);
 							// Geometry that the source cannot find is skipped, and its reference
 							// in the region map is left unchanged.
 							if (geomHandle == null) continue;
@@ -445,7 +444,7 @@ namespace SolneNia.Core
 										ChangeHighBit(normal.Key);
 									}
 									geom.Material.NormalMap.Texture = normal;
-									clone.Add(normal, DBPFCompressionType.ZLIB);
+									clone.Add(normal, DBPFCompressionType.Zlib);
 								}
 							}
 
@@ -458,8 +457,8 @@ namespace SolneNia.Core
 							}
 							// The region map entry is pointed at the key of the copy, whether or
 							// not that key was changed.
-							component.Key = geom.Key;
-							clone.Add(geom, DBPFCompressionType.ZLIB);
+							component.Set(geom.Key);
+							clone.Add(geom, DBPFCompressionType.Zlib);
 						}
 					}
 
@@ -469,7 +468,8 @@ namespace SolneNia.Core
 						ChangeHighBit(regionResource.Key);
 					}
 
-					clone.Add(regionResource, DBPFCompressionType.ZLIB);
+					mainCASP.RegionMap = regionResource.Key;
+					clone.Add(regionResource, DBPFCompressionType.Zlib);
 
 					// The LODs in the part are repointed at the shared geometry instance, so they
 					// match the renumbered region map.
@@ -479,83 +479,88 @@ namespace SolneNia.Core
 						{
 							foreach (var model in lod.LodModels)
 							{
-								model.Key.Instance = new_geom_instance;
-								ChangeHighBit(model.Key);
+								model.Instance = new_geom_instance;
+								ChangeHighBit(model);
 							}
 						}
 					}
 				}
 			}
 
-			if (mainCASP.EmissionMap.Key.Type != 0)
+			if (mainCASP.EmissionMap.Type != 0)
 			{
 				// The emission map is looked up without a null check, unlike the shadow and
 				// specular maps.
-				mainCASP.EmissionMap = source.Find(mainCASP.EmissionMap.Key).Data<BasicResource>().Copy();
+				var emission = source.Find(mainCASP.EmissionMap).Data<BasicResource>().Copy();
 				if (!isReplace)
 				{
-					mainCASP.EmissionMap.Key.Instance = FNV.Hash64(mainCASP.Name+"emission" + new_timestamp);
-					ChangeHighBit(mainCASP.EmissionMap.Key);
+					emission.Key.Instance = FNV.Hash64(mainCASP.Name+"emission" + new_timestamp);
+					ChangeHighBit(emission.Key);
 				}
-				clone.Add(mainCASP.EmissionMap, DBPFCompressionType.ZLIB);
+				mainCASP.EmissionMap = emission.Key;
+				clone.Add(emission, DBPFCompressionType.Zlib);
 			}
 
-			if (mainCASP.DiffuseMap.Key.Type != 0)
+			if (mainCASP.DiffuseMap.Type != 0)
 			{
-				mainCASP.DiffuseMap = source.Find(mainCASP.DiffuseMap.Key).Data<BasicResource>().Copy();
+				var diffuse = source.Find(mainCASP.DiffuseMap).Data<BasicResource>().Copy();
 				if (!isReplace)
 				{
-					mainCASP.DiffuseMap.Key.Instance = FNV.Hash64(mainCASP.Name+"diffuse" + new_timestamp);
-					ChangeHighBit(mainCASP.DiffuseMap.Key);
+					diffuse.Key.Instance = FNV.Hash64(mainCASP.Name+"diffuse" + new_timestamp);
+					ChangeHighBit(diffuse.Key);
 				}
-				clone.Add(mainCASP.DiffuseMap, DBPFCompressionType.ZLIB);
+				mainCASP.DiffuseMap = diffuse.Key;
+				clone.Add(diffuse, DBPFCompressionType.Zlib);
 			}
 
-			if (mainCASP.ShadowMap.Key.Type != 0)
+			if (mainCASP.ShadowMap.Type != 0)
 			{
-				var shadowHandle = source.Find(mainCASP.ShadowMap.Key);
+				var shadowHandle = source.Find(mainCASP.ShadowMap);
 
 				if (shadowHandle != null)
 				{
 					// The handle fetched above is found a second time here instead of reusing
 					// shadowHandle.
-					mainCASP.ShadowMap = source.Find(mainCASP.ShadowMap.Key).Data<BasicResource>().Copy();
+					var shadow = source.Find(mainCASP.ShadowMap).Data<BasicResource>().Copy();
 					if (!isReplace)
 					{
-						mainCASP.ShadowMap.Key.Instance = FNV.Hash64(mainCASP.Name+"shadow" + new_timestamp);
-						ChangeHighBit(mainCASP.ShadowMap.Key);
+						shadow.Key.Instance = FNV.Hash64(mainCASP.Name+"shadow" + new_timestamp);
+						ChangeHighBit(shadow.Key);
 					}
-					clone.Add(mainCASP.ShadowMap, DBPFCompressionType.ZLIB);
+					mainCASP.ShadowMap = shadow.Key;
+					clone.Add(shadow, DBPFCompressionType.Zlib);
 				}
 			}
 
-			if (mainCASP.SpecularMap.Key.Type != 0)
+			if (mainCASP.SpecularMap.Type != 0)
 			{
-				var specularHandle = source.Find(mainCASP.SpecularMap.Key);
+				var specularHandle = source.Find(mainCASP.SpecularMap);
 
 				if (specularHandle != null)
 				{
-					mainCASP.SpecularMap = specularHandle.Data<BasicResource>().Copy();
+					var specular = specularHandle.Data<BasicResource>().Copy();
 					if (!isReplace)
 					{
-						mainCASP.SpecularMap.Key.Instance = FNV.Hash64(mainCASP.Name+"specular" + new_timestamp);
-						ChangeHighBit(mainCASP.SpecularMap.Key);
+						specular.Key.Instance = FNV.Hash64(mainCASP.Name+"specular" + new_timestamp);
+						ChangeHighBit(specular.Key);
 					}
-					clone.Add(mainCASP.SpecularMap, DBPFCompressionType.ZLIB);
+					mainCASP.SpecularMap = specular.Key;
+					clone.Add(specular, DBPFCompressionType.Zlib);
 				}
 			}
 
-			if (mainCASP.VariantThumb.Key.Type != 0)
+			if (mainCASP.VariantThumb.Type != 0)
 			{
-				mainCASP.VariantThumb = source.Find(mainCASP.VariantThumb.Key).Data<DSTImageResource>().Copy();
+				var thumb = source.Find(mainCASP.VariantThumb).Data<DSTImageResource>().Copy();
 				if (!isReplace)
 				{
 					// Only the instance of the thumbnail is renumbered. Its group is left without
 					// the high bit.
-					mainCASP.VariantThumb.Key.Instance = FNV.Hash64(mainCASP.Name+"thumb" + new_timestamp);
+					thumb.Key.Instance = FNV.Hash64(mainCASP.Name+"thumb" + new_timestamp);
 				}
 
-				clone.Add(mainCASP.VariantThumb, DBPFCompressionType.ZLIB);
+				mainCASP.VariantThumb = thumb.Key;
+				clone.Add(thumb, DBPFCompressionType.Zlib);
 			}
 
 			if (!isReplace)
@@ -568,7 +573,7 @@ namespace SolneNia.Core
 			// A new prototype id separates a standalone copy from the swatches of the original.
 			if (isStandalone) mainCASP.PrototypeId = FNV.Hash32(new_timestamp);
 
-			clone.Add(mainCASP, DBPFCompressionType.ZLIB);
+			clone.Add(mainCASP, DBPFCompressionType.Zlib);
 
 			// Reported to the caller so it can fetch the added part from the package.
 			newCASPInstance = mainCASP.Key.Instance;
@@ -616,8 +621,8 @@ namespace SolneNia.Core
 					var casp = AddAdditionalTexture(clone, master_casp, chosen_casp.SwatchColors.ToArray(), out new_instance, true);
 
 					//Update values
-					var diffuse = clone.FetchResource<BasicResource>(casp.DiffuseMap.Key);
-					var clone_diffuse = source.Find(chosen_casp.DiffuseMap.Key).Data<BasicResource>();
+					var diffuse = clone.FetchResource<BasicResource>(casp.DiffuseMap);
+					var clone_diffuse = source.Find(chosen_casp.DiffuseMap).Data<BasicResource>();
 					// Only the pixel data is replaced. The swatch keeps the key of its copied
 					// diffuse map.
 					diffuse.Data = clone_diffuse.Data;
@@ -636,9 +641,9 @@ namespace SolneNia.Core
 						casp.Key.Instance = chosen_casp.Key.Instance;
 						casp.Name = chosen_casp.Name;
 
-						casp.DiffuseMap.Key.Type = chosen_casp.DiffuseMap.Key.Type;
-						casp.DiffuseMap.Key.Group = chosen_casp.DiffuseMap.Key.Group;
-						casp.DiffuseMap.Key.Instance = chosen_casp.DiffuseMap.Key.Instance;
+						casp.DiffuseMap.Type = chosen_casp.DiffuseMap.Type;
+						casp.DiffuseMap.Group = chosen_casp.DiffuseMap.Group;
+						casp.DiffuseMap.Instance = chosen_casp.DiffuseMap.Instance;
 					}
 
                     if (!isReplace && casp.PackID != 0) casp.PackFlags.HidePackIcon = true;
@@ -647,10 +652,10 @@ namespace SolneNia.Core
 						casp.Tags.Add(new Data.IO.Tags.Tag(Data.IO.Tags.TagCategory.Recolorizable, Data.IO.Tags.TagValue.Recolorizable));
 
 					//Add Variant Thumbnail
-					if (chosen_casp.VariantThumb.Key.Type != 0)
+					if (chosen_casp.VariantThumb.Type != 0)
 					{
-						var clone_thumb = source.Find(chosen_casp.VariantThumb.Key).Data<DSTImageResource>();
-						var thumb_handle = provider.Find(casp.VariantThumb.Key);
+						var clone_thumb = source.Find(chosen_casp.VariantThumb).Data<DSTImageResource>();
+						var thumb_handle = provider.Find(casp.VariantThumb);
 						if (thumb_handle != null)
 						{
 							//The thumbnail already exists in the clone; replace its image
@@ -671,15 +676,15 @@ namespace SolneNia.Core
 							}
 							// This assigns to chosen_casp and does not add the thumbnail to the
 							// clone, so casp keeps the thumbnail it copied from the master.
-							chosen_casp.VariantThumb = thumb;
+							chosen_casp.VariantThumb = thumb.Key;
 						}
 					}
-					else if (casp.VariantThumbnailInstance != 0)
+					else if (casp.VariantThumb.Instance != 0)
 					{
 						// The chosen part has no thumbnail, so the thumbnail copied from the
 						// master is removed and the link is cleared.
 						clone.Remove(casp.VariantThumb);
-						casp.VariantThumbnailInstance = 0;
+						casp.VariantThumb.Instance = 0;
 					}
 
 				}
@@ -708,7 +713,7 @@ namespace SolneNia.Core
 				foreach (var resource in package.Entries)
 				{
 					var current = package.FetchResource<BasicResource>(resource);
-					clone.Add(current, DBPFCompressionType.ZLIB);
+					clone.Add(current, DBPFCompressionType.Zlib);
 				}
 			}
 
@@ -749,14 +754,14 @@ namespace SolneNia.Core
 			casp.Key.Instance = FNV.Hash64(time_stamp);
 			casp.Key.Instance |= InstanceHighBit;
 
-			if (casp.DiffuseMap.Key.Type != 0)
+			if (casp.DiffuseMap.Type != 0)
 			{
 				//Copy the diffuse map under the new name
-				var diffuse = clone.FetchResource<RLE2ImageResource>(casp.DiffuseMap.Key).Copy();
+				var diffuse = clone.FetchResource<RLE2ImageResource>(casp.DiffuseMap).Copy();
 				diffuse.Key.Instance = FNV.Hash64(casp.Name);
 				diffuse.Key.Instance |= InstanceHighBit;
-				casp.DiffuseMap = diffuse;
-				clone.Add(diffuse, DBPFCompressionType.ZLIB);
+				casp.DiffuseMap = diffuse.Key;
+				clone.Add(diffuse, DBPFCompressionType.Zlib);
 			}
 
 			// The colours are replaced, not merged with those copied from the main part.
@@ -767,17 +772,17 @@ namespace SolneNia.Core
 				casp.SwatchColors.Add(color);
 			}
 
-			if (casp.VariantThumb.Key.Type != 0)
+			if (casp.VariantThumb.Type != 0)
 			{
-				var thumb = clone.FetchResource<DSTImageResource>(casp.VariantThumb.Key).Copy();
+				var thumb = clone.FetchResource<DSTImageResource>(casp.VariantThumb).Copy();
 				// The thumbnail instance is hashed from the name, without the high bit.
 				thumb.Key.Instance = FNV.Hash64(casp.Name + "thumb");
-				casp.VariantThumb = thumb;
-				clone.Add(thumb, DBPFCompressionType.ZLIB);
+				casp.VariantThumb = thumb.Key;
+				clone.Add(thumb, DBPFCompressionType.Zlib);
 			}
 
 			//Add set to the CAS package
-			clone.Add(casp, DBPFCompressionType.ZLIB);
+			clone.Add(casp, DBPFCompressionType.Zlib);
 
 			instance = casp.Key.Instance;
 
@@ -811,7 +816,7 @@ namespace SolneNia.Core
 			resource.Key = key;
 			if (package != null && package.FindKey(key) == null)
 			{
-				package.Add(resource, DBPFCompressionType.ZLIB);
+				package.Add(resource, DBPFCompressionType.Zlib);
 			}
 
 			return key;
@@ -834,7 +839,7 @@ namespace SolneNia.Core
 					var resource = handle.Data<BasicResource>();
 					var copy = resource.Copy();
 					copy.Key = new ResourceKey(key);
-					package.Add(copy, DBPFCompressionType.ZLIB);
+					package.Add(copy, DBPFCompressionType.Zlib);
 				}
 				else
 				{
@@ -887,7 +892,7 @@ namespace SolneNia.Core
 			if (link == null) return;
 			// Externalizing turns an internal resource into a separate linked resource, so it gets
 			// added below.
-			if (externalize) link.AccessLevel = LinkAccessLevel.AccessLinked;
+			if (externalize) link.AccessLevel = LinkAccessLevel.Delayed;
 			if (renumber)
 			{
 				//Reduce the chance of a name collision
@@ -896,8 +901,8 @@ namespace SolneNia.Core
 				if (!dontChangeHighBit) ChangeHighBit(link.Resource.Key);
 			}
 
-			if (package != null && link.AccessLevel == LinkAccessLevel.AccessLinked)
-				package.Add(link.Resource, DBPFCompressionType.ZLIB);
+			if (package != null && link.AccessLevel == LinkAccessLevel.Delayed)
+				package.Add(link.Resource, DBPFCompressionType.Zlib);
 		}
 
 		/// <summary>
@@ -1151,7 +1156,7 @@ namespace SolneNia.Core
 				foreach (var block in model.Lods)
 				{
 					// A linked LOD is looked up in the package. An internal LOD is used directly.
-					var lod = block.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
+					var lod = block.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
 					foreach (var mesh in lod.Meshes)
 					{
 						if (mesh.Material.Resource.Key.Type == MaterialDefinition.Type)
@@ -1165,7 +1170,7 @@ namespace SolneNia.Core
 							empty_entry.VariantId = FNV.Hash32(objd.MaterialVariant);
 							empty_entry.Material = new ResourceLink()
 							{
-								AccessLevel = LinkAccessLevel.AccessInternal,
+								AccessLevel = LinkAccessLevel.Private,
 								Resource = mesh.Material.Resource
 							};
 							set.Entries.Add(empty_entry);
@@ -1209,7 +1214,7 @@ namespace SolneNia.Core
 						for (int k = 0; k < modl.Lods.Count; k++)
 						{
 							var block = modl.Lods[k];
-							var lod = block.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
+							var lod = block.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(block.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)block.Model.Resource;
 						}
 					}
 				}
@@ -1310,7 +1315,7 @@ namespace SolneNia.Core
 				var model = provider.Find(child_key).Data<Model>();
 				foreach (var lod_ref in model.Lods)
 				{
-					ModelLOD lod = lod_ref.Model.AccessLevel == LinkAccessLevel.AccessLinked ? provider.Find(lod_ref.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)lod_ref.Model.Resource;
+					ModelLOD lod = lod_ref.Model.AccessLevel == LinkAccessLevel.Delayed ? provider.Find(lod_ref.Model.Resource.Key).Data<ModelLOD>() : (ModelLOD)lod_ref.Model.Resource;
 					foreach (var mesh in lod.Meshes)
 					{
 						if (mesh.Material.Resource is MaterialSet)
@@ -1348,7 +1353,7 @@ namespace SolneNia.Core
 								VariantId = 0,
 								Material = new ResourceLink()
 								{
-									AccessLevel = LinkAccessLevel.AccessInternal,
+									AccessLevel = LinkAccessLevel.Private,
 									Resource = original_mat
 								}
 							};
@@ -1362,7 +1367,7 @@ namespace SolneNia.Core
 								VariantId = FNV.Hash32(objd.MaterialVariant),
 								Material = new ResourceLink()
 								{
-									AccessLevel = LinkAccessLevel.AccessInternal,
+									AccessLevel = LinkAccessLevel.Private,
 									Resource = copy_mat
 								}
 							};
@@ -1732,7 +1737,7 @@ namespace SolneNia.Core
 									//Copy it to the new package with the new model name
 									var cutout = cutout_handle.Data<BasicResource>().Copy();
 									cutout.Key.Instance = FNV.Hash64(entry.ModelId, cutout_string);
-									result.Add(cutout, DBPFCompressionType.ZLIB);
+									result.Add(cutout, DBPFCompressionType.Zlib);
 								}
 							}
 						}
@@ -1941,7 +1946,7 @@ namespace SolneNia.Core
 			var cobj = result.FetchResource<ObjectCatalogResource>(cobj_handle);
 
 			//Get the thumbnail reference
-			var thumbHandle = result.FindAll(x => x.Key.Instance == cobj.Common.VariantThumbImageHash && x.Type == DSTImageResource.Type).FirstOrDefault();
+			var thumbHandle = result.FindAll(x => x.Instance == cobj.Common.VariantThumbImageHash && x.Type == DSTImageResource.Type).FirstOrDefault();
 			if (thumbHandle != null)
 			{
 				//Delete the thumbnail explicitly.  We're not trying to see if another item uses it
@@ -1954,9 +1959,9 @@ namespace SolneNia.Core
 			var others = result.FindAll(x => x.Instance == instance);
 			// Removed only after the definition has been read, because its models and variant are
 			// needed below.
-			foreach (var resource in others.ToArray()) result.Remove(resource.Key);
+			foreach (var resource in others.ToArray()) result.Remove(resource);
 
-			var models = result.FindAll(x => x.Type == Model.Type && objd.Model.Contains(x.Key)).Select(result.FetchResource<Model>).ToArray();
+			var models = result.FindAll(x => x.Type == Model.Type && objd.Model.Contains(new ResourceKey(x))).Select(result.FetchResource<Model>).ToArray();
 			foreach (var model in models)
 			{
 				foreach (var entry in model.Lods)
@@ -2015,7 +2020,7 @@ namespace SolneNia.Core
                 if (anim_handle != null)
                 {
                     var anim = anim_handle.Data<ClipResource>().Copy();
-                    result.Add(anim, DBPFCompressionType.ZLIB);
+                    result.Add(anim, DBPFCompressionType.Zlib);
                 }
             }
             return result;

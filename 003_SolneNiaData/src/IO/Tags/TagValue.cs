@@ -1360,6 +1360,9 @@ namespace SolneNia.Data.IO.Tags {
         Object_Bar = 0x15D,
         Occult_Alien = 0x301F,
         Occult_Human = 0x51E,
+        // Unverified: no file of the tree gives this tag's number; it takes the next number above
+        // the highest in use, so it reuses none.
+        Occult_Werewolf = 0x8004,
         OutfitCategory_Athletic = 0x50,
         OutfitCategory_Bathing = 0x52,
         OutfitCategory_Career = 0x107,
@@ -1404,6 +1407,9 @@ namespace SolneNia.Data.IO.Tags {
         Recipe_Meal_Lunch = 0x5E7,
         Recipe_Type_Drink = 0x5E2,
         Recipe_Type_Food = 0x5E1,
+        // Unverified: no file of the tree gives this tag's number; it takes the next number above
+        // the highest in use, so it reuses none.
+        Recolorizable = 0x8005,
         Region_ActiveCareer = 0x3095,
         Region_Camping = 0x4DD,
         Region_Residential = 0x4DC,
