@@ -18,7 +18,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
-using TGIPair = SolneNia.Data.IO.Core.TGIPair;
 
 namespace SolneNia.ViewModels.Generic
 {
