@@ -368,6 +368,7 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
             {
                 Package.Add(item, DBPFCompressionType.Zlib);
             }
+            PackageTriggerRegistry.Execute(PackageTriggerCondition.BeforeSave, Package);
             Package.Save();
         }
         finally
@@ -421,6 +422,7 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
             // existing keys alone do not trigger it.
             if (added > 0)
             {
+                PackageTriggerRegistry.Execute(PackageTriggerCondition.BeforeSave, Package);
                 Package.Save();
             }
         }

@@ -26,6 +26,11 @@ namespace SolneNia.ViewModels.Warehouse
         /// </summary>
         public static readonly HashSet<uint> ResourceNameContributorResourceTypes = TypeIdsOf(typeof(IContributeResourceNames));
 
+        /// <summary>
+        /// The type ids of the swatch resource classes (the catalog items a package's content groups by prototype).
+        /// </summary>
+        public static readonly HashSet<uint> SwatchResourceTypes = TypeIdsOf(typeof(ISwatchResource));
+
         public abstract IWindow Window { get; }
 
         public abstract IResourceKey Key { get; }
