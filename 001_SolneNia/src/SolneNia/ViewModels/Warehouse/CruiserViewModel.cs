@@ -601,7 +601,7 @@ namespace SolneNia.ViewModels.Warehouse
                     .Select(x => new WarehouseFiletableResourceViewModel(this, x))
                     .Union(
                         BRADATO.WorldQuery.Worlds.Where(x => game == null || x.Package.Filename.Contains(game.Path) || x.Package.Filename.Contains(game.DeltaPath))
-                            .SelectMany<PackageResourceProvider, IResourceHandle>(x => x.FindAll(typeId: null, groupId: this.group, instanceId: this.instance).Where(c => selected_types.Contains(c.Type)))
+                            .SelectMany<IResourceProvider, IResourceHandle>(x => x.FindAll(type: null, group: this.group, instance: this.instance).Where(c => selected_types.Contains(c.Type)))
                             .Select(x => new WarehouseFiletableResourceViewModel(this, x)));
 
                 return resources;

@@ -29,7 +29,7 @@ namespace SolneNia.ViewModels.Warehouse
         /// <summary>
         /// The type ids of the swatch resource classes (the catalog items a package's content groups by prototype).
         /// </summary>
-        public static readonly HashSet<uint> SwatchResourceTypes = TypeIdsOf(typeof(ISwatchResource));
+        public static readonly uint[] SwatchResourceTypes = TypeIdsOf(typeof(ISwatchResource)).ToArray();
 
         public abstract IWindow Window { get; }
 
