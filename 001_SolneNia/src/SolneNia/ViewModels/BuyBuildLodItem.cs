@@ -19,7 +19,7 @@ using SolneNia.ViewModels.Objects;
 
 namespace SolneNia.ViewModels
 {
-    public class BuyBuildLodItem : LodItem, IExtraModels, IHasExportMeshes, ILevelOfDetail
+    public class BuyBuildLodItem : LodItem, Shared.ViewModels.IExtraModels, IHasExportMeshes, ILevelOfDetail
     {
         private GeometryStateItem _selectedState;
 

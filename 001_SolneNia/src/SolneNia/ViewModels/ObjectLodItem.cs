@@ -16,7 +16,7 @@ using System.Threading.Tasks;
 
 namespace SolneNia.ViewModels
 {
-    public class ObjectLodItem : LodItem, IExtraModels, IHasExportMeshes, ILevelOfDetail
+    public class ObjectLodItem : LodItem, Shared.ViewModels.IExtraModels, IHasExportMeshes, ILevelOfDetail
     {
         private const string fbx_mesh_filter = "FBX|*.fbx|COLLADA|*.dae|Alias OBJ|*.obj|AutoCAD DXF|*.dxf";
         private Model model;

@@ -9,26 +9,15 @@ using System.Windows.Media.Media3D;
 
 using SolneNia.Core;
 using SolneNia.Data;
-using SolneNia.Data.Descriptor;
 using SolneNia.Data.IO.Animation;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Slots;
 using SolneNia.Data.IO.Core;
-using SolneNia.Data.IO.Deprecated.GZPSData;
 using SolneNia.Data.IO.Images;
-using SolneNia.Data.IO.Sims3D;
-using SolneNia.Data.IO.StringTable;
-using SolneNia.Data.IO.TST;
 using SolneNia.Data.IO.Tuning;
-using SolneNia.Data.IO.Vpb;
-using SolneNia.Data.Resource;
-using SolneNia.Data.Resource.Enum;
 using SolneNia.Data.Util;
-using SolneNia.UI.Editor.ObjectPropertyPages;
-using SolneNia.UI.Editor.ObjectPropertyPages.ObjectDefinition;
 using SolneNia.UI.Warehouse;
 using SolneNia.ViewModels.Warehouse;
-using SolneNia.ViewModels.Warehouse.PropertyPages;
 using IO = System.IO;
 
 using SolneNia.UI;

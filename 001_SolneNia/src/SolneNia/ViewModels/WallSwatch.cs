@@ -10,6 +10,7 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tags;
+using SolneNia.ViewModels.BuildBuy;
 
 namespace SolneNia.ViewModels
 {

@@ -27,7 +27,7 @@ using SolneNia.ViewModels.Thumbnails;
 namespace SolneNia.ViewModels.Generic
 {
     public abstract class BuyBuildSims4CustomContent :
-        CatalogSims4CustomContent, IHasStyleCollectionEditor, IExtraModels,
+        CatalogSims4CustomContent, IHasStyleCollectionEditor, Shared.ViewModels.IExtraModels,
         IHasExportMeshes, IHasLevelOfDetail, IHasObjectTooltipEditor, IRigContentViewModel
     {
         public static KeyValuePair<uint, int> BBThumb0 = new(0, 32);
@@ -513,7 +513,7 @@ namespace SolneNia.ViewModels.Generic
         }
 
         IEnumerable<ILevelOfDetail>? IHasLevelOfDetail.Lods => Lods;
-        ILevelOfDetail? IHasLevelOfDetail.SelectedLod => SelectedLodLevel;
+        ILevelOfDetail? IHasLevelOfDetail.SelectedLod { get => SelectedLodLevel; set => SelectedLodLevel = value as BuyBuildLodItem; }
         public IEnumerable<IExportMesh> ExportMeshes => Lods.OfType<BuyBuildLodItem>().SelectMany(x => x.ExportMeshes);
 
         public virtual IEnumerable<object>? ExtraModels

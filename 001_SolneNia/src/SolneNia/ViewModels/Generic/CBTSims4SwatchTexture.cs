@@ -5,7 +5,6 @@ using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;
 using SolneNia.Logging;
 using SolneNia.ViewModels.Objects;
-using ResourceIO = SolneNia.Data.IO.Core.ResourceIO;
 
 namespace SolneNia.ViewModels.Generic
 {

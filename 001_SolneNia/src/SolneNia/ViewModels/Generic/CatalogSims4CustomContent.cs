@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
-using ResourceIO = SolneNia.Data.IO.Core.ResourceIO;
 using System.Windows.Input;
 using SolneNia.Data.IO.Locale;
 using System.Diagnostics.CodeAnalysis;
@@ -640,6 +639,17 @@ namespace SolneNia.ViewModels.Generic
         }
 
         public string CreatorName => AppModel.Instance.Settings.CreatorName;
+
+        /// <summary>
+        /// As the home screen does: without a creator name the settings open.
+        /// </summary>
+        public bool CheckCreatorName()
+        {
+            if (!string.IsNullOrWhiteSpace(CreatorName))
+                return true;
+            Window.ShowSettings();
+            return false;
+        }
 
         ISwatchEditor ISwatchCollection.SelectedSwatch
         {

@@ -1,3 +1,4 @@
+using System.Windows.Media;
 using System.ComponentModel;
 using System.Windows.Input;
 

@@ -1,6 +1,7 @@
 using SolneNia.Resources;
 using SolneNia.Data;
 using SolneNia.Data.IO;
+using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;

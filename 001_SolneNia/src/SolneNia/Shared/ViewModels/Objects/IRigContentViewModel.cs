@@ -1,3 +1,4 @@
+using SolneNia.ViewModels;
 using System.Collections.ObjectModel;
 
 namespace SolneNia.Shared.ViewModels.Objects
