@@ -53,7 +53,7 @@ namespace SolneNia.ViewModels
         private ICommand delete_command;
         private ObjectTuningEditor tuning_editor;
 
-        public ObjectCustomContentViewModel(SolneNia.Controls.IWindow window, IResourceProvider globalFiles,
+        public ObjectCustomContentViewModel(IWindow window, IResourceProvider globalFiles,
             IDBPFPackage localPackage, ulong prototype_id) : base(window, globalFiles, localPackage, prototype_id)
         {
             Addons.Add(new UmbrellaAddon(this));
