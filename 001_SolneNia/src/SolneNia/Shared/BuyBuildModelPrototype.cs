@@ -15,7 +15,7 @@ public class BuyBuildModelPrototype<T> : BuyBuildPrototypeBase
     /// Reads the static "Type" field of T by reflection, so T must declare a public static uint
     /// field with that name.
     /// </summary>
-    public BuyBuildModelPrototype(IResourceProvider gameFiles, FileDb.Models.BuyBuildContentMetadata meta) : 
+    public BuyBuildModelPrototype(IResourceProvider gameFiles, Data.FileDb.Models.BuyBuildContentMetadata meta) : 
         base(gameFiles, meta, (uint)typeof(T).GetField("Type").GetValue(null)!)
     { }
 

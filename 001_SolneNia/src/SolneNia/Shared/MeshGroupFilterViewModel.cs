@@ -1,4 +1,3 @@
-using SolneNia.Data.Providers.Cloning;
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 

@@ -1,3 +1,4 @@
+using SolneNia.ViewModels;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.ViewModels.BuildBuy;
 using SolneNia.Shared.ViewModels.BuildBuy.Columns;

@@ -1,3 +1,4 @@
+using SolneNia.ViewModels;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
 using SolneNia.ViewModels.CAS;
