@@ -12,7 +12,7 @@ using System.Windows.Input;
 
 namespace SolneNia.ViewModels
 {
-    public class ObjectTuningEditor : ViewModelBase, ISwatchTuningEditor
+    public class ObjectTuningEditor : ViewModelBase, ISwatchTuningEditor, System.IDisposable
     {
         private const string TuningType = "object";
 
@@ -21,11 +21,7 @@ namespace SolneNia.ViewModels
         public ObjectTuningEditor(ObjectCustomContentViewModel content)
         {
             this.content = content;
-            content.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == nameof(ObjectCustomContentViewModel.SelectedObjectSwatch))
-                    Refresh();
-            };
+            content.PropertyChanged += OnContentChanged;
 
             SetTuningCommand = new GenericAsyncUserCommand(async () =>
             {
@@ -87,6 +83,14 @@ namespace SolneNia.ViewModels
             definition.TuningId = id;
             Refresh();
         }
+
+        private void OnContentChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ObjectCustomContentViewModel.SelectedObjectSwatch))
+                Refresh();
+        }
+
+        public void Dispose() => content.PropertyChanged -= OnContentChanged;
 
         private void Refresh()
         {

@@ -20,7 +20,7 @@ using System.Linq;
 
 namespace SolneNia.ViewModels.CAS
 {
-    public class CASStandalone : CatalogSims4CustomContent
+    public class CASStandalone : CatalogSims4CustomContent, IDisposable
     {
         private List<CASLODItem> lods;
         private CASLodState selected_state;

@@ -134,7 +134,7 @@ namespace SolneNia.ViewModels.Generic
 
         protected CatalogSims4CustomContent(IWindow window, 
             IResourceProvider remoteSource,
-            IDBPFPackage localPackage, ulong prototype_id, Type type) : base(window, remoteSource, localPackage)
+            IDBPFPackage localPackage, ulong prototype_id, Type type) : base(window, remoteSource, localPackage, null)
         {
             this.type = type;
             PrototypeId = prototype_id;
@@ -204,7 +204,7 @@ namespace SolneNia.ViewModels.Generic
             }
         }
 
-        public override void OnPropertyChanged(string propertyName)
+        public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             // While paused, every notification is dropped, including the one for PauseEvents
             // becoming true.

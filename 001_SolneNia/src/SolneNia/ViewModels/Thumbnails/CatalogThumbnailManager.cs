@@ -10,7 +10,7 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.ViewModels.Thumbnails
 {
-    public abstract class CatalogThumbnailManager : ViewModelBase
+    public abstract class CatalogThumbnailManager : ViewModelBase, System.IDisposable
     {
         private ISwatchResource swatch_resource;
 
@@ -65,6 +65,13 @@ namespace SolneNia.ViewModels.Thumbnails
         public CatalogThumbnail RetrieveFromCache() => new DefaultThumbnailCache().FindKey(LargestKey);
 
         public void Refresh() => OnPropertyChanged(nameof(CatalogThumbnail));
+
+        /// <summary>
+        /// The content disposes its manager with its swatches; the manager holds nothing to release.
+        /// </summary>
+        public virtual void Dispose()
+        {
+        }
 
         private ResourceKey LargestKey => ThumbnailKey(ThumbnailSizes.OrderByDescending(x => x.Value).First().Key);
 
