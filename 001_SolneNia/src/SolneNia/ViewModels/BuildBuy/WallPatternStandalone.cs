@@ -6,6 +6,7 @@ using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data;
+using SolneNia.Data.Util;
 using SolneNia.Core;
 using SolneNia.Shared;
 using SolneNia.ViewModels.Generic;

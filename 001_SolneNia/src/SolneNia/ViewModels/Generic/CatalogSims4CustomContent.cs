@@ -414,8 +414,8 @@ namespace SolneNia.ViewModels.Generic
             if (swatch.VariantThumbnailInstance > 0)
             {
                 foreach (IResourceHandle item in LocalSource.FindAll(
-                                                                    resourceType: DSTImageResource.Type,
-                                                                    resourceGroup: 0,
+                                                                    type: DSTImageResource.Type,
+                                                                    group: 0,
                                                                     instance: swatch.VariantThumbnailInstance).ToArray())
                 {
                     LocalPackage.Remove(item);
