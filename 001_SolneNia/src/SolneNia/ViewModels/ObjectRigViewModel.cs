@@ -17,6 +17,7 @@ using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Data.Util;
 using SolneNia.UI.Warehouse;
+using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;
 using IO = System.IO;
 
@@ -27,8 +28,8 @@ namespace SolneNia.ViewModels
 {
     public partial class ObjectRigViewModel : ViewModelBase
     {
-        private ObjectCustomContentViewModel parent;
-        public ObjectCustomContentViewModel Parent
+        private BuyBuildSims4CustomContent parent;
+        public BuyBuildSims4CustomContent Parent
         {
             get { return parent; }
         }
@@ -36,7 +37,7 @@ namespace SolneNia.ViewModels
         private ulong _rigInstance;
         private ulong _slotInstance;
 
-        public ObjectRigViewModel(ObjectCustomContentViewModel parent, ulong rig_instance, ulong slot_instance)
+        public ObjectRigViewModel(BuyBuildSims4CustomContent parent, ulong rig_instance, ulong slot_instance)
         {
             this.parent = parent;
             _rigInstance = rig_instance;
