@@ -376,7 +376,7 @@ namespace SolneNia.ViewModels
                     {
                         using (var rig_file_stream = File.Create(rig_path))
                         {
-                            rig_swatches.SelectedRig.RigResource.Write(rig_file_stream);
+                            rig_swatches.SelectedRig.Skeleton.Write(rig_file_stream);
                         }
                     }
                 }
@@ -438,7 +438,7 @@ namespace SolneNia.ViewModels
                 {
                     if (rig_swatches.SelectedRig != null)
                     {
-                        var rig_res = rig_swatches.SelectedRig.RigResource;
+                        var rig_res = rig_swatches.SelectedRig.Skeleton;
                         using (var rig_file_stream = File.Create(rig_path))
                         {
                             rig_res.Write(rig_file_stream);

@@ -140,7 +140,7 @@ namespace SolneNia.ViewModels.Generic
             {
                 if (object.Equals(selected_lod_level, value)) return;
                 selected_lod_level = value;
-                OnDocumentChanged();
+                IsChanged = true;
                 OnPropertyChanged(nameof(ModelIndex));
                 // This is the explicit interface member, raised by its qualified name. The string
                 // must match the interface's namespace and member name.
@@ -189,7 +189,7 @@ namespace SolneNia.ViewModels.Generic
             {
                 if (is_editing_rigs == value) return;
                 is_editing_rigs = value;
-                OnDocumentChanged();
+                IsChanged = true;
                 OnPropertyChanged(nameof(IsEditingRigs));
                 // Each rig redraws its bones so the preview follows the editing state.
                 foreach (var rig in Rigs)
@@ -291,7 +291,7 @@ namespace SolneNia.ViewModels.Generic
         public IEnumerable<Model>? ModelResource => Models;
 
         private ICommand? model_view_clicked;
-        public ICommand ModelViewClicked { get => model_view_clicked; set => SetPropertyIfChanged(ref model_view_clicked, value); }
+        public ICommand ModelViewClicked { get => model_view_clicked; set => Set(ref model_view_clicked, value); }
         private void OnModelViewClicked(object xevt)
         {
             object? preview_object = Shared.Common.HitTest3DUtility.GetHitPosition(xevt);
@@ -453,10 +453,10 @@ namespace SolneNia.ViewModels.Generic
         }
 
         private ObjectTooltipEditor? object_tooltip_editor;
-        public ObjectTooltipEditor ObjectTooltipEditor { get => object_tooltip_editor; set => SetPropertyIfChanged(ref object_tooltip_editor, value); }
+        public ObjectTooltipEditor ObjectTooltipEditor { get => object_tooltip_editor; set => Set(ref object_tooltip_editor, value); }
 
         private StyleCollectionEditor? style_collection_editor;
-        public StyleCollectionEditor StyleCollectionEditor { get => style_collection_editor; set => SetPropertyIfChanged(ref style_collection_editor, value); }
+        public StyleCollectionEditor StyleCollectionEditor { get => style_collection_editor; set => Set(ref style_collection_editor, value); }
 
         public virtual ThumbnailGroupStrategy ThumbnailGroupStrategy => ThumbnailGroupStrategy.InstanceLeft8;
 
