@@ -171,8 +171,8 @@ namespace SolneNia.ViewModels.Generic
                 }
                 else if (swatch.HasDefinition)
                 {
-                    var model = swatch.ObjectDefinition.Model.FirstOrDefault(x => x.Equals(level.Model.Key));
-                    index = swatch.ObjectDefinition.Model.IndexOf(model);
+                    var model_key = swatch.ObjectDefinition.Model.FirstOrDefault(x => x.Equals(level.Model.Key));
+                    index = swatch.ObjectDefinition.Model.IndexOf(model_key);
                 }
 
                 // A model key that cannot be found maps to 0, so -1 only means no LOD is selected.
@@ -382,7 +382,7 @@ namespace SolneNia.ViewModels.Generic
                 // The copied definition takes the new resource's instance so the two pair up.
                 definition.Key.Instance = resource.Key.Instance;
                 var name_root_ = DefinitionCloneUtils.GetNameRootFromObjectName(swatch.ObjectDefinition.Name, Settings.Default.CreatorName, name_root);
-                DefinitionCloneUtils.UpdateObjectSwatchNames(LocalPackage, definition, name_root_);
+                DefinitionCloneUtils.UpdateObjectSwatchNames(LocalPackage, definition, name_root_, false);
 
                 LocalPackage.Add(definition, DBPFCompressionType.Zlib);
 
