@@ -11,5 +11,6 @@ namespace SolneNia.Shared
         Override,
         AddSwatch,
         StandaloneMesh,
+        NewPrototype,
     }
 }

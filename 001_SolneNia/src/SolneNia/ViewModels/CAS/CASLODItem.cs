@@ -305,7 +305,7 @@ namespace SolneNia.ViewModels.CAS
 
                 if (body_type == 3 && this.CASRoot.SelectedCASSwatch.CASPart.Species == Species.Human && !has_top)
                 {
-                    CASHeadFixer.FixHead(part, this.GlobalSource, this.LocalSource, fix_eyes: false, fix_mouth: false, fix_neck: true);
+                    CASHeadFixer.FixHead(part, this.GlobalSource, this.LocalSource, includeIds: false, includeColors: false, includeNormals: true);
                 }
 
                 // Queued on the window's thread without waiting, so the counts and the viewport

@@ -49,7 +49,7 @@ namespace SolneNia.ViewModels.CAS
             HasMesh = casp.HasLods;
             // Two-part sort key, for example DisplayIndex 3 and SecondaryDisplayIndex 4 give 34; a
             // secondary index above 9 runs into the next display index.
-            SortIndex = casp.DisplayIndex * 10 + casp.SecondaryDisplayIndex;
+            SortIndex = (int)casp.DisplayIndex * 10 + casp.SecondaryDisplayIndex;
             Instance = (ulong)casp.Instance;
             // The prototype id arrives as a hex string; a non-hex string throws FormatException.
             PrototypeId = Convert.ToUInt64(casp.PrototypeId, 16);
