@@ -10,7 +10,6 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tags;
-using SolneNia.ViewModels.BuildBuy;
 
 namespace SolneNia.ViewModels
 {
