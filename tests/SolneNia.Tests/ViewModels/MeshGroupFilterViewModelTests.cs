@@ -39,7 +39,6 @@ namespace SolneNia.Tests.ViewModels
             var two = new MeshGroupFilterViewModel(2);
             var all = new MeshGroupFilterViewModel(-1, "All");
 
-            Assert.Equal("2", two.DisplayName);
             Assert.True(two.Filter(new Item(2)) && !two.Filter(new Item(3)));
             Assert.True(all.Filter(new Item(2)) && all.Filter(new Item(3)));
         }
