@@ -1,4 +1,3 @@
-using SolneNia.Data.Providers.Cloning;
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 
@@ -9,7 +8,7 @@ namespace SolneNia.Shared
         /// <summary>
         /// Falls back to the number itself as the label when none is given.
         /// </summary>
-        public MeshGroupFilterViewModel(int a, string s) : base(a, s ?? a.ToString())
+        public MeshGroupFilterViewModel(int a, string s = null) : base(a, s ?? a.ToString())
         {
         }
 

@@ -1,6 +1,7 @@
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.ViewModels.BuildBuy;
 using SolneNia.Shared.ViewModels.BuildBuy.Columns;
+using SolneNia.ViewModels;
 
 namespace SolneNia.Shared.ViewModels.Core;
 

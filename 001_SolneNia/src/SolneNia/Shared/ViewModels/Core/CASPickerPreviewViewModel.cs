@@ -1,5 +1,6 @@
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
+using SolneNia.ViewModels;
 using SolneNia.ViewModels.CAS;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;

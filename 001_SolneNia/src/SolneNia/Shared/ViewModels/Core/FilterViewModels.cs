@@ -72,7 +72,7 @@ public class BodyTypeFilter(BodyType body_type, string key) : CloneListFilter<Bo
         var placeholdervalue = (BodyType)(-1);
         yield return new BodyTypeFilter(placeholdervalue, "clone_filter_all");
         foreach (var it in vals)
-            if (it != BodyType.Invalid)
+            if (it != BodyType.None)
                 yield return new BodyTypeFilter(it, null);
     }
 }
