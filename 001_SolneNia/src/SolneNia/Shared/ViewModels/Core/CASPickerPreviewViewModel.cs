@@ -1,6 +1,7 @@
 using SolneNia.ViewModels;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Package;
+using SolneNia.ViewModels;
 using SolneNia.ViewModels.CAS;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;
