@@ -1,7 +1,7 @@
 namespace SolneNia.Data.IO.CAS
 {
 	/// <summary>
-	/// Numbers are stored codes from 0 to 57; None is zero, and new entries must not reuse a
+	/// Numbers are stored codes from 0 to 115; None is zero, and new entries must not reuse a
 	/// number.
 	/// </summary>
 	public enum BodyType
@@ -69,5 +69,64 @@ namespace SolneNia.Data.IO.CAS
 		SkinDetailCreaseMouth = 57,
 		// Unverified: no file of the tree gives this code; it takes the next free number.
 		TattooHead = 58,
+		// Unverified: no file of the tree gives the codes below, which the CAS categorisation lists and
+		// the swatch editors name; they take the next free numbers, in the order the categorisation lists them.
+		Eyelashes = 59,
+		BodyFreckles = 60,
+		SkinOverlay = 61,
+		FurBody = 62,
+		Ears = 63,
+		Tail = 64,
+		SkinDetailNoseColor = 65,
+		EyecolorSecondary = 66,
+		OccultBrow = 67,
+		OccultEyeSocket = 68,
+		OccultEyeLid = 69,
+		OccultMouth = 70,
+		OccultLeftCheek = 71,
+		OccultRightCheek = 72,
+		OccultNeckScar = 73,
+		ForearmScar = 74,
+		Acne = 75,
+		Fingernail = 76,
+		Toenail = 77,
+		HaircolorOverride = 78,
+		Bite = 79,
+		BodyScarArmLeft = 80,
+		BodyScarArmRight = 81,
+		BodyScarLegLeft = 82,
+		BodyScarLegRight = 83,
+		BodyScarTorsoBack = 84,
+		BodyScarTorsoFront = 85,
+		BodyHairArm = 86,
+		BodyHairLeg = 87,
+		BodyHairTorsoFront = 88,
+		BodyHairTorsoBack = 89,
+		SkinDetailAcnePuberty = 90,
+		AttachmentBack = 91,
+		ScarFace = 92,
+		BirthmarkFace = 93,
+		BirthmarkTorsoBack = 94,
+		BirthmarkTorsoFront = 95,
+		BirthmarkArms = 96,
+		MoleFace = 97,
+		MoleChestUpper = 98,
+		MoleBackUpper = 99,
+		BirthmarkLegs = 100,
+		StretchMarksFront = 101,
+		StretchMarksBack = 102,
+		Saddle = 103,
+		Bridle = 104,
+		Reins = 105,
+		Blanket = 106,
+		SkinDetailHoofColor = 107,
+		HairMane = 108,
+		HairTail = 109,
+		HairForelock = 110,
+		HairFeathers = 111,
+		Horn = 112,
+		TailBase = 113,
+		BirthmarkOccult = 114,
+		BeardStubble = 115,
 	}
 }

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Drawing;
+using System.Windows.Media;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -13,6 +13,7 @@ using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tags;
+using SolneNia.Data.IO.Util;
 using SolneNia.Logging;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Generic;
@@ -214,7 +215,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color A is set to a non-transparent value.
     /// </summary>
-    public bool HasColorA => ColorA != Color.Transparent;
+    public bool HasColorA => ColorA != Colors.Transparent;
 
     #endregion Color A
 
@@ -245,7 +246,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color B is set to a non-transparent value.
     /// </summary>
-    public bool HasColorB => ColorB != Color.Transparent;
+    public bool HasColorB => ColorB != Colors.Transparent;
     #endregion Color B
 
     #region Color C
@@ -276,7 +277,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color C is set to a non-transparent value.
     /// </summary>
-    public bool HasColorC => ColorC != Color.Transparent;
+    public bool HasColorC => ColorC != Colors.Transparent;
 
     #endregion Color C
 
