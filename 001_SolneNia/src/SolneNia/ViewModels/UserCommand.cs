@@ -28,16 +28,16 @@ namespace SolneNia.ViewModels
         private readonly Func<object, bool> can_execute;
         private readonly Action<object> execute;
 
-        public GenericUserCommand(Action execute) : this(null, _ => execute()) { }
+        public GenericUserCommand(Action action) : this(null, _ => action()) { }
 
-        public GenericUserCommand(Action<object> execute) : this(null, execute) { }
+        public GenericUserCommand(Action<object> action) : this(null, action) { }
 
-        public GenericUserCommand(Func<bool> canExecute, Action execute) : this(_ => canExecute(), _ => execute()) { }
+        public GenericUserCommand(Func<bool> canExecute, Action action) : this(_ => canExecute(), _ => action()) { }
 
-        public GenericUserCommand(Func<object, bool> canExecute, Action<object> execute)
+        public GenericUserCommand(Func<object, bool> canExecute, Action<object> action)
         {
             can_execute = canExecute;
-            this.execute = execute;
+            execute = action;
         }
 
         public override bool CanExecute(object parameter) => can_execute == null || can_execute(parameter);

@@ -16,6 +16,6 @@ namespace SolneNia.Data.IO.BuyBuild
 		/// The swatch sort order is the product block's colour sort priority, unless the resource
 		/// gives its own.
 		/// </summary>
-		int ISwatchResource.SortField => Common.SwatchColorsSortPriority;
+		int ISwatchResource.SortField { get => Common.SwatchColorsSortPriority; set => Common.SwatchColorsSortPriority = (ushort)value; }
 	}
 }

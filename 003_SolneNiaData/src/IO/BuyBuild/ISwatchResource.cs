@@ -16,8 +16,8 @@ namespace SolneNia.Data.IO.BuyBuild
 		/// <summary>
 		/// Kept out of the property grid, but still read and written with the resource.
 		/// </summary>
-		[Browsable(false)] ulong VariantThumbnailInstance { get; }
+		[Browsable(false)] ulong VariantThumbnailInstance { get; set; }
 		ulong ThumbnailInstance { get; }
-		int SortField { get; }
+		int SortField { get; set; }
 	}
 }

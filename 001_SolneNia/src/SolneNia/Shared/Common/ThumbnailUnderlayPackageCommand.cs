@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SolneNia.ViewModels.CAS;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Thumbnails;
 

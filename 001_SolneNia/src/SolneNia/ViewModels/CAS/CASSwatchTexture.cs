@@ -290,7 +290,7 @@ public class CASSwatchTexture : Sims4SwatchTextureBase, ISims4ShaderTexture
 					shader = new()
 					{
 						Field = ShaderField,
-						Texture = new(),
+						Texture = new ExternalResource(),
 						Typecode = ShaderFieldDataType.Texture
 					};
 					

@@ -442,7 +442,7 @@ namespace SolneNia.ViewModels.Generic
 
                     foreach (ShaderData shader in m.Material.Items.Where(x => flds.Contains(x.Field)))
                     {
-                        LocalPackage.Remove(shader.Value);
+                        LocalPackage.Remove(shader.Texture);
                     }
 
                     LocalPackage.Remove(m);

@@ -88,7 +88,7 @@ namespace SolneNia.ViewModels.Generic
                     {
                         DDS = TC.DDS.CompressImage(value, false, CompressOption.None)
                     };
-                    this.LocalPackage.Add((IResource)tgi, DBPFCompressionType.Zlib);
+                    this.LocalPackage.Add((IPackedResource)tgi, DBPFCompressionType.Zlib);
                 }
                 this.cached_variant_thumbnail = value;
                 this.IsChanged = true;

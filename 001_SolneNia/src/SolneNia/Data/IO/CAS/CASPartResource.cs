@@ -1854,14 +1854,14 @@ namespace SolneNia.Data.IO.CAS
             }
             keyList.EndWrite(stream, true);
         }
-        ulong ISwatchResource.VariantThumbnailInstance => VariantThumb.Instance;
+        ulong ISwatchResource.VariantThumbnailInstance { get => VariantThumb.Instance; set => VariantThumb = new ResourceKey(DSTImageResource.Type, 0, value); }
 
         /// <summary>
         /// Parts have no separate thumbnail instance, so the swatch interface always sees 0.
         /// </summary>
         ulong ISwatchResource.ThumbnailInstance => 0;
 
-        int ISwatchResource.SortField => SecondaryDisplayIndex;
+        int ISwatchResource.SortField { get => SecondaryDisplayIndex; set => SecondaryDisplayIndex = (ushort)value; }
 
         IEnumerable<ITagItem> ITagList.Tags => Tags;
 

@@ -947,6 +947,87 @@ namespace SolneNia.Data.IO.CAS
 		static readonly uint[] ValidBoneHashes = ValidBones.Select(x => FNV.Hash32(x)).ToArray();
 
 		/// <summary>
+		/// Resets near-white vertex colours, forces the last colour channel to body_type, and
+		/// rescales the four blend weights so that they total exactly 255.
+		/// </summary>
+		public void ProcessVertices(byte body_type)
+		{
+			foreach (Vertex v in this._vertices)
+			{
+				if (v.Color != null)
+				{
+					foreach (float[] color in v.Color)
+					{
+						if (color.Length == 4)
+						{
+							float blendSum = color.Take(3).Sum();
+							float threshold = 255 * 3;
+							// Only colours whose first three channels total at least 765 are
+							// replaced; that means all three are 255 on a 0-255 scale. Every other
+							// four-channel colour keeps its RGB and only gets the body type.
+							if (blendSum >= threshold)
+							{
+								color[0] = 0x00;
+								color[1] = 0x7F;
+								color[2] = 0x00;
+								color[3] = body_type;
+							}
+							else if (color[3] != body_type)
+							{
+								color[3] = body_type;
+							}
+						}
+					}
+				}
+
+				if (v.BlendIndices != null)
+				{
+					// Weights are read whenever blend indices exist, so the two arrays are
+					// expected to be present together and to hold at least 4 entries.
+					float sum = v.BlendWeights.Sum();
+
+					// if the blend weights are all zero (meaning bone 0 is fully weighted), make the weights equal to 0xFF; otherwise, a divide by zero error may occur
+					if (sum == 0)
+					{
+						v.BlendWeights[0] = 0xFF;
+						sum = 0xFF;
+					}
+
+					// Each weight becomes floor(w / sum * 255). For example, 100,50,0,0 (sum 150)
+					// gives 170,85,0,0. Weights that already total 255 are left as they are.
+					for (int j = 0; j < 4; j++)
+					{
+						float weight = v.BlendWeights[j];
+						// in vanilla nude files, the weights always equal 0xFF.. Don't change the weights in this case.. the game will crash for some reason.
+						if (sum != 0xFF)
+						{
+							// normalize the weights
+							// https://msdn.microsoft.com/en-us/library/dd466337(v=vs.85).aspx#UBYTE4_Conversion
+							weight = weight / sum;
+							v.BlendWeights[j] = (float)Math.Floor(weight * 0xFF);
+						}
+					}
+					// make sure all blend weights add up to 0xFF
+					sum = v.BlendWeights.Sum();
+					if (sum != 0xFF)
+					{
+						float adjust = 0xFF - sum;
+						float max = v.BlendWeights.Max();
+						for (int k = 0; k < 4; k++)
+						{
+							float weight = v.BlendWeights[k];
+							if (weight == max)
+							{
+								v.BlendWeights[k] = weight + adjust;
+								break;
+							}
+						}
+					}
+				}
+			}
+		}
+
+		/// <summary>
 		/// Rebuilds UvStitches from scratch. Vertices whose positions match to three decimals are
 		/// grouped, and each vertex in a group of two or more gets an entry listing the last UV set
 		/// of every member, its own included. Three vertices on one spot give three entries of

@@ -567,11 +567,11 @@ public class SkintoneResource : PackedResource, IVersionResource, ISwatchResourc
     /// </summary>
     ulong ISwatchResource.PrototypeId { get => default; set { } }
 
-    ulong ISwatchResource.VariantThumbnailInstance => default;
+    ulong ISwatchResource.VariantThumbnailInstance { get => default; set { } }
 
     ulong ISwatchResource.ThumbnailInstance => default;
 
-    int ISwatchResource.SortField => default;
+    int ISwatchResource.SortField { get => default; set { } }
 
     IEnumerable<ITagItem> ITagList.Tags => this.Tags;
 

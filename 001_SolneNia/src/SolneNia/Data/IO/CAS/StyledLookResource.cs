@@ -476,13 +476,14 @@ public partial class StyledLookResource : PackedResource, ISwatchResource, ISwat
     }
 
     /// <summary>
-    /// This record has no thumbnails or sort field; all three members always return 0.
+    /// This record has no thumbnails or sort field; all three members always return 0 and ignore a
+    /// value set.
     /// </summary>
-    ulong ISwatchResource.VariantThumbnailInstance => 0;
+    ulong ISwatchResource.VariantThumbnailInstance { get => 0; set { } }
 
     ulong ISwatchResource.ThumbnailInstance => 0;
 
-    int ISwatchResource.SortField => 0;
+    int ISwatchResource.SortField { get => 0; set { } }
 
     string IDisplayName.DisplayName
     {

@@ -1,6 +1,7 @@
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Tags;
+using SolneNia.Data.IO.Util;
 using SolneNia.ViewModels;
 using SolneNia.ViewModels.Generic;
 using System;
@@ -27,6 +28,16 @@ namespace SolneNia.Shared.ViewModels.Tools.ColorPalette
         /// </summary>
         public string[] CategoryFilter = new string[] { "Color", "HairColor", "EyeColor", "NoseColor", "Archetype" };
         private readonly IWindow window;
+        private string busy_text;
+
+        /// <summary>
+        /// What the busy indicator shows while IsBusy is set.
+        /// </summary>
+        public string BusyText
+        {
+            get => busy_text;
+            set => Set(ref busy_text, value);
+        }
 
         /// <summary>
         /// Leaves every collection and command null.
@@ -417,8 +428,8 @@ namespace SolneNia.Shared.ViewModels.Tools.ColorPalette
                         {
                             cas.Tags.Add(new Tag()
                             {
-                                Category = tag.Model.Category,
-                                TagValue = tag.Model.Value,
+                                Category = tag.Model.Category.GetValueOrDefault(),
+                                TagValue = tag.Model.Value.GetValueOrDefault(),
                             });
                         }
                     }
@@ -431,7 +442,7 @@ namespace SolneNia.Shared.ViewModels.Tools.ColorPalette
                         {
                             buybuild.Common.Tags.Add(new TagEntry()
                             {
-                                Tag = tag.Model.Value,
+                                Tag = tag.Model.Value.GetValueOrDefault(),
                             });
                         }
                     }

@@ -1,0 +1,13 @@
+// CASPartExcludePartFlag: named values of a CAS part's ExcludePartFlags (one bit per body type, as
+// the ExcludePartFlags switches lay them out), for the exports that test a part's whole value.
+namespace SolneNia.Data.IO.CAS
+{
+    public static class CASPartExcludePartFlag
+    {
+        /// <summary>
+        /// A bare body: the part takes the place of full body, upper body, lower body and shoes
+        /// (bits 5 to 8).
+        /// </summary>
+        public const ulong Naked = (1UL << (int)BodyType.FullBody) | (1UL << (int)BodyType.UpperBody) | (1UL << (int)BodyType.LowerBody) | (1UL << (int)BodyType.Shoes);
+    }
+}
