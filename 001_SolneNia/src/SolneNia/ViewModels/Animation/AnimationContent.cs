@@ -24,6 +24,7 @@ namespace SolneNia.ViewModels.Animation {
         
         public AnimationContent(ClipResource clip, AnimationPackCustomContent pack) : base(pack) {
             Clip = clip;
+            clip.PropertyChanged += OnClipOnPropertyChanged;
             InitCommands();
         }
         
