@@ -232,7 +232,7 @@ namespace SolneNia.Shared.Common
         /// </summary>
         public override async void Run(StudioDocumentModel d, params string[] args) {
             var wh = d.Warehouse;
-            TuningReferenceRepository.Init();
+            TuningEditor.Models.TuningEditorData.TuningReferenceRepository.Init();
             var doc = new TuningDocumenter(AppModel.Instance.Settings.TuningPreferences);
             if (d.Package is not null) {
                 doc.AddPackage(d.Package);

@@ -78,6 +78,11 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                 OnPropertyChanged("Id");
             }
         }
+        /// <summary>
+        /// A shadow level sets bits above the detail level (ObjectLODID).
+        /// </summary>
+        public bool IsShadowLOD => ((uint)Id & 0xFFFF0000) != 0;
+
         public float MinZ
         {
             get { return min_z; }
