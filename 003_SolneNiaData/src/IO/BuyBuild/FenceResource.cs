@@ -13,7 +13,7 @@ namespace SolneNia.Data.IO.BuyBuild
 	/// Catalog record for a fence item. Read and Write must walk the fields in the same order,
 	/// since the format has no field tags and any mismatch shifts every later field.
 	/// </summary>
-	public class FenceResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource, IBuyBuildCatalogVariantResource
+	public class FenceResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource, IBuyBuildCatalogVariantResource, IBuyBuildSlotResource
 	{
 		public static uint Type = 0x0418FE2Au;
 
@@ -122,6 +122,8 @@ namespace SolneNia.Data.IO.BuyBuild
 				OnPropertyChanged();
 			}
 		}
+
+		public IEnumerable<IResourceKey> AllSlots() => new[] { SlotKey };
 
 		public uint MaterialVariant
 		{
