@@ -810,7 +810,7 @@ namespace SolneNia.Core
 		/// Renumbers the resource's key in place and adds the resource to the package unless that
 		/// key is already there. Returns the new key.
 		/// </summary>
-		public static ResourceKey CloneResource(PackedResource resource, string hashSalt, bool renumber, DBPFPackage package, bool dontChangeHighBit = false, bool mask_object = false, ulong? inst = null)
+		public static ResourceKey CloneResource(PackedResource resource, string hashSalt, bool renumber, IDBPFPackage package, bool dontChangeHighBit = false, bool mask_object = false, ulong? inst = null)
 		{
 			var key = RenumberResourceKey(resource.Key, hashSalt, renumber, dontChangeHighBit, mask_object, inst);
 			resource.Key = key;
@@ -827,7 +827,7 @@ namespace SolneNia.Core
 		/// the resource is not found in the provider, the original key is returned and nothing is
 		/// added, so the reference stays pointed at the game file.
 		/// </summary>
-		public static ResourceKey CloneResourceKey(IResourceKey original_key, IResourceProvider game, string hashSalt, bool renumber, DBPFPackage package, bool dontChangeHighBit = false, bool mask_object = false, ulong? inst = null)
+		public static ResourceKey CloneResourceKey(IResourceKey original_key, IResourceProvider game, string hashSalt, bool renumber, IDBPFPackage package, bool dontChangeHighBit = false, bool mask_object = false, ulong? inst = null)
 		{
 			var key = RenumberResourceKey(original_key, hashSalt, renumber, dontChangeHighBit, mask_object, inst);
 
@@ -887,7 +887,7 @@ namespace SolneNia.Core
 		/// Renumbers the resource behind a link in place. The resource is added to the package only
 		/// when it is externally linked. Internal resources travel inside their parent resource.
 		/// </summary>
-		public static void CloneLinkedResource(ResourceLink link, string hashSalt, bool renumber, DBPFPackage package, bool dontChangeHighBit = true, bool externalize=false)
+		public static void CloneLinkedResource(ResourceLink link, string hashSalt, bool renumber, IDBPFPackage package, bool dontChangeHighBit = true, bool externalize=false)
 		{
 			if (link == null) return;
 			// Externalizing turns an internal resource into a separate linked resource, so it gets
@@ -933,7 +933,7 @@ namespace SolneNia.Core
 			ShaderType.Foundation
 			};
 
-		public static void CloneMaterialSet(IResourceProvider game, DBPFPackage result, string hash_salt, MaterialSet mtst, bool renumber, string material_variant, string new_material_variant, bool clone_all, IEnumerable<uint> variants, bool include_textures)
+		public static void CloneMaterialSet(IResourceProvider game, IDBPFPackage result, string hash_salt, MaterialSet mtst, bool renumber, string material_variant, string new_material_variant, bool clone_all, IEnumerable<uint> variants, bool include_textures)
 		{
 			uint matLow = string.IsNullOrEmpty(material_variant) ? 0 : FNV.Hash32(material_variant);
 			uint matHigh = string.IsNullOrEmpty(new_material_variant) ? 0 : FNV.Hash32(new_material_variant);
@@ -945,7 +945,7 @@ namespace SolneNia.Core
 		/// and the kept materials are cloned. Afterwards alpha maps that pointed at dropped
 		/// textures are pointed back at the diffuse map, and the entries are sorted.
 		/// </summary>
-		public static void CloneMaterialSet(IResourceProvider game, DBPFPackage result, string hash_salt, MaterialSet mtst, bool renumber, uint material_hash, uint new_material_hash, bool clone_all, IEnumerable<uint> variants, bool include_textures)
+		public static void CloneMaterialSet(IResourceProvider game, IDBPFPackage result, string hash_salt, MaterialSet mtst, bool renumber, uint material_hash, uint new_material_hash, bool clone_all, IEnumerable<uint> variants, bool include_textures)
 		{
 			if (renumber)
 			{
@@ -1015,7 +1015,7 @@ namespace SolneNia.Core
 		/// Renames the material and clones its textures into the package. The slots in omit and the
 		/// skipped instance keep their original keys.
 		/// </summary>
-		public static void CloneMaterial(IResourceProvider game, DBPFPackage result, string hash_salt, MaterialDefinition matd, bool renumber, bool include_textures, ShaderField[] omit = null)
+		public static void CloneMaterial(IResourceProvider game, IDBPFPackage result, string hash_salt, MaterialDefinition matd, bool renumber, bool include_textures, ShaderField[] omit = null)
 		{
 			if (omit == null) omit = SkipTextures;
 
@@ -1762,7 +1762,7 @@ namespace SolneNia.Core
         /// Clones the materials of each LOD mesh. When clone_model is set, it also clones the mesh
         /// buffers and the LOD itself. swatchable is set when any mesh uses a material set.
         /// </summary>
-        public static void CloneModel(IResourceProvider game, ref bool swatchable, Model model, DBPFPackage result, string hash_salt, string original_variant, string main_variant, List<uint> variants, bool renumber, bool clone_textures = true, bool clone_model = true, bool clone_all=false, bool externalize=false)
+        public static void CloneModel(IResourceProvider game, ref bool swatchable, Model model, IDBPFPackage result, string hash_salt, string original_variant, string main_variant, List<uint> variants, bool renumber, bool clone_textures = true, bool clone_model = true, bool clone_all=false, bool externalize=false)
 		{
 			foreach (var block in model.Lods)
 			{

@@ -10,7 +10,7 @@ using System.IO;
 
 namespace SolneNia.Shared;
 
-public class LadderResource : BuyBuildSwatchResource
+public class LadderResource : BuyBuildSwatchResource, IBuyBuildCatalogVariantResource
 {
     /// <summary>
     /// Unverified: no file of the tree gives this type id; this is the FNV hash of the name, as the
@@ -19,6 +19,13 @@ public class LadderResource : BuyBuildSwatchResource
     public static uint Type = FNV.Hash32("Ladder");
 
     private byte[] mRest;
+
+    /// <summary>
+    /// The material variant the build prototype clones with. Where the record keeps it is not known
+    /// here (its layout past the common block is kept as read), so it is not read or written: it
+    /// starts at 0 and a clone's new variant lives only on the object.
+    /// </summary>
+    public uint MaterialVariant { get; set; }
 
     public LadderResource() : this(new ResourceKey(Type))
     {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Media;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
@@ -10,7 +11,7 @@ namespace SolneNia.Data.IO.BuyBuild
     /// Column catalog record. The fields after the swatches depend on both the version and u8, and
     /// Write mirrors the same branches so the record round-trips.
     /// </summary>
-    public class ColumnResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource
+    public class ColumnResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IMaterialListResource, IBuyBuildModelResource
     {
         public static uint Type = 0x1D6DF1CF;
 
@@ -90,6 +91,18 @@ namespace SolneNia.Data.IO.BuyBuild
         ResourceKey unknown_key_2;
         ResourceKey unknown_key_3;
         ResourceKey unknown_key_4;
+
+        /// <summary>
+        /// The model and footprint keys that are set (an unused slot has instance 0), as the
+        /// column prototype clones them in place.
+        /// </summary>
+        public IEnumerable<IResourceKey> AllModels() =>
+            new[] { model_key_1, model_key_2, model_key_3, model_key_4, model_key_5, model_key_6, model_key_7, model_key_8, model_key_9 }
+                .Where(k => k.Instance != 0);
+
+        public IEnumerable<IResourceKey> AllFootprints() =>
+            new[] { footprint_key_1, footprint_key_2, footprint_key_3, footprint_key_4, footprint_key_5, footprint_key_6, footprint_key_7, footprint_key_8, footprint_key_9 }
+                .Where(k => k.Instance != 0);
 
         public ResourceKey UnknownKey4
         {

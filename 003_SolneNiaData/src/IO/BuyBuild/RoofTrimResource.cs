@@ -11,9 +11,10 @@ namespace SolneNia.Data.IO.BuyBuild
     /// <summary>
     /// Roof trim record. Layout: version, common block, two single bytes, trim key, u1, model key,
     /// prototype id, then a one-byte count and the colours. Keys are written as instance, type,
-    /// group.
+    /// group. U1 stands where the deco trim keeps its material variant (between the trim key and
+    /// the model key), and is the variant the build prototype clones.
     /// </summary>
-    public class RoofTrimResource : PackedResource, IBuyBuildCatalogResource, IMaterialListResource
+    public class RoofTrimResource : PackedResource, IBuyBuildCatalogResource, IMaterialListResource, IBuyBuildCatalogVariantResource, IBuyBuildModelResource, IBuildTrim
     {
         public static uint Type = 0xB0311D0F;
 
@@ -94,6 +95,11 @@ namespace SolneNia.Data.IO.BuyBuild
                 OnPropertyChanged("U1");
             }
         }
+
+        [JsonIgnore, Browsable(false)]
+        public uint MaterialVariant { get => U1; set => U1 = value; }
+
+        public IEnumerable<IResourceKey> AllModels() => new[] { ModelKey };
 
         public IResourceKey ModelKey
         {

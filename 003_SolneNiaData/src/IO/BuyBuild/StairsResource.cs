@@ -12,9 +12,10 @@ namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>
     /// Catalog record for stairs. Read and Write share one fixed field order, which ends with b4
-    /// after the swatch colours.
+    /// after the swatch colours. U1 is the material variant: it stands just before the prototype
+    /// id, where the other catalog records keep theirs.
     /// </summary>
-    public class StairsResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource
+    public class StairsResource : PackedResource, IBuyBuildCatalogResource, ISwatchResource, IBuyBuildCatalogVariantResource, IBuyBuildModelResource
     {
         public StairsResource(IResourceKey key) : base(key)
         {
@@ -50,6 +51,9 @@ namespace SolneNia.Data.IO.BuyBuild
         /// </summary>
         [Browsable(false)]
         public IEnumerable<IResourceKey> Models { get { return new IResourceKey[] { model1, model2, model3 }; } }
+        [Browsable(false)]
+        public uint MaterialVariant { get { return U1; } set { U1 = value; } }
+        public IEnumerable<IResourceKey> AllModels() => Models;
         public uint Hash3 { get { return hash3; } set { if (value == hash3) return; hash3 = value; OnPropertyChanged("Hash3"); } }
         public uint Hash2 { get { return hash2; } set { if (value == hash2) return; hash2 = value; OnPropertyChanged("Hash2"); } }
         public uint Hash1 { get { return hash1; } set { if (value == hash1) return; hash1 = value; OnPropertyChanged("Hash1"); } }

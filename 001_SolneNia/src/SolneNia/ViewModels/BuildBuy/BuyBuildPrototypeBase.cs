@@ -200,7 +200,7 @@ public abstract class BuyBuildPrototypeBase : ViewModelBase, ICatalogItem
         uint new_material_variant = material_variant;
         {
             if (options.Mode != CloneRenumberOption.Override)
-                FNV.Hash32(hash_salt + "_VARIANT");
+                new_material_variant = FNV.Hash32(hash_salt + "_VARIANT");
         }
 
         var game_mtbl = ModelCloneUtils.GetAllCutoutInfo(game_files);
@@ -333,7 +333,7 @@ public abstract class BuyBuildPrototypeBase : ViewModelBase, ICatalogItem
         // The key is renumbered before the lookup so a model already cloned into this package is
         // found and only gains the new variant, instead of being copied a second time.
         IResourceKey resource_key = CloneUtils.RenumberResourceKey(model_original.Key, hash_salt,
-            clone_options.Renumber);
+            clone_options.Renumber, false, false, null);
 
         IDBPFResourcePointer? existing = result.FindKey(resource_key);
         if (existing != null)
@@ -485,7 +485,7 @@ public abstract class BuyBuildPrototypeBase : ViewModelBase, ICatalogItem
             {
                 TrimResource res_r = res.Data<TrimResource>();
                 ResourceKey new_trim_key = CloneUtils.RenumberResourceKey(res_r.Key, hash_salt,
-                    clone_options.Renumber);
+                    clone_options.Renumber, false, false, null);
                 // Several models can share one trim, so the package is checked first and the trim
                 // and its material set are cloned only once.
                 TrimResource? trim_r = rs.Find(new_trim_key)?.Data<TrimResource>();

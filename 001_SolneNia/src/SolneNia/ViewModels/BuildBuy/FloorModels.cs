@@ -53,7 +53,7 @@ namespace SolneNia.ViewModels.BuildBuy
                 CloneUtils.CloneResource(hsh_washable, hash_salt, !override_mode, result);
                 // In Override mode rename is false, so cloned textures and the material keep their
                 // original IDs and replace the game's versions.
-                MaterialCloneUtils.CloneMaterial(game_files, result, hash_salt, hsh_washable, update_material_name: true, rename: !override_mode, omitted_shader_fields: OmittedShaderFields);                
+                MaterialCloneUtils.CloneMaterial(game_files, result, hash_salt, hsh_washable, !override_mode, true, OmittedShaderFields);                
                 // Entries come back in the same order as the source list, so material indices
                 // still match.
                 res.Materials.Add(hsh_washable);

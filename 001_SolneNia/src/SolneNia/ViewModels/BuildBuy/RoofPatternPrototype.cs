@@ -35,7 +35,7 @@ namespace SolneNia.ViewModels.BuildBuy
             var hsh = game_files.Find(res.Material.Key).Data<MaterialDefinition>().Copy();
             // Material textures are cloned first, and after that the material resource itself is
             // renamed with the same salt and mode.
-            MaterialCloneUtils.CloneMaterial(game_files, result, hash_salt, hsh, rename: !override_mode, update_material_name: true, omitted_shader_fields: OmittedShaderFields);
+            MaterialCloneUtils.CloneMaterial(game_files, result, hash_salt, hsh, !override_mode, true, OmittedShaderFields);
             CloneUtils.CloneResource(hsh, hash_salt, !override_mode, result);
             // Points the catalog item at the material's new key; in Override mode that key stays
             // the same as the source key.
