@@ -75,7 +75,7 @@ namespace SolneNia.ViewModels
             }
         }
 
-        public GeometryStateItem SelectedState
+        public override GeometryStateItem SelectedState
         {
             get
             {

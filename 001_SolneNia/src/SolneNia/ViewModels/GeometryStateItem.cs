@@ -14,13 +14,13 @@ public class GeometryStateItem : Sims4CustomContent, IExportMesh
     private readonly WeakReference lod_item;
     private readonly uint? state;
 
-    public GeometryStateItem(BuyBuildLodItem other, uint? state) : base(other)
+    public GeometryStateItem(LodItem other, uint? state) : base(other)
     {
         lod_item = new (other);
         this.state = state;
     }
 
-    private BuyBuildLodItem Lod => lod_item.Target as BuyBuildLodItem;
+    private LodItem Lod => lod_item.Target as LodItem;
 
     public string Hash => GeostateNameProvider.GetName(state ?? 0);
 

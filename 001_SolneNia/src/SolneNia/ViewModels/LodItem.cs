@@ -35,6 +35,11 @@ namespace SolneNia.ViewModels
 
         public abstract IEnumerable<MeshItem> Meshes { get; }
 
+        /// <summary>
+        /// The geometry state a state item exports or imports through (GeometryStateItem).
+        /// </summary>
+        public virtual GeometryStateItem SelectedState { get; set; }
+
         public System.Windows.Input.ICommand ImportMeshCommand { get; }
 
         public System.Windows.Input.ICommand ExportMeshCommand { get; }

@@ -59,7 +59,7 @@ namespace SolneNia.ViewModels
             }
         }
         private GeometryStateItem _selectedState;
-        public GeometryStateItem SelectedState
+        public override GeometryStateItem SelectedState
         {
             get
             {
@@ -392,7 +392,7 @@ namespace SolneNia.ViewModels
                 string mlodpath = Path.Combine(tmpdir, "bradato.mlod");
                 string rigpath = Path.Combine(tmpdir, "bradato.rig");
                 string blendpath = Path.Combine(tmpdir, Path.GetFileName(blender_path));
-                SolneNia.Data.IO.Animation.RigResource rig = ObjectRoot.Rig;
+                SolneNia.Data.IO.Animation.RigResource rig = ObjectRoot.SelectedRig.Skeleton;
 
                 using (var stream = File.Create(mlodpath))
                     ModelLOD.Write(stream, null);
@@ -454,7 +454,7 @@ namespace SolneNia.ViewModels
                 string mlodpath = Path.Combine(tmpdir, "bradato.mlod");
                 string newmlodpath = Path.Combine(tmpdir, "bradato.out.mlod");
                 string rigpath = Path.Combine(tmpdir, "bradato.rig");
-                SolneNia.Data.IO.Animation.RigResource rig = ObjectRoot.Rig;
+                SolneNia.Data.IO.Animation.RigResource rig = ObjectRoot.SelectedRig.Skeleton;
 
                 using (var stream = File.Create(mlodpath))
                     ModelLOD.Write(stream, null);

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
@@ -86,6 +87,20 @@ namespace SolneNia.Data.IO.BuyBuild
         public float FootprintMinHeight { get; set; }
 
         public float FootprintMaxHeight { get; set; }
+
+        /// <summary>
+        /// Takes the trim's profile from an imported mesh: the points of its cross-section at the
+        /// start of the run (lowest Z), each with its texture V, in the mesh's vertex order. No
+        /// mesh leaves the items as they are.
+        /// </summary>
+        public void UpdateFromMesh(Core.Geometry.MeshData mesh)
+        {
+            if (mesh?.Verts == null || mesh.Verts.Length == 0) return;
+            var start = mesh.Verts.Min(x => x.Position[2]);
+            Items.Clear();
+            foreach (var v in mesh.Verts.Where(x => x.Position[2] == start).GroupBy(x => (x.Position[0], x.Position[1])).Select(x => x.First()))
+                Items.Add(new TrimItem(this) { X = v.Position[0], Y = v.Position[1], V = v.UV?.FirstOrDefault()?[1] ?? 0 });
+        }
 
         public override void Read(Stream stream, IReferenceList resources = null)
         {

@@ -688,7 +688,7 @@ namespace SolneNia.ViewModels.Generic
                 var definition = bb.ObjectDefinition;
                 // Rigs and slots are paired by position. Entries beyond the shorter list are
                 // dropped.
-                return definition.Rig.OfType<IResourceKey>().Zip(definition.Slot, (r, s) => (r, s));
+                return definition.Rig.OfType<IResourceKey>().Zip(definition.Slot, (r, s) => (r, (IResourceKey)s));
             }
             else if (bb.SwatchResource is IBuyBuildSlotResource slots)
             {
