@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ComponentModel;
 
 using System.Windows;
 using System.Windows.Input;
@@ -16,6 +17,7 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Data.Util;
+using SolneNia.Shared.ViewModels.Objects;
 using SolneNia.UI.Warehouse;
 using SolneNia.ViewModels.Generic;
 using SolneNia.ViewModels.Warehouse;
@@ -238,7 +240,7 @@ namespace SolneNia.ViewModels
         public void UpdatePreview()
         {
             foreach (var item in Bones)
-                item.UpdatePreview(item.Preview);
+                item.RefreshPreview();
         }
 
         public bool EditingBone
@@ -256,13 +258,55 @@ namespace SolneNia.ViewModels
                     // Each bone contributes two models, its own preview and the PreviewX model, in
                     // bone order.
                     var model = item.Preview;
-                    preview.Add(model);
-                    preview.Add(item.PreviewX);
+                    preview.Add((GeometryModel3D)model.Render);
+                    preview.Add(((SlotPreviewRendererWPF)model).PreviewX);
                 }
                 return preview;
             }
         }
         
+
+        /// <summary>
+        /// Brings the slots in line with the rig: each slot takes the place of the bone it hangs
+        /// on (matched by the bone name hash). With save, the rig and its slots are written into
+        /// the package.
+        /// </summary>
+        public void RigSync(bool save, bool slots = true)
+        {
+            if (slots)
+            {
+                foreach (var bone in Skeleton.Bones)
+                {
+                    var bhash = FNV.Hash32(bone.Name);
+                    foreach (var slot in SlotResource.ContainerSlots.Cast<Slot>().Concat(SlotResource.EffectSlots)
+                        .Concat(SlotResource.ConeSlots).Concat(SlotResource.RoutingSlots).Where(x => x.BoneNameHash == bhash))
+                        slot.Transform = bone.AbsoluteTransform;
+                }
+            }
+
+            if (save)
+            {
+                parent.LocalPackage.Add(Skeleton);
+                parent.LocalPackage.Add(SlotResource);
+            }
+        }
+
+        /// <summary>
+        /// A bone of this rig was edited: the rig and its object count as changed.
+        /// </summary>
+        public void NotifyBoneChange(ObjectBoneViewModel bone, PropertyChangedEventArgs e)
+        {
+            IsChanged = true;
+            Parent.IsChanged = true;
+        }
+
+        public void Dispose()
+        {
+            foreach (var bone in _bones?.ToArray() ?? Array.Empty<ObjectBoneViewModel>())
+                bone.Dispose();
+            _bones?.Clear();
+            _slots?.Clear();
+        }
 
         #region Commmand Elements
         public ICommand CopyBoneCommand { get; set; }
@@ -277,10 +321,9 @@ namespace SolneNia.ViewModels
 
         protected void TransformBoneCommandExecute()
         {
-            TransformPickerDialog dlg = new TransformPickerDialog();
-            dlg.Owner = App.BRADATO.MainWindow;
+            ITransformDialog dlg = Parent.Window.ShowTransformDialog();
             // A cancelled or closed dialog changes nothing.
-            if (dlg.ShowDialog() != true)
+            if (dlg.Window.DialogResult != true)
                 return;
 
             ObjectBoneViewModel[] bones = SelectedBones.ToArray();
@@ -290,21 +333,21 @@ namespace SolneNia.ViewModels
                 switch (dlg.Mode)
                 {
                     case "Offset":
-                        if (dlg.Model.PosX != null)
-                            x.PositionX = x.PositionX + dlg.Model.PosX ?? 0;
-                        if (dlg.Model.PosY != null)
-                            x.PositionY = x.PositionY + dlg.Model.PosY ?? 0;
-                        if (dlg.Model.PosZ != null)
-                            x.PositionZ = x.PositionZ + dlg.Model.PosZ ?? 0;
+                        if (dlg.PosX != null)
+                            x.PositionX = x.PositionX + dlg.PosX ?? 0;
+                        if (dlg.PosY != null)
+                            x.PositionY = x.PositionY + dlg.PosY ?? 0;
+                        if (dlg.PosZ != null)
+                            x.PositionZ = x.PositionZ + dlg.PosZ ?? 0;
                         break;
 
                     case "Move":
-                        if (dlg.Model.PosX != null)
-                            x.PositionX = dlg.Model.PosX ?? 0;
-                        if (dlg.Model.PosY != null)
-                            x.PositionY = dlg.Model.PosY ?? 0;
-                        if (dlg.Model.PosZ != null)
-                            x.PositionZ = dlg.Model.PosZ ?? 0;
+                        if (dlg.PosX != null)
+                            x.PositionX = dlg.PosX ?? 0;
+                        if (dlg.PosY != null)
+                            x.PositionY = dlg.PosY ?? 0;
+                        if (dlg.PosZ != null)
+                            x.PositionZ = dlg.PosZ ?? 0;
                         break;
                     default:
                         // An unknown mode skips the bone without altering it; RigSync still runs
@@ -316,19 +359,19 @@ namespace SolneNia.ViewModels
             RigSync(false, true);
             
             foreach (var item in bones)
-                item.UpdatePreview(item.Preview);
+                item.RefreshPreview();
         }
 
         protected void CopyCommandExecute()
         {
-            var dlg = new TransformPickerDialog();
-            dlg.Owner = App.BRADATO.MainWindow;
+            ITransformDialog dlg = null;
             Boolean trans = false; // copy transformed?
             // The transform dialog appears only while Shift is held; cancelling it aborts the
             // copy, and without Shift the clones keep the original positions.
             if (Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift))
             {
-                if(dlg.ShowDialog() == true)
+                dlg = Parent.Window.ShowTransformDialog();
+                if(dlg.Window.DialogResult == true)
                     trans = true;
                 else
                     return;
@@ -372,21 +415,21 @@ namespace SolneNia.ViewModels
                     switch (dlg.Mode)
                     {
                         case "Offset":
-                            if (dlg.Model.PosX != null)
-                                clone.PositionX = clone.PositionX + dlg.Model.PosX ?? 0;
-                            if (dlg.Model.PosY != null)
-                                clone.PositionY = clone.PositionY + dlg.Model.PosY ?? 0;
-                            if (dlg.Model.PosZ != null)
-                                clone.PositionZ = clone.PositionZ + dlg.Model.PosZ ?? 0;
+                            if (dlg.PosX != null)
+                                clone.PositionX = clone.PositionX + dlg.PosX ?? 0;
+                            if (dlg.PosY != null)
+                                clone.PositionY = clone.PositionY + dlg.PosY ?? 0;
+                            if (dlg.PosZ != null)
+                                clone.PositionZ = clone.PositionZ + dlg.PosZ ?? 0;
                             break;
 
                         case "Move":
-                            if (dlg.Model.PosX != null)
-                                clone.PositionX = dlg.Model.PosX ?? 0;
-                            if (dlg.Model.PosY != null)
-                                clone.PositionY = dlg.Model.PosY ?? 0;
-                            if (dlg.Model.PosZ != null)
-                                clone.PositionZ = dlg.Model.PosZ ?? 0;
+                            if (dlg.PosX != null)
+                                clone.PositionX = dlg.PosX ?? 0;
+                            if (dlg.PosY != null)
+                                clone.PositionY = dlg.PosY ?? 0;
+                            if (dlg.PosZ != null)
+                                clone.PositionZ = dlg.PosZ ?? 0;
                             break;
                     }
                 }

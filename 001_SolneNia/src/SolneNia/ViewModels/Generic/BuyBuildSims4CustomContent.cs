@@ -692,7 +692,7 @@ namespace SolneNia.ViewModels.Generic
             }
             else if (bb.SwatchResource is IBuyBuildSlotResource slots)
             {
-                return slots.AllSlots().Distinct().Select(s => (Rigs: s.OfType(RigResource.Type), Slots: s)).Select(a => (a.Rigs, a.Slots));
+                return slots.AllSlots().Distinct().Select(s => (Rigs: s.OfType(RigResource.Type), Slots: s)).Select(a => ((IResourceKey)a.Rigs, a.Slots));
             }
             else if (bb.SwatchResource is IBuyBuildModelResource resource)
             {

@@ -112,7 +112,7 @@ namespace SolneNia.Shared.ViewModels.Objects
 
         public float PositionZ
         {
-            get => bone.PositionZ;
+            get => (float)bone.PositionZ;
             set
             {
                 // Exact float comparison. NaN never equals itself, so assigning NaN always counts
@@ -131,7 +131,7 @@ namespace SolneNia.Shared.ViewModels.Objects
 
         public float PositionY
         {
-            get => bone.PositionY;
+            get => (float)bone.PositionY;
             set
             {
                 if (PositionY == value)
@@ -148,7 +148,7 @@ namespace SolneNia.Shared.ViewModels.Objects
 
         public float PositionX
         {
-            get => bone.PositionX;
+            get => (float)bone.PositionX;
             set
             {
                 if (PositionX == value)
@@ -267,7 +267,7 @@ namespace SolneNia.Shared.ViewModels.Objects
 
         private void OnRotationChanged()
         {
-            OnPropertyChanged(nameof(Orientation));
+            OnPropertyChanged(nameof(Bone.Orientation));
             OnPropertyChanged(nameof(QuaternionX));
             OnPropertyChanged(nameof(QuaternionY));
             OnPropertyChanged(nameof(QuaternionZ));
@@ -389,7 +389,7 @@ namespace SolneNia.Shared.ViewModels.Objects
         /// </summary>
         public BoneRotationMode RotationMode
         {
-            get => Shared.Settings.Default.BoneRotationMode;
+            get => SolneNia.Settings.Default.BoneRotationMode;
             set
             {
                 if (RotationMode == value)
@@ -397,7 +397,7 @@ namespace SolneNia.Shared.ViewModels.Objects
                     return;
                 }
 
-                var settings = Shared.Settings.Default;
+                var settings = SolneNia.Settings.Default;
                 if (settings.BoneRotationMode != value)
                 {
                     settings.BoneRotationMode = value;
