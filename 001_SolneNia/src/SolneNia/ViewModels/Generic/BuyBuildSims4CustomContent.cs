@@ -688,11 +688,11 @@ namespace SolneNia.ViewModels.Generic
                 var definition = bb.ObjectDefinition;
                 // Rigs and slots are paired by position. Entries beyond the shorter list are
                 // dropped.
-                return definition.Rig.OfType<IResourceKey>().Zip(definition.Slot, (r, s) => (r, s));
+                return definition.Rig.OfType<IResourceKey>().Zip(definition.Slot, (r, s) => (r, (IResourceKey)s));
             }
             else if (bb.SwatchResource is IBuyBuildSlotResource slots)
             {
-                return slots.AllSlots().Distinct().Select(s => (Rigs: s.OfType(RigResource.Type), Slots: s)).Select(a => (a.Rigs, a.Slots));
+                return slots.AllSlots().Distinct().Select(s => (Rigs: s.OfType(RigResource.Type), Slots: s)).Select(a => ((IResourceKey)a.Rigs, a.Slots));
             }
             else if (bb.SwatchResource is IBuyBuildModelResource resource)
             {
