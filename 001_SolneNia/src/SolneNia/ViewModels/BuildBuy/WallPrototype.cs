@@ -31,7 +31,7 @@ public class WallPrototype : BuyBuildPrototypeBase
 		{
 			var old = game_files.Find(material.Material.Key).Data<MaterialDefinition>();
 			var definition = old.Copy();
-			definition.CloneResource(hash_salt, renumber, result);
+			CloneUtils.CloneResource(definition, hash_salt, renumber, result);
 
 			// Passing UnusedShaderFields leaves the floor cube map field out of the copied
 			// material.
@@ -42,13 +42,13 @@ public class WallPrototype : BuyBuildPrototypeBase
 
 		foreach (var corner in main.WallCorners)
 		{
-			corner.TextureDiffuse.Key.Set(corner.TextureDiffuse.Key.CloneResourceKey(game_files, hash_salt, renumber, result));
+			corner.TextureDiffuse.Key.Set(CloneUtils.CloneResourceKey(corner.TextureDiffuse.Key, game_files, hash_salt, renumber, result));
 			// Specular and normal textures are cloned only when BumpSpec is set; otherwise only
 			// the diffuse texture is copied.
 			if(corner.Flags.BumpSpec)
 			{
-				corner.TextureSpecular.Key.Set(corner.TextureSpecular.Key.CloneResourceKey(game_files, hash_salt, renumber, result));
-				corner.TextureNormal.Key.Set(corner.TextureNormal.Key.CloneResourceKey(game_files, hash_salt, renumber, result));
+				corner.TextureSpecular.Key.Set(CloneUtils.CloneResourceKey(corner.TextureSpecular.Key, game_files, hash_salt, renumber, result));
+				corner.TextureNormal.Key.Set(CloneUtils.CloneResourceKey(corner.TextureNormal.Key, game_files, hash_salt, renumber, result));
             }
 		}
     }
