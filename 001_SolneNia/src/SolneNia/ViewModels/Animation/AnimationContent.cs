@@ -24,7 +24,9 @@ namespace SolneNia.ViewModels.Animation {
         
         public AnimationContent(ClipResource clip, AnimationPackCustomContent pack) : base(pack) {
             Clip = clip;
-            clip.PropertyChanged += OnClipOnPropertyChanged;
+            // The clip block, not the resource: the package marks the resource unchanged while it
+            // saves, and the headers are rebuilt in that package.
+            clip.Clip.PropertyChanged += OnClipOnPropertyChanged;
             InitCommands();
         }
         
@@ -137,8 +139,9 @@ namespace SolneNia.ViewModels.Animation {
                 if (string.Equals(Name, value, StringComparison.Ordinal)) return;
                 var blk = Clip;
                 // Renaming also changes the clip's resource key: the instance becomes the 64-bit
-                // FNV hash of the new name, so the key always follows the name.
-                blk.Key.Instance = FNV.Hash64(value);
+                // FNV hash of the new name, so the key always follows the name. A new key object is
+                // set, as the package moves its entry only when the key is replaced.
+                blk.Key = new ResourceKey(blk.Key.Type, blk.Key.Group, FNV.Hash64(value));
                 blk.ClipName = value;
                 blk.Clip.Name = value;
                 OnPropertyChanged("Name");
