@@ -268,8 +268,8 @@ namespace SolneNia.ViewModels
 
         /// <summary>
         /// Brings the slots in line with the rig: each slot takes the place of the bone it hangs
-        /// on (matched by the bone name hash). With save, the rig and its slots are written into
-        /// the package.
+        /// on (matched by the bone name hash). With save, the rig and its slots go into the
+        /// object's package.
         /// </summary>
         public void RigSync(bool save, bool slots = true)
         {
@@ -287,7 +287,9 @@ namespace SolneNia.ViewModels
             if (save)
             {
                 parent.LocalPackage.Add(Skeleton);
-                parent.LocalPackage.Add(SlotResource);
+                // An object without a slot resource has an empty one here, which is not saved.
+                if (SlotResource.Key.Instance == _slotInstance)
+                    parent.LocalPackage.Add(SlotResource);
             }
         }
 
