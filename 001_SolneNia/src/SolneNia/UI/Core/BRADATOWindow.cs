@@ -132,12 +132,11 @@ namespace SolneNia.UI.Core
                 await p(clip);
         }
 
-        /// <summary>
-        /// No view of a new animation stands in the tree (README), so nothing is shown.
-        /// </summary>
         public INewAnimationDialog ShowNewAnimationDialog(SolneNia.ViewModels.Animation.AnimationPackCustomContent ac)
         {
-            return null;
+            var dlg = new NewAnimationDialog { Owner = this, Title = Title };
+            ShowViewModel(dlg, ac, true);
+            return dlg;
         }
 
         public void ShowCustomizeCloneDialog(CloneObjectOptions opts, TaskCompletionSource<bool> tcs)
@@ -404,6 +403,11 @@ namespace SolneNia.UI.Core
             var list = new ListBox { ItemsSource = items.ToList() };
             var win = new BRADATOWindow { Owner = this, Title = title ?? "", Width = 400, Height = 500 };
             return ShowViewModel(win, list, true) == true ? list.SelectedItem as T : null;
+        }
+
+        // The new-animation dialog: a plain window bound to the animation pack.
+        class NewAnimationDialog : BRADATOWindow, INewAnimationDialog
+        {
         }
 
         class WindowKeyboard : IKeyboard
