@@ -5,6 +5,7 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
+    [StudioCheatCode("rle2.tolrle")]
     internal class ConvertRLE2ToLRLETexturesCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

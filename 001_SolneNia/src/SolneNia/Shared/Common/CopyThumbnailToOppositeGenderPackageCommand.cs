@@ -4,6 +4,7 @@ using SolneNia.ViewModels.Thumbnails;
 
 namespace SolneNia.Shared.Common
 {
+    [StudioCheatCode("thumbnails.oppositegender")]
     public class CopyThumbnailToOppositeGenderPackageCommand : StudioPackageCommand
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace SolneNia.Shared.Common {
     /// Toggles texture autoresizing on the open wall pattern and
     /// reports the new state.
     /// </summary>
+	[StudioCheatCode("autoresize")]
 	public class EnableAutoResizeCommand : StudioPackageCommand {
 		public override void Run(StudioDocumentModel doc, params String[] args) {
 			// Does nothing unless the open document is a standalone wall pattern editor.

@@ -2,6 +2,7 @@ using SolneNia.Data.IO.CAS;
 
 namespace SolneNia.Shared.Common
 {
+    [StudioCheatCode("cas.slotrays.fix")]
     public class FixCASSlotRaysPackageCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

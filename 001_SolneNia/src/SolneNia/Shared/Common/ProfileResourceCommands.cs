@@ -5,6 +5,7 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
+    [StudioCheatCode("profiler.start")]
     public class StartResourceProfiler : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
@@ -14,6 +15,7 @@ namespace SolneNia.Shared.Common
         }
     }
 
+    [StudioCheatCode("profiler.stop")]
     public class StopResourceProfiler : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
@@ -22,6 +24,7 @@ namespace SolneNia.Shared.Common
         }
     }
 
+    [StudioCheatCode("profiler.check")]
     public class CheckResourceUsage : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

@@ -6,6 +6,7 @@ namespace SolneNia.Shared.Common
     /// <summary>
     /// <para>Removes slotray entries from <see cref="GeometryResource"/>.</para>
     /// </summary>
+    [StudioCheatCode("cas.slotrays.remove")]
     public class RemoveSlotRaysCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

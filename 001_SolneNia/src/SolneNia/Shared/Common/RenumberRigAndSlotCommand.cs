@@ -17,6 +17,7 @@ namespace SolneNia.Shared.Common
     /// Gives every slot and rig resource a new instance ID, then repoints the slot and rig
     /// references of each object definition.
     /// </summary>
+    [StudioCheatCode("rigslot.renumber")]
     public class RenumberRigAndSlotCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel doc, params string[] args)

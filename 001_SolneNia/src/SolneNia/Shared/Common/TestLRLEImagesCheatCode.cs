@@ -6,6 +6,7 @@ namespace SolneNia.Shared.Common;
 /// Dumps every game LRLE texture and decodes it to PNG, then re-encodes and decodes it again, so
 /// the two PNGs can be compared to check the codec.
 /// </summary>
+[StudioCheatCode("lrle.test")]
 internal class TestLRLEImagesCheatCode : StudioPackageCommand
 {
     public override void Run(StudioDocumentModel d, params string[] args)

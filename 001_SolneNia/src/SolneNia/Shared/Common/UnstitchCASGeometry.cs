@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
+    [StudioCheatCode("cas.unstitch")]
     public class UnstitchCASGeometry : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

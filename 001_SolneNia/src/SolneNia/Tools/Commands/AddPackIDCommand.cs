@@ -7,6 +7,7 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.Tools.Commands
 {
+    [StudioCheatCode("packid.add")]
     public class AddPackIDCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel doc, params string[] args)
