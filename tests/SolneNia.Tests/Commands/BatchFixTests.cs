@@ -1,0 +1,55 @@
+// Tests of the batch fixes the cheat console runs (StudioCheatCodes.RegisterOldBatchFixCodes) over a
+// mods folder the test writes, through BatchResourceEditor as the cheat code's BatchFixPackageCommand
+// runs it. A changed package's history record, the CAS part and catalog fixes are followed through
+// the code: the history's JSON and those resources hold WPF colours, which do not load here.
+using System.IO;
+using System.Linq;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Package;
+using SolneNia.Data.IO.Tuning;
+using SolneNia.Shared;
+using SolneNia.Tests.Packages;
+using SolneNia.UI.Cheats.Batch;
+using Xunit;
+
+namespace SolneNia.Tests.Commands
+{
+    public class BatchFixTests
+    {
+        static SnippetTuningResource Snippet(string module) => new(new ResourceKey(SnippetTuningResource.Type, 0, 0x77))
+        {
+            XmlText = $"<?xml version=\"1.0\" encoding=\"utf-8\"?><I c=\"PosePackInstance\" i=\"pose\" m=\"{module}\" n=\"my_pack\" s=\"119\" />"
+        };
+
+        // The fix's rule over the resources of a package, as ProcessPackage hands them on.
+        [Fact]
+        public void PosePacksOfAnotherModuleAreUpdatedAndCurrentOnesLeftAlone()
+        {
+            var mods = TestPackages.NewFolder();
+            using var p = new DBPFPackage(TestPackages.Write(Path.Combine(mods, "pack.package"), Snippet("old_module")));
+            var ctx = new BatchFixContext { Package = p, ResourceHandles = p.FindByTypes(SnippetTuningResource.Type).ToArray() };
+
+            new UpdatePosePacksBatchFix().ProcessResources(ctx);
+            Assert.True(ctx.Modified);
+            var tuning = ctx.Resources<SnippetTuningResource>().Single();
+            Assert.Equal(("poseplayer", "snippet"), (tuning.Module, tuning.TuningType));
+
+            var again = new BatchFixContext { Package = p, ResourceHandles = ctx.ResourceHandles };
+            new UpdatePosePacksBatchFix().ProcessResources(again);
+            Assert.False(again.Modified);
+        }
+
+        [Fact]
+        public void PackagesWithoutTheTypesAreSkippedAndAnUnreadableOneIsLogged()
+        {
+            var mods = TestPackages.NewFolder();
+            var other = TestPackages.Write(Path.Combine(mods, "other.package"), TestPackages.Resource(0x1234, 0, 1, TestPackages.Text("a")));
+            File.WriteAllText(Path.Combine(mods, "broken.package"), "not a package");
+            var fix = new UpdatePosePacksBatchFix();
+
+            Assert.Empty(fix.Run(S4SCLIWindow.Instance, mods).Result);
+            Assert.Contains("broken.package", fix.Log.ToString());
+            Assert.Empty(new DBPFPackage(other).FindAllByType(BatchFixHistoryResource.Type));
+        }
+    }
+}
