@@ -11,6 +11,8 @@ using Xunit;
 
 namespace SolneNia.Tests.FileDb
 {
+    // StringTableCache.Default is shared with the tests of the program's start.
+    [Collection("Query.Default")]
     public class StringQueryTests
     {
         [Fact]

@@ -1127,8 +1127,6 @@ namespace SolneNia.Data.FileDb
                     con.InsertAll(data, true);
                     // The second argument runs each InsertAll inside its own transaction.
                     con.InsertAll(tags, true);
-
-                    return data;
                 }
 
                 var dt = DateTime.Now;
