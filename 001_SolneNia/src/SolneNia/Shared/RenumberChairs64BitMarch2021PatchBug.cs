@@ -44,7 +44,7 @@ namespace SolneNia.Shared
                 if (renumbered.TryGetValue(resource.Key.Instance, out var original))
                 {
                     undone[original] = resource.Key.Instance;
-                    resource.Key.Instance = original;
+                    resource.Key = new ResourceKey(resource.Key) { Instance = original };
                     ctx.Modified = true;
                 }
             }

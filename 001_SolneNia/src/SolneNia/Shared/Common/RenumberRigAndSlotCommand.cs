@@ -42,7 +42,7 @@ namespace SolneNia.Shared.Common
                     hash = FNV.Hash64($"{Settings.Default.CreatorName}:{resource.Key}_{DateTime.Now.ToLongTimeString()}");
                     renameStorage[resource.Key.Instance] = hash;
                 }
-                resource.Key.Instance = hash;
+                resource.Key = new ResourceKey(resource.Key) { Instance = hash };
             }
 
             int buildBuyCount = 0;

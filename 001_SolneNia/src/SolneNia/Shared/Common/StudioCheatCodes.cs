@@ -14,6 +14,7 @@ using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared.Cache;
 using SolneNia.Shared.ViewModels.Objects;
+using SolneNia.Shared.ViewModels.MyCC.Batch;
 using SolneNia.ViewModels;
 using System;
 using System.IO;
@@ -65,6 +66,11 @@ namespace SolneNia.Shared.Common
             Register<BatchFixPackageCommand<RenumberChairs64BitMarch2021PatchBug>>("chairfix.instances.undo");
             Register<BatchFixPackageCommand<FixChairsMarch2021SaveGame>>("chairfix.savegames.update");
             Register<BatchFixPackageCommand<UpdateHouseholdTemplatesForBusinessesAndHobbies>>("hht.ep18");
+            Register<BatchFixPackageCommand<UpdateTattoosForBusinessesAndHobbies>>("tattoos.ep18");
+            Register<BatchFixPackageCommand<AllGenderCASCheatCode>>("allgendercas");
+            Register<BatchFixPackageCommand<NoCCForWerewolvesBatchFix>>("disallowforwerewolves");
+            Register<BatchFixPackageCommand<FixPetsPatchGlassHair>>("pets.glasshair");
+            Register<BatchFixPackageCommand<UpdateCASForPetsPatch>>("pets.cas.update");
         }
 
         public static bool LeaveConsoleOpen { get; set; }
@@ -221,10 +227,7 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    /// <summary>
-    /// This class has no StudioCheatCode attribute, so the constructor scan does not register it
-    /// and List does not show it.
-    /// </summary>
+    [StudioCheatCode("tuning.comments.restore")]
     public class RestoreTuningCommentsCommand : StudioPackageCommand {
         /// <summary>
         /// Being async void, Run returns at its first await, so Process finishes before the
@@ -252,10 +255,7 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    /// <summary>
-    /// This class has no StudioCheatCode attribute either, so neither the scan nor List picks it
-    /// up.
-    /// </summary>
+    [StudioCheatCode("cas.stitch")]
     public class StitchCASGeometry : StudioPackageCommand {
         public override void Run(StudioDocumentModel d, params string[] args) {
             var geom = d.PackageSource.FindAllByType(GeometryResource.Type).Select(x => x.Data<GeometryResource>());
