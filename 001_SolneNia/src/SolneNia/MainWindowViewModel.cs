@@ -1,5 +1,6 @@
 // The home screen's model: the create features (CAS, build, objects, animation), the creator name
-// they sign their packages with, and the open project (document).
+// they sign their packages with, the open project (document) and the tools.
+using System.Windows.Input;
 using SolneNia.Shared;
 using SolneNia.ViewModels;
 
@@ -16,6 +17,11 @@ namespace SolneNia
             Build = new BuildFeatureViewModel(this);
             Objects = new ObjectFeatureViewModel(this);
             Animation = new AnimationFeatureViewModel(this);
+            MyCCCommand = new GenericUserCommand(() => Window.ShowMyCC(AppModel.Instance.GlobalFiles, AppGlobals.EAModsFolder));
+            CruiserCommand = new GenericUserCommand(Window.ShowCruiser);
+            ColorPalettesCommand = new GenericUserCommand(Window.ShowColorPalette);
+            ScreenshotsCommand = new GenericUserCommand(Window.ShowScreenshotManager);
+            SettingsCommand = new GenericUserCommand(() => Window.ShowSettings());
         }
 
         public IWindow Window { get; }
@@ -27,6 +33,20 @@ namespace SolneNia
         public ObjectFeatureViewModel Objects { get; }
 
         public AnimationFeatureViewModel Animation { get; }
+
+        /// <summary>
+        /// The tools: my mods over the game's Mods folder, the game file browser, the colour
+        /// palettes, the screenshots and the settings.
+        /// </summary>
+        public ICommand MyCCCommand { get; }
+
+        public ICommand CruiserCommand { get; }
+
+        public ICommand ColorPalettesCommand { get; }
+
+        public ICommand ScreenshotsCommand { get; }
+
+        public ICommand SettingsCommand { get; }
 
         /// <summary>
         /// The open project; the one it replaces is closed.
