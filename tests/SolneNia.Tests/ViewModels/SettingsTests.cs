@@ -24,7 +24,7 @@ namespace SolneNia.Tests.ViewModels
 
             vm.SaveCommand.Execute(null);
 
-            var saved = AppGlobals.StudioSettingsPath.LoadXml<Settings>();
+            var saved = TestApp.SavedSettings();
             Assert.Equal("Tester", saved.CreatorName);
             Assert.Equal(documents, saved.SimsDocumentsPath);
             Assert.Equal(9, saved.NumberOfRecentProjects);
@@ -48,7 +48,7 @@ namespace SolneNia.Tests.ViewModels
             File.WriteAllText(Path.Combine(game, "Game", "Bin", "Default.ini"), "");
             window.Answers.Enqueue(game);
             vm.EditFilepathCommand.Execute(null);
-            Assert.Equal(game, AppGlobals.StudioSettingsPath.LoadXml<Settings>().GamePath);
+            Assert.Equal(game, TestApp.SavedSettings().GamePath);
             Assert.True(vm.RestartStudioRequired);
 
             // Declining the restart keeps the program running.

@@ -151,7 +151,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
                             reference,
                             sel = reference.SelectedItem
                         }).Where(a => a.sel?.Instance == oldInstance.ToString())
-                        .Select(a => a.sel).ToArray();
+                        .Select(a => a.reference).ToArray();
 
                         if (references.Any())
                         {
@@ -161,11 +161,11 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
 
                             foreach (var reference in references)
                             {
-                                reference.Instance = td.TuningId.ToString();
-                                reference.Name = td.Name;
+                                // A new selection writes the reference's value and its name comment.
+                                reference.SelectedItem = new TuningReference { Instance = td.TuningId.ToString(), Name = td.Name };
                             }
 
-                            doc.SaveDocument();
+                            item.TuningResource.XmlText = doc.SaveDocument().ToString();
                         }
                     }
                 }
