@@ -135,7 +135,7 @@ namespace SolneNia.Data.IO.Tuning {
 
                 var items = doc.Root.DescendantNodes().Where(x => x is XElement).Cast<XElement>();
                 DocumentInstanceNode(items);
-                tun.Xml = doc.ToString(); 
+                tun.XmlText = doc.ToString();
             }
         }
 
