@@ -221,10 +221,7 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    /// <summary>
-    /// This class has no StudioCheatCode attribute, so the constructor scan does not register it
-    /// and List does not show it.
-    /// </summary>
+    [StudioCheatCode("tuning.comments", Flags = CheatCodeFlags.Package | CheatCodeFlags.Tuning, Description = "Restores the comments in the package's tuning: the names of the strings, tunings and items its values refer to.")]
     public class RestoreTuningCommentsCommand : StudioPackageCommand {
         /// <summary>
         /// Being async void, Run returns at its first await, so Process finishes before the
