@@ -10,24 +10,21 @@ using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared;
 using SolneNia.Tests.Packages;
+using SolneNia.Tests.ViewModels;
 using Xunit;
 
 namespace SolneNia.Tests.FileDb
 {
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class AppModelGameFilesTests
     {
-        static readonly string Home = TestPackages.NewFolder();
-
-        // The program's own folders and settings file are kept in a folder of the test's own.
-        static AppModelGameFilesTests()
+        // The program's own folders are kept in a folder of the test's own (TestApp); the
+        // recolorables folder the program ships beside itself is made there too.
+        public AppModelGameFilesTests()
         {
-            AppGlobals.StudioFolder = AppGlobals.StudioLogsFolder = AppGlobals.StudioModsFolder = AppGlobals.StudioCacheFolder =
-                AppGlobals.StudioCombinedTuningFolder = AppGlobals.StudioPalettesPath = AppGlobals.StudioTuningDescriptions =
-                AppGlobals.StudioCustomTagsPath = AppGlobals.StudioRecolorablesFolder = Home;
-            AppGlobals.StudioSettingsPath = Path.Combine(Home, "Settings.xml");
-            var settings = AppModel.Instance.Settings;
-            settings.SimsDocumentsPath = settings.SimsScreenshotsPath = settings.SimsTrayFolder = Path.Combine(Home, "docs");
+            TestApp.Init();
+            AppGlobals.StudioRecolorablesFolder = Directory.CreateDirectory(Path.Combine(AppGlobals.StudioFolder, "Recolorables")).FullName;
+            AppModel.Instance.Settings.SimsDocumentsPath = TestPackages.NewFolder();
         }
 
         static BuffTuningResource Buff(ulong instance, string name) =>

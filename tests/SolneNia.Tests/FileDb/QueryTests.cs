@@ -16,7 +16,7 @@ using Xunit;
 namespace SolneNia.Tests.FileDb
 {
     // Query.Default is shared: the tests that set it run one at a time.
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class QueryTests
     {
         static BuffTuningResource Buff(uint group, ulong instance, string name) =>

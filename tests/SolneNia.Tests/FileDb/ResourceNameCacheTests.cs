@@ -11,7 +11,7 @@ using Xunit;
 namespace SolneNia.Tests.FileDb
 {
     // Query.Default is shared: the tests that set it run one at a time.
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class ResourceNameCacheTests
     {
         [Fact]

@@ -15,7 +15,7 @@ namespace SolneNia.Tests.FileDb
 {
     // The file table's database path, product list and AppGlobals.Settings are static: these tests
     // run one at a time, with the others that share the program's statics.
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class Sims4FileTableTests
     {
         // A game folder of the layout the index reads: Game/Bin/Default.ini and Data/Client.

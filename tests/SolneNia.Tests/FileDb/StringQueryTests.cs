@@ -12,7 +12,7 @@ using Xunit;
 namespace SolneNia.Tests.FileDb
 {
     // StringTableCache.Default is shared with the tests of the program's start.
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class StringQueryTests
     {
         [Fact]

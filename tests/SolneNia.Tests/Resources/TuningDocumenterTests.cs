@@ -17,6 +17,9 @@ using Xunit;
 
 namespace SolneNia.Tests.Resources
 {
+    // The documenter reads the game's metadata through AppModel's file table, whose database the
+    // file index tests rebuild: it runs with them, one at a time.
+    [Collection("AppModel")]
     public class TuningDocumenterTests
     {
         static TuningDocumenter Documenter(bool classNames)
