@@ -43,6 +43,8 @@ namespace SolneNia.Tests.FileDb
             // The install's Contents folder is taken when the setting names the folder above it.
             Sims4FileTableTests.GameFolder(Path.Combine(dir, "Contents"), Buff(123, "game_buff"),
                 new StringTable(new ResourceKey(StringTable.Type, 0, 1)) { [1u] = "Hello World" });
+            // The program indexes the game's simulation packages too (Init(true, ...)).
+            TestPackages.Write(Path.Combine(dir, "Contents", "Data", "Simulation", "SimulationFullBuild0.package"), Buff(456, "sim_buff"));
             var app = AppModel.Instance;
             app.Settings.GamePath = dir;
 
@@ -55,6 +57,7 @@ namespace SolneNia.Tests.FileDb
             Assert.Equal(Path.Combine(dir, "Contents", "Data", "Client", "ClientFullBuild0.package"), handle.Source);
             Assert.Equal("game_buff", Query.Find<BuffTuningResource>(123).Name);
             Assert.Null(Query.Find<BuffTuningResource>(123, 5));
+            Assert.Equal("sim_buff", Query.Find<BuffTuningResource>(456).Name);
             // The game's strings are loaded into the global string table the console searches.
             Assert.Equal("Hello World", StringQuery.Lookup(1));
         }

@@ -36,6 +36,9 @@ namespace SolneNia.Tests.FileDb
             return new Sims4FileTable(settings);
         }
 
+        // Instances above long.MaxValue are stored negative in the index and must still be found.
+        const ulong High = 0xF000000000000000;
+
         static BasicResource Res(ulong instance, string text) => TestPackages.Resource(0x1234, 0, instance, TestPackages.Text(text));
 
         static string Text(IResourceHandle handle) => System.Text.Encoding.ASCII.GetString(handle.Data<BasicResource>().Data).Substring(0, 4);
@@ -57,13 +60,13 @@ namespace SolneNia.Tests.FileDb
         public void IndexesTheGamePackagesAndRebuildsWhenTheGameChanges()
         {
             var dir = TestPackages.NewFolder();
-            var game = GameFolder(Path.Combine(dir, "game"), Res(0x99, "game"));
+            var game = GameFolder(Path.Combine(dir, "game"), Res(High | 0x99, "game"));
             var table = Table(dir, game);
 
             table.Init(false);
             using (var files = new FiletableResourceProvider(table))
             {
-                Assert.Equal("game", Text(files.Find(0x1234, 0, 0x99)));
+                Assert.Equal("game", Text(files.Find(0x1234, 0, High | 0x99)));
                 Assert.Null(files.Find(0x1234, 0, 0x98));
                 Assert.Single(files.FindAll(0x1234));
             }
@@ -89,9 +92,9 @@ namespace SolneNia.Tests.FileDb
         public void PacksAndTheDeltaPackagesReplaceAndDeleteWhatTheFullBuildIndexed()
         {
             var dir = TestPackages.NewFolder();
-            var game = GameFolder(Path.Combine(dir, "game"), Res(0x99, "full"), Res(0x98, "gone"), Res(0x97, "base"));
+            var game = GameFolder(Path.Combine(dir, "game"), Res(0x99, "full"), Res(High | 0x98, "gone"), Res(0x97, "base"));
             TestPackages.Write(Path.Combine(game, "Data", "Client", "ClientDeltaBuild0.package"), Res(0x99, "delt"));
-            TestPackages.Write(Path.Combine(game, "Data", "Client", "ClientDeltaBuild1.package"), DBPFCompressionType.DeletedRecord, Res(0x98, "gone"));
+            TestPackages.Write(Path.Combine(game, "Data", "Client", "ClientDeltaBuild1.package"), DBPFCompressionType.DeletedRecord, Res(High | 0x98, "gone"));
             // A pack folder counts only with its Version.ini.
             Directory.CreateDirectory(Path.Combine(game, "EP01"));
             File.WriteAllText(Path.Combine(game, "EP01", "Version.ini"), "[version]\npackversion=1\n");
@@ -103,7 +106,7 @@ namespace SolneNia.Tests.FileDb
             using (var files = new FiletableResourceProvider(table))
             {
                 Assert.Equal("delt", Text(files.Find(0x1234, 0, 0x99)));
-                Assert.Null(files.Find(0x1234, 0, 0x98));
+                Assert.Null(files.Find(0x1234, 0, High | 0x98));
                 Assert.Equal("pack", Text(files.Find(0x1234, 0, 0x97)));
                 Assert.Null(files.Find(0x1234, 0, 0x96));
             }
