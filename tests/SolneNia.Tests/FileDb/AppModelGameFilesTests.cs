@@ -10,24 +10,21 @@ using SolneNia.Data.IO.Locale;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared;
 using SolneNia.Tests.Packages;
+using SolneNia.Tests.ViewModels;
 using Xunit;
 
 namespace SolneNia.Tests.FileDb
 {
-    [Collection("Query.Default")]
+    [Collection("AppModel")]
     public class AppModelGameFilesTests
     {
-        static readonly string Home = TestPackages.NewFolder();
-
-        // The program's own folders and settings file are kept in a folder of the test's own.
-        static AppModelGameFilesTests()
+        // The program's own folders are kept in a folder of the test's own (TestApp); the
+        // recolorables folder the program ships beside itself is made there too.
+        public AppModelGameFilesTests()
         {
-            AppGlobals.StudioFolder = AppGlobals.StudioLogsFolder = AppGlobals.StudioModsFolder = AppGlobals.StudioCacheFolder =
-                AppGlobals.StudioCombinedTuningFolder = AppGlobals.StudioPalettesPath = AppGlobals.StudioTuningDescriptions =
-                AppGlobals.StudioCustomTagsPath = AppGlobals.StudioRecolorablesFolder = Home;
-            AppGlobals.StudioSettingsPath = Path.Combine(Home, "Settings.xml");
-            var settings = AppModel.Instance.Settings;
-            settings.SimsDocumentsPath = settings.SimsScreenshotsPath = settings.SimsTrayFolder = Path.Combine(Home, "docs");
+            TestApp.Init();
+            AppGlobals.StudioRecolorablesFolder = Directory.CreateDirectory(Path.Combine(AppGlobals.StudioFolder, "Recolorables")).FullName;
+            AppModel.Instance.Settings.SimsDocumentsPath = TestPackages.NewFolder();
         }
 
         static BuffTuningResource Buff(ulong instance, string name) =>
@@ -46,6 +43,8 @@ namespace SolneNia.Tests.FileDb
             // The install's Contents folder is taken when the setting names the folder above it.
             Sims4FileTableTests.GameFolder(Path.Combine(dir, "Contents"), Buff(123, "game_buff"),
                 new StringTable(new ResourceKey(StringTable.Type, 0, 1)) { [1u] = "Hello World" });
+            // The program indexes the game's simulation packages too (Init(true, ...)).
+            TestPackages.Write(Path.Combine(dir, "Contents", "Data", "Simulation", "SimulationFullBuild0.package"), Buff(456, "sim_buff"));
             var app = AppModel.Instance;
             app.Settings.GamePath = dir;
 
@@ -58,6 +57,7 @@ namespace SolneNia.Tests.FileDb
             Assert.Equal(Path.Combine(dir, "Contents", "Data", "Client", "ClientFullBuild0.package"), handle.Source);
             Assert.Equal("game_buff", Query.Find<BuffTuningResource>(123).Name);
             Assert.Null(Query.Find<BuffTuningResource>(123, 5));
+            Assert.Equal("sim_buff", Query.Find<BuffTuningResource>(456).Name);
             // The game's strings are loaded into the global string table the console searches.
             Assert.Equal("Hello World", StringQuery.Lookup(1));
         }
