@@ -18,7 +18,7 @@ using System.Text.Json.Serialization;
 
 namespace SolneNia.Shared
 {
-    public class S4SCLIWindow : IWindow
+    public class S4SCLIWindow : IHomeWindow
     {
         /// <summary>
         /// The single shared window used by console runs.
@@ -29,6 +29,7 @@ namespace SolneNia.Shared
 
         public bool? DialogResult { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
         public ViewModelBase ViewModel => throw new NotImplementedException();
+        MainWindowViewModel IHomeWindow.ViewModel { get; set; }
 
         public void AddResourceDialog(WarehouseAddResourceViewModel addResourceViewModel, Action addResourceAction)
         {
@@ -305,6 +306,8 @@ namespace SolneNia.Shared
         /// </summary>
         public static bool Run(string[] arguments)
         {
+            // Console runs have no home window: alerts and errors go to the console.
+            AppModel.Instance.HomeWindow ??= S4SCLIWindow.Instance;
             var opt = "";
             var args = new Queue<string>(arguments);
             var executed = false;
