@@ -1,0 +1,87 @@
+// Tests of cloning game content into a new package: a model's detail levels, through the newer
+// Core/ModelCloneUtils and the older CloneEngine, and the key renumbering both rest on
+// (Core/CloneUtils). The catalog and CAS part clones are followed through the code: those
+// resources hold WPF colours.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SolneNia.Core;
+using SolneNia.Data;
+using SolneNia.Data.IO.BuyBuild.Geometry;
+using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Material;
+using SolneNia.Data.IO.Package;
+using SolneNia.Data.Util;
+using SolneNia.Tests.Packages;
+using Xunit;
+
+namespace SolneNia.Tests.Commands
+{
+    public class CloneTests
+    {
+        static ResourceLink Link(IPackedResource resource, LinkAccessLevel level = LinkAccessLevel.Private) =>
+            new ResourceLink { AccessLevel = level, Resource = resource };
+
+        // A game package with one detail level (one mesh, a plain material) and the model naming it.
+        static (IResourceProvider game, Model model) Game()
+        {
+            var mesh = new ModelMesh(0x205)
+            {
+                Material = Link(new MaterialDefinition { Material = new MaterialBlock() }),
+                VertexFormat = Link(new ModelVertexFormat { Stride = 12 }),
+                VertexBuffer = Link(new VertexBuffer { BufferData = new VertexBuffer.Buffer { RawData = new byte[12] } }),
+                IndexBuffer = Link(new IndexBuffer { Flags = new IndexBufferFlags(1), Buffer = { 0, 0, 0 } }),
+                SkinController = null,
+                PrimitiveType = ModelPrimitiveType.TriangleList,
+                VertexCount = 1,
+                PrimitiveCount = 1,
+            };
+            var lod = new ModelLOD(new ResourceKey(ModelLOD.Type, 0, 0x42)) { Version = 0x205, Meshes = new() { mesh } };
+            var game = new PackageResourceProvider(TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "game.package"), lod));
+            var model = new Model();
+            model.Lods.Add(new ModelLODEntry { Model = Link(new ExternalResource(new ResourceKey(ModelLOD.Type, 0, 0x42)), LinkAccessLevel.Delayed) });
+            return (game, model);
+        }
+
+        [Fact]
+        public void AModelsDetailLevelIsCopiedIntoTheNewPackageUnderANewInstance()
+        {
+            var renumbered = FNV.Hash64(0x42.ToString() + "salt");
+
+            var (game, model) = Game();
+            var result = new DBPFPackage();
+            var swatchable = false;
+            ModelCloneUtils.CloneModel(new CloneObjectOptions(), game, ref swatchable, model, result, "salt", "", null, new List<uint>());
+            var lod = Assert.IsType<ModelLOD>(result.FetchResource<ModelLOD>(new ResourceKey(ModelLOD.Type, 0, renumbered)));
+            Assert.Same(lod, model.Lods[0].Model.Resource);
+            Assert.Single(lod.Meshes);
+            Assert.False(swatchable);
+
+            // The older engine does the same.
+            (game, model) = Game();
+            result = new DBPFPackage();
+            CloneEngine.CloneModel(game, ref swatchable, model, result, "salt", "", "", new List<uint>(), true);
+            Assert.Equal(new[] { renumbered }, result.Entries.Select(x => x.Instance));
+        }
+
+        [Fact]
+        public void RenumberingKeepsZeroInstancesAndMarksTheGroup()
+        {
+            var key = new ResourceKey(1, 0, 0x42);
+            Assert.Equal(new ResourceKey(1, 0x80000000, FNV.Hash64("66salt")), CloneUtils.RenumberResourceKey(key, "salt", true, false, false, null));
+            Assert.Equal(new ResourceKey(1, 0x80000000, 0), CloneUtils.RenumberResourceKey(new ResourceKey(1, 0, 0), "salt", true, false, false, null));
+            Assert.Equal(FNV.Hash64("66salt") & 0xFFFFFFF, CloneUtils.RenumberResourceKey(key, "salt", true, false, true, null).Instance);
+            // Without the high bit change a set group bit is cleared; without renumbering the key is copied.
+            Assert.Equal(new ResourceKey(1, 0, 7), CloneUtils.RenumberResourceKey(new ResourceKey(1, 0x80000000, 0x42), "salt", true, true, false, 7));
+            Assert.Equal(key, CloneUtils.RenumberResourceKey(key, "salt", false, false, false, null));
+
+            // A key the game does not hold is not cloned: the original comes back, nothing is added.
+            var (game, _) = Game();
+            var result = new DBPFPackage();
+            Assert.Equal(key, CloneUtils.CloneResourceKey(key, game, "salt", true, result));
+            Assert.Empty(result.Entries);
+            var lodKey = CloneUtils.CloneResourceKey(new ResourceKey(ModelLOD.Type, 0, 0x42), game, "salt", true, result);
+            Assert.Equal(lodKey, new ResourceKey(Assert.Single(result.Entries)));
+        }
+    }
+}
