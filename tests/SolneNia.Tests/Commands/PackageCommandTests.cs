@@ -103,5 +103,32 @@ namespace SolneNia.Tests.Commands
             Assert.Empty(stored.UvStitches);
             Assert.Empty(stored.SlotRayIntersections);
         }
+
+        // gamefiles.find looks through the game folder and the packs folder beside it.
+        [Fact]
+        public void GamePackagesHoldingAnInstanceAreListed()
+        {
+            var settings = Settings.Default;
+            var before = settings.GamePath;
+            try
+            {
+                settings.GamePath = Path.Combine(TestPackages.NewFolder(), "Game");
+                var client = Path.Combine(settings.GamePath, "Data", "Client");
+                TestPackages.Write(Path.Combine(client, "full.package"), TestPackages.Resource(0x1234, 0, 0x99, TestPackages.Text("a")));
+                TestPackages.Write(Path.Combine(client, "other.package"), TestPackages.Resource(0x1234, 0, 0x98, TestPackages.Text("b")));
+                TestPackages.Write(Path.Combine(settings.PackRoot, "EP01", "ep.package"), TestPackages.Resource(0x4321, 0, 0x99, TestPackages.Text("c")));
+
+                var shown = Printed(() => new GameFileResourceSearchCommand().Run(Doc(null), "0x99"));
+
+                Assert.Contains("full.package]", shown);
+                Assert.Contains("ep.package]", shown);
+                Assert.DoesNotContain("other.package", shown);
+                Assert.Contains("00004321", shown);
+            }
+            finally
+            {
+                settings.GamePath = before;
+            }
+        }
     }
 }
