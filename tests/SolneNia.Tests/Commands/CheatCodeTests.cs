@@ -25,5 +25,17 @@ namespace SolneNia.Tests.Commands
             Assert.Equal(codes.Length, codes.Distinct().Count());
             Assert.All(codes, c => Assert.Equal(c.ToLower().Trim(), c));
         }
+
+        // List shows each code by its attribute's text: the code, its description and, for a
+        // deprecated code, the menu it moved to (Process alerts with that menu too).
+        [Fact]
+        public void AListedCodeShowsItsDescriptionAndTheMenuItMovedTo()
+        {
+            Assert.Equal("cc", new StudioCheatCodeAttribute("cc").ToString());
+            var moved = new StudioCheatCodeAttribute("x") { Description = "Does x.", MenuDeprecatedMessage = new[] { "menu_help" } };
+            Assert.True(moved.Deprecated);
+            Assert.Equal($"x:\nDoes x. (DEPRECATED: Use menu option {SolneNia.Resources.Strings.menu_help} instead)", moved.ToString());
+            Assert.False(new StudioCheatCodeAttribute("y") { MenuDeprecatedMessage = new string[0] }.Deprecated);
+        }
     }
 }
