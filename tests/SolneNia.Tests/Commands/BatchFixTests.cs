@@ -8,6 +8,7 @@ using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared;
+using SolneNia.Shared.Common;
 using SolneNia.Tests.Packages;
 using SolneNia.UI.Cheats.Batch;
 using Xunit;
@@ -39,16 +40,18 @@ namespace SolneNia.Tests.Commands
             Assert.False(again.Modified);
         }
 
+        // The cheat code runs the fix over the folder given after it and shows the fix's log.
         [Fact]
         public void PackagesWithoutTheTypesAreSkippedAndAnUnreadableOneIsLogged()
         {
             var mods = TestPackages.NewFolder();
             var other = TestPackages.Write(Path.Combine(mods, "other.package"), TestPackages.Resource(0x1234, 0, 1, TestPackages.Text("a")));
             File.WriteAllText(Path.Combine(mods, "broken.package"), "not a package");
-            var fix = new UpdatePosePacksBatchFix();
 
-            Assert.Empty(fix.Run(S4SCLIWindow.Instance, mods).Result);
-            Assert.Contains("broken.package", fix.Log.ToString());
+            var shown = PackageCommandTests.Printed(() => new BatchFixPackageCommand<UpdatePosePacksBatchFix>().Run(PackageCommandTests.Doc(null), mods));
+
+            Assert.Contains($"Unable to fix package: {Path.Combine(mods, "broken.package")}", shown);
+            Assert.DoesNotContain("other.package", shown);
             Assert.Empty(new DBPFPackage(other).FindAllByType(BatchFixHistoryResource.Type));
         }
     }
