@@ -54,5 +54,22 @@ namespace SolneNia.Tests.Commands
             Assert.DoesNotContain("other.package", shown);
             Assert.Empty(new DBPFPackage(other).FindAllByType(BatchFixHistoryResource.Type));
         }
+
+        // What a rerun rests on: the fix's last record gives its version; a fix logged at an older
+        // version is outdated, one never logged is not.
+        [Fact]
+        public void TheLastRecordOfAFixTellsWhetherItIsOutdated()
+        {
+            var history = new BatchFixHistoryResource();
+            history.History.Records.Add(new BatchFixHistoryRecord { BatchFixName = "A", BatchFixVersion = 1 });
+            history.History.Records.Add(new BatchFixHistoryRecord { BatchFixName = "B", BatchFixVersion = 3 });
+            history.History.Records.Add(new BatchFixHistoryRecord { BatchFixName = "A", BatchFixVersion = 2 });
+
+            Assert.Equal(2, history.GetLastFixVersion("A"));
+            Assert.Null(history.GetLastFixVersion("C"));
+            Assert.True(new BatchFixContext { LastFixVersion = 1, CurrentFixVersion = 2 }.OutdatedFix);
+            Assert.False(new BatchFixContext { LastFixVersion = 2, CurrentFixVersion = 2 }.OutdatedFix);
+            Assert.False(new BatchFixContext { CurrentFixVersion = 2 }.OutdatedFix);
+        }
     }
 }
