@@ -1,6 +1,8 @@
-// The settings screen (SettingsWindowViewModel): its edits written to Settings.xml by the save
-// command and read back as the program loads them; the game folder taken only when it is a game.
+// The settings screen (SettingsWindowViewModel): its edits (documents folder, creator, recent
+// projects, a popup preference) written to Settings.xml by the save command and read back as the
+// program loads them; the game folder taken only when it is a game.
 using System.IO;
+using System.Linq;
 using SolneNia.ViewModels;
 using SolneNia.Tests.Packages;
 using Xunit;
@@ -21,6 +23,9 @@ namespace SolneNia.Tests.ViewModels
             vm.CreatorName = "Tester";
             vm.NumberOfRecentProjects = 9;
             vm.ShowFileInExplorer = false;
+            var preference = vm.PopupPreferences.First();
+            preference.Choices.Single(x => x.Option == PopupOption.Hide).IsSelected = true;
+            Assert.False(preference.Choices.Single(x => x.Option == PopupOption.Show).IsSelected);
 
             vm.SaveCommand.Execute(null);
 
@@ -29,6 +34,7 @@ namespace SolneNia.Tests.ViewModels
             Assert.Equal(documents, saved.SimsDocumentsPath);
             Assert.Equal(9, saved.NumberOfRecentProjects);
             Assert.False(saved.ShowFileInExplorer);
+            Assert.Equal(PopupOption.Hide, saved.UISettings.PopupPreferences.Single(x => x.PopupType == preference.PopupType).Behavior);
             Assert.Single(window.Shown);
         }
 

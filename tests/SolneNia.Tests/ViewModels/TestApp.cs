@@ -30,6 +30,8 @@ namespace SolneNia.Tests.ViewModels
             File.WriteAllText(AppGlobals.StudioSettingsPath, "");
             Settings.Default.Save();
             AppGlobals.Settings = Settings.Default;
+            // The app model makes its folders when the program starts.
+            _ = AppModel.Instance;
         }
 
         /// <summary>
