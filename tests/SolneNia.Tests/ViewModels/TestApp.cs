@@ -1,6 +1,7 @@
 // TestApp: the program's own folders (settings, mods, tuning descriptions...) moved into a
 // temporary folder for the view model tests, and TestWindow, the console window (S4SCLIWindow)
-// answering the prompts, confirmations and folder pickers with what the test gives it.
+// answering the prompts, confirmations and folder pickers with what the test gives it, with
+// no key held down.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -59,7 +60,20 @@ namespace SolneNia.Tests.ViewModels
             public bool Result => FileName != null;
         }
 
+        class NoKeys : IKeyboard
+        {
+            public bool IsShiftPressed => false;
+            public bool IsCtrlPressed => false;
+            public bool IsCommandPressed => false;
+            public bool IsAltPressed => false;
+        }
+
         public TestWindow() => TestApp.Init();
+
+        /// <summary>
+        /// No key held down.
+        /// </summary>
+        public new IKeyboard Keyboard { get; set; } = new NoKeys();
 
         /// <summary>
         /// The answers to prompts, confirmations ("y"/"n") and folder pickers, in the order asked.
