@@ -168,9 +168,14 @@ namespace SolneNia.UI.Core
             return Task.CompletedTask;
         }
 
-        public void ShowBatchFixRunner(BatchResourceEditor bre, string mods)
+        /// <summary>
+        /// Runs the fix over the packages under the folder, then shows its log and the packages
+        /// it changed.
+        /// </summary>
+        public async void ShowBatchFixRunner(BatchResourceEditor bre, string mods)
         {
-            ShowViewModel(bre, mods, true);
+            var changed = await bre.Run(this, mods);
+            ShowInfo(string.Join(Environment.NewLine, changed.Prepend(bre.Log.ToString())), Localization.Get(bre.TitleText) ?? bre.TitleText);
         }
 
         public void ShowException(Exception ex)
