@@ -580,13 +580,13 @@ namespace SolneNia.Shared
         /// </summary>
         public static void AddFloorPoolStyles(this BuyBuildTagsManager tag_manager)
         {
-            TagEditorCategory category = new TagEditorCategory(tag_manager, TagCategory.FloorPattern, Strings.buycat_water_objects);
-            category.Add(TagValue.Build_PoolStyles,                                                     Strings.tag_build_pool_styles_build);
-            category.Add(TagValue.Build_WaterObjects_BuildMode_WaterStyles,                             Strings.tag_build_water_styles_build);
-            category.Add(TagValue.Build_WaterObjects_ByFunction_WaterStyles,                            Strings.tag_build_water_styles_func);
+            TagEditorCategory category = new TagEditorCategory(tag_manager, TagCategory.FloorPattern, nameof(Strings.buycat_water_objects));
+            category.Add(TagValue.Build_PoolStyles,                                                     nameof(Strings.tag_build_pool_styles_build));
+            category.Add(TagValue.Build_WaterObjects_BuildMode_WaterStyles,                             nameof(Strings.tag_build_water_styles_build));
+            category.Add(TagValue.Build_WaterObjects_ByFunction_WaterStyles,                            nameof(Strings.tag_build_water_styles_func));
             // The pool-surface water-consumer value takes its label from the gameplay-effect
             // labels.
-            category.Add(TagValue.Build_BBGameplayEffect_PoolSurface_WaterConsumer,                     Strings.bb_tag_gameplay_effects_environment_water_consumer);
+            category.Add(TagValue.Build_BBGameplayEffect_PoolSurface_WaterConsumer,                     nameof(Strings.bb_tag_gameplay_effects_environment_water_consumer));
             tag_manager.Categories.Add(category);
         }
 

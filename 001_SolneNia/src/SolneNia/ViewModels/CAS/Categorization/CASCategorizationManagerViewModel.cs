@@ -318,9 +318,9 @@ namespace SolneNia.ViewModels.CAS.Categorization
                 var c_facialhair = new CASBodyCategory(this, new[] { BodyType.FacialHair }, TagCategory.GrowthType, "cas_tag_hair_growth_type");
                 var c_facialhairlevel = new CASBodyCategory(this, new[] { BodyType.FacialHair, BodyType.BodyHairArm, BodyType.BodyHairLeg, BodyType.BodyHairTorsoBack, BodyType.BodyHairTorsoFront }, TagCategory.GrowthLevel, "cas_tag_hair_growth_level");
 
-                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Beard, Strings.cas_tag_beard));
-                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Goatee, Strings.cas_tag_goatee));
-                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Mustache, Strings.cas_tag_mustache));
+                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Beard, nameof(Strings.cas_tag_beard)));
+                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Goatee, nameof(Strings.cas_tag_goatee)));
+                c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_Mustache, nameof(Strings.cas_tag_mustache)));
                 c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_SoulPatch, "cas_tag_facial_hair_soulpatch"));
                 c_facialhair.Tags.Add(new TagViewModel(c_facialhair, TagValue.GrowthType_FacialHair_ChinStrap, "cas_tag_facial_hair_chinstrap"));
                 c_facialhairlevel.Tags.Add(new TagViewModel(c_facialhairlevel, TagValue.GrowthLevel_Hair_0, "cas_tag_hair_growth_level_0"));
@@ -330,66 +330,66 @@ namespace SolneNia.ViewModels.CAS.Categorization
 
                 // Style is a plain TagEditorCategory, not a body category. It is therefore offered
                 // for every body type, through categories rather than body_categories.
-                var styles = new TagEditorCategory(this, TagCategory.Style, Strings.cas_tag_style);
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_ArtsQuarter, Strings.tag_style_arts_quarter));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Bohemian, Strings.tag_style_bohemian));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Business, Strings.tag_style_business));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_BHM, Strings.tag_style_bhm));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Branded_Anniversary21, Strings.tag_style_anniversary21));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Branded_MAC, Strings.tag_style_mac));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Depop, Strings.tag_style_depop));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_DesignedBy, Strings.tag_style_designedby));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Classics, Strings.tag_style_classics));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Country, Strings.tag_style_country));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FashionDistrict, Strings.tag_style_fashion_district));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Dark, Strings.tag_style_festival_dark));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Food, Strings.tag_style_festival_food));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Light, Strings.tag_style_festival_light));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Nerd, Strings.tag_style_festival_nerd));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Romance, Strings.tag_style_festival_romance));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FormalModern, Strings.tag_style_formal_modern));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FormalTrendy, Strings.tag_style_formal_trendy));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenCitySleek, Strings.tag_style_gen_city_sleek));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenContemporaryBasic, Strings.tag_style_gen_contemporary_basic));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenContemporaryDesigner, Strings.tag_style_gen_contemporary_designer));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenOutdoorExplorer, Strings.tag_style_gen_outdoor_explorer));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPartyTrendy, Strings.tag_style_gen_party_trendy));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPolished, Strings.tag_style_gen_polished));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPreppy, Strings.tag_style_gen_preppy));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenRomantic, Strings.tag_style_gen_romantic));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenSummer, Strings.tag_style_gen_summer));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Glamping, Strings.tag_style_glamping));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GothRockPunk, Strings.tag_style_goth_rock_punk));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Hipster, Strings.tag_style_hipster));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Islander, Strings.tag_style_islander));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_JapaneseContemporary, Strings.tag_style_japanese_contemporary));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Jungle, Strings.tag_style_jungle));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Good, Strings.tag_style_professor_good));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Grumpy, Strings.tag_style_professor_grumpy));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Hip, Strings.tag_style_professor_hip));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Smart, Strings.tag_style_professor_smart));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Fall, Strings.tag_style_seasonal_fall));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Spring, Strings.tag_style_seasonal_spring));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Summer, Strings.tag_style_seasonal_summer));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Winter, Strings.tag_style_seasonal_winter));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_SpiceMarket, Strings.tag_style_spice_market));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Street, Strings.tag_style_street));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_NativeAmerican, Strings.tag_style_native_american));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_SEA, Strings.tag_style_sea));
-                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Kenny, Strings.tag_style_kenny));
+                var styles = new TagEditorCategory(this, TagCategory.Style, nameof(Strings.cas_tag_style));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_ArtsQuarter, nameof(Strings.tag_style_arts_quarter)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Bohemian, nameof(Strings.tag_style_bohemian)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Business, nameof(Strings.tag_style_business)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_BHM, nameof(Strings.tag_style_bhm)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Branded_Anniversary21, nameof(Strings.tag_style_anniversary21)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Branded_MAC, nameof(Strings.tag_style_mac)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_Depop, nameof(Strings.tag_style_depop)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_CAS_DesignedBy, nameof(Strings.tag_style_designedby)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Classics, nameof(Strings.tag_style_classics)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Country, nameof(Strings.tag_style_country)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FashionDistrict, nameof(Strings.tag_style_fashion_district)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Dark, nameof(Strings.tag_style_festival_dark)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Food, nameof(Strings.tag_style_festival_food)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Light, nameof(Strings.tag_style_festival_light)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Nerd, nameof(Strings.tag_style_festival_nerd)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Festival_Romance, nameof(Strings.tag_style_festival_romance)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FormalModern, nameof(Strings.tag_style_formal_modern)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_FormalTrendy, nameof(Strings.tag_style_formal_trendy)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenCitySleek, nameof(Strings.tag_style_gen_city_sleek)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenContemporaryBasic, nameof(Strings.tag_style_gen_contemporary_basic)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenContemporaryDesigner, nameof(Strings.tag_style_gen_contemporary_designer)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenOutdoorExplorer, nameof(Strings.tag_style_gen_outdoor_explorer)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPartyTrendy, nameof(Strings.tag_style_gen_party_trendy)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPolished, nameof(Strings.tag_style_gen_polished)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenPreppy, nameof(Strings.tag_style_gen_preppy)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenRomantic, nameof(Strings.tag_style_gen_romantic)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GenSummer, nameof(Strings.tag_style_gen_summer)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Glamping, nameof(Strings.tag_style_glamping)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_GothRockPunk, nameof(Strings.tag_style_goth_rock_punk)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Hipster, nameof(Strings.tag_style_hipster)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Islander, nameof(Strings.tag_style_islander)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_JapaneseContemporary, nameof(Strings.tag_style_japanese_contemporary)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Jungle, nameof(Strings.tag_style_jungle)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Good, nameof(Strings.tag_style_professor_good)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Grumpy, nameof(Strings.tag_style_professor_grumpy)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Hip, nameof(Strings.tag_style_professor_hip)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Uniform_ProfessorNPC_Smart, nameof(Strings.tag_style_professor_smart)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Fall, nameof(Strings.tag_style_seasonal_fall)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Spring, nameof(Strings.tag_style_seasonal_spring)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Summer, nameof(Strings.tag_style_seasonal_summer)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Seasonal_Winter, nameof(Strings.tag_style_seasonal_winter)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_SpiceMarket, nameof(Strings.tag_style_spice_market)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Street, nameof(Strings.tag_style_street)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_NativeAmerican, nameof(Strings.tag_style_native_american)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_SEA, nameof(Strings.tag_style_sea)));
+                styles.Tags.Add(new TagViewModel(styles, TagValue.Style_Kenny, nameof(Strings.tag_style_kenny)));
 
                 // Shares TagCategory.Style with styles but is shown as its own group. Both groups
                 // edit tags of the same category.
-                var vamptheme = new TagEditorCategory(this, TagCategory.Style, Strings.tag_style_vampire);
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Dracula, Strings.tag_style_vampire_archetype_dracula));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Modern, Strings.tag_style_vampire_archetype_modern));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Nosferatu, Strings.tag_style_vampire_archetype_nosferatu));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Punk, Strings.tag_style_vampire_archetype_punk));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Victorian, Strings.tag_style_vampire_archetype_victorian));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Modern, Strings.tag_style_vampire_walkby_modern));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Nosferatu, Strings.tag_style_vampire_walkby_nosferatu));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Punk, Strings.tag_style_vampire_walkby_punk));
-                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Victorian, Strings.tag_style_vampire_walkby_victorian));
+                var vamptheme = new TagEditorCategory(this, TagCategory.Style, nameof(Strings.tag_style_vampire));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Dracula, nameof(Strings.tag_style_vampire_archetype_dracula)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Modern, nameof(Strings.tag_style_vampire_archetype_modern)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Nosferatu, nameof(Strings.tag_style_vampire_archetype_nosferatu)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Punk, nameof(Strings.tag_style_vampire_archetype_punk)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireArchetype_Victorian, nameof(Strings.tag_style_vampire_archetype_victorian)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Modern, nameof(Strings.tag_style_vampire_walkby_modern)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Nosferatu, nameof(Strings.tag_style_vampire_walkby_nosferatu)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Punk, nameof(Strings.tag_style_vampire_walkby_punk)));
+                vamptheme.Tags.Add(new TagViewModel(styles, TagValue.Style_VampireWalkby_Victorian, nameof(Strings.tag_style_vampire_walkby_victorian)));
 
                 var c_hoofcolor = new CASBodyCategory(this, BodyType.SkinDetailHoofColor, TagCategory.HoofColor, "cas_tag_hoof_color");
                 c_hoofcolor.Tags.Add(new TagViewModel(c_hoofcolor, TagValue.HoofColor_Dark, "cas_tag_hoof_color_dark"));
@@ -749,7 +749,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
 
             // Added last, and AvailableCategories also moves it to the end, so the misc group
             // stays at the bottom even if more categories are added after it.
-            categories.Add(new TagEditorOtherCategory(this, TagCategory.None, Strings.tag_misc));
+            categories.Add(new TagEditorOtherCategory(this, TagCategory.None, nameof(Strings.tag_misc)));
         }
 
         /// <summary>
