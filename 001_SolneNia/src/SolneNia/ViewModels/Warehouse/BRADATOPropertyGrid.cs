@@ -81,6 +81,10 @@ namespace SolneNia.ViewModels.Warehouse {
                             Title = Strings.warehouse_editing_items + " " + cpi.DisplayName + "..."
                         };
                         win.ShowDialog();
+                        // Saving an array, or a list the property did not hold yet, makes a new
+                        // one: it is handed back to the property.
+                        if (!ReferenceEquals(win.Final, cpi.Value))
+                            cpi.PropertyDescriptor.SetValue(cpi.Instance, cpi.Value = win.Final);
                     };
                     e.PropertyItem.Editor = button;
                 }
