@@ -127,7 +127,7 @@ namespace SolneNia.UI.Core
 
         public async void ShowClipExtractorDialog(IEnumerable<AnimationItem> items, Func<AnimationItem, Task> p)
         {
-            var clip = PickFromList(items, Title);
+            var clip = PickFromList(items, Title, nameof(AnimationItem.DisplayName));
             if (clip != null && p != null)
                 await p(clip);
         }
@@ -402,10 +402,11 @@ namespace SolneNia.UI.Core
             return win.ShowDialog();
         }
 
-        // A list to pick one item from; null when closed without OK.
-        T PickFromList<T>(IEnumerable<T> items, string title) where T : class
+        // A list to pick one item from, each shown by displayMemberPath (or as text); null when
+        // closed without OK.
+        T PickFromList<T>(IEnumerable<T> items, string title, string displayMemberPath = null) where T : class
         {
-            var list = new ListBox { ItemsSource = items.ToList() };
+            var list = new ListBox { ItemsSource = items.ToList(), DisplayMemberPath = displayMemberPath };
             var win = new BRADATOWindow { Owner = this, Title = title ?? "", Width = 400, Height = 500 };
             return ShowViewModel(win, list, true) == true ? list.SelectedItem as T : null;
         }
