@@ -3,6 +3,7 @@
 using System.Reflection;
 using SolneNia.Shared;
 using SolneNia.ViewModels;
+using SolneNia.ViewModels.BuildBuy;
 using SolneNia.ViewModels.BuildBuy.Tags;
 using SolneNia.ViewModels.CAS.Categorization;
 using Xunit;
@@ -25,7 +26,7 @@ namespace SolneNia.Tests.UI
                 add.Invoke(null, new object[] { manager });
 
             Assert.NotEmpty(manager.Categories);
-            Assert.Empty(Unnamed(manager.Categories));
+            Assert.Empty(Unnamed(manager.Categories.Concat(new WallTagManager(null, null).Categories)));
         }
 
         [Fact]
