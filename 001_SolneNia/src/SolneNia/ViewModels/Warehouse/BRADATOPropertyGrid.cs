@@ -82,8 +82,8 @@ namespace SolneNia.ViewModels.Warehouse {
                         };
                         win.ShowDialog();
                         // Saving an array, or a list the property did not hold yet, makes a new
-                        // one: it is handed back to the property.
-                        if (!ReferenceEquals(win.Final, cpi.Value))
+                        // one: it is handed back to a property that can take it.
+                        if (!ReferenceEquals(win.Final, cpi.Value) && !cpi.PropertyDescriptor.IsReadOnly)
                             cpi.PropertyDescriptor.SetValue(cpi.Instance, cpi.Value = win.Final);
                     };
                     e.PropertyItem.Editor = button;
