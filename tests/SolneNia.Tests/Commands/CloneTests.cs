@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using SolneNia.Core;
 using SolneNia.Data;
+using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Material;
@@ -82,6 +83,25 @@ namespace SolneNia.Tests.Commands
             Assert.Empty(result.Entries);
             var lodKey = CloneUtils.CloneResourceKey(new ResourceKey(ModelLOD.Type, 0, 0x42), game, "salt", true, result);
             Assert.Equal(lodKey, new ResourceKey(Assert.Single(result.Entries)));
+        }
+
+        // A cloned object's name: the creator's prefix, the original's root (without its set and
+        // instance suffixes) and the time stamp, cut from the front to leave 8 of 80 characters free;
+        // a new swatch takes the first free set number.
+        [Fact]
+        public void ACloneIsNamedFromTheOriginalsRootAndTheFirstFreeSet()
+        {
+            Assert.Equal("me_chair_T", DefinitionCloneUtils.GetNameRootFromObjectName("me_chair_123456_set2", "me", "T"));
+            Assert.Equal("me_" + new string('b', 67) + "_T", DefinitionCloneUtils.GetNameRootFromObjectName(new string('a', 10) + new string('b', 69), "me", "T"));
+
+            static ObjectDefinitionResource Objd(ulong instance, string name) =>
+                new(new ResourceKey(ObjectDefinitionResource.Type, 0, instance)) { Name = name };
+            var package = new DBPFPackage();
+            package.Add(Objd(1, "me_chair_set1"), DBPFCompressionType.Zlib);
+            package.Add(Objd(2, "me_chair_set3"), DBPFCompressionType.Zlib);
+            var swatch = Objd(3, "");
+            DefinitionCloneUtils.UpdateObjectSwatchNames(package, swatch, "me_chair", false);
+            Assert.Equal(("me_chair_set2", "Set2-materialVariant"), (swatch.Name, swatch.MaterialVariant));
         }
     }
 }
