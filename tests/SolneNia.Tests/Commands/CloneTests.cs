@@ -103,5 +103,26 @@ namespace SolneNia.Tests.Commands
             DefinitionCloneUtils.UpdateObjectSwatchNames(package, swatch, "me_chair", false);
             Assert.Equal(("me_chair_set2", "Set2-materialVariant"), (swatch.Name, swatch.MaterialVariant));
         }
+
+        // Cloning one swatch of an object: its material set keeps the default entry and the
+        // cloned variant, renamed to the new variant with its own material name; the others go.
+        [Fact]
+        public void AMaterialSetKeepsTheDefaultAndTheClonedVariantUnderItsNewName()
+        {
+            static MaterialSetEntry Entry(uint variant) => new()
+            {
+                VariantId = variant,
+                Material = Link(new MaterialDefinition { MaterialName = 0x1234, Material = new MaterialBlock() }),
+            };
+            uint a = FNV.Hash32("SetA"), b = FNV.Hash32("SetB"), c = FNV.Hash32("SetC");
+            var set = new MaterialSet { Entries = new() { Entry(0), Entry(a), Entry(b) } };
+            var (game, _) = Game();
+
+            MaterialCloneUtils.CloneMaterialSet(game, new DBPFPackage(), "salt", set, true, "SetA", "SetC", false, new[] { a }, true);
+
+            Assert.Equal(new[] { 0u, c }, set.Entries.Select(x => x.VariantId));
+            var names = set.Entries.Select(x => ((MaterialDefinition)x.Material.Resource).MaterialName).ToArray();
+            Assert.Equal(new[] { 0x1234u, FNV.Hash32("00001234salt") }, names);
+        }
     }
 }
