@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using SolneNia.Core;
 using SolneNia.Data;
+using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Material;
@@ -82,6 +83,46 @@ namespace SolneNia.Tests.Commands
             Assert.Empty(result.Entries);
             var lodKey = CloneUtils.CloneResourceKey(new ResourceKey(ModelLOD.Type, 0, 0x42), game, "salt", true, result);
             Assert.Equal(lodKey, new ResourceKey(Assert.Single(result.Entries)));
+        }
+
+        // A cloned object's name: the creator's prefix, the original's root (without its set and
+        // instance suffixes) and the time stamp, cut from the front to leave 8 of 80 characters free;
+        // a new swatch takes the first free set number.
+        [Fact]
+        public void ACloneIsNamedFromTheOriginalsRootAndTheFirstFreeSet()
+        {
+            Assert.Equal("me_chair_T", DefinitionCloneUtils.GetNameRootFromObjectName("me_chair_123456_set2", "me", "T"));
+            Assert.Equal("me_" + new string('b', 67) + "_T", DefinitionCloneUtils.GetNameRootFromObjectName(new string('a', 10) + new string('b', 69), "me", "T"));
+
+            static ObjectDefinitionResource Objd(ulong instance, string name) =>
+                new(new ResourceKey(ObjectDefinitionResource.Type, 0, instance)) { Name = name };
+            var package = new DBPFPackage();
+            package.Add(Objd(1, "me_chair_set1"), DBPFCompressionType.Zlib);
+            package.Add(Objd(2, "me_chair_set3"), DBPFCompressionType.Zlib);
+            var swatch = Objd(3, "");
+            DefinitionCloneUtils.UpdateObjectSwatchNames(package, swatch, "me_chair", false);
+            Assert.Equal(("me_chair_set2", "Set2-materialVariant"), (swatch.Name, swatch.MaterialVariant));
+        }
+
+        // Cloning one swatch of an object: its material set keeps the default entry and the
+        // cloned variant, renamed to the new variant with its own material name; the others go.
+        [Fact]
+        public void AMaterialSetKeepsTheDefaultAndTheClonedVariantUnderItsNewName()
+        {
+            static MaterialSetEntry Entry(uint variant) => new()
+            {
+                VariantId = variant,
+                Material = Link(new MaterialDefinition { MaterialName = 0x1234, Material = new MaterialBlock() }),
+            };
+            uint a = FNV.Hash32("SetA"), b = FNV.Hash32("SetB"), c = FNV.Hash32("SetC");
+            var set = new MaterialSet { Entries = new() { Entry(0), Entry(a), Entry(b) } };
+            var (game, _) = Game();
+
+            MaterialCloneUtils.CloneMaterialSet(game, new DBPFPackage(), "salt", set, true, "SetA", "SetC", false, new[] { a }, true);
+
+            Assert.Equal(new[] { 0u, c }, set.Entries.Select(x => x.VariantId));
+            var names = set.Entries.Select(x => ((MaterialDefinition)x.Material.Resource).MaterialName).ToArray();
+            Assert.Equal(new[] { 0x1234u, FNV.Hash32("00001234salt") }, names);
         }
     }
 }
