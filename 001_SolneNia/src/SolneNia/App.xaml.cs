@@ -1,5 +1,8 @@
+using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
 using SolneNia.Shared;
+using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia
 {
@@ -31,5 +34,23 @@ namespace SolneNia
             AppModel.Instance.Init();
             window.Show();
         }
+
+        // The resource lists of App.xaml's views hand their whole selection to the view model,
+        // whose delete, export and add-to-package jobs act on it.
+        void ResourceList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var list = (ListBox)sender;
+            if (list.DataContext is IWarehouseResourceList resources)
+                resources.SelectedResources = list.SelectedItems.Cast<WarehouseResourceViewModelBase>().ToArray();
+        }
+
+        // The warehouse's contents folder jobs, which its view model holds as methods.
+        static WarehousePackageViewModel WarehouseOf(object sender) => (WarehousePackageViewModel)((FrameworkElement)sender).DataContext;
+
+        void ExtractContents_Click(object sender, RoutedEventArgs e) => WarehouseOf(sender).ExtractContents();
+
+        async void LoadContents_Click(object sender, RoutedEventArgs e) => await WarehouseOf(sender).LoadContents();
+
+        void CompareContents_Click(object sender, RoutedEventArgs e) => WarehouseOf(sender).CompareContents();
     }
 }
