@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SolneNia.Shared;
+using SolneNia.ViewModels.MyCC;
 using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia
@@ -52,5 +53,12 @@ namespace SolneNia
         async void LoadContents_Click(object sender, RoutedEventArgs e) => await WarehouseOf(sender).LoadContents();
 
         void CompareContents_Click(object sender, RoutedEventArgs e) => WarehouseOf(sender).CompareContents();
+    
+        // My mods' tree hands its selected folder or package to the manager, which opens it.
+        void ModTree_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            if (((FrameworkElement)sender).DataContext is ModManagerViewModel manager)
+                manager.SelectedItem = e.NewValue as ICCTreeNode;
+        }
     }
 }
