@@ -5,6 +5,7 @@ namespace SolneNia.Data.IO.BuyBuild
 {
     public static class DevCategoryFlags
     {
+        // Unverified: no file of the tree gives this bit's meaning; it is read from those two callers.
         public const uint HideFromStore = 0x20;
     }
 }
