@@ -323,9 +323,10 @@ namespace SolneNia.ViewModels
 
         protected void TransformBoneCommandExecute()
         {
-            ITransformDialog dlg = Parent.Window.ShowTransformDialog();
+            TransformPickerDialog dlg = new TransformPickerDialog();
+            dlg.Owner = App.BRADATO.MainWindow;
             // A cancelled or closed dialog changes nothing.
-            if (dlg.Window.DialogResult != true)
+            if (dlg.ShowDialog() != true)
                 return;
 
             ObjectBoneViewModel[] bones = SelectedBones.ToArray();
@@ -335,21 +336,21 @@ namespace SolneNia.ViewModels
                 switch (dlg.Mode)
                 {
                     case "Offset":
-                        if (dlg.PosX != null)
-                            x.PositionX = x.PositionX + dlg.PosX ?? 0;
-                        if (dlg.PosY != null)
-                            x.PositionY = x.PositionY + dlg.PosY ?? 0;
-                        if (dlg.PosZ != null)
-                            x.PositionZ = x.PositionZ + dlg.PosZ ?? 0;
+                        if (dlg.Model.PosX != null)
+                            x.PositionX = x.PositionX + dlg.Model.PosX ?? 0;
+                        if (dlg.Model.PosY != null)
+                            x.PositionY = x.PositionY + dlg.Model.PosY ?? 0;
+                        if (dlg.Model.PosZ != null)
+                            x.PositionZ = x.PositionZ + dlg.Model.PosZ ?? 0;
                         break;
 
                     case "Move":
-                        if (dlg.PosX != null)
-                            x.PositionX = dlg.PosX ?? 0;
-                        if (dlg.PosY != null)
-                            x.PositionY = dlg.PosY ?? 0;
-                        if (dlg.PosZ != null)
-                            x.PositionZ = dlg.PosZ ?? 0;
+                        if (dlg.Model.PosX != null)
+                            x.PositionX = dlg.Model.PosX ?? 0;
+                        if (dlg.Model.PosY != null)
+                            x.PositionY = dlg.Model.PosY ?? 0;
+                        if (dlg.Model.PosZ != null)
+                            x.PositionZ = dlg.Model.PosZ ?? 0;
                         break;
                     default:
                         // An unknown mode skips the bone without altering it; RigSync still runs
@@ -366,14 +367,14 @@ namespace SolneNia.ViewModels
 
         protected void CopyCommandExecute()
         {
-            ITransformDialog dlg = null;
+            var dlg = new TransformPickerDialog();
+            dlg.Owner = App.BRADATO.MainWindow;
             Boolean trans = false; // copy transformed?
             // The transform dialog appears only while Shift is held; cancelling it aborts the
             // copy, and without Shift the clones keep the original positions.
             if (Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift))
             {
-                dlg = Parent.Window.ShowTransformDialog();
-                if(dlg.Window.DialogResult == true)
+                if(dlg.ShowDialog() == true)
                     trans = true;
                 else
                     return;
@@ -417,21 +418,21 @@ namespace SolneNia.ViewModels
                     switch (dlg.Mode)
                     {
                         case "Offset":
-                            if (dlg.PosX != null)
-                                clone.PositionX = clone.PositionX + dlg.PosX ?? 0;
-                            if (dlg.PosY != null)
-                                clone.PositionY = clone.PositionY + dlg.PosY ?? 0;
-                            if (dlg.PosZ != null)
-                                clone.PositionZ = clone.PositionZ + dlg.PosZ ?? 0;
+                            if (dlg.Model.PosX != null)
+                                clone.PositionX = clone.PositionX + dlg.Model.PosX ?? 0;
+                            if (dlg.Model.PosY != null)
+                                clone.PositionY = clone.PositionY + dlg.Model.PosY ?? 0;
+                            if (dlg.Model.PosZ != null)
+                                clone.PositionZ = clone.PositionZ + dlg.Model.PosZ ?? 0;
                             break;
 
                         case "Move":
-                            if (dlg.PosX != null)
-                                clone.PositionX = dlg.PosX ?? 0;
-                            if (dlg.PosY != null)
-                                clone.PositionY = dlg.PosY ?? 0;
-                            if (dlg.PosZ != null)
-                                clone.PositionZ = dlg.PosZ ?? 0;
+                            if (dlg.Model.PosX != null)
+                                clone.PositionX = dlg.Model.PosX ?? 0;
+                            if (dlg.Model.PosY != null)
+                                clone.PositionY = dlg.Model.PosY ?? 0;
+                            if (dlg.Model.PosZ != null)
+                                clone.PositionZ = dlg.Model.PosZ ?? 0;
                             break;
                     }
                 }
