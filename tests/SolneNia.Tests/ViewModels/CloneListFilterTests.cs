@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Tags;
+using SolneNia.Shared;
 using SolneNia.Shared.ViewModels.Core;
 using SolneNia.ViewModels;
 using Xunit;
@@ -8,12 +9,15 @@ using Xunit;
 namespace SolneNia.Tests.ViewModels
 {
     /// <summary>
-    /// The create features' pickers narrow the game's catalog items by origin and by tag.
+    /// The create features' pickers narrow the game's catalog items by origin, by tag and by their
+    /// number of mesh groups.
     /// </summary>
     public class CloneListFilterTests
     {
         private sealed class Item(bool isCC, params TagValue[] tags) : ICatalogItem
         {
+            public Item(int meshGroups) : this(false) => MeshGroups = meshGroups;
+
             public event PropertyChangedEventHandler PropertyChanged { add { } remove { } }
             public bool IsSelected { get; set; }
             public string Name => "item";
@@ -29,7 +33,7 @@ namespace SolneNia.Tests.ViewModels
             public ulong Instance => 1;
             public uint Group => 0;
             public bool IsCC => isCC;
-            public int MeshGroups => 0;
+            public int MeshGroups { get; }
             public bool HasTag(TagValue tag) => tags.Contains(tag);
         }
 
@@ -64,6 +68,16 @@ namespace SolneNia.Tests.ViewModels
             Assert.Equal("All", everything.DisplayName);
             Assert.True(everything.Filter(Custom));
             Assert.True(category.Filter(Game) && !category.Filter(Custom));
+        }
+
+        [Fact]
+        public void AGroupCountKeepsItsItemsAndANegativeOneKeepsAll()
+        {
+            var two = new MeshGroupFilterViewModel(2);
+            var all = new MeshGroupFilterViewModel(-1, "All");
+
+            Assert.True(two.Filter(new Item(2)) && !two.Filter(new Item(3)));
+            Assert.True(all.Filter(new Item(2)) && all.Filter(new Item(3)));
         }
     }
 }
