@@ -40,7 +40,8 @@ namespace SolneNia.Tests.Commands
             Assert.False(again.Modified);
         }
 
-        // The cheat code runs the fix over the folder given after it and shows the fix's log.
+        // The cheat code runs the fix over the folder given after it and shows the fix's log, with
+        // no project open.
         [Fact]
         public void PackagesWithoutTheTypesAreSkippedAndAnUnreadableOneIsLogged()
         {
@@ -48,7 +49,7 @@ namespace SolneNia.Tests.Commands
             var other = TestPackages.Write(Path.Combine(mods, "other.package"), TestPackages.Resource(0x1234, 0, 1, TestPackages.Text("a")));
             File.WriteAllText(Path.Combine(mods, "broken.package"), "not a package");
 
-            var shown = PackageCommandTests.Printed(() => new BatchFixPackageCommand<UpdatePosePacksBatchFix>().Run(PackageCommandTests.Doc(null), mods));
+            var shown = PackageCommandTests.Printed(() => new BatchFixPackageCommand<UpdatePosePacksBatchFix>().Run(null, mods));
 
             Assert.Contains($"Unable to fix package: {Path.Combine(mods, "broken.package")}", shown);
             Assert.DoesNotContain("other.package", shown);

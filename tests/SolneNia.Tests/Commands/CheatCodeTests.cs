@@ -1,7 +1,7 @@
 // Tests of the cheat console's registry. StudioCheatCodes' static constructor registers every
 // command class by its StudioCheatCode attributes; its assembly scan loads the WPF windows too, so
-// it runs on Windows only. Here the rule it rests on: each command class carries a code, and the
-// codes are distinct and lower case (Process lowers what is typed and looks it up as it is).
+// it runs on Windows only. Here the rule it rests on: the codes are distinct and lower case (Process
+// lowers what is typed and looks it up as it is). A command class may carry none: the menu runs it.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -13,14 +13,13 @@ namespace SolneNia.Tests.Commands
     public class CheatCodeTests
     {
         [Fact]
-        public void EveryCommandHasDistinctLowerCaseCodes()
+        public void CheatCodesAreDistinctAndLowerCase()
         {
             Type[] types;
             try { types = typeof(StudioPackageCommand).Assembly.GetTypes(); }
             catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
             var commands = types.Where(t => typeof(StudioPackageCommand).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition).ToArray();
 
-            Assert.All(commands, t => Assert.NotEmpty(t.GetCustomAttributes<StudioCheatCodeAttribute>(false)));
             var codes = commands.SelectMany(t => t.GetCustomAttributes<StudioCheatCodeAttribute>(false)).Select(x => x.Code).ToArray();
             Assert.Equal(codes.Length, codes.Distinct().Count());
             Assert.All(codes, c => Assert.Equal(c.ToLower().Trim(), c));

@@ -39,9 +39,11 @@ namespace SolneNia.Tests.Commands
         internal static DBPFPackage Package(params IPackedResource[] resources) =>
             new(TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "p.package"), resources));
 
-        // What the console window printed while the command ran.
+        // What the console window printed while the command ran; it stands as the home window,
+        // which the commands show to when no project is open.
         internal static string Printed(Action run)
         {
+            AppModel.Instance.HomeWindow = S4SCLIWindow.Instance;
             var old = Console.Out;
             var w = new StringWriter();
             Console.SetOut(w);
@@ -82,7 +84,7 @@ namespace SolneNia.Tests.Commands
         {
             foreach (StudioPackageCommand command in new StudioPackageCommand[] {
                 new RenumberRigAndSlotCommand(), new AddPackIDCommand(), new AlphalphaCheatCode(), new RemoveDuplicateSlotCommand() })
-                Assert.Contains(SolneNia.Resources.Strings.tools_error_must_have_an_open_package, Printed(() => command.Run(Doc(null))));
+                Assert.Contains(SolneNia.Resources.Strings.tools_error_must_have_an_open_package, Printed(() => command.Run(null)));
         }
 
         [Fact]
@@ -104,7 +106,8 @@ namespace SolneNia.Tests.Commands
             Assert.Empty(stored.SlotRayIntersections);
         }
 
-        // gamefiles.find looks through the game folder and the packs folder beside it.
+        // gamefiles.find looks through the game folder and the packs folder beside it, with no
+        // project open.
         [Fact]
         public void GamePackagesHoldingAnInstanceAreListed()
         {
@@ -118,7 +121,7 @@ namespace SolneNia.Tests.Commands
                 TestPackages.Write(Path.Combine(client, "other.package"), TestPackages.Resource(0x1234, 0, 0x98, TestPackages.Text("b")));
                 TestPackages.Write(Path.Combine(settings.PackRoot, "EP01", "ep.package"), TestPackages.Resource(0x4321, 0, 0x99, TestPackages.Text("c")));
 
-                var shown = Printed(() => new GameFileResourceSearchCommand().Run(Doc(null), "0x99"));
+                var shown = Printed(() => new GameFileResourceSearchCommand().Run(null, "0x99"));
 
                 Assert.Contains("full.package]", shown);
                 Assert.Contains("ep.package]", shown);

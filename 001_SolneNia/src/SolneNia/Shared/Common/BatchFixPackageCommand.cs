@@ -12,8 +12,8 @@ namespace SolneNia.Shared.Common
         {
             var fix = new T();
             var folder = args.FirstOrDefault() ?? AppGlobals.EAModsFolder;
-            var changed = await fix.Run(d.Window, folder);
-            d.Window.ShowInfo(string.Join(Environment.NewLine, changed.Prepend(fix.Log.ToString())), Localization.Get(fix.TitleText) ?? fix.TitleText);
+            var changed = await fix.Run(App.HomeWindow, folder);
+            App.HomeWindow.ShowInfo(string.Join(Environment.NewLine, changed.Prepend(fix.Log.ToString())), Localization.Get(fix.TitleText) ?? fix.TitleText);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace SolneNia.Shared.Common
         {
             // Does nothing, with no message, unless the open document is a standalone CAS view
             // model.
-            if (d.StudioViewModel is CASStandalone cas)
+            if (d?.StudioViewModel is CASStandalone cas)
             {
                 var sb = new StringBuilder();
                 foreach (var lod in cas.Lods)

@@ -2,7 +2,6 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("materialvariants.clean")]
     public class CleanMaterialVariants : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

@@ -2,7 +2,6 @@ using SolneNia.Logging;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("thumbnailcache.clear")]
     public class ClearThumbnailCacheCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

@@ -5,13 +5,12 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("rle2.tolrle")]
     internal class ConvertRLE2ToLRLETexturesCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
         {
             // Requires an open package, because every conversion writes into d.Package.
-            if (d.Package == null) return;
+            if (d?.Package == null) return;
 
             d.Window.BeginLoading(Resources.Strings.generic_loading, new Action(() =>
             {

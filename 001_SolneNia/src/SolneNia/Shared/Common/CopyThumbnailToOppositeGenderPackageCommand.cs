@@ -4,7 +4,6 @@ using SolneNia.ViewModels.Thumbnails;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("thumbnails.oppositegender")]
     public class CopyThumbnailToOppositeGenderPackageCommand : StudioPackageCommand
     {
         /// <summary>
@@ -12,7 +11,7 @@ namespace SolneNia.Shared.Common
         /// </summary>
         public override async void Run(StudioDocumentModel d, params string[] args)
         {
-            if (d.StudioViewModel is not CASStandalone cc)
+            if (d?.StudioViewModel is not CASStandalone cc)
                 return;
 
             // Written inside the loading callback and read only after the await completes.

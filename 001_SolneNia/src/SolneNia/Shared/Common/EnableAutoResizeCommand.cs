@@ -8,11 +8,10 @@ namespace SolneNia.Shared.Common {
     /// Toggles texture autoresizing on the open wall pattern and
     /// reports the new state.
     /// </summary>
-	[StudioCheatCode("autoresize")]
 	public class EnableAutoResizeCommand : StudioPackageCommand {
 		public override void Run(StudioDocumentModel doc, params String[] args) {
 			// Does nothing unless the open document is a standalone wall pattern editor.
-			var x = doc.StudioViewModel as WallPatternStandalone;
+			var x = doc?.StudioViewModel as WallPatternStandalone;
 			if (x != null) {
 				x.AutoresizeTextures = !x.AutoresizeTextures;
                 // Shows the value after toggling, so the alert states the state now in effect.

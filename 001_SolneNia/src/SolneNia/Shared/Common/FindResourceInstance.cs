@@ -21,7 +21,7 @@ namespace SolneNia.Shared.Common
             composite.Add(AppModel.Instance.GlobalFiles);
 
             // A command argument takes precedence over the prompt.
-            var id = args.Length > 0 ? args[0] : await d.Window.Prompt("Enter the id of the resource you are looking for.");
+            var id = args.Length > 0 ? args[0] : await App.HomeWindow.Prompt("Enter the id of the resource you are looking for.");
             ulong instance = 0;
             // Decimal is tried first, so "10" means ten, not sixteen. The hex fallback strips any
             // run of leading '0', 'x' or 'X' characters, so "0x1F" and "00xx1F" both give 31. A
@@ -34,7 +34,7 @@ namespace SolneNia.Shared.Common
                 }
                 catch
                 {
-                    d.Window.Alert("Please enter a valid decimal or hexadecimal number.");
+                    App.HomeWindow.Alert("Please enter a valid decimal or hexadecimal number.");
                     return;
                 }
             }
@@ -49,7 +49,7 @@ namespace SolneNia.Shared.Common
             }
 
             // With no matches the info box is simply empty.
-            d.Window.ShowInfo(sb.ToString(), string.Format(Resources.Strings.tools_find_resource_complete, instance));
+            App.HomeWindow.ShowInfo(sb.ToString(), string.Format(Resources.Strings.tools_find_resource_complete, instance));
         }
     }
 }

@@ -2,7 +2,6 @@ using SolneNia.Data.IO.CAS;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("cas.slotrays.fix")]
     public class FixCASSlotRaysPackageCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

@@ -13,7 +13,7 @@ namespace SolneNia.Shared.Common
         {
             var sb = new StringBuilder();
 
-            var id = args.Length > 0 ? args[0] : await d.Window.Prompt("Enter the id of the resource you are looking for.");
+            var id = args.Length > 0 ? args[0] : await App.HomeWindow.Prompt("Enter the id of the resource you are looking for.");
             // Only a lower-case "0x" selects hex. The trim also strips leading zeros, so "0x00FF"
             // gives 255. Invalid input throws here, inside async void.
             var instance = id.StartsWith("0x") ? Convert.ToUInt64(id.TrimStart('0', 'x'), 16) : Convert.ToUInt64(id);
@@ -26,7 +26,7 @@ namespace SolneNia.Shared.Common
             var epPath = Path.Combine(Path.GetDirectoryName(gp), "The Sims 4 Packs");
             Search(sb, instance, epPath);
 
-            d.Window.ShowInfo(sb.ToString(), "Results");
+            App.HomeWindow.ShowInfo(sb.ToString(), "Results");
         }
 
         private static void Search(StringBuilder sb, ulong i, string gp)

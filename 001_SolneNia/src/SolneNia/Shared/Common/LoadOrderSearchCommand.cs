@@ -69,7 +69,7 @@ namespace SolneNia.Shared.Common
                 
             }
 
-            d.Window.ShowInfo(sb.ToString(), "Results");
+            App.HomeWindow.ShowInfo(sb.ToString(), "Results");
         }
 
         /// <summary>

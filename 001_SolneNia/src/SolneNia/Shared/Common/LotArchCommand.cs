@@ -18,7 +18,7 @@ namespace SolneNia.Shared.Common
         {
             // for exporting various lot architecture internals.
             var op = FilePickerOptions.Folder();
-            var pr = d.Window.GetFolderPath(op);
+            var pr = App.HomeWindow.GetFolderPath(op);
 
             var ar = new ArchitectureResourceFactory();
 

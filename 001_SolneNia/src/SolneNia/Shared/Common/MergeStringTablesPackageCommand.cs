@@ -19,8 +19,8 @@ namespace SolneNia.Shared.Common
         {
             FilePickerOptions options = FilePickerOptions.Folder();
             options.Caption = Strings.string_table_merge_select_folder;
-            d.Window.Alert(options.Caption, null, null);
-            IFilePickerResult result_folder = d.Window.GetFolderPath(options);
+            App.HomeWindow.Alert(options.Caption, null, null);
+            IFilePickerResult result_folder = App.HomeWindow.GetFolderPath(options);
             if (!result_folder.Result)
             {
                 return;
@@ -28,8 +28,8 @@ namespace SolneNia.Shared.Common
 
             options = FilePickerOptions.Package();
             options.Caption = Strings.string_table_merge_select_package;
-            d.Window.Alert(options.Caption, null, null);
-            IFilePickerResult result_save = d.Window.GetSaveFilepath(options);
+            App.HomeWindow.Alert(options.Caption, null, null);
+            IFilePickerResult result_save = App.HomeWindow.GetSaveFilepath(options);
             if (!result_save.Result)
             {
                 return;
@@ -37,7 +37,7 @@ namespace SolneNia.Shared.Common
 
             // Asked once, before any package is opened. The answer applies to every source
             // package.
-            bool clear_all = d.Window.Confirm(Strings.string_table_merge_ask_delete_originals, null, null);
+            bool clear_all = App.HomeWindow.Confirm(Strings.string_table_merge_ask_delete_originals, null, null);
             using (DBPFPackage final_package = new(result_save.FileName))
             {
                 StringTableManager manager_w = new(final_package);
@@ -84,12 +84,12 @@ namespace SolneNia.Shared.Common
                 if (manager_w.Languages.Any(x => x.StringTable.Entries.Any()))
                 {
                     final_package.Save();
-                    d.Window.Alert(string.Format(Strings.string_table_merge_complete, Path.GetFileName(final_package.Filename)), null, null);
+                    App.HomeWindow.Alert(string.Format(Strings.string_table_merge_complete, Path.GetFileName(final_package.Filename)), null, null);
                     FileUtil.ShowFile(final_package.Filename, true);
                 }
                 else
                 {
-                    d.Window.Alert(Strings.string_table_merge_no_string_tables_found, null, null);
+                    App.HomeWindow.Alert(Strings.string_table_merge_no_string_tables_found, null, null);
                 }
             }
         }

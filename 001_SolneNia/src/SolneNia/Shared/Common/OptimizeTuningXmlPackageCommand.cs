@@ -10,7 +10,6 @@ namespace SolneNia.Shared.Common
     /// Strips every comment from each XML resource in the warehouse and stores the text back
     /// without indentation.
     /// </summary>
-    [StudioCheatCode("tuning.optimize")]
     public class OptimizeTuningXmlPackageCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

@@ -5,7 +5,6 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("profiler.start")]
     public class StartResourceProfiler : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
@@ -15,7 +14,6 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    [StudioCheatCode("profiler.stop")]
     public class StopResourceProfiler : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
@@ -24,7 +22,6 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    [StudioCheatCode("profiler.check")]
     public class CheckResourceUsage : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
@@ -36,7 +33,7 @@ namespace SolneNia.Shared.Common
             // Reads the weak references only after collection, so dead ones are filtered out
             // before listing.
             var references = DBPFPackage.Profiler.References.Where(x => x.IsAlive).Select(x => x.Target).ToArray();
-            d.Window.ShowInfo(string.Join(Environment.NewLine, references), "Resource Usage", "");
+            App.HomeWindow.ShowInfo(string.Join(Environment.NewLine, references), "Resource Usage", "");
         }
     }
 }

@@ -14,9 +14,9 @@ namespace SolneNia.Shared.Common
     {
         public override void Run(StudioDocumentModel doc, params string[] args)
         {
-            if (doc.Package == null)
+            if (doc?.Package == null)
             {
-                doc.Window.Alert(Strings.tools_error_must_have_an_open_package, null, null);
+                App.HomeWindow.Alert(Strings.tools_error_must_have_an_open_package, null, null);
                 return;
             }
             ObjectCustomContentViewModel vm = doc.StudioViewModel as ObjectCustomContentViewModel;

@@ -7,7 +7,6 @@ namespace SolneNia.Shared.Common
     /// Clears geometry states only on object meshes of the currently selected LOD. Other LOD levels
     /// keep theirs.
     /// </summary>
-    [StudioCheatCode("geostates.remove")]
     public class RemoveGeostatesCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)

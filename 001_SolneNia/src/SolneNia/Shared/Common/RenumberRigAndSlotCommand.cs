@@ -17,14 +17,13 @@ namespace SolneNia.Shared.Common
     /// Gives every slot and rig resource a new instance ID, then repoints the slot and rig
     /// references of each object definition.
     /// </summary>
-    [StudioCheatCode("rigslot.renumber")]
     public class RenumberRigAndSlotCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel doc, params string[] args)
         {
-            if (doc.Package == null)
+            if (doc?.Package == null)
             {
-                doc.Window.Alert(Strings.tools_error_must_have_an_open_package, null, null);
+                App.HomeWindow.Alert(Strings.tools_error_must_have_an_open_package, null, null);
                 return;
             }
 

@@ -14,7 +14,6 @@ using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Shared.Cache;
 using SolneNia.Shared.ViewModels.Objects;
-using SolneNia.Shared.ViewModels.MyCC.Batch;
 using SolneNia.ViewModels;
 using System;
 using System.IO;
@@ -57,20 +56,15 @@ namespace SolneNia.Shared.Common
         private static void RegisterOldBatchFixCodes() {
             Register<BatchFixPackageCommand<UpdatePosePacksBatchFix>>("posepacks.update");
             Register<BatchFixPackageCommand<FixDishwasherSlotsBatchFix>>("dishwashersforall");
-            Register<BatchFixPackageCommand<AllowForRandomCheatCode>>("disallowforrandom");
+            Register<BatchFixPackageCommand<DisallowForRandomBatchFix>>("disallowforrandom");
             Register<BatchFixPackageCommand<ShowerNudeCheatCode>>("showernude");
             Register<BatchFixPackageCommand<RestoreHumanityCheatCode>>("restorehumanity");
             Register<BatchFixPackageCommand<NoDefaultForBodyTypeCheatCode>>("disallowfordefault");
-            Register<BatchFixPackageCommand<NoCCForOccultsBatchFix>>("disallowforalien", "disallowforaliens");
+            Register<BatchFixPackageCommand<NoCCForAliensBatchFix>>("disallowforalien", "disallowforaliens");
             Register<BatchFixPackageCommand<FixIslandLivingBathtubs>>("mermaidtubs");
             Register<BatchFixPackageCommand<RenumberChairs64BitMarch2021PatchBug>>("chairfix.instances.undo");
             Register<BatchFixPackageCommand<FixChairsMarch2021SaveGame>>("chairfix.savegames.update");
             Register<BatchFixPackageCommand<UpdateHouseholdTemplatesForBusinessesAndHobbies>>("hht.ep18");
-            Register<BatchFixPackageCommand<UpdateTattoosForBusinessesAndHobbies>>("tattoos.ep18");
-            Register<BatchFixPackageCommand<AllGenderCASCheatCode>>("allgendercas");
-            Register<BatchFixPackageCommand<NoCCForWerewolvesBatchFix>>("disallowforwerewolves");
-            Register<BatchFixPackageCommand<FixPetsPatchGlassHair>>("pets.glasshair");
-            Register<BatchFixPackageCommand<UpdateCASForPetsPatch>>("pets.cas.update");
         }
 
         public static bool LeaveConsoleOpen { get; set; }
@@ -129,13 +123,13 @@ namespace SolneNia.Shared.Common
             // A deprecated code only adds an alert pointing to its menu entry. The command below
             // still runs.
             if (DeprecatedCodeHandlers.TryGetValue(code, out var deprecateHandler)) {
-                model.Window.Alert(deprecateHandler.Invoke(), popupType: PopupType.Alert_DeprecatedCheatCode);
+                AppModel.Instance.HomeWindow.Alert(deprecateHandler.Invoke(), popupType: PopupType.Alert_DeprecatedCheatCode);
             }
             if (CodeHandlers.ContainsKey(code)) {
                 CodeHandlers[code].Run(model, codes.Skip(1).ToArray());
             }
             else {
-                model.Window.Alert(SolneNia.Resources.Strings.cheat_codes_error_cheat_code_not_found);
+                AppModel.Instance.HomeWindow.Alert(SolneNia.Resources.Strings.cheat_codes_error_cheat_code_not_found);
             }
         }
 
@@ -190,7 +184,7 @@ namespace SolneNia.Shared.Common
     public class RigSyncPackageCommand : StudioPackageCommand {
         public override void Run(StudioDocumentModel d, params string[] args) {
             // Any other view model gets no alert, and nothing happens.
-            if (d.StudioViewModel is ObjectCustomContentViewModel rig) {
+            if (d?.StudioViewModel is ObjectCustomContentViewModel rig) {
                 foreach (var r in rig.Rigs) {
                     r.RigSync(true);
                 }
@@ -202,7 +196,7 @@ namespace SolneNia.Shared.Common
     [StudioCheatCode("headfixer", Flags = CheatCodeFlags.Package | CheatCodeFlags.CAS, Description = "Attempts to reconstruct data lost from editing the Sim head mesh. Only try this if you are making a head replacement.", MenuDeprecatedMessage = new string[] { "Studio", "editor_mesh_header" })]
     public class RestoreSimHeadMeshDataCommand : StudioPackageCommand {
         public override void Run(StudioDocumentModel d, params string[] args) {
-            if (d.StudioViewModel is CASStandalone cas) {
+            if (d?.StudioViewModel is CASStandalone cas) {
                 CASHeadFixer.FixHead(cas.PartResource, d.App.GlobalFiles, d.PackageSource, true, true, true);
             }
         }
@@ -223,21 +217,24 @@ namespace SolneNia.Shared.Common
                 // The instance is printed as 16 uppercase hex digits, padded with zeros.
                 sb.AppendLine($"{x.instance:X16}\t {x}\t\t{s}");
             }
-            d.Window.ShowInfo(sb.ToString(), Localization.Get("SoundListWindow_Title"));
+            App.HomeWindow.ShowInfo(sb.ToString(), Localization.Get("SoundListWindow_Title"));
         }
     }
 
-    [StudioCheatCode("tuning.comments.restore")]
+    /// <summary>
+    /// This class has no StudioCheatCode attribute, so the constructor scan does not register it
+    /// and List does not show it.
+    /// </summary>
     public class RestoreTuningCommentsCommand : StudioPackageCommand {
         /// <summary>
         /// Being async void, Run returns at its first await, so Process finishes before the
         /// documenting does.
         /// </summary>
         public override async void Run(StudioDocumentModel d, params string[] args) {
-            var wh = d.Warehouse;
+            var wh = d?.Warehouse;
             TuningEditor.Models.TuningEditorData.TuningReferenceRepository.Init();
             var doc = new TuningDocumenter(AppModel.Instance.Settings.TuningPreferences);
-            if (d.Package is not null) {
+            if (d?.Package is not null) {
                 doc.AddPackage(d.Package);
             }
             if (wh is not null) {
@@ -255,9 +252,13 @@ namespace SolneNia.Shared.Common
         }
     }
 
-    [StudioCheatCode("cas.stitch")]
+    /// <summary>
+    /// This class has no StudioCheatCode attribute either, so neither the scan nor List picks it
+    /// up.
+    /// </summary>
     public class StitchCASGeometry : StudioPackageCommand {
         public override void Run(StudioDocumentModel d, params string[] args) {
+            if (d?.Package == null) return;
             var geom = d.PackageSource.FindAllByType(GeometryResource.Type).Select(x => x.Data<GeometryResource>());
             foreach (var gResource in geom) {
                 gResource.Stitch();

@@ -7,12 +7,11 @@ namespace SolneNia.Shared.Common;
 /// Writes one text file per tag, named after the tag, listing every tagged resource as "Type:
 /// Name", sorted and without duplicates.
 /// </summary>
-[StudioCheatCode("tags.usage")]
 public class TagUsageListPackageCommand : StudioPackageCommand
 {
     public override void Run(StudioDocumentModel d, params string[] args)
     {
-        IFilePickerResult path = d.Window.GetFolderPath(FilePickerOptions.Folder());
+        IFilePickerResult path = App.HomeWindow.GetFolderPath(FilePickerOptions.Folder());
 
         if (!path.Result)
         {

@@ -6,16 +6,15 @@ namespace SolneNia.Shared.Common;
 /// Dumps every game LRLE texture and decodes it to PNG, then re-encodes and decodes it again, so
 /// the two PNGs can be compared to check the codec.
 /// </summary>
-[StudioCheatCode("lrle.test")]
 internal class TestLRLEImagesCheatCode : StudioPackageCommand
 {
     public override void Run(StudioDocumentModel d, params string[] args)
     {
-        IFilePickerResult rslt = d.Window.GetFolderPath(FilePickerOptions.Folder());
+        IFilePickerResult rslt = App.HomeWindow.GetFolderPath(FilePickerOptions.Folder());
 
         if (rslt.Result)
         {
-            d.Window.BeginLoading(SolneNia.Resources.Strings.generic_loading, () =>
+            App.HomeWindow.BeginLoading(SolneNia.Resources.Strings.generic_loading, () =>
             {
                 foreach (var lrle in AppModel.Instance.GameFiles.FindAllByType(LRLEImageResource.Type).Select(x => x.Data<LRLEImageResource>()))
                 {
@@ -38,9 +37,9 @@ internal class TestLRLEImagesCheatCode : StudioPackageCommand
 
                 // This runs on the loading worker, so the alert is sent back to the window's
                 // thread.
-                d.Window.BeginInvoke(() =>
+                App.HomeWindow.BeginInvoke(() =>
                 {
-                    d.Window.Alert(SolneNia.Resources.Strings.generic_done);
+                    App.HomeWindow.Alert(SolneNia.Resources.Strings.generic_done);
                 });
             });
         }

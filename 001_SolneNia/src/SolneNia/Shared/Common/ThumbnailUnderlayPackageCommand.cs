@@ -8,12 +8,11 @@ namespace SolneNia.Shared.Common;
 /// Puts the chosen image under each swatch's catalog thumbnail, or uses the image itself where a
 /// swatch has no thumbnail.
 /// </summary>
-[StudioCheatCode("thumbnails.underlay")]
 public class ThumbnailUnderlayPackageCommand : StudioPackageCommand
 {
     public override async void Run(StudioDocumentModel d, params string[] args)
     {
-        if (d.StudioViewModel is not CatalogSims4CustomContent cc)
+        if (d?.StudioViewModel is not CatalogSims4CustomContent cc)
             return;
 
         IFilePickerResult sfd = d.Window.GetOpenFilepath(FilePickerOptions.TextureFilePicker());

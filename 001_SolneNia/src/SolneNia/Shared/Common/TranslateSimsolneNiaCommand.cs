@@ -47,7 +47,7 @@ internal class TranslateSimsolneNiaCommand : StudioPackageCommand
 
         var path = FilePickerOptions.CSV();
         path.DefaultFilepath = $"BRADATO_{cur}.csv";
-        var p2 = d.Window.GetSaveFilepath(path);
+        var p2 = App.HomeWindow.GetSaveFilepath(path);
 
         if (p2.Result)
         {

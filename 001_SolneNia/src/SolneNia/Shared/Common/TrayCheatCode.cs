@@ -8,6 +8,6 @@ internal class TrayCheatCode : StudioPackageCommand
 {
     public override void Run(StudioDocumentModel d, params string[] args)
     {
-        d.Window.ShowTrayManager();
+        App.HomeWindow.ShowTrayManager();
     }
 }

@@ -6,11 +6,11 @@ using System.Linq;
 
 namespace SolneNia.Shared.Common
 {
-    [StudioCheatCode("cas.unstitch")]
     public class UnstitchCASGeometry : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel d, params string[] args)
         {
+            if (d?.Package == null) return;
             // Select is lazy, so each resource is fetched as the loop reaches it.
             var geos = d.PackageSource.FindAllByType(GeometryResource.Type).Select(x => x.Data<GeometryResource>());
             foreach(var geo in geos)

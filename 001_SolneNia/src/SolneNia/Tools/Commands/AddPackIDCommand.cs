@@ -7,14 +7,13 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.Tools.Commands
 {
-    [StudioCheatCode("packid.add")]
     public class AddPackIDCommand : StudioPackageCommand
     {
         public override void Run(StudioDocumentModel doc, params string[] args)
         {
-            if (doc.Package == null)
+            if (doc?.Package == null)
             {
-                doc.Window.Alert(Resources.Strings.tools_error_must_have_an_open_package);
+                App.HomeWindow.Alert(Resources.Strings.tools_error_must_have_an_open_package);
                 return;
             }
             
