@@ -1,8 +1,14 @@
 // The home screen's model: the create features (CAS, build, objects, animation), the creator name
 // they sign their packages with, the open project (document) and the tools.
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Input;
 using SolneNia.Shared;
+using SolneNia.Shared.Common;
+using SolneNia.Shared.ViewModels.MyCC.Batch;
+using SolneNia.UI.Cheats.Batch;
 using SolneNia.ViewModels;
+using SolneNia.ViewModels.MyCC.Batch.Patches.BusinessesAndHobbies;
 
 namespace SolneNia
 {
@@ -22,6 +28,10 @@ namespace SolneNia
             ColorPalettesCommand = new GenericUserCommand(Window.ShowColorPalette);
             ScreenshotsCommand = new GenericUserCommand(Window.ShowScreenshotManager);
             SettingsCommand = new GenericUserCommand(() => Window.ShowSettings());
+            // The package commands, batch fixes and cheat code list of the home window's menu.
+            PackageCommand = new GenericUserCommand(x => ((StudioPackageCommand)Activator.CreateInstance((Type)x)).Run(Document));
+            BatchFixCommand = new GenericUserCommand(x => Window.ShowBatchFixRunner((BatchResourceEditor)Activator.CreateInstance((Type)x), AppGlobals.EAModsFolder));
+            CheatCodeListCommand = new GenericUserCommand(() => StudioCheatCodes.List(Document));
         }
 
         public IWindow Window { get; }
@@ -47,6 +57,33 @@ namespace SolneNia
         public ICommand ScreenshotsCommand { get; }
 
         public ICommand SettingsCommand { get; }
+
+        /// <summary>
+        /// Runs the package command of the type given (StudioPackageCommand) on the open project,
+        /// as the cheat console runs a code; with none open, the command has no document.
+        /// </summary>
+        public ICommand PackageCommand { get; }
+
+        /// <summary>
+        /// Runs the batch fix of the type given over the Mods folder.
+        /// </summary>
+        public ICommand BatchFixCommand { get; }
+
+        /// <summary>
+        /// The batch fixes by their titles, with the type BatchFixCommand takes.
+        /// </summary>
+        public Dictionary<string, Type> BatchFixes { get; } = new BatchResourceEditor[] {
+                new UpdatePosePacksBatchFix(), new FixDishwasherSlotsBatchFix(), new AllowForRandomCheatCode(), new DisallowForRandomBatchFix(),
+                new ShowerNudeCheatCode(), new RestoreHumanityCheatCode(), new NoDefaultForBodyTypeCheatCode(), new NoCCForAliensBatchFix(),
+                new NoCCForOccultsBatchFix(), new NoCCForWerewolvesBatchFix(), new FixIslandLivingBathtubs(), new RenumberChairs64BitMarch2021PatchBug(),
+                new FixChairsMarch2021SaveGame(), new UpdateHouseholdTemplatesForBusinessesAndHobbies(), new UpdateTattoosForBusinessesAndHobbies(),
+                new AllGenderCASCheatCode(), new FixPetsPatchGlassHair(), new UpdateCASForPetsPatch() }
+            .ToDictionary(x => Localization.Get(x.TitleText) ?? x.TitleText, x => x.GetType());
+
+        /// <summary>
+        /// Shows the cheat codes with their descriptions.
+        /// </summary>
+        public ICommand CheatCodeListCommand { get; }
 
         /// <summary>
         /// The open project; the one it replaces is closed.

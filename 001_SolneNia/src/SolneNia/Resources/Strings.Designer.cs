@@ -1157,6 +1157,36 @@ namespace SolneNia.Resources {
                 return ResourceManager.GetString(nameof(warehouse_tab_image), Culture);
             }
         }
+
+        public static string menu_content_management {
+            get {
+                return ResourceManager.GetString(nameof(menu_content_management), Culture);
+            }
+        }
+
+        public static string menu_tools_cc_misc_find_resouce {
+            get {
+                return ResourceManager.GetString(nameof(menu_tools_cc_misc_find_resouce), Culture);
+            }
+        }
+
+        public static string menu_tools_cc_misc_find_slot_unsupported {
+            get {
+                return ResourceManager.GetString(nameof(menu_tools_cc_misc_find_slot_unsupported), Culture);
+            }
+        }
+
+        public static string menu_tools_generate_list {
+            get {
+                return ResourceManager.GetString(nameof(menu_tools_generate_list), Culture);
+            }
+        }
+
+        public static string menu_tools_generate_list_sounds {
+            get {
+                return ResourceManager.GetString(nameof(menu_tools_generate_list_sounds), Culture);
+            }
+        }
     }
 }
 
