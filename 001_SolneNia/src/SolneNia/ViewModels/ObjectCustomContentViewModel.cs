@@ -141,11 +141,11 @@ namespace SolneNia.ViewModels
             {
                 if (auto_footprint_command != null) return auto_footprint_command;
 
-                var lod = SelectedLodLevel;
                 return auto_footprint_command = new GenericUserCommand(
                     () => CurrentFootprint != null,
                     () =>
                     {
+                        var lod = SelectedLodLevel;
                         var bbox = new BoundingBox();
                         bbox.Init();
                         foreach (ObjectMeshItem mesh in lod.Meshes)

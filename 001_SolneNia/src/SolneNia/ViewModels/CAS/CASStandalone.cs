@@ -29,8 +29,9 @@ namespace SolneNia.ViewModels.CAS
         public CASStandalone(IWindow window, IResourceProvider remoteSource, IDBPFPackage localPackage, ulong prototype_id)
             : base(window, remoteSource, localPackage, prototype_id, typeof(CASPartResource))
         {
-            Categorization = new CASCategorizationManagerViewModel(window);
+            Categorization = new CASCategorizationManagerViewModel(window) { LocalPackage = localPackage };
             Mannequin = new CASMannequin();
+            Categorization.SelectedSwatch = PartResource;
         }
 
         public CASSwatch SelectedCASSwatch => SelectedSwatch as CASSwatch;
@@ -88,6 +89,15 @@ namespace SolneNia.ViewModels.CAS
         public override uint CatalogNameKey => PartResource?.PartTitleKey ?? 0;
 
         public override uint CatalogDescKey => PartResource?.PartDescriptionKey ?? 0;
+
+        /// <summary>
+        /// The categorisation edits the selected part.
+        /// </summary>
+        public override void OnSelectedSwatchChanged()
+        {
+            base.OnSelectedSwatchChanged();
+            Categorization.SelectedSwatch = SelectedCASSwatch?.CASPart;
+        }
 
         public override CatalogThumbnailManager CreateThumbnailManager() => new CASThumbnailManager(this);
 
