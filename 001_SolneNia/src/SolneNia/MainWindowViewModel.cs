@@ -26,7 +26,6 @@ namespace SolneNia
             MyCCCommand = new GenericUserCommand(() => Window.ShowMyCC(AppModel.Instance.GlobalFiles, AppGlobals.EAModsFolder));
             CruiserCommand = new GenericUserCommand(Window.ShowCruiser);
             ColorPalettesCommand = new GenericUserCommand(Window.ShowColorPalette);
-            ScreenshotsCommand = new GenericUserCommand(Window.ShowScreenshotManager);
             SettingsCommand = new GenericUserCommand(() => Window.ShowSettings());
             // The package commands, batch fixes and cheat code list of the home window's menu.
             PackageCommand = new GenericUserCommand(x => ((StudioPackageCommand)Activator.CreateInstance((Type)x)).Run(Document));
@@ -46,15 +45,13 @@ namespace SolneNia
 
         /// <summary>
         /// The tools: my mods over the game's Mods folder, the game file browser, the colour
-        /// palettes, the screenshots and the settings.
+        /// palettes and the settings.
         /// </summary>
         public ICommand MyCCCommand { get; }
 
         public ICommand CruiserCommand { get; }
 
         public ICommand ColorPalettesCommand { get; }
-
-        public ICommand ScreenshotsCommand { get; }
 
         public ICommand SettingsCommand { get; }
 
