@@ -2,8 +2,10 @@
 // content editor, the tuning editor and the warehouse), as the commands and editors reach them.
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 using SolneNia.Data;
 using SolneNia.Data.IO.Package;
+using SolneNia.Resources;
 using SolneNia.Shared;
 using SolneNia.TuningEditor.Models;
 using SolneNia.ViewModels;
@@ -25,6 +27,7 @@ namespace SolneNia
             Warehouse = new WarehousePackageViewModel(window, package);
             Views = new[] { StudioViewModel, TuningEditor, Warehouse }.Where(x => x != null).OrderBy(x => x.SortOrder).ToList();
             SelectedView = Views.First();
+            SaveCommand = new GenericUserCommand(Save);
         }
 
         public IWindow Window { get; }
@@ -65,6 +68,34 @@ namespace SolneNia
         }
 
         public AppModel App => AppModel.Instance;
+
+        /// <summary>
+        /// The home window's save of the open project.
+        /// </summary>
+        public ICommand SaveCommand { get; }
+
+        /// <summary>
+        /// Saves the package as the warehouse's batch import does: the BeforeSave triggers run on
+        /// it, then it is written over its file. The views' edits are already in the package's
+        /// resources, but for the tuning document open in the tuning editor: it is written into its
+        /// tuning first, as each of its edits is.
+        /// </summary>
+        public void Save()
+        {
+            try
+            {
+                TuningEditor.Document?.NotifyDocumentChanged();
+                PackageTriggerRegistry.Execute(PackageTriggerCondition.BeforeSave, Package);
+                Package.Save();
+                foreach (var view in Views.OfType<ViewModelBase>())
+                    view.IsChanged = false;
+                Window.Alert(Strings.main_package_save_confirmation);
+            }
+            catch (Exception e)
+            {
+                Window.ShowException(e);
+            }
+        }
 
         public void Dispose()
         {
