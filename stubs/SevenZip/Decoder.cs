@@ -20,11 +20,12 @@ namespace SevenZip.Compression.LZMA
 
         /// <summary>
         /// Decodes outSize bytes (or up to the end marker when outSize is -1) from inStream into
-        /// outStream. progress is not reported.
+        /// outStream. As in the SDK, inSize is not used (callers pass a size that counts headers)
+        /// and inStream is left open; progress is not reported.
         /// </summary>
         public void Code(Stream inStream, Stream outStream, long inSize, long outSize, object progress)
         {
-            using var lzma = new LzmaStream(properties, inStream, inSize, outSize);
+            var lzma = new LzmaStream(properties, inStream, -1, outSize);
             lzma.CopyTo(outStream);
         }
     }

@@ -1,4 +1,8 @@
 using System.IO.Compression;
+using System.Text;
+using SharpCompress.Common;
+using SharpCompress.Writers;
+using SharpCompress.Writers.Zip;
 using SolneNia.TuningEditor.Data;
 using Xunit;
 
@@ -50,6 +54,21 @@ namespace SolneNia.Tests.ViewModels
             Assert.Equal("buff", repository.GetInstanceType("Buff"));
             // A parsed description is kept, so the archive is not read again.
             Assert.Same(repository.Get("Buff"), repository.Get("Buff"));
+        }
+
+        [Fact]
+        public void ClassesLoadFromAZipWhoseEntriesAreLzmaCompressed()
+        {
+            // LZMA entries (method 14), which ZipArchive itself does not open, go through OpenExt.
+            string zip = Path.Combine(folder, "lzma.zip");
+            using (var stream = File.Create(zip))
+            using (var writer = new ZipWriter(stream, new ZipWriterOptions(CompressionType.LZMA)))
+                writer.Write("Buffs/Buff.tdesc", new MemoryStream(Encoding.UTF8.GetBytes(Description)));
+
+            TDescRepository repository = TDescRepository.Create(zip);
+            repository.Add(zip);
+
+            Assert.Equal("buff", repository.GetInstanceType("Buff"));
         }
     }
 }

@@ -11,7 +11,7 @@ public static class ZipArchiveExt
     /// </summary>
     public static PropertyInfo ArchiveStream = typeof(ZipArchive).GetProperty("ArchiveStream", BindingFlags.NonPublic | BindingFlags.Instance);
     public static PropertyInfo CompressionMethod = typeof(ZipArchiveEntry).GetProperty("CompressionMethod", BindingFlags.NonPublic | BindingFlags.Instance);
-    public static PropertyInfo OffsetOfCompressedData = typeof(ZipArchiveEntry).GetProperty("OffsetOfCompressedData", BindingFlags.NonPublic | BindingFlags.Instance);
+    public static MethodInfo OffsetOfCompressedData = typeof(ZipArchiveEntry).GetMethod("GetOffsetOfCompressedData", BindingFlags.NonPublic | BindingFlags.Instance);
 
     public static Stream OpenExt(this ZipArchiveEntry entry)
     {
@@ -20,7 +20,7 @@ public static class ZipArchiveExt
         if (CompressionMethod.GetValue(entry)!.ToString() == "LZMA")
         {
             var archStream = (Stream)ArchiveStream.GetValue(entry.Archive)!;
-            var OffCompData = (long) OffsetOfCompressedData.GetValue(entry)!;
+            var OffCompData = (long) OffsetOfCompressedData.Invoke(entry, null)!;
             // Moves the position of the archive's own stream, which other entries share.
             archStream.Position = OffCompData;
 
