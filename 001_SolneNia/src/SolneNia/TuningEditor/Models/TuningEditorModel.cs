@@ -86,7 +86,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
             {
                 var selected_item = y as TuningEditorItem ?? SelectedItem;
 
-                var response = await Document.Window.Prompt(
+                var response = await StudioDocument.Window.Prompt(
                     "Rename tuning...",
                     selected_item.DisplayName);
 
@@ -96,7 +96,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
                 }
                 else if (Items.Any(x => x.DisplayName == response))
                 {
-                    Document.Window.Alert(
+                    StudioDocument.Window.Alert(
                         $"{response} is already used by another tuning. Please choose a different name.");
                     return;
                 }
@@ -180,7 +180,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
             {
                 var selected_item = y as TuningEditorItem ?? SelectedItem;
 
-                var response = await Document.Window.Prompt(
+                var response = await StudioDocument.Window.Prompt(
                     "Duplicate tuning...",
                     selected_item.DisplayName);
 
@@ -190,7 +190,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
                 }
                 else if (Items.Any(x => x.DisplayName == response))
                 {
-                    Document.Window.Alert(
+                    StudioDocument.Window.Alert(
                         $"{response} is already used by another tuning. Please choose a different name.");
                     return;
                 }
@@ -233,7 +233,7 @@ public class TuningEditorModel : ViewModelBase, IDisposable, IStudioView, IIniti
 
             if (Items.Any(x => x.DisplayName == name))
             {
-                Document.Window.Alert(
+                StudioDocument.Window.Alert(
                     $"{name} is already used by another tuning. Please choose a different name.");
                 return;
             }
