@@ -240,10 +240,28 @@ namespace SolneNia.UI.Core
         }
 
         /// <summary>
-        /// No tuning extractor view stands in the tree (README), so nothing is shown.
+        /// Lists the game's tuning under a text filter; the ones chosen are extracted into the
+        /// open package. Nothing is listed when gathering the tuning failed (xd is null).
         /// </summary>
-        public void ShowExtractTuningDialog(IEnumerable<TuningMetadata> xd)
+        public async void ShowExtractTuningDialog(IEnumerable<TuningMetadata> xd)
         {
+            if (xd == null) return;
+            var list = new ListBox
+            {
+                ItemsSource = Data.IO.Tuning.CombinedTuning.ExtractTuningInstanceNames(xd).ToList(),
+                DisplayMemberPath = nameof(TuningEditor.Data.TuningReference.Name),
+                SelectionMode = SelectionMode.Extended
+            };
+            var filter = new TextBox();
+            filter.TextChanged += (s, e) => list.Items.Filter = x => ((TuningEditor.Data.TuningReference)x).Name.Contains(filter.Text, StringComparison.OrdinalIgnoreCase);
+            var panel = new DockPanel();
+            DockPanel.SetDock(filter, Dock.Top);
+            panel.Children.Add(filter);
+            panel.Children.Add(list);
+            if (ShowViewModel(new BRADATOWindow { Owner = this, Title = Title, Width = 500, Height = 600 }, panel, true) != true) return;
+            var chosen = list.SelectedItems.Cast<TuningEditor.Data.TuningReference>().ToArray();
+            foreach (var resource in await Data.IO.Tuning.CombinedTuning.ExtractTuningResources(chosen))
+                AppModel.Instance.CurrentDocument.Package.Add(resource, Data.IO.Package.DBPFCompressionType.Zlib);
         }
 
         /// <summary>
