@@ -18,5 +18,12 @@ namespace SolneNia
             // InitializeComponent so bindings resolve against the built tree.
             DataContext = new SettingsWindowViewModel(this);
         }
+
+        // OK saves the settings, then closes the dialog.
+        void Ok_Click(object sender, RoutedEventArgs e)
+        {
+            ((SettingsWindowViewModel)DataContext).SaveCommand.Execute(null);
+            DialogResult = true;
+        }
     }
 }

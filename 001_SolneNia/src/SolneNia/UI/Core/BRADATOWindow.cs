@@ -144,21 +144,39 @@ namespace SolneNia.UI.Core
             tcs.TrySetResult(ShowViewModel(opts, Title, true) == true);
         }
 
+        /// <summary>
+        /// The dialog opens again, with what was entered, until its key is new to the package and
+        /// a type is chosen (Validate), or it is closed without OK.
+        /// </summary>
         public void DuplicateResourceDialog(WarehouseAddResourceViewModel addResourceViewModel, Action duplicateResourceAction)
         {
-            if (ShowViewModel(addResourceViewModel, Title, true) == true)
-                duplicateResourceAction();
+            while (ShowViewModel(addResourceViewModel, Title, true) == true)
+                if (addResourceViewModel.Validate())
+                {
+                    duplicateResourceAction();
+                    return;
+                }
         }
 
+        /// <summary>
+        /// As DuplicateResourceDialog: the action runs only once Validate holds.
+        /// </summary>
         public void AddResourceDialog(WarehouseAddResourceViewModel addResourceViewModel, Action addResourceAction)
         {
-            if (ShowViewModel(addResourceViewModel, Title, true) == true)
-                addResourceAction();
+            while (ShowViewModel(addResourceViewModel, Title, true) == true)
+                if (addResourceViewModel.Validate())
+                {
+                    addResourceAction();
+                    return;
+                }
         }
 
+        /// <summary>
+        /// Each resource is listed as the warehouse list shows it: its key, then its type.
+        /// </summary>
         public void ConfirmDeleteResources(IEnumerable<WarehouseResourceViewModelBase> selectedResources, Action deleteSelectedResources)
         {
-            if (Confirm(string.Join(Environment.NewLine, selectedResources), Strings.editor_delete))
+            if (Confirm(string.Join(Environment.NewLine, selectedResources.OfType<WarehouseResourceViewModel>().Select(x => $"{x.PreviewText} {x.Type}")), Strings.editor_delete))
                 deleteSelectedResources();
         }
 

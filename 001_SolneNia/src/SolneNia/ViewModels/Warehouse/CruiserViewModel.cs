@@ -160,13 +160,18 @@ namespace SolneNia.ViewModels.Warehouse
                     StudioDocumentModel win = AppModel.Instance.CurrentDocument;
                     if (win == null || win.Warehouse == null)
                     {
-                        // A failed load aborts the import.
+                        // A declined offer or a failed load aborts the import.
                         if (this.Window.Confirm(Localization.Get("tools_confirm_create_empty_package"), null, PopupType.Confirm_CreateEmptyPackage))
                         {
                             if (!this.Window.LoadProject(string.Empty))
                             {
                                 return;
                             }
+                            win = AppModel.Instance.CurrentDocument;
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
 

@@ -121,11 +121,14 @@ namespace SolneNia.ViewModels.Warehouse
 
         /// <summary>
         /// Returns true only when no resource in the package already has this type, group and
-        /// instance. The type comes from SelectedType, not the Type property, so SelectedType must
-        /// be set.
+        /// instance. The type comes from SelectedType, not the Type property, so false while no
+        /// type is chosen.
         /// </summary>
         public bool Validate()
         {
+            if (SelectedType == null)
+                return false;
+
             bool unique = true;
 
             var res_keys = package.Resources.Select(x => x.Key);
