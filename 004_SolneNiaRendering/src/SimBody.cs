@@ -1,12 +1,14 @@
-// SimBody: the game's base body parts (head, body, feet) of one age and species, as the normal
-// retainer takes its basis meshes from and the CAS export builds its mannequin from. The instances
-// of the game's body parts are not known here: each stays 0 until they are, so a lookup of one
-// finds nothing in the game files (the retainer then logs the part as not found).
 using System.Collections.Generic;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Tags;
 
 namespace SolneNia.Rendering {
+    /// <summary>
+    /// The game's base body parts (head, body, feet) of one age and species, as the normal retainer
+    /// takes its basis meshes from and the CAS export builds its mannequin from. The instances of
+    /// the game's body parts are not known here: each stays 0 until they are, so a lookup of one
+    /// finds nothing in the game files (the retainer then logs the part as not found).
+    /// </summary>
     public class SimBody {
         public static readonly SimBody YF = new SimBody(); // young adult female
         public static readonly SimBody YM = new SimBody(); // young adult male

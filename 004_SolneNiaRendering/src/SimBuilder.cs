@@ -1,5 +1,3 @@
-// SimBuilder: writes the mannequin a CAS part is exported onto (the game's base head, body and
-// feet of a SimBody, at one level of detail) as .simgeom files for the Blender add-on.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -8,6 +6,10 @@ using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Rendering {
+    /// <summary>
+    /// Writes the mannequin a CAS part is exported onto (the game's base head, body and feet of a
+    /// SimBody, at one level of detail) as .simgeom files for the Blender add-on.
+    /// </summary>
     public static class SimBuilder {
         /// <summary>
         /// Writes the base parts that stay under the exported part to dir/base, the base part it

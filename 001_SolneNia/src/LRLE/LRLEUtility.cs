@@ -1,18 +1,20 @@
-// The LRLE texture codec: 32-bit pixels (four bytes each, as an uncompressed DDS holds them) kept
-// as indices into one colour palette shared by all mips, run-length coded.
-//
-// Layout (little endian): magic "LRLE", version "V002", width and height (ushort each), mip count,
-// one offset per mip from the start of the data, the palette (count, then the colours), then each
-// mip's commands. Pixels go in 4x4 blocks, the blocks row by row and the pixels of a block row by
-// row. A command is a 7-bit varint: the low two bits are the operation, the rest a pixel count;
-// operation 0 is followed by that many palette indices, operation 1 by one index repeated that many
-// times. Indices are varints too.
 using System;
 using System.Collections.Generic;
 using System.IO;
 
 namespace LRLE;
 
+/// <summary>
+/// The LRLE texture codec: 32-bit pixels (four bytes each, as an uncompressed DDS holds them) kept
+/// as indices into one colour palette shared by all mips, run-length coded.
+///
+/// Layout (little endian): magic "LRLE", version "V002", width and height (ushort each), mip count,
+/// one offset per mip from the start of the data, the palette (count, then the colours), then each
+/// mip's commands. Pixels go in 4x4 blocks, the blocks row by row and the pixels of a block row by
+/// row. A command is a 7-bit varint: the low two bits are the operation, the rest a pixel count;
+/// operation 0 is followed by that many palette indices, operation 1 by one index repeated that
+/// many times. Indices are varints too.
+/// </summary>
 public static class LRLEUtility
 {
     internal const uint kMagic = 'L' | 'R' << 8 | 'L' << 16 | 'E' << 24;

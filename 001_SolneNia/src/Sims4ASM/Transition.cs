@@ -1,6 +1,8 @@
-// Transition: one item of a controller's TransitionClassList.
 namespace Sims4ASM
 {
+    /// <summary>
+    /// One item of a controller's TransitionClassList.
+    /// </summary>
     public class Transition
     {
     }

@@ -1,11 +1,13 @@
-// The home screen's model: the create features (CAS, build, objects, animation), the creator name
-// they sign their packages with, the open project (document) and the tools.
 using System.Windows.Input;
 using SolneNia.Shared;
 using SolneNia.ViewModels;
 
 namespace SolneNia
 {
+    /// <summary>
+    /// The home screen's model: the create features (CAS, build, objects, animation), the creator
+    /// name they sign their packages with, the open project (document) and the tools.
+    /// </summary>
     public class MainWindowViewModel : ViewModelBase, ICreatorNameProvider
     {
         private StudioDocumentModel document;

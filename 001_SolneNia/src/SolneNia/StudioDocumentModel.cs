@@ -1,5 +1,3 @@
-// The open package as a document: the package, the window it is shown in, and its views (the
-// content editor, the tuning editor and the warehouse), as the commands and editors reach them.
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data;
@@ -11,6 +9,11 @@ using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia
 {
+    /// <summary>
+    /// The open package as a document: the package, the window it is shown in, and its views (the
+    /// content editor, the tuning editor and the warehouse), as the commands and editors reach
+    /// them.
+    /// </summary>
     public class StudioDocumentModel : ViewModelBase, IDisposable
     {
         private IStudioView selected_view;

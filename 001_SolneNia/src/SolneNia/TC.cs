@@ -1,12 +1,14 @@
-// The program's image services: the DDS and JNG texture compressors and the image factory that the
-// program sets up at start (AppModel.InitImages), and the conversion of image bytes from one file
-// type to another (png and the other picture files, dds, lrle as an uncompressed DDS, L8).
 using System;
 using System.IO;
 using Color = System.Windows.Media.Color;
 
 namespace SolneNia;
 
+/// <summary>
+/// The program's image services: the DDS and JNG texture compressors and the image factory that the
+/// program sets up at start (AppModel.InitImages), and the conversion of image bytes from one file
+/// type to another (png and the other picture files, dds, lrle as an uncompressed DDS, L8).
+/// </summary>
 public static class TC
 {
     public static ITextureCompress DDS;

@@ -1,10 +1,12 @@
-// The texture compressors' members over the program's image type (IBitmap, as WindowsBitmap): each
-// hands on to the Bitmap members of compress.cs.
 using System.IO;
 using SolneNia.Images;
 
 namespace SolneNia
 {
+    /// <summary>
+    /// The texture compressors' members over the program's image type (IBitmap, as WindowsBitmap):
+    /// each hands on to the Bitmap members of compress.cs.
+    /// </summary>
     public abstract partial class TextureCompressBase
     {
         public IBitmap DecompressImage(byte[] buffer, bool fast = false) => new WindowsBitmap(DDS2BMP(buffer, fast));

@@ -1,5 +1,3 @@
-// The outfit category that OutfitEntry and SimInfoResource cast outfit categories to, written from those users.
-
 using ProtoBuf;
 
 namespace EA.Draneto.CAS;

@@ -1,5 +1,3 @@
-// Messages of the account family that its contracts use and no file declared, written from their users.
-
 using ProtoBuf;
 using SolneNia.Shared;
 

@@ -1,10 +1,12 @@
-// Reading and writing of plain values on a stream in a chosen byte order, as the texture
-// codecs use them.
 using System;
 using System.IO;
 
 namespace Gibbed.IO;
 
+/// <summary>
+/// Reading and writing of plain values on a stream in a chosen byte order, as the texture codecs
+/// use them.
+/// </summary>
 public static class StreamHelpers
 {
     public static uint Swap(this uint value)

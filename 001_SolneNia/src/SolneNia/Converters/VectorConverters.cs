@@ -1,6 +1,3 @@
-// The string forms the JSON converters (Vector3JsonConverter, QuaternionJsonConverter,
-// Matrix4x4JsonConverter) store vectors, quaternions and matrices in: the components, comma
-// separated, in the invariant culture.
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
@@ -8,6 +5,11 @@ using System.Numerics;
 
 namespace SolneNia.Converters
 {
+    /// <summary>
+    /// The string forms the JSON converters (Vector3JsonConverter, QuaternionJsonConverter,
+    /// Matrix4x4JsonConverter) store vectors, quaternions and matrices in: the components, comma
+    /// separated, in the invariant culture.
+    /// </summary>
     public abstract class FloatListConverter<T> : TypeConverter
     {
         protected abstract float[] ToFloats(T value);

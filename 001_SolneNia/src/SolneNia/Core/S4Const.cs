@@ -1,7 +1,9 @@
-// S4Const: the constants classes that the build catalog resources import statically (SpawnerResource,
-// WallResource, WallTrimResource); they use none of their members yet.
 namespace SolneNia.Core
 {
+    /// <summary>
+    /// The constants classes that the build catalog resources import statically (SpawnerResource,
+    /// WallResource, WallTrimResource); they use none of their members yet.
+    /// </summary>
     public static class S4Const
     {
         public static class Resources

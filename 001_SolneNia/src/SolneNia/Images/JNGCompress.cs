@@ -1,6 +1,3 @@
-// The JNG texture codec (JPEG Network Graphics: the colour as a JPEG stream, the alpha beside it as
-// PNG-style deflated rows or as a grey JPEG), as the program's catalog thumbnails hold it. It takes
-// the texture compressor's place for these images: the "DDS" members read and write JNG.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -13,6 +10,11 @@ using System.Text;
 
 namespace SolneNia.Images;
 
+/// <summary>
+/// The JNG texture codec (JPEG Network Graphics: the colour as a JPEG stream, the alpha beside it
+/// as PNG-style deflated rows or as a grey JPEG), as the program's catalog thumbnails hold it. It
+/// takes the texture compressor's place for these images: the "DDS" members read and write JNG.
+/// </summary>
 public class JNGCompress : TextureCompressBase
 {
     static readonly byte[] kSignature = { 0x8B, (byte)'J', (byte)'N', (byte)'G', 0x0D, 0x0A, 0x1A, 0x0A };

@@ -1,5 +1,3 @@
-// The program's image (IBitmap) over a GDI+ bitmap, 32 bits a pixel with alpha: loading and saving
-// image files, resizing, tiling, masks and overlays, and raw pixels in and out.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,6 +13,10 @@ using PixelFormat = System.Drawing.Imaging.PixelFormat;
 
 namespace SolneNia.Images;
 
+/// <summary>
+/// The program's image (IBitmap) over a GDI+ bitmap, 32 bits a pixel with alpha: loading and saving
+/// image files, resizing, tiling, masks and overlays, and raw pixels in and out.
+/// </summary>
 public class WindowsBitmap : IBitmap
 {
     public WindowsBitmap() : this(1, 1) { }

@@ -1,5 +1,3 @@
-// Localization.LoadCultureSettings: applies the cultures the settings name, the program's strings
-// (UICulture) and number and date formats (Culture), when AppModel.Init starts the program.
 using System.Globalization;
 using SolneNia.Resources;
 
@@ -8,6 +6,8 @@ namespace SolneNia
     public static partial class Localization
     {
         /// <summary>
+        /// Applies the cultures the settings name, the program's strings (UICulture) and number and
+        /// date formats (Culture), when AppModel.Init starts the program.
         /// An empty setting keeps the system's culture.
         /// </summary>
         public static void LoadCultureSettings()

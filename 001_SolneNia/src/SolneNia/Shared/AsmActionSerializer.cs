@@ -1,4 +1,3 @@
-// AsmActionSerializer: one of the JSON converters that Shared/BRADATOJson.cs lists.
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Sims4ASM;
@@ -7,6 +6,7 @@ namespace SolneNia.Shared;
 
 /// <summary>
 /// Routes an ASM action through the serializer with its runtime type, keeping the shared options.
+/// One of the JSON converters that Shared/BRADATOJson.cs lists.
 /// </summary>
 internal class AsmActionSerializer : JsonConverter<AsmAction>
 {

@@ -1,9 +1,11 @@
-// The assembly attribute that names the build's release channel; AppModel.BuildType reads it
-// from the entry assembly.
 using System;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The assembly attribute that names the build's release channel; AppModel.BuildType reads it
+    /// from the entry assembly.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Assembly)]
     public class BRADATOBuildAttribute : Attribute
     {

@@ -1,10 +1,12 @@
-// Moved unchanged out of S4SCLI.cs (which waits on IWindow) into a file of its own, so that
-// BRADATOJson's converter list can use it.
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
 namespace SolneNia.Shared;
 
+/// <summary>
+/// Moved unchanged out of S4SCLI.cs (which waits on IWindow) into a file of its own, so that
+/// BRADATOJson's converter list can use it.
+/// </summary>
 internal class ClipEventDataSerializer : JsonConverter<Data.IO.Animation.TimelineEventsResource.ClipEventData>
 {
     public override Data.IO.Animation.TimelineEventsResource.ClipEventData Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)

@@ -1,6 +1,3 @@
-// ColorJsonConverter: the converter BRADATOJson lists for colours (the System.Windows.Media.Color
-// of lights, swatches and colour lists). Written from its use there, in the form of the
-// Vector3/Quaternion converters beside it.
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -9,6 +6,9 @@ using System.Windows.Media;
 namespace SolneNia.Shared;
 
 /// <summary>
+/// The converter BRADATOJson lists for colours (the System.Windows.Media.Color of lights, swatches
+/// and colour lists). Written from its use there, in the form of the Vector3/Quaternion converters
+/// beside it.
 /// Stores a colour as a single string ("#AARRGGBB", or "sc#a, r, g, b" for a colour read as
 /// scRGB); reading expects the same string form.
 /// </summary>

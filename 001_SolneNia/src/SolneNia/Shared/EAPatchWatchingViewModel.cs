@@ -1,6 +1,3 @@
-// The game's patch state that AppModel reads before loading the game files: Patching is true while
-// the game's updater has patch files staged in the game folder (the same files AppExt.IsPatching
-// looks for beside a package). The FSW form follows the folder as files come and go.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,6 +5,12 @@ using SolneNia.Util;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// The game's patch state that AppModel reads before loading the game files: Patching is true
+    /// while the game's updater has patch files staged in the game folder (the same files
+    /// AppExt.IsPatching looks for beside a package). The FSW form follows the folder as files come
+    /// and go.
+    /// </summary>
     public class EAPatchWatchingViewModel : ViewModelBase
     {
         const string kEAPatch = ".eaPatchDiff";

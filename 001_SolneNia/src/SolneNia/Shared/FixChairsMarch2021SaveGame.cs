@@ -1,7 +1,3 @@
-// FixChairsMarch2021SaveGame: the "chairfix.savegames.update" batch fix. The chairs that
-// RenumberChairs64BitMarch2021PatchBug renumbered stand in the save games under their new
-// instances; this gives every placed object of such a chair its original definition back, in each
-// save game of the game's saves folder.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -11,6 +7,12 @@ using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The "chairfix.savegames.update" batch fix. The chairs that
+    /// RenumberChairs64BitMarch2021PatchBug renumbered stand in the save games under their new
+    /// instances; this gives every placed object of such a chair its original definition back, in
+    /// each save game of the game's saves folder.
+    /// </summary>
     public class FixChairsMarch2021SaveGame : BatchResourceEditor
     {
         private IDBPFPackage[] save_games = [];

@@ -1,5 +1,3 @@
-// FixDishwasherSlotsBatchFix: the "dishwashersforall" batch fix. An object catalog entry tagged as a
-// dishwasher gets the dishwasher slot type set, so it fits the counter slots made for dishwashers.
 using System.Collections.Generic;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Slots;
@@ -8,6 +6,10 @@ using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The "dishwashersforall" batch fix. An object catalog entry tagged as a dishwasher gets the
+    /// dishwasher slot type set, so it fits the counter slots made for dishwashers.
+    /// </summary>
     public class FixDishwasherSlotsBatchFix : BatchResourceEditor
     {
         public override string TitleText => "BatchFix_FixDishwasherSlots";

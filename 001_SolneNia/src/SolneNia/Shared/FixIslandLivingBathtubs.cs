@@ -1,6 +1,3 @@
-// FixIslandLivingBathtubs: the "mermaidtubs" batch fix. An object catalog entry in the tub category
-// that lacks the bathtub function tag gets it, so the bath interactions (the mermaids' among them)
-// find the tub.
 using System.Collections.Generic;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Tags;
@@ -8,6 +5,11 @@ using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The "mermaidtubs" batch fix. An object catalog entry in the tub category that lacks the
+    /// bathtub function tag gets it, so the bath interactions (the mermaids' among them) find the
+    /// tub.
+    /// </summary>
     public class FixIslandLivingBathtubs : BatchResourceEditor
     {
         public override string TitleText => "BatchFix_FixIslandLivingBathtubs";

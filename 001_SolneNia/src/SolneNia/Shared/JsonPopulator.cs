@@ -1,12 +1,14 @@
-// SolneNia.Json: what BRADATOJson uses beside System.Text.Json: JsonPopulator fills an existing
-// object from JSON (BRADATOJson.PopulateObject, e.g. a batch-fix history read from its resource),
-// and InlineSerializer marks the converters that BRADATOJson keeps out of its no-indent options.
 using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
 namespace SolneNia.Json
 {
+    /// <summary>
+    /// What BRADATOJson uses beside System.Text.Json, with InlineSerializer: fills an existing
+    /// object from JSON (BRADATOJson.PopulateObject, e.g. a batch-fix history read from its
+    /// resource).
+    /// </summary>
     public static class JsonPopulator
     {
         /// <summary>
@@ -32,6 +34,9 @@ namespace SolneNia.Json
         }
     }
 
+    /// <summary>
+    /// Marks the converters that BRADATOJson keeps out of its no-indent options.
+    /// </summary>
     public abstract class InlineSerializer : JsonConverterFactory
     {
     }

@@ -1,7 +1,3 @@
-// LadderResource: a build catalog ladder, indexed by the file table and edited as a standalone
-// build item. The record starts with the version and the common product block, as the other
-// catalog records do; the rest of its layout is not known here, so it is kept as read and
-// written back unchanged.
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
@@ -10,6 +6,11 @@ using System.IO;
 
 namespace SolneNia.Shared;
 
+/// <summary>
+/// A build catalog ladder, indexed by the file table and edited as a standalone build item. The
+/// record starts with the version and the common product block, as the other catalog records do;
+/// the rest of its layout is not known here, so it is kept as read and written back unchanged.
+/// </summary>
 public class LadderResource : BuyBuildSwatchResource, IBuyBuildCatalogVariantResource
 {
     /// <summary>

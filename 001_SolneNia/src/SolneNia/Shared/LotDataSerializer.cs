@@ -1,4 +1,3 @@
-// LotDataSerializer: one of the JSON converters that Shared/BRADATOJson.cs lists.
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using SolneNia.Data.IO;
@@ -7,6 +6,7 @@ namespace SolneNia.Shared;
 
 /// <summary>
 /// Routes lot data through the serializer with its runtime type, keeping the shared options.
+/// One of the JSON converters that Shared/BRADATOJson.cs lists.
 /// </summary>
 internal class LotDataSerializer : JsonConverter<LotData>
 {

@@ -1,4 +1,3 @@
-// LotObjectManagerDataSerializer: one of the JSON converters that Shared/BRADATOJson.cs lists.
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using SolneNia.Data.IO;
@@ -8,6 +7,7 @@ namespace SolneNia.Shared;
 /// <summary>
 /// Routes a lot object manager data block (ObjectManagerData) through the serializer with its runtime
 /// type, keeping the shared options.
+/// One of the JSON converters that Shared/BRADATOJson.cs lists.
 /// </summary>
 internal class LotObjectManagerDataSerializer : JsonConverter<ObjectManagerData>
 {

@@ -1,7 +1,3 @@
-// RenumberChairs64BitMarch2021PatchBug: the "chairfix.instances.undo" batch fix. Its first version
-// renumbered the chairs of a package (catalog entry and definition) to work around a game patch of
-// March 2021, and logged each original instance with its new one in the package's batch-fix
-// history. This version undoes that: every resource of the chairs gets its original instance back.
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data.IO.Core;
@@ -9,6 +5,12 @@ using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The "chairfix.instances.undo" batch fix. Its first version renumbered the chairs of a
+    /// package (catalog entry and definition) to work around a game patch of March 2021, and logged
+    /// each original instance with its new one in the package's batch-fix history. This version
+    /// undoes that: every resource of the chairs gets its original instance back.
+    /// </summary>
     public class RenumberChairs64BitMarch2021PatchBug : BatchResourceEditor
     {
         public override string TitleText => "BatchFix_RenumberChairs64BitMarch2021PatchBug";

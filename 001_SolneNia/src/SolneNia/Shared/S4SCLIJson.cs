@@ -1,6 +1,3 @@
-// The JSON converters and extensions of the command-line mode, moved unchanged out of S4SCLI.cs
-// (which waits on IWindow) so that BRADATOJson's converter list can use them. The
-// serializers of ClipEventData and AudioConfigurationResource entries have files of their own.
 using SolneNia.Data.IO;
 using SolneNia.Data.IO.BuyBuild.Lights;
 using System.Text.Json;
@@ -9,6 +6,12 @@ using System.Text.Json.Serialization;
 namespace SolneNia.Shared
 {
     #region JSON Serializer
+    /// <summary>
+    /// JSON extensions of the command-line mode. This file's converters and extensions were moved
+    /// unchanged out of S4SCLI.cs (which waits on IWindow) so that BRADATOJson's converter list can
+    /// use them. The serializers of ClipEventData and AudioConfigurationResource entries have files
+    /// of their own.
+    /// </summary>
     public static class JsonObjectExtensions
     {
         /// <summary>

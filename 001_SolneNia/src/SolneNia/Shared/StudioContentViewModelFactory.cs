@@ -1,6 +1,3 @@
-// Creates the content editor of a package (the document's content view, a mod's preview, a picked
-// item's clone): the standalone view model of a swatch prototype, chosen by its catalog resource's
-// kind in the order the mod manager names them; null when no editor fits.
 using System.Linq;
 using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild;
@@ -14,6 +11,11 @@ using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// Creates the content editor of a package (the document's content view, a mod's preview, a
+    /// picked item's clone): the standalone view model of a swatch prototype, chosen by its catalog
+    /// resource's kind in the order the mod manager names them; null when no editor fits.
+    /// </summary>
     public class StudioContentViewModelFactory
     {
         public static readonly StudioContentViewModelFactory Instance = new StudioContentViewModelFactory();

@@ -1,6 +1,3 @@
-// UpdatePosePacksBatchFix: the "posepacks.update" batch fix. A pose pack is a snippet tuning of the
-// class PosePackInstance; one written under another module or instance type gets the current ones
-// its serialization class names.
 using System.Collections.Generic;
 using System.Reflection;
 using SolneNia.Data.IO.Tuning;
@@ -9,6 +6,11 @@ using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared
 {
+    /// <summary>
+    /// The "posepacks.update" batch fix. A pose pack is a snippet tuning of the class
+    /// PosePackInstance; one written under another module or instance type gets the current ones
+    /// its serialization class names.
+    /// </summary>
     public class UpdatePosePacksBatchFix : BatchResourceEditor
     {
         public override string TitleText => "BatchFix_UpdatePosePacks";

@@ -1,5 +1,3 @@
-// FileUtil.CanReadFile: whether a file exists and can be opened for reading now (the settings
-// file before a save, the game's thumbnail cache before it is loaded).
 using System;
 using System.IO;
 
@@ -8,6 +6,8 @@ namespace SolneNia.Util
     public static partial class FileUtil
     {
         /// <summary>
+        /// Whether a file exists and can be opened for reading now (the settings file before a
+        /// save, the game's thumbnail cache before it is loaded).
         /// False when the file is missing or another process holds it so that it can't be read.
         /// </summary>
         public static bool CanReadFile(string path)

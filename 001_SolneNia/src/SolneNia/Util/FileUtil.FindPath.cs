@@ -1,5 +1,3 @@
-// FileUtil.FindPath: finds the game's documents folder, whose name carries a localized prefix
-// ("{0} Sims 4"), as AppGlobals.EAFolder asks for it.
 using System.IO;
 using System.Linq;
 
@@ -8,6 +6,8 @@ namespace SolneNia.Util
     public static partial class FileUtil
     {
         /// <summary>
+        /// Finds the game's documents folder, whose name carries a localized prefix ("{0} Sims 4"),
+        /// as AppGlobals.EAFolder asks for it.
         /// The existing folder (or file) matching the path, where {0} in its last part stands for
         /// any text. When several match, the first in name order is taken, or the most recently
         /// written one when newest is set. Returns fallback when none matches.

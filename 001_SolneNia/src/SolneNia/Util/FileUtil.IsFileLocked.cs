@@ -1,5 +1,3 @@
-// FileUtil.IsFileLocked: whether a failed file access failed because another process holds the file
-// (the mod manager's save of a package the game has open).
 using System;
 using System.IO;
 
@@ -11,6 +9,8 @@ namespace SolneNia.Util
         private const int LockViolation = 33;
 
         /// <summary>
+        /// Whether a failed file access failed because another process holds the file (the mod
+        /// manager's save of a package the game has open).
         /// True for an IO error whose Windows error code is a sharing or lock violation.
         /// </summary>
         public static bool IsFileLocked(Exception e)

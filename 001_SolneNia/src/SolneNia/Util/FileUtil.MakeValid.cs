@@ -1,4 +1,3 @@
-// FileUtil.MakeValid: a resource's default export file name made safe for the file system.
 using System.IO;
 
 namespace SolneNia.Util
@@ -6,6 +5,7 @@ namespace SolneNia.Util
     public static partial class FileUtil
     {
         /// <summary>
+        /// A resource's default export file name made safe for the file system.
         /// Replaces every character a file name can't hold with an underscore.
         /// </summary>
         public static void MakeValid(ref string filename)

@@ -1,5 +1,3 @@
-// FileUtil.ShowFile: shows a file the program wrote in the system's file browser (the merged
-// string table package, after the merge).
 using System.Diagnostics;
 
 namespace SolneNia.Util
@@ -7,6 +5,8 @@ namespace SolneNia.Util
     public static partial class FileUtil
     {
         /// <summary>
+        /// Shows a file the program wrote in the system's file browser (the merged string table
+        /// package, after the merge).
         /// Opens the file's folder with the file selected, or the file itself when select is false.
         /// </summary>
         public static void ShowFile(string path, bool select)

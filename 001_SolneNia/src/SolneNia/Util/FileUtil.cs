@@ -1,10 +1,12 @@
-// FileUtil: the file and folder helpers the package code calls (partial, so the other parts'
-// helpers of the same class can stand in files of their own).
 using System.Collections.Generic;
 using System.IO;
 
 namespace SolneNia.Util
 {
+    /// <summary>
+    /// The file and folder helpers the package code calls (partial, so the other parts' helpers of
+    /// the same class can stand in files of their own).
+    /// </summary>
     public static partial class FileUtil
     {
         public static readonly char DirectorySeparatorChar = Path.DirectorySeparatorChar;

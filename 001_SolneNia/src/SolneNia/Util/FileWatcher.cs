@@ -1,10 +1,11 @@
-// A change seen under a watched folder, and the IFileWatcher over FileSystemWatcher that reports
-// them (the mod manager watches its mods folder with it).
 using System;
 using System.IO;
 
 namespace SolneNia.Util
 {
+    /// <summary>
+    /// A change seen under a watched folder.
+    /// </summary>
     public class FileWatcherChange
     {
         public WatcherChangeTypes ChangeType { get; set; }
@@ -12,6 +13,10 @@ namespace SolneNia.Util
         public string OldFullPath { get; set; }
     }
 
+    /// <summary>
+    /// The IFileWatcher over FileSystemWatcher that reports the changes seen under a watched folder
+    /// (the mod manager watches its mods folder with it).
+    /// </summary>
     public class FileWatcher : IFileWatcher
     {
         FileSystemWatcher watcher;

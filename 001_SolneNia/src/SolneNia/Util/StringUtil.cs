@@ -1,11 +1,13 @@
-// String helpers of the view models: a class or enum name in words for display (called as an
-// extension, and as StringUtil.SplitCamelCase by the tuning editor); whether a path lies inside a
-// folder (AppExt.IsGameFile).
 using System.IO;
 using System.Text.RegularExpressions;
 
 namespace SolneNia.Util
 {
+    /// <summary>
+    /// String helpers of the view models: a class or enum name in words for display (called as an
+    /// extension, and as StringUtil.SplitCamelCase by the tuning editor); whether a path lies
+    /// inside a folder (AppExt.IsGameFile).
+    /// </summary>
     public static class StringUtil
     {
         /// <summary>

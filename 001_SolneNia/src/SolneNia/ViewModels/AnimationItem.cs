@@ -1,5 +1,3 @@
-// A game animation clip as an item of the animation picker and the clip extractor, from the game
-// file index's clip row.
 using SolneNia.Data;
 using SolneNia.Data.FileDb.Models;
 using SolneNia.Data.IO.BuyBuild;
@@ -7,6 +5,10 @@ using SolneNia.Data.IO.Tags;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// A game animation clip as an item of the animation picker and the clip extractor, from the
+    /// game file index's clip row.
+    /// </summary>
     public class AnimationItem : ViewModelBase, ICatalogItem
     {
         private readonly ClipContentMetadata meta;

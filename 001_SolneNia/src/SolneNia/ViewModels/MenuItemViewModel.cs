@@ -1,9 +1,11 @@
-// MenuItemViewModel: one item of a view model's menu, with its text and its submenu.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// One item of a view model's menu, with its text and its submenu.
+    /// </summary>
     public class MenuItemViewModel : ViewModelBase
     {
         private string text;

@@ -1,5 +1,3 @@
-// ObjectMeshItem: one mesh of an object's model LOD as the LOD items list it: the model mesh, its
-// counts and vertex data, its material's diffuse texture, and its 3D preview.
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Images;
@@ -10,6 +8,10 @@ using System.Linq;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// One mesh of an object's model LOD as the LOD items list it: the model mesh, its counts and
+    /// vertex data, its material's diffuse texture, and its 3D preview.
+    /// </summary>
     public class ObjectMeshItem : MeshItem
     {
         private MeshData mesh_data;

@@ -1,12 +1,14 @@
-// ObjectMeshPreview: a plain 3D preview of an object mesh (the mesh renderer ObjectMeshItem.Preview
-// stands for): a model built from the mesh's vertices and indices, limited to one geometry state
-// when a state is set, drawn in a plain material.
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// A plain 3D preview of an object mesh (the mesh renderer ObjectMeshItem.Preview stands for):
+    /// a model built from the mesh's vertices and indices, limited to one geometry state when a
+    /// state is set, drawn in a plain material.
+    /// </summary>
     public class ObjectMeshPreview : IMeshRenderer
     {
         private readonly ObjectMeshItem mesh;

@@ -1,6 +1,3 @@
-// ObjectTuningEditor: the tuning of an object's selected swatch (its object definition's tuning name
-// and id): pick another, clear it, customize a copy of it into the package under a new name, or
-// give every swatch the same tuning.
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
@@ -12,6 +9,11 @@ using System.Windows.Input;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// The tuning of an object's selected swatch (its object definition's tuning name and id): pick
+    /// another, clear it, customize a copy of it into the package under a new name, or give every
+    /// swatch the same tuning.
+    /// </summary>
     public class ObjectTuningEditor : ViewModelBase, ISwatchTuningEditor, System.IDisposable
     {
         private const string TuningType = "object";

@@ -1,12 +1,15 @@
-// PackIconCache: the icon of a game pack, as the pickers and catalog items show it beside an item
-// of that pack. The icons are images shipped with the program, one a pack, named by the pack
-// (SolneNia.Resources.PackIcons.<pack>.png); a pack without one has no icon. Each is read once.
 using System.Collections.Generic;
 using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// The icon of a game pack, as the pickers and catalog items show it beside an item of that
+    /// pack. The icons are images shipped with the program, one a pack, named by the pack
+    /// (SolneNia.Resources.PackIcons.&lt;pack&gt;.png); a pack without one has no icon. Each is
+    /// read once.
+    /// </summary>
     public static class PackIconCache
     {
         private static readonly Dictionary<PackID, IBitmap> icons = new Dictionary<PackID, IBitmap>();

@@ -1,5 +1,3 @@
-// The view models' commands: UserCommand is the base of a command class, GenericUserCommand runs
-// the delegates it is given, GenericAsyncUserCommand an awaitable one.
 using System.Windows.Input;
 
 namespace SolneNia.ViewModels

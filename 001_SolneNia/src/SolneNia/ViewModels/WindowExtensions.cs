@@ -1,6 +1,3 @@
-// WindowExtensions: what the LOD and texture editors ask of their window beyond IWindow itself:
-// the Blender install from the settings before a mesh export or import, and a DDS texture picked
-// from or saved to a file.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -9,6 +6,11 @@ using SolneNia.Resources;
 
 namespace SolneNia.ViewModels
 {
+    /// <summary>
+    /// What the LOD and texture editors ask of their window beyond IWindow itself: the Blender
+    /// install from the settings before a mesh export or import, and a DDS texture picked from or
+    /// saved to a file.
+    /// </summary>
     public static class WindowExtensions
     {
         /// <summary>

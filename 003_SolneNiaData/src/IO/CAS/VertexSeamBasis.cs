@@ -1,4 +1,3 @@
-// VertexSeamBasis: the seam vertex tables the CAS vertex stitcher matches against.
 using System.Collections.Generic;
 
 namespace SolneNia.Data.IO.CAS

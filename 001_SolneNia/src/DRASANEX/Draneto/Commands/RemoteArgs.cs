@@ -1,5 +1,3 @@
-// Remote command arguments, written from UiCommandArgs, the one user.
-
 using ProtoBuf;
 using SolneNia.Shared;
 

@@ -1,9 +1,3 @@
-// The face and body customization blob that SimData.facial_attr, GeneticData.sculpts_and_mods_attr
-// and OccultSimData.facial_attributes hold, written from its reader SimInfoResource (FromSavedSim,
-// ApplyOccultForm): the members are the ones it reads. No caller or file shows the field numbers,
-// so the fields are numbered in the order listed; fields of any other number are kept as
-// extension data and written back.
-
 using System.Collections.Generic;
 using ProtoBuf;
 using SolneNia.Shared;
@@ -12,6 +6,11 @@ namespace EA.Draneto.Persistence;
 
 /// <summary>
 /// A sim's sculpts and its face and body modifiers, young and aged.
+/// The face and body customization blob that SimData.facial_attr, GeneticData.sculpts_and_mods_attr
+/// and OccultSimData.facial_attributes hold, written from its reader SimInfoResource (FromSavedSim,
+/// ApplyOccultForm): the members are the ones it reads. No caller or file shows the field numbers,
+/// so the fields are numbered in the order listed; fields of any other number are kept as extension
+/// data and written back.
 /// </summary>
 [ProtoContract]
 public class BlobSimFacialCustomizationData : BRADATOProtoBuf, IExtensible

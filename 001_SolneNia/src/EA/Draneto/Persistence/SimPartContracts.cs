@@ -1,9 +1,3 @@
-// A saved sim's genetics, outfits, parts and pelt layers, which SimData, OutfitList, PartDataList
-// and PeltLayerDataList hold and SimInfoResource.FromSavedSim and ApplyOccultForm read. Written
-// from those readers: the members are the ones they read. No caller or file shows the field
-// numbers, so the fields are numbered in the order listed; fields of any other number are kept as
-// extension data and written back.
-
 using DRASANEX.Draneto.Persistence;
 using ProtoBuf;
 using SolneNia.Shared;
@@ -12,6 +6,11 @@ namespace EA.Draneto.Persistence;
 
 /// <summary>
 /// A sim's genetic data: its own sculpt/modifier blob, physique string, voice and part lists.
+/// This file's messages are a saved sim's genetics, outfits, parts and pelt layers, which SimData,
+/// OutfitList, PartDataList and PeltLayerDataList hold and SimInfoResource.FromSavedSim and
+/// ApplyOccultForm read. Written from those readers: the members are the ones they read. No caller
+/// or file shows the field numbers, so the fields are numbered in the order listed; fields of any
+/// other number are kept as extension data and written back.
 /// </summary>
 [ProtoContract]
 public class GeneticData : BRADATOProtoBuf, IExtensible

@@ -1,11 +1,3 @@
-// RLE, the run-length form of a one-byte-a-pixel (L8, luminance) texture such as a mask: the pixels
-// go in 4x4 blocks (blocks row by row, a block's pixels row by row), and runs of blocks that are all
-// 0 or all 255 keep no data.
-//
-// Layout (little endian): FourCC L8, version "RLE ", width, height, mip count (ushort each) and a
-// reserved ushort; per mip two offsets from the start of the data: commands, block data. Commands
-// are ushorts as in RLE2: the low two bits are the operation (0 all 0, 1 sixteen bytes follow,
-// 2 all 255), the rest the number of blocks.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +6,16 @@ using Gibbed.IO;
 
 namespace Gibbed.Draneto.TextureCompress;
 
+/// <summary>
+/// RLE, the run-length form of a one-byte-a-pixel (L8, luminance) texture such as a mask: the
+/// pixels go in 4x4 blocks (blocks row by row, a block's pixels row by row), and runs of blocks
+/// that are all 0 or all 255 keep no data.
+///
+/// Layout (little endian): FourCC L8, version "RLE ", width, height, mip count (ushort each) and a
+/// reserved ushort; per mip two offsets from the start of the data: commands, block data. Commands
+/// are ushorts as in RLE2: the low two bits are the operation (0 all 0, 1 sixteen bytes follow, 2
+/// all 255), the rest the number of blocks.
+/// </summary>
 public static partial class RLEUtilities
 {
     static bool IsL8(byte[] dds)

@@ -1,5 +1,3 @@
-// RLES, the RLE2 texture with a mask beside it (the layout is in RLEUtilities.cs): the DDS and the
-// mask (an image whose alpha holds the mask) out of a stream, and back into one.
 using System;
 using System.IO;
 using Gibbed.IO;
@@ -7,6 +5,10 @@ using SolneNia;
 
 namespace Gibbed.Draneto.TextureCompress;
 
+/// <summary>
+/// RLES, the RLE2 texture with a mask beside it (the layout is in RLEUtilities.cs): the DDS and the
+/// mask (an image whose alpha holds the mask) out of a stream, and back into one.
+/// </summary>
 public static partial class RLEUtilities
 {
     /// <summary>

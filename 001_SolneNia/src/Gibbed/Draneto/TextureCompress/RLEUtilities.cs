@@ -1,14 +1,3 @@
-// The RLE2 texture codec: a DXT5 DDS stored block by block with a command stream that marks runs of
-// fully transparent blocks (no data kept), opaque blocks (colour data only) and blocks with both
-// alpha and colour data. ConvertDDS turns a DXT5 DDS into RLE2 and an RLE2 back into a DXT5 DDS.
-// RLES (RLEUtilities.RLES.cs) is the same with a mask beside the image.
-//
-// Layout (little endian): FourCC DXT5, version RLE2 or RLES, width, height, mip count (ushort each)
-// and a reserved ushort; per mip five offsets from the start of the data: commands, colour
-// endpoints, colour indices, alpha endpoints, alpha indices; for RLES then the mask's offset. Each
-// command is a ushort: the low two bits are the operation (0 transparent, 1 alpha and colour,
-// 2 opaque), the rest the number of blocks. The mask is a count, then per 4x4 block of the top
-// level that is not fully opaque its index (blocks row by row) and its sixteen values.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +6,19 @@ using Gibbed.IO;
 
 namespace Gibbed.Draneto.TextureCompress;
 
+/// <summary>
+/// The RLE2 texture codec: a DXT5 DDS stored block by block with a command stream that marks runs
+/// of fully transparent blocks (no data kept), opaque blocks (colour data only) and blocks with
+/// both alpha and colour data. ConvertDDS turns a DXT5 DDS into RLE2 and an RLE2 back into a DXT5
+/// DDS. RLES (RLEUtilities.RLES.cs) is the same with a mask beside the image.
+///
+/// Layout (little endian): FourCC DXT5, version RLE2 or RLES, width, height, mip count (ushort
+/// each) and a reserved ushort; per mip five offsets from the start of the data: commands, colour
+/// endpoints, colour indices, alpha endpoints, alpha indices; for RLES then the mask's offset. Each
+/// command is a ushort: the low two bits are the operation (0 transparent, 1 alpha and colour, 2
+/// opaque), the rest the number of blocks. The mask is a count, then per 4x4 block of the top level
+/// that is not fully opaque its index (blocks row by row) and its sixteen values.
+/// </summary>
 public static partial class RLEUtilities
 {
     const uint kDDSMagic = 0x20534444u;

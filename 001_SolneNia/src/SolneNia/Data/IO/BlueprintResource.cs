@@ -1,8 +1,3 @@
-// BlueprintResource: a saved lot's blueprint (.blueprint in the tray folder): its object list,
-// items, architecture records and images (BluePrintData). The lot architecture export reads its
-// architecture records; the tray file name parser maps the extension to its type. The layout
-// follows BluePrintData's members in order; the framing (Int32 counts and length prefixes) is
-// unverified, known nowhere in the tree.
 using System.IO;
 using EA.Draneto.Network;
 using SolneNia.Data.IO.Core;
@@ -11,6 +6,13 @@ using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 namespace SolneNia.Data.IO;
 
+/// <summary>
+/// A saved lot's blueprint (.blueprint in the tray folder): its object list, items, architecture
+/// records and images (BluePrintData). The lot architecture export reads its architecture records;
+/// the tray file name parser maps the extension to its type. The layout follows BluePrintData's
+/// members in order; the framing (Int32 counts and length prefixes) is unverified, known nowhere in
+/// the tree.
+/// </summary>
 public class BlueprintResource : PackedResource
 {
     public static uint Type = 0x3924DE26;

@@ -1,8 +1,10 @@
-// RoomResource: a tray room file (file suffix "room"); its bytes are kept as they are.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO;
 
+/// <summary>
+/// A tray room file (file suffix "room"); its bytes are kept as they are.
+/// </summary>
 public class RoomResource : BasicResource
 {
     // Unverified: this type id is known nowhere in the tree.

@@ -1,12 +1,14 @@
-// SkyBoxTextureSet: one texture set of a sky box texture data resource. Each set starts with its
-// own version word (the resource's old one-set layout is read from the version word on); the rest
-// of a set's layout is not known here.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using System.IO;
 
 namespace SolneNia.Data.IO;
 
+/// <summary>
+/// One texture set of a sky box texture data resource. Each set starts with its own version word
+/// (the resource's old one-set layout is read from the version word on); the rest of a set's layout
+/// is not known here.
+/// </summary>
 public class SkyBoxTextureSet : Serializable
 {
     private uint version;

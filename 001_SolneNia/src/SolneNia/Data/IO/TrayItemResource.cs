@@ -1,7 +1,3 @@
-// TrayItemResource: a tray entry's metadata (.trayitem in the tray folder), a TrayMetadata
-// message; its name is the item's display name, which the lot architecture export puts in front
-// of a blueprint's files. Layout (unverified, known nowhere in the tree): version, then the
-// message with an Int32 length prefix, as the household file beside it keeps its data.
 using System.IO;
 using EA.Draneto.Network;
 using SolneNia.Data.IO.Core;
@@ -10,6 +6,12 @@ using ResourceKey = SolneNia.Data.IO.Core.ResourceKey;
 
 namespace SolneNia.Data.IO;
 
+/// <summary>
+/// A tray entry's metadata (.trayitem in the tray folder), a TrayMetadata message; its name is the
+/// item's display name, which the lot architecture export puts in front of a blueprint's files.
+/// Layout (unverified, known nowhere in the tree): version, then the message with an Int32 length
+/// prefix, as the household file beside it keeps its data.
+/// </summary>
 public class TrayItemResource : PackedResource, IDisplayName
 {
     public static uint Type = 0x2A70FB6E;

@@ -1,11 +1,12 @@
-// WorldDescriptionResource: a world's description, indexed by the file table and named in tuning
-// comments. Its layout is not known here, so its bytes are kept as read (BasicResource) and
-// written back unchanged.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.Util;
 
 namespace SolneNia.Data.IO;
 
+/// <summary>
+/// A world's description, indexed by the file table and named in tuning comments. Its layout is not
+/// known here, so its bytes are kept as read (BasicResource) and written back unchanged.
+/// </summary>
 public class WorldDescriptionResource : BasicResource, IDisplayName
 {
     /// <summary>

@@ -1,6 +1,3 @@
-// WorldLocator: where a placed world object stands, the record that starts a WorldObject2. Its
-// layout is unverified: it is taken as the object's position alone (three floats), the one thing
-// a locator must hold.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using System.IO;
@@ -8,6 +5,11 @@ using System.Numerics;
 
 namespace SolneNia.Data.IO
 {
+    /// <summary>
+    /// Where a placed world object stands, the record that starts a WorldObject2. Its layout is
+    /// unverified: it is taken as the object's position alone (three floats), the one thing a
+    /// locator must hold.
+    /// </summary>
     public class WorldLocator : Serializable
     {
         private Vector3 _position;

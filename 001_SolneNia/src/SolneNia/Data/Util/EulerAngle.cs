@@ -1,11 +1,13 @@
-// EulerAngle: a rotation as three angles in degrees, read from and turned back into a quaternion,
-// for the rig editor's angle fields. X turns about the X axis (pitch), Y about the Y axis (yaw),
-// Z about the Z axis (roll), composed as Quaternion.CreateFromYawPitchRoll does.
 using System;
 using System.Numerics;
 
 namespace SolneNia.Data.Util
 {
+    /// <summary>
+    /// A rotation as three angles in degrees, read from and turned back into a quaternion, for the
+    /// rig editor's angle fields. X turns about the X axis (pitch), Y about the Y axis (yaw), Z
+    /// about the Z axis (roll), composed as Quaternion.CreateFromYawPitchRoll does.
+    /// </summary>
     public class EulerAngle
     {
         public EulerAngle(Quaternion q)

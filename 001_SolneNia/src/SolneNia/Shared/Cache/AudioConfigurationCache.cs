@@ -1,5 +1,3 @@
-// AudioConfigurationCache: the game's sounds (audio configuration resources) by name and
-// instance, as the sound list cheat code lists them; read from the game files once and kept.
 using System.Collections.Generic;
 using System.Linq;
 using BRADATO;
@@ -7,6 +5,10 @@ using SolneNia.Shared.IO.Audio;
 
 namespace SolneNia.Shared.Cache
 {
+    /// <summary>
+    /// The game's sounds (audio configuration resources) by name and instance, as the sound list
+    /// cheat code lists them; read from the game files once and kept.
+    /// </summary>
     public class AudioConfigurationCache
     {
         public static AudioConfigurationCache Instance { get; } = new AudioConfigurationCache();

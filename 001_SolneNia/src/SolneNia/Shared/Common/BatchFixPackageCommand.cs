@@ -1,11 +1,13 @@
-// The cheat code of a batch fix (StudioCheatCodes.RegisterOldBatchFixCodes): it runs the fix over
-// the game's Mods folder, or over the folder given after the code, and reports the packages it
-// changed.
 using System.Linq;
 using SolneNia.UI.Cheats.Batch;
 
 namespace SolneNia.Shared.Common
 {
+    /// <summary>
+    /// The cheat code of a batch fix (StudioCheatCodes.RegisterOldBatchFixCodes): it runs the fix
+    /// over the game's Mods folder, or over the folder given after the code, and reports the
+    /// packages it changed.
+    /// </summary>
     public class BatchFixPackageCommand<T> : StudioPackageCommand where T : BatchResourceEditor, new()
     {
         public override async void Run(StudioDocumentModel d, params string[] args)

@@ -1,10 +1,12 @@
-// AlphalphaCheatCode: the material step of the "alphalpha" cheat code. A material definition drawn
-// with the plain Phong shader is switched to its alpha form, so the object's textures show their
-// alpha channel; other shaders are left as they are.
 using SolneNia.Data.IO.Material;
 
 namespace SolneNia.Tools.Commands
 {
+    /// <summary>
+    /// The material step of the "alphalpha" cheat code. A material definition drawn with the plain
+    /// Phong shader is switched to its alpha form, so the object's textures show their alpha
+    /// channel; other shaders are left as they are.
+    /// </summary>
     public partial class AlphalphaCheatCode
     {
         private static void AlphaMaterialDefinition(MaterialDefinition mtrl)

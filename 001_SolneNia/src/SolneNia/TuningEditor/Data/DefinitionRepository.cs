@@ -1,10 +1,12 @@
-// The game's object definitions, as the tuning editor's definition picker lists them.
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Shared;
 
 namespace SolneNia.TuningEditor.Data
 {
+    /// <summary>
+    /// The game's object definitions, as the tuning editor's definition picker lists them.
+    /// </summary>
     public class DefinitionRepository : IDefinitionRepository
     {
         public IEnumerable<DefinitionReference> FindAll()

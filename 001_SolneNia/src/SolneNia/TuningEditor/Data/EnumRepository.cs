@@ -1,12 +1,14 @@
-// The enum values of the tuning descriptions, by enum type: every EnumItem (name and value) found
-// under a TunableEnum of that type in any loaded description, so an enum field offers its values
-// wherever its type is described.
 using System.Collections.Generic;
 using System.Xml.Linq;
 using SolneNia.TuningEditor.Models;
 
 namespace SolneNia.TuningEditor.Data
 {
+    /// <summary>
+    /// The enum values of the tuning descriptions, by enum type: every EnumItem (name and value)
+    /// found under a TunableEnum of that type in any loaded description, so an enum field offers
+    /// its values wherever its type is described.
+    /// </summary>
     public class EnumRepository : IEnumRepository
     {
         private Dictionary<string, Dictionary<string, string>> map;

@@ -1,5 +1,3 @@
-// The game's strings, as the tuning editor's string pickers list them: every key of the game's
-// string tables, in the first language that holds it (English first, as the string cache reads).
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data.IO.Locale;
@@ -7,6 +5,11 @@ using SolneNia.Shared;
 
 namespace SolneNia.TuningEditor.Data
 {
+    /// <summary>
+    /// The game's strings, as the tuning editor's string pickers list them: every key of the game's
+    /// string tables, in the first language that holds it (English first, as the string cache
+    /// reads).
+    /// </summary>
     public class StringTableRepository : IStringTableRepository
     {
         private readonly Dictionary<uint, StringTableEntryReference> entries = new();

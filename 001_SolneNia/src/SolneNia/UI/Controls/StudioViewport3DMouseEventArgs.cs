@@ -1,10 +1,12 @@
-// StudioViewport3DMouseEventArgs: a mouse event in the studio's 3D viewport together with the
-// viewport it happened in, as the preview's hit test (HitTest3DUtility) reads it.
 using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace SolneNia.UI.Controls
 {
+    /// <summary>
+    /// A mouse event in the studio's 3D viewport together with the viewport it happened in, as the
+    /// preview's hit test (HitTest3DUtility) reads it.
+    /// </summary>
     public class StudioViewport3DMouseEventArgs
     {
         public StudioViewport3DMouseEventArgs(Viewport3D viewport, MouseEventArgs mouseEventArgs)

@@ -1,7 +1,3 @@
-// The animation editor's content: a package of clips (an animation or pose pack) opened in the
-// studio. Each clip is an AnimationContent; a pose pack is a package that also holds a snippet
-// tuning of the class PosePackInstance listing its clips with their names, descriptions and icons
-// (string table keys and image keys into the same package).
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -26,6 +22,12 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.ViewModels.Animation
 {
+    /// <summary>
+    /// The animation editor's content: a package of clips (an animation or pose pack) opened in the
+    /// studio. Each clip is an AnimationContent; a pose pack is a package that also holds a snippet
+    /// tuning of the class PosePackInstance listing its clips with their names, descriptions and
+    /// icons (string table keys and image keys into the same package).
+    /// </summary>
     public class AnimationPackCustomContent : Sims4CustomContent
     {
         private SnippetTuningResource pose_pack;

@@ -1,6 +1,8 @@
-// BatchExportOptions: what a swatch's batch export covers and whether it asks for a folder.
 namespace SolneNia.ViewModels.BuildBuy;
 
+/// <summary>
+/// What a swatch's batch export covers and whether it asks for a folder.
+/// </summary>
 public class BatchExportOptions {
     public bool PromptForFolder { get; set; }
     public bool AllSwatches { get; set; }

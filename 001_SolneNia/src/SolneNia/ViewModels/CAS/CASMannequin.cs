@@ -1,6 +1,3 @@
-// CASMannequin: a plain stand-in for the 3D mannequin that previews a CAS part (IMannequin, which
-// nothing implemented; the renderer is not rebuilt). It keeps the figure's settings and the part in
-// focus, and renders an empty model.
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Tags;
 using System.Collections.Generic;
@@ -9,6 +6,11 @@ using System.Windows.Media.Media3D;
 
 namespace SolneNia.ViewModels.CAS
 {
+    /// <summary>
+    /// A plain stand-in for the 3D mannequin that previews a CAS part (IMannequin, which nothing
+    /// implemented; the renderer is not rebuilt). It keeps the figure's settings and the part in
+    /// focus, and renders an empty model.
+    /// </summary>
     public class CASMannequin : IMannequin
     {
         private readonly CASMannequinPart focus = new CASMannequinPart();

@@ -1,9 +1,11 @@
-// CASMannequinPart: the plain stand-in mannequin's part in focus (IMannequinPart): it holds the
-// CAS part it shows; its texture and meshes are not rendered.
 using SolneNia.Data.IO.CAS;
 
 namespace SolneNia.ViewModels.CAS
 {
+    /// <summary>
+    /// The plain stand-in mannequin's part in focus (IMannequinPart): it holds the CAS part it
+    /// shows; its texture and meshes are not rendered.
+    /// </summary>
     public class CASMannequinPart : IMannequinPart
     {
         public BodyType BodyType => CASPart?.BodyType ?? default;

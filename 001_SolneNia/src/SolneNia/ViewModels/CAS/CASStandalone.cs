@@ -1,7 +1,3 @@
-// CASStandalone: the studio content of a standalone CAS item, beside the other *Standalone classes
-// over CatalogSims4CustomContent: its swatches are the CAS parts of one prototype in the package,
-// with the selected part's LODs, region map, regional states, categorisation, thumbnails and the
-// mannequin that previews it.
 using SolneNia.Core;
 using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild;
@@ -20,6 +16,12 @@ using System.Linq;
 
 namespace SolneNia.ViewModels.CAS
 {
+    /// <summary>
+    /// The studio content of a standalone CAS item, beside the other *Standalone classes over
+    /// CatalogSims4CustomContent: its swatches are the CAS parts of one prototype in the package,
+    /// with the selected part's LODs, region map, regional states, categorisation, thumbnails and
+    /// the mannequin that previews it.
+    /// </summary>
     public class CASStandalone : CatalogSims4CustomContent, IDisposable
     {
         private List<CASLODItem> lods;

@@ -1,6 +1,3 @@
-// CASThumbnailManager: the catalog thumbnails of a CAS part's swatches. A part worn by both sexes
-// can hold a thumbnail for each; the gender flags choose which one is read and written. The groups
-// are those the CAS prototypes read (size groups 1 and 2, 0x100 added for the male thumbnail).
 using System.Collections.Generic;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Core;
@@ -10,6 +7,11 @@ using SolneNia.ViewModels.Thumbnails;
 
 namespace SolneNia.ViewModels.CAS
 {
+    /// <summary>
+    /// The catalog thumbnails of a CAS part's swatches. A part worn by both sexes can hold a
+    /// thumbnail for each; the gender flags choose which one is read and written. The groups are
+    /// those the CAS prototypes read (size groups 1 and 2, 0x100 added for the male thumbnail).
+    /// </summary>
     public class CASThumbnailManager : CatalogThumbnailManager
     {
         private const uint MaleGroup = 0x100;

@@ -1,6 +1,3 @@
-// The catalog thumbnail of the selected swatch: read from the content's package (or the local
-// thumbnail cache) and written to the package in every size the content type uses. The subclasses
-// say the sizes and how a thumbnail's group and instance follow from the swatch.
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data.IO.BuyBuild;
@@ -10,6 +7,11 @@ using SolneNia.ViewModels.Generic;
 
 namespace SolneNia.ViewModels.Thumbnails
 {
+    /// <summary>
+    /// The catalog thumbnail of the selected swatch: read from the content's package (or the local
+    /// thumbnail cache) and written to the package in every size the content type uses. The
+    /// subclasses say the sizes and how a thumbnail's group and instance follow from the swatch.
+    /// </summary>
     public abstract class CatalogThumbnailManager : ViewModelBase, System.IDisposable
     {
         private ISwatchResource swatch_resource;

@@ -1,8 +1,10 @@
-// One entry of the string picker's language list: a string table locale, shown by its name.
 using SolneNia.Data.IO.Locale;
 
 namespace SolneNia.ViewModels.Tools
 {
+    /// <summary>
+    /// One entry of the string picker's language list: a string table locale, shown by its name.
+    /// </summary>
     public class StringTableLanguageOption
     {
         public StringTableLanguageOption(StringTableLocale locale)

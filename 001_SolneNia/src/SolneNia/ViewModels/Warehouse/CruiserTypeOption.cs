@@ -1,7 +1,9 @@
-// One entry of the Cruiser's type filter: a resource class with its selection. The entry with a
-// null Type stands for every type not in the list.
 namespace SolneNia.ViewModels.Warehouse
 {
+    /// <summary>
+    /// One entry of the Cruiser's type filter: a resource class with its selection. The entry with
+    /// a null Type stands for every type not in the list.
+    /// </summary>
     public class CruiserTypeOption : ViewModelBase
     {
         private readonly CruiserViewModel parent;

@@ -1,5 +1,3 @@
-// The base of a warehouse row: one resource, of a package or of the game files, with what its
-// class makes of it (image, XML, tuning...), its data read on demand, and its export to a file.
 using System.Collections.Generic;
 using System.Linq;
 using SolneNia.Data.IO.BuyBuild;
@@ -12,6 +10,11 @@ using SolneNia.Util;
 
 namespace SolneNia.ViewModels.Warehouse
 {
+    /// <summary>
+    /// The base of a warehouse row: one resource, of a package or of the game files, with what its
+    /// class makes of it (image, XML, tuning...), its data read on demand, and its export to a
+    /// file.
+    /// </summary>
     public abstract class WarehouseResourceViewModelBase : ViewModelBase
     {
         private PackedResource data;

@@ -1,4 +1,3 @@
-// One resource class the warehouse can add or filter by: the class and its type id.
 using System;
 
 namespace SolneNia.ViewModels.Warehouse;

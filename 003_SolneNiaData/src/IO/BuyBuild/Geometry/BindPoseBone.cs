@@ -1,4 +1,3 @@
-// BindPoseBone: one bone of a skin controller (written for SkinController).
 using System.Numerics;
 
 namespace SolneNia.Data.IO.BuyBuild.Geometry

@@ -1,4 +1,3 @@
-// BoundingBoxExtensions: Init and Add, with which ModelLOD grows its bounds over its meshes.
 using System.Numerics;
 using SolneNia.Data.IO.Core.Geometry;
 

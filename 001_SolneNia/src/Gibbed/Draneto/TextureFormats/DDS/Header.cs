@@ -1,5 +1,3 @@
-// The DDS file header (the 124 bytes after the "DDS " magic) and its pixel format block, read
-// and written in a chosen byte order.
 using System.IO;
 using Gibbed.IO;
 
@@ -43,6 +41,10 @@ public struct PixelFormat
     }
 }
 
+/// <summary>
+/// The DDS file header (the 124 bytes after the "DDS " magic) and its pixel format block
+/// (PixelFormat), read and written in a chosen byte order.
+/// </summary>
 public class Header
 {
     public const uint StructureSize = 124;

@@ -1,12 +1,14 @@
-// The package's shuffled texture layout (DST1/DST5): a DXT1/DXT5 DDS whose block data is stored
-// part by part (all colour endpoints, then all colour indices; for DST5 all alpha endpoints, colour
-// endpoints, alpha indices and colour indices). Swizzle turns one layout into the other.
 using System;
 using System.IO;
 using Gibbed.IO;
 
 namespace Gibbed.Draneto.TextureFormats.DDS;
 
+/// <summary>
+/// The package's shuffled texture layout (DST1/DST5): a DXT1/DXT5 DDS whose block data is stored
+/// part by part (all colour endpoints, then all colour indices; for DST5 all alpha endpoints,
+/// colour endpoints, alpha indices and colour indices). Swizzle turns one layout into the other.
+/// </summary>
 public static class Shuffle
 {
     // Magic (4 bytes) plus the header up to the pixel format's FourCC.

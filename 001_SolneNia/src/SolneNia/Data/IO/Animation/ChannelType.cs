@@ -1,4 +1,3 @@
-// ChannelType and SubTargetType: the stored byte codes of a clip channel (written for Channel).
 namespace SolneNia.Data.IO.Animation;
 
 /// <summary>

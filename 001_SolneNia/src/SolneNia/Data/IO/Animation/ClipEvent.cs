@@ -1,12 +1,14 @@
-// ClipEvent: the base of the clip events that a ClipResource holds (SoundEvent, SnapEvent...). Each
-// event starts with two uints and a float timecode (the layout 003's copy of this class shows), and
-// its subclass appends its own payload; strings are the fixed 128-byte field of 003's SoundEvent.
 using System.Runtime.CompilerServices;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.Animation;
 
+/// <summary>
+/// The base of the clip events that a ClipResource holds (SoundEvent, SnapEvent...). Each event
+/// starts with two uints and a float timecode (the layout 003's copy of this class shows), and its
+/// subclass appends its own payload; strings are the fixed 128-byte field of 003's SoundEvent.
+/// </summary>
 public abstract class ClipEvent : Serializable
 {
     /// <summary>

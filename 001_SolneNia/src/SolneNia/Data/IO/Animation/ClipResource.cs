@@ -1,8 +1,3 @@
-// ClipResource: the animation clip resource (type 0x6B20C4F3): the clip's header fields and names,
-// its events, and the S3Clip data block (Clip). The tree shows the layout of the events, of the
-// S3Clip block and that the clip name is a 32-bit-length ASCII string at byte 56 (ClipResourceFast);
-// the other parts are laid out around them, and the bytes whose meaning no file shows (the word
-// before the name, each slot assignment) are kept as they were read, so a clip writes back unchanged.
 using System.Collections.ObjectModel;
 using System.Numerics;
 using System.Text;
@@ -11,6 +6,13 @@ using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.Animation;
 
+/// <summary>
+/// The animation clip resource (type 0x6B20C4F3): the clip's header fields and names, its events,
+/// and the S3Clip data block (Clip). The tree shows the layout of the events, of the S3Clip block
+/// and that the clip name is a 32-bit-length ASCII string at byte 56 (ClipResourceFast); the other
+/// parts are laid out around them, and the bytes whose meaning no file shows (the word before the
+/// name, each slot assignment) are kept as they were read, so a clip writes back unchanged.
+/// </summary>
 public class ClipResource : PackedResource, IVersionResource
 {
     public static uint Type = 0x6B20C4F3;

@@ -1,8 +1,11 @@
-// BuyBuildSwatchVariantResource: a build swatch that uses one material variant of its model (the trim, railing and platform resources).
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.BuyBuild
 {
+    /// <summary>
+    /// A build swatch that uses one material variant of its model (the trim, railing and platform
+    /// resources).
+    /// </summary>
     public abstract class BuyBuildSwatchVariantResource : BuyBuildSwatchResource, IBuyBuildCatalogVariantResource
     {
         protected BuyBuildSwatchVariantResource(IResourceKey key) : base(key) { }

@@ -1,4 +1,3 @@
-// FootprintPoint: one corner of a footprint polygon (written for FootprintPolygon).
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

@@ -1,4 +1,3 @@
-// IBuildTrim: a build catalog resource that names its trim.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.BuyBuild

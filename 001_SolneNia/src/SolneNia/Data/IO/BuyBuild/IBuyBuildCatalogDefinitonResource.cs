@@ -1,4 +1,3 @@
-// IBuyBuildCatalogDefinitonResource: marks a catalog resource paired with an object definition.
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

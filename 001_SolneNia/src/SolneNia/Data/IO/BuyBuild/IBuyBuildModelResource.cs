@@ -1,4 +1,3 @@
-// IBuyBuildModelResource: a build catalog resource that names its own models.
 using System.Collections.Generic;
 using SolneNia.Data.IO.Core;
 

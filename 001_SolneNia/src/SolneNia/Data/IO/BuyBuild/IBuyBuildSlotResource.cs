@@ -1,4 +1,3 @@
-// IBuyBuildSlotResource: a build catalog resource that names its own slot resources.
 using System.Collections.Generic;
 using SolneNia.Data.IO.Core;
 

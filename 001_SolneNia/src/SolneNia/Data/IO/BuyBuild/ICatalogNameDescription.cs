@@ -1,4 +1,3 @@
-// ICatalogNameDescription: a catalog resource's name and description string keys.
 namespace SolneNia.Data.IO.BuyBuild
 {
     /// <summary>

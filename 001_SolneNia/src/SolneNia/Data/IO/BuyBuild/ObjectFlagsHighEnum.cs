@@ -1,4 +1,3 @@
-// ObjectFlagsHighEnum: the bits of the high placement flag word (written for PlacementFlagsHigh).
 using System;
 
 namespace SolneNia.Data.IO.BuyBuild

@@ -1,7 +1,3 @@
-// StyleResource: a build catalog style, which swatches list in their common block
-// (Common.Styles) and which the file index and the style picker read. The record starts with the
-// version and the common product block, as the other catalog records do; the rest of its layout
-// is not known here, so it is kept as read and written back unchanged.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Util;
 using SolneNia.Data.Util;
@@ -9,6 +5,12 @@ using System.IO;
 
 namespace SolneNia.Data.IO.BuyBuild;
 
+/// <summary>
+/// A build catalog style, which swatches list in their common block (Common.Styles) and which the
+/// file index and the style picker read. The record starts with the version and the common product
+/// block, as the other catalog records do; the rest of its layout is not known here, so it is kept
+/// as read and written back unchanged.
+/// </summary>
 public class StyleResource : BuyBuildSwatchResource
 {
     /// <summary>

@@ -1,7 +1,9 @@
-// CASPartExcludePartFlag: named values of a CAS part's ExcludePartFlags (one bit per body type, as
-// the ExcludePartFlags switches lay them out), for the exports that test a part's whole value.
 namespace SolneNia.Data.IO.CAS
 {
+    /// <summary>
+    /// Named values of a CAS part's ExcludePartFlags (one bit per body type, as the
+    /// ExcludePartFlags switches lay them out), for the exports that test a part's whole value.
+    /// </summary>
     public static class CASPartExcludePartFlag
     {
         /// <summary>

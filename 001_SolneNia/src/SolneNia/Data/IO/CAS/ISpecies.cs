@@ -1,6 +1,8 @@
-// A resource or item that is made for one species.
 namespace SolneNia.Data.IO.CAS
 {
+    /// <summary>
+    /// A resource or item that is made for one species.
+    /// </summary>
     public interface ISpecies
     {
         Species Species { get; }

@@ -1,4 +1,3 @@
-// ITexturePreview: a resource that names its preview image.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.Images

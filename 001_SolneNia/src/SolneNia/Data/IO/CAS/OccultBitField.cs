@@ -1,9 +1,12 @@
-// The occult flags of a sim or part, moved unchanged out of HouseholdTemplateResource.cs so that it builds on its own.
 using SolneNia.Data.IO.Util;
 using System;
 
 namespace SolneNia.Data.IO.CAS;
 
+/// <summary>
+/// The occult flags of a sim or part, moved unchanged out of HouseholdTemplateResource.cs so that
+/// it builds on its own.
+/// </summary>
 public class OccultBitField {
     public OccultBitField(uint value) {
         // Bits outside the six named flags are kept and come back through Value. For example, 0x05

@@ -1,4 +1,3 @@
-// SimRegion: the stored body-region code of sculpts, modifiers and presets.
 namespace SolneNia.Data.IO.CAS
 {
     /// <summary>

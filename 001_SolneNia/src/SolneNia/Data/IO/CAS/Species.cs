@@ -1,6 +1,9 @@
-// The species a CAS part, preset, sim or deformer map is made for, as stored in the files (a 32-bit value).
 namespace SolneNia.Data.IO.CAS
 {
+    /// <summary>
+    /// The species a CAS part, preset, sim or deformer map is made for, as stored in the files (a
+    /// 32-bit value).
+    /// </summary>
     public enum Species
     {
         None = 0,

@@ -1,10 +1,12 @@
-// DataObject: the base of the resource model's data classes (keys, pointers, flags, parts): it
-// raises PropertyChanged for the setters and carries the IsChanged mark the package reads.
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 namespace SolneNia.Data.IO.Core
 {
+    /// <summary>
+    /// The base of the resource model's data classes (keys, pointers, flags, parts): it raises
+    /// PropertyChanged for the setters and carries the IsChanged mark the package reads.
+    /// </summary>
     public abstract class DataObject : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1,9 +1,11 @@
-// IResourceFactory: maps a resource type id to the class that reads it.
 using System;
 using System.Collections.Generic;
 
 namespace SolneNia.Data.IO.Core
 {
+    /// <summary>
+    /// Maps a resource type id to the class that reads it.
+    /// </summary>
     public interface IResourceFactory
     {
         IEnumerable<Type> Types { get; }

@@ -1,7 +1,9 @@
-// IVersionResource: a resource whose data starts with a format version, and the check its Read
-// makes against the versions it knows.
 namespace SolneNia.Data.IO.Core
 {
+    /// <summary>
+    /// A resource whose data starts with a format version, and the check its Read makes against the
+    /// versions it knows.
+    /// </summary>
     public interface IVersionResource
     {
         uint Version { get; }

@@ -1,9 +1,11 @@
-// ResourceKey: the type, group and instance that name a resource in a package, and the helpers
-// that copy one key into another.
 using System;
 
 namespace SolneNia.Data.IO.Core
 {
+    /// <summary>
+    /// The type, group and instance that name a resource in a package, and the helpers that copy
+    /// one key into another.
+    /// </summary>
     public class ResourceKey : DataObject, IResourceKey, IEquatable<IResourceKey>, IComparable<IResourceKey>, IDeepCopy<ResourceKey>
     {
         private uint type;

@@ -1,7 +1,3 @@
-// ResourceKeyList: the key table that some resources keep after their body. The body stores
-// indices into it; its head holds a four-byte offset slot (counted from just after the slot) and,
-// when the format has one, a four-byte table size. The table is a count of countBits bits, then
-// the keys in the order the format names ("tgi", "igt", ...).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +6,12 @@ using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.Core
 {
+    /// <summary>
+    /// The key table that some resources keep after their body. The body stores indices into it;
+    /// its head holds a four-byte offset slot (counted from just after the slot) and, when the
+    /// format has one, a four-byte table size. The table is a count of countBits bits, then the
+    /// keys in the order the format names ("tgi", "igt", ...).
+    /// </summary>
     public class ResourceKeyList : IReferenceList
     {
         private readonly string order;

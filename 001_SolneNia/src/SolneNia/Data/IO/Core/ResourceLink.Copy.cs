@@ -1,7 +1,9 @@
-// ResourceLink's deep copy, kept apart from ResourceLink.cs because the copy extensions it calls
-// (System/DeepCopies.cs) wait on BRADATOJson; it comes into the build with them.
 namespace SolneNia.Data.IO.Core;
 
+/// <summary>
+/// ResourceLink's deep copy, kept apart from ResourceLink.cs because the copy extensions it calls
+/// (System/DeepCopies.cs) wait on BRADATOJson; it comes into the build with them.
+/// </summary>
 public partial class ResourceLink : IDeepCopy<ResourceLink>
 {
     /// <summary>

@@ -1,7 +1,9 @@
-// The byte codes a deformer map stores: whether its rows keep a robe layer beside the skin-tight
-// one, the body shape it deforms towards, and whether it moves the shape or the normals.
 namespace SolneNia.Data.IO.Images;
 
+/// <summary>
+/// The byte code a deformer map stores for whether its rows keep a robe layer beside the skin-tight
+/// one.
+/// </summary>
 public enum RobeChannel : byte
 {
     Present = 0,
@@ -9,6 +11,9 @@ public enum RobeChannel : byte
     IsCopy = 2
 }
 
+/// <summary>
+/// The byte code a deformer map stores for the body shape it deforms towards.
+/// </summary>
 public enum Physiques : byte
 {
     Heavy = 0,
@@ -23,6 +28,9 @@ public enum Physiques : byte
     Ignore = 9
 }
 
+/// <summary>
+/// The byte code a deformer map stores for whether it moves the shape or the normals.
+/// </summary>
 public enum ShapeOrNormals : byte
 {
     Shape = 0,

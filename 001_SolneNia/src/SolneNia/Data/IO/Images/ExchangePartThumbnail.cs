@@ -1,9 +1,11 @@
-// ExchangePartThumbnail: the tray thumbnail of a shared CAS part (file suffix "pti"), read like the
-// other catalog thumbnails.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.Images;
 
+/// <summary>
+/// The tray thumbnail of a shared CAS part (file suffix "pti"), read like the other catalog
+/// thumbnails.
+/// </summary>
 public class ExchangePartThumbnail(IResourceKey key) : CatalogThumbnail(key)
 {
     public ExchangePartThumbnail() : this(new ResourceKey(Type))

@@ -1,5 +1,3 @@
-// Thumbnails and textures that saves and the game's own files keep, which the game-file browser
-// leaves out of its search (CruiserViewModel.ExcludedTypes): images read as the catalog thumbnails.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.Util;
 

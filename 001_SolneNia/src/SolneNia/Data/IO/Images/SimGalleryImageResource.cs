@@ -1,9 +1,11 @@
-// SimGalleryImageResource: the tray gallery image of a household (file suffix "sgi"), read like the
-// other catalog thumbnails.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.Images;
 
+/// <summary>
+/// The tray gallery image of a household (file suffix "sgi"), read like the other catalog
+/// thumbnails.
+/// </summary>
 public class SimGalleryImageResource(IResourceKey key) : CatalogThumbnail(key)
 {
     public SimGalleryImageResource() : this(new ResourceKey(Type))

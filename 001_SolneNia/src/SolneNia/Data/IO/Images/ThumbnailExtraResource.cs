@@ -1,11 +1,13 @@
-// ThumbnailExtra1Resource and ThumbnailExtra2Resource: the two extra thumbnail images a model keeps
-// under its own instance, which the object cloners copy beside the model. Their layout is not
-// read here, so their bytes are kept as read (BasicResource) and written back unchanged.
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.Util;
 
 namespace SolneNia.Data.IO.Images;
 
+/// <summary>
+/// The first of the two extra thumbnail images a model keeps under its own instance, which the
+/// object cloners copy beside the model. Their layout is not read here, so their bytes are kept as
+/// read (BasicResource) and written back unchanged.
+/// </summary>
 public class ThumbnailExtra1Resource : BasicResource
 {
     /// <summary>
@@ -23,6 +25,10 @@ public class ThumbnailExtra1Resource : BasicResource
     }
 }
 
+/// <summary>
+/// The second of the two extra thumbnail images a model keeps under its own instance, kept as
+/// ThumbnailExtra1Resource keeps the first.
+/// </summary>
 public class ThumbnailExtra2Resource : BasicResource
 {
     /// <summary>

@@ -1,7 +1,3 @@
-// ColorBlendedTerrainResource: a colour-blended terrain texture, which a material names in place
-// of an image and which lists the textures it blends. The cloners clone each listed texture; the
-// swatch editor shows them. Layout (unverified, known nowhere in the tree): version, texture
-// count, then one type-group-instance key per texture.
 using System.Collections.Generic;
 using System.IO;
 using SolneNia.Data.IO.Core;
@@ -10,6 +6,12 @@ using SolneNia.Data.Util;
 
 namespace SolneNia.Data.IO.Material;
 
+/// <summary>
+/// A colour-blended terrain texture, which a material names in place of an image and which lists
+/// the textures it blends. The cloners clone each listed texture; the swatch editor shows them.
+/// Layout (unverified, known nowhere in the tree): version, texture count, then one
+/// type-group-instance key per texture.
+/// </summary>
 public class ColorBlendedTerrainResource : PackedResource
 {
     /// <summary>

@@ -1,10 +1,12 @@
-// ResourceException and its kinds: a resource entry of a package that could not be read, with the
-// entry and the package it came from.
 using System;
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.Package
 {
+    /// <summary>
+    /// ResourceException and its kinds: a resource entry of a package that could not be read, with
+    /// the entry and the package it came from.
+    /// </summary>
     public class ResourceException : Exception
     {
         public ResourceException(IResourceKey key, IDBPFPackage package, Exception innerException = null)

@@ -1,5 +1,3 @@
-// The records of the SimData binary format (schemas, columns and the value kinds its rows hold),
-// moved here from CombinedTuning.cs so that the SimData resources build on their own.
 namespace SolneNia.Data.IO.Tuning;
 
 public class HashedStringData
@@ -41,6 +39,11 @@ public class VectorData
     public long mDataOffset;
 }
 
+/// <summary>
+/// A schema of the SimData binary format. This file's records (schemas, columns and the value kinds
+/// its rows hold) were moved here from CombinedTuning.cs so that the SimData resources build on
+/// their own.
+/// </summary>
 public class Schema
 {
     public const int Size = 24;

@@ -1,5 +1,3 @@
-// BinaryStreamWrapper: reads and writes the resource formats' values (numbers, colors, keys,
-// strings, lists) on a stream, little-endian unless a byte order is given.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,6 +6,10 @@ using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Data.IO.Util
 {
+    /// <summary>
+    /// Reads and writes the resource formats' values (numbers, colors, keys, strings, lists) on a
+    /// stream, little-endian unless a byte order is given.
+    /// </summary>
     public class BinaryStreamWrapper
     {
         public BinaryStreamWrapper(Stream stream, ByteOrder byteOrder = ByteOrder.LittleEndian)

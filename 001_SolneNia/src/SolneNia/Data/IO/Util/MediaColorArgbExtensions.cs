@@ -1,9 +1,11 @@
-// MediaColorArgbExtensions: the one-int ARGB forms (FromArgb, ToArgb) that SimPresetResource reads and writes
-// its swatch colours with, on the WPF colour the swatch interfaces hold.
 using System.Windows.Media;
 
 namespace SolneNia.Data.IO.Util
 {
+    /// <summary>
+    /// The one-int ARGB forms (FromArgb, ToArgb) that SimPresetResource reads and writes its swatch
+    /// colours with, on the WPF colour the swatch interfaces hold.
+    /// </summary>
     public static class MediaColorArgbExtensions
     {
         extension(Color)

@@ -1,4 +1,3 @@
-// StreamGeometryExtensions: the 4x3 matrix stream form and FlagSet, as the resource readers call them.
 using System;
 using System.Numerics;
 

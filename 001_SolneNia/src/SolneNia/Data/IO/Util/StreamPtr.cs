@@ -1,10 +1,12 @@
-// StreamPtr: a four-byte offset slot in a stream that points at data further on, counted from the
-// slot's own position. Reading takes the offset and End moves to its target; writing leaves the
-// slot open and End fills it with the distance to the current position.
 using System.IO;
 
 namespace SolneNia.Data.IO.Util
 {
+    /// <summary>
+    /// A four-byte offset slot in a stream that points at data further on, counted from the slot's
+    /// own position. Reading takes the offset and End moves to its target; writing leaves the slot
+    /// open and End fills it with the distance to the current position.
+    /// </summary>
     public class StreamPtr
     {
         private readonly Stream stream;

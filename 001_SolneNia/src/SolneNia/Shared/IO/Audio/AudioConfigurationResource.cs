@@ -1,10 +1,11 @@
-// AudioConfigurationResource: a game sound's configuration, as the sound list, the tuning
-// editor's audio picker and the JSON export name it. Its layout is not read: it keeps its bytes
-// and writes them back unchanged.
 using SolneNia.Data.IO.Core;
 
 namespace SolneNia.Shared.IO.Audio;
 
+/// <summary>
+/// A game sound's configuration, as the sound list, the tuning editor's audio picker and the JSON
+/// export name it. Its layout is not read: it keeps its bytes and writes them back unchanged.
+/// </summary>
 public class AudioConfigurationResource : BasicResource
 {
     /// <summary>

@@ -1,5 +1,3 @@
-// BatchFixMenuItemViewModel: the folder menu's item for one batch fix, shown by the fix's title;
-// its command hands the fix and the folder the menu is opened on to the window's batch fix runner.
 using System.Windows.Input;
 using SolneNia.UI.Cheats.Batch;
 using SolneNia.ViewModels;
@@ -7,6 +5,10 @@ using SolneNia.ViewModels.MyCC;
 
 namespace SolneNia.Shared.ViewModels.Batch;
 
+/// <summary>
+/// The folder menu's item for one batch fix, shown by the fix's title; its command hands the fix
+/// and the folder the menu is opened on to the window's batch fix runner.
+/// </summary>
 public class BatchFixMenuItemViewModel : MenuItemViewModel
 {
     public BatchFixMenuItemViewModel(BatchResourceEditor editor)

@@ -1,4 +1,3 @@
-// CASPickerViewModel: the CAS create feature's picker of game CAS parts.
 using SolneNia.ViewModels;
 
 namespace SolneNia.Shared.ViewModels.Core;

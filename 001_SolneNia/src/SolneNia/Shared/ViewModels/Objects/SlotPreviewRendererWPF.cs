@@ -1,6 +1,3 @@
-// SlotPreviewRendererWPF: the 3D marker of a rig bone in the object editor's viewport (the slot
-// renderer a bone view model holds): a cylinder sized and coloured by a container slot, a pyramid
-// for an effect slot or a plain bone, and an arrow along +X while the bone is selected.
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using HelixToolkit.Wpf;
@@ -8,6 +5,11 @@ using SolneNia.Data.IO.BuyBuild.Slots;
 
 namespace SolneNia.Shared.ViewModels.Objects
 {
+    /// <summary>
+    /// The 3D marker of a rig bone in the object editor's viewport (the slot renderer a bone view
+    /// model holds): a cylinder sized and coloured by a container slot, a pyramid for an effect
+    /// slot or a plain bone, and an arrow along +X while the bone is selected.
+    /// </summary>
     public class SlotPreviewRendererWPF : ISlotRenderer
     {
         /// <summary>

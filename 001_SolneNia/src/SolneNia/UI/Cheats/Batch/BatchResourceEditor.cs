@@ -1,7 +1,3 @@
-// The base of every batch fix: it runs the fix over each package of a mods folder, hands the
-// package's resources of the fix's types to ProcessResources, and saves a changed package with the
-// run written into its batch-fix history. BatchResourceEditorOld is the base of the fixes written
-// in the older form (handles, package, out needs_modification).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +11,11 @@ using SolneNia.ViewModels;
 
 namespace SolneNia.UI.Cheats.Batch
 {
+    /// <summary>
+    /// The base of every batch fix: it runs the fix over each package of a mods folder, hands the
+    /// package's resources of the fix's types to ProcessResources, and saves a changed package with
+    /// the run written into its batch-fix history.
+    /// </summary>
     public abstract class BatchResourceEditor : ViewModelBase
     {
         public abstract string TitleText { get; }
@@ -129,6 +130,10 @@ namespace SolneNia.UI.Cheats.Batch
         }
     }
 
+    /// <summary>
+    /// The base of the batch fixes written in the older form (handles, package, out
+    /// needs_modification).
+    /// </summary>
     public abstract class BatchResourceEditorOld : BatchResourceEditor
     {
         public abstract override void ProcessResources(IDBPFResourcePointer[] resource_handles, IDBPFPackage p, out bool needs_modification);

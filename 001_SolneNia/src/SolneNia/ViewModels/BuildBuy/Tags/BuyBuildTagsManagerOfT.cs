@@ -1,5 +1,3 @@
-// The tag editor of one build catalog resource class (walls and the like): the class's type id is
-// read from its static Type field, as the build model prototypes read it.
 using System;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.Core;
@@ -7,6 +5,10 @@ using SolneNia.Data.IO.Package;
 
 namespace SolneNia.ViewModels.BuildBuy.Tags
 {
+    /// <summary>
+    /// The tag editor of one build catalog resource class (walls and the like): the class's type id
+    /// is read from its static Type field, as the build model prototypes read it.
+    /// </summary>
     public class BuyBuildTagsManager<T> : BuyBuildTagsManager
         where T : IPackedResource, IBuyBuildCatalogResource, new()
     {

@@ -1,10 +1,12 @@
-// CASBodyCategory: a tag category of the CAS categorization panel that is offered only for the
-// body types it lists.
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Tags;
 
 namespace SolneNia.ViewModels.CAS.Categorization
 {
+    /// <summary>
+    /// A tag category of the CAS categorization panel that is offered only for the body types it
+    /// lists.
+    /// </summary>
     public class CASBodyCategory : TagEditorCategory
     {
         public CASBodyCategory(ITagManager manager, BodyType bodyType, TagCategory category, string localization_key)

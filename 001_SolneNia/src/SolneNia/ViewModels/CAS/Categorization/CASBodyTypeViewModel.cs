@@ -1,5 +1,3 @@
-// CASBodyTypeViewModel: one body type the CAS categorization panel offers, with its localized name.
-// It follows the display language until disposed. LocalizationMap keeps the name key of each body type offered so far, for the pickers' filters.
 using System;
 using System.Collections.Generic;
 using SolneNia.Data.IO.CAS;
@@ -7,6 +5,11 @@ using SolneNia.Resources;
 
 namespace SolneNia.ViewModels.CAS.Categorization
 {
+    /// <summary>
+    /// One body type the CAS categorization panel offers, with its localized name. It follows the
+    /// display language until disposed. LocalizationMap keeps the name key of each body type
+    /// offered so far, for the pickers' filters.
+    /// </summary>
     public class CASBodyTypeViewModel : ViewModelBase, IDisposable
     {
         private readonly string localization_key;

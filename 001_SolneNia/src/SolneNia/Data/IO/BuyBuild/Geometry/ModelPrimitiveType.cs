@@ -1,4 +1,3 @@
-// ModelPrimitiveType: how a model mesh's indices form primitives (written for ModelMesh).
 namespace SolneNia.Data.IO.BuyBuild.Geometry;
 
 /// <summary>

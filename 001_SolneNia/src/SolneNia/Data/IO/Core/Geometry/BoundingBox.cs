@@ -1,11 +1,12 @@
-// BoundingBox: the lower and upper corners of a box, stored as six floats (min x, y, z, then
-// max x, y, z).
 using System.IO;
 using System.Numerics;
 using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.Core.Geometry
 {
+    /// <summary>
+    /// The lower and upper corners of a box, stored as six floats (min x, y, z, then max x, y, z).
+    /// </summary>
     public class BoundingBox : DataObject
     {
         private Vector3 min;

@@ -1,13 +1,15 @@
-// CutoutInfoTableResource: the model cutout info table ("MTBL"), one entry per model giving the
-// base name of its cutout images and its bounds. The cloners copy an entry per cloned model and
-// point it at the new model; the swatch editor refreshes an entry's bounds. Layout: tag, version,
-// entry count, then the entries; the entry layout after the two ids is unverified.
 using System.Collections.Generic;
 using System.IO;
 using SolneNia.Data.IO.Util;
 
 namespace SolneNia.Data.IO.Core.Geometry
 {
+    /// <summary>
+    /// The model cutout info table ("MTBL"), one entry per model giving the base name of its cutout
+    /// images and its bounds. The cloners copy an entry per cloned model and point it at the new
+    /// model; the swatch editor refreshes an entry's bounds. Layout: tag, version, entry count,
+    /// then the entries; the entry layout after the two ids is unverified.
+    /// </summary>
     public class CutoutInfoTableResource : PackedResource
     {
         public static uint Type = 0x81CA1A10;

@@ -1,10 +1,12 @@
-// ModelCutoutResource: the cutout a model keeps under its own instance, which the object cloners
-// copy beside the model. Its layout is not read here, so its bytes are kept as read (BasicResource)
-// and written back unchanged.
 using SolneNia.Data.Util;
 
 namespace SolneNia.Data.IO.Core.Geometry;
 
+/// <summary>
+/// The cutout a model keeps under its own instance, which the object cloners copy beside the model.
+/// Its layout is not read here, so its bytes are kept as read (BasicResource) and written back
+/// unchanged.
+/// </summary>
 public class ModelCutoutResource : BasicResource
 {
     /// <summary>

@@ -1,6 +1,3 @@
-// A resource of the warehouse's batch import from files: the class mapped to the file name's key,
-// filled from the file only when the package writes it (images and XML in the form the batch
-// export writes them, any other file as the resource's own bytes), then dropped from the cache.
 using System.IO;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
@@ -9,6 +6,12 @@ using SolneNia.Data.IO.Tuning;
 
 namespace SolneNia.Shared.IO.Package.Batch
 {
+    /// <summary>
+    /// A resource of the warehouse's batch import from files: the class mapped to the file name's
+    /// key, filled from the file only when the package writes it (images and XML in the form the
+    /// batch export writes them, any other file as the resource's own bytes), then dropped from the
+    /// cache.
+    /// </summary>
     public class BatchImportFileResource : PackedResource, ITemporaryResource
     {
         private readonly PackedResource resource;

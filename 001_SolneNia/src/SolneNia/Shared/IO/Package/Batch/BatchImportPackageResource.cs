@@ -1,6 +1,3 @@
-// A resource of a batch copy into a package (the Cruiser's add-to-package, the warehouse's export
-// of several resources into one package): its bytes are read from the package it comes from only
-// when the target package writes it, then it is dropped from the cache.
 using System.IO;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Package;
@@ -8,6 +5,11 @@ using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia.Shared.IO.Package.Batch
 {
+    /// <summary>
+    /// A resource of a batch copy into a package (the Cruiser's add-to-package, the warehouse's
+    /// export of several resources into one package): its bytes are read from the package it comes
+    /// from only when the target package writes it, then it is dropped from the cache.
+    /// </summary>
     public class BatchImportPackageResource : PackedResource, ITemporaryResource
     {
         private readonly IDBPFPackage source;

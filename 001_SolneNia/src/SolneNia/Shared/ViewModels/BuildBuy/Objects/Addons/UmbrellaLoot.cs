@@ -1,10 +1,12 @@
-// UmbrellaLoot: the loot the umbrella add-on writes for one umbrella object; applied for the
-// umbrella's definition, it gives the sim the umbrella's trait.
 using SolneNia.Data.IO.Tuning;
 using System.Xml.Linq;
 
 namespace SolneNia.Shared.ViewModels.BuildBuy.Objects.Addons;
 
+/// <summary>
+/// The loot the umbrella add-on writes for one umbrella object; applied for the umbrella's
+/// definition, it gives the sim the umbrella's trait.
+/// </summary>
 public class UmbrellaLoot : UmbrellaTuningBase
 {
     public UmbrellaLoot(string name, ulong trait) : base(name)

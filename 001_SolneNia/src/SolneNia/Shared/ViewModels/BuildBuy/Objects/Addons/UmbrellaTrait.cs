@@ -1,10 +1,12 @@
-// UmbrellaTrait: the hidden trait the umbrella add-on writes for one umbrella object (a sim who
-// owns the umbrella carries it), with the SimData that a trait tuning needs beside it.
 using SolneNia.Data.IO.Tuning;
 using System.Xml.Linq;
 
 namespace SolneNia.Shared.ViewModels.BuildBuy.Objects.Addons;
 
+/// <summary>
+/// The hidden trait the umbrella add-on writes for one umbrella object (a sim who owns the umbrella
+/// carries it), with the SimData that a trait tuning needs beside it.
+/// </summary>
 public class UmbrellaTrait : UmbrellaTuningBase
 {
     public UmbrellaTrait(string name) : base(name)

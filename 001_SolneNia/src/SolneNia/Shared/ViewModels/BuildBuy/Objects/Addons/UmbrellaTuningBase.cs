@@ -1,10 +1,12 @@
-// UmbrellaTuningBase: a tuning the umbrella add-on writes (the umbrella pack snippet, its traits and
-// loots): its name, its resource type, and its instance, the one TE.I writes for that name.
 using SolneNia.Data.Util;
 using System.Xml.Linq;
 
 namespace SolneNia.Shared.ViewModels.BuildBuy.Objects.Addons;
 
+/// <summary>
+/// A tuning the umbrella add-on writes (the umbrella pack snippet, its traits and loots): its name,
+/// its resource type, and its instance, the one TE.I writes for that name.
+/// </summary>
 public abstract class UmbrellaTuningBase
 {
     protected UmbrellaTuningBase(string name)

@@ -1,4 +1,3 @@
-// The game's sounds (audio configurations), as the tuning editor's audio picker lists them.
 using System.Collections.Generic;
 using System.Linq;
 using BRADATO;
@@ -8,6 +7,9 @@ using SolneNia.Shared.ViewModels.Tuning.Data.Items;
 
 namespace SolneNia.Shared.ViewModels.Tuning.Data.Impl
 {
+    /// <summary>
+    /// The game's sounds (audio configurations), as the tuning editor's audio picker lists them.
+    /// </summary>
     public class AudioRepository : IAudioRepository
     {
         public IEnumerable<AudioReference> FindAll()

@@ -1,5 +1,3 @@
-// The game's images (icons), as the tuning editor's global image picker lists them, named by the
-// resource name cache and keyed by the image type that tuning uses.
 using System.Collections.Generic;
 using System.Linq;
 using BRADATO;
@@ -9,6 +7,10 @@ using SolneNia.Shared.ViewModels.Tuning.Data.Items;
 
 namespace SolneNia.Shared.ViewModels.Tuning.Data.Impl
 {
+    /// <summary>
+    /// The game's images (icons), as the tuning editor's global image picker lists them, named by
+    /// the resource name cache and keyed by the image type that tuning uses.
+    /// </summary>
     public class IconRepository : IIconrepository
     {
         public IEnumerable<ImageReference> FindAll()

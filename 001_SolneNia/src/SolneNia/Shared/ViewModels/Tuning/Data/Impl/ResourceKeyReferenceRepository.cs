@@ -1,5 +1,3 @@
-// The resources of given types in the open package and the game's files, as the tuning editor's
-// resource key pickers list them.
 using System.Collections.Generic;
 using System.Linq;
 using BRADATO;
@@ -9,6 +7,10 @@ using SolneNia.TuningEditor.Data;
 
 namespace SolneNia.Shared.ViewModels.Tuning.Data.Impl
 {
+    /// <summary>
+    /// The resources of given types in the open package and the game's files, as the tuning
+    /// editor's resource key pickers list them.
+    /// </summary>
     public class ResourceKeyReferenceRepository : IResourceKeyReferenceRepository
     {
         public ResourceKeyReference Find(ulong instance, params uint[] type)

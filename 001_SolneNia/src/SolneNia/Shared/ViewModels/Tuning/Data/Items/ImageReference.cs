@@ -1,10 +1,13 @@
-// A tuning value naming an image (icon) resource, with the image itself for the pickers' preview.
 using SolneNia.Data.IO.Images;
 using SolneNia.TuningEditor.Models.Document.Elements;
 using SolneNia.ViewModels.Warehouse;
 
 namespace SolneNia.Shared.ViewModels.Tuning.Data.Items
 {
+    /// <summary>
+    /// A tuning value naming an image (icon) resource, with the image itself for the pickers'
+    /// preview.
+    /// </summary>
     public class ImageReference : ResourceKeyReference
     {
         /// <summary>

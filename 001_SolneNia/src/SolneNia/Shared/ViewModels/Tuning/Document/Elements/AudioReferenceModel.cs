@@ -1,4 +1,3 @@
-// A ResourceKey tuning value naming a sound (audio configuration), chosen with the audio picker.
 using SolneNia.Shared.IO.Audio;
 using SolneNia.Shared.ViewModels.Tuning.Data.Items;
 using SolneNia.TuningEditor.Models.Document.Elements;
@@ -7,6 +6,9 @@ using System.Xml.Linq;
 
 namespace SolneNia.Shared.ViewModels.Tuning.Document.Elements;
 
+/// <summary>
+/// A ResourceKey tuning value naming a sound (audio configuration), chosen with the audio picker.
+/// </summary>
 public class AudioReferenceModel : ResourceKeyReferenceModel
 {
     public AudioReferenceModel(XElement xe, IElementModel parent) : base(xe, parent)
