@@ -1,5 +1,3 @@
-// The home screen's model: the create features (CAS, build, objects, animation), the creator name
-// they sign their packages with, the open project (document) and the tools.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
@@ -12,6 +10,10 @@ using SolneNia.ViewModels.MyCC.Batch.Patches.BusinessesAndHobbies;
 
 namespace SolneNia
 {
+    /// <summary>
+    /// The home screen's model: the create features (CAS, build, objects, animation), the creator
+    /// name they sign their packages with, the open project (document) and the tools.
+    /// </summary>
     public class MainWindowViewModel : ViewModelBase, ICreatorNameProvider
     {
         private StudioDocumentModel document;
