@@ -29,15 +29,23 @@ namespace SolneNia
         public WarehousePackageViewModel WarehousePackage => ViewModel?.Document?.Warehouse;
 
         /// <summary>
-        /// Opens the package at full_path as the project, or a new empty one for an empty path;
-        /// false when it can't be opened.
+        /// Opens the package at full_path as the project, or for an empty path a new empty one,
+        /// saved first where the user chooses as the create features save theirs; false when it
+        /// can't be opened or no file is chosen.
         /// </summary>
         public override bool LoadProject(string full_path)
         {
             try
             {
-                var package = new DBPFPackage(string.IsNullOrEmpty(full_path) ? null : full_path);
-                ViewModel.Document = new StudioDocumentModel(this, package);
+                if (string.IsNullOrEmpty(full_path))
+                {
+                    IFilePickerResult fd = GetSaveFilepath(FilePickerOptions.Package());
+                    if (!fd.Result)
+                        return false;
+                    new DBPFPackage().Save(fd.FileName);
+                    full_path = fd.FileName;
+                }
+                ViewModel.Document = new StudioDocumentModel(this, new DBPFPackage(full_path));
                 return true;
             }
             catch (Exception ex)
