@@ -60,5 +60,18 @@ namespace SolneNia
             if (((FrameworkElement)sender).DataContext is ModManagerViewModel manager)
                 manager.SelectedItem = e.NewValue as ICCTreeNode;
         }
+
+        // The catalog picker's list hands its whole selection to the picker where the picker
+        // takes several items; a single pick goes through its SelectedItem binding.
+        void AssetList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var list = (ListBox)sender;
+            if (list.DataContext is not Shared.ViewModels.Core.AssetPickerViewModel picker || picker.SelectionMode != AssetPickerSelectionMode.Multiple)
+                return;
+            foreach (var item in e.RemovedItems.OfType<ViewModels.ICatalogItem>())
+                picker.SelectedItems.Remove(item);
+            foreach (var item in list.SelectedItems.OfType<ViewModels.ICatalogItem>().Except(picker.SelectedItems).ToArray())
+                picker.SelectedItems.Add(item);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace SolneNia.Tests.ViewModels
     /// </summary>
     public class CloneListFilterTests
     {
-        private sealed class Item(bool isCC, params TagValue[] tags) : ICatalogItem
+        internal sealed class Item(bool isCC, params TagValue[] tags) : ICatalogItem
         {
             public Item(int meshGroups) : this(false) => MeshGroups = meshGroups;
 
@@ -23,7 +23,7 @@ namespace SolneNia.Tests.ViewModels
             public string Name => "item";
             public bool IsDebug => false;
             public int SortIndex => 0;
-            public ulong PrototypeId => 1;
+            public ulong PrototypeId { get; init; } = 1;
             public string DisplayName => Name;
             public string SearchText => Name;
             public IBitmap ThumbnailImage => null;

@@ -156,7 +156,14 @@ public abstract class AssetPickerViewModel : ViewModelBase, IDisposable, IAssetP
     public virtual ICatalogItem SelectedItem
     {
         get => SelectedItems.FirstOrDefault();
-        set => SelectedItems = value == null ? [] : [value];
+        set
+        {
+            // The pick changes the contents of the one collection, to which the constructor hooked
+            // the group expansion and the preview throttle.
+            SelectedItems.Clear();
+            if (value != null) SelectedItems.Add(value);
+            OnPropertyChanged(nameof(SelectedItem));
+        }
     }
 
     public ObservableCollection<ICatalogItem> FilteredItemsBinding =>
@@ -225,8 +232,9 @@ public abstract class AssetPickerViewModel : ViewModelBase, IDisposable, IAssetP
     protected virtual void SelectedItemsOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
     {
         // Set while the queued batch below applies its own adds and removes, so those changes
-        // don't expand the group again.
-        if (updatingSelection) return;
+        // don't expand the group again. In Multiple mode the list hands over its whole selection,
+        // which is neither expanded nor narrowed to one group.
+        if (updatingSelection || SelectionMode == AssetPickerSelectionMode.Multiple) return;
 
         // Only the first added item drives the update; removals carry no NewItems and return here.
         var item_concerned = e.NewItems?[0] as ICatalogItem;
