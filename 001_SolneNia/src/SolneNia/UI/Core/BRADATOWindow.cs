@@ -151,11 +151,13 @@ namespace SolneNia.UI.Core
         public void DuplicateResourceDialog(WarehouseAddResourceViewModel addResourceViewModel, Action duplicateResourceAction)
         {
             while (ShowViewModel(addResourceViewModel, Title, true) == true)
+            {
                 if (addResourceViewModel.Validate())
                 {
                     duplicateResourceAction();
                     return;
                 }
+            }
         }
 
         /// <summary>
@@ -164,11 +166,13 @@ namespace SolneNia.UI.Core
         public void AddResourceDialog(WarehouseAddResourceViewModel addResourceViewModel, Action addResourceAction)
         {
             while (ShowViewModel(addResourceViewModel, Title, true) == true)
+            {
                 if (addResourceViewModel.Validate())
                 {
                     addResourceAction();
                     return;
                 }
+            }
         }
 
         /// <summary>
