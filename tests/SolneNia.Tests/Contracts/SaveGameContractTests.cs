@@ -62,6 +62,18 @@ namespace SolneNia.Tests.Contracts
         }
 
         [Fact]
+        public void AnOptionalFieldReadAsAnExplicitZeroIsWrittenBack()
+        {
+            // Field 1 (guid) present with the value 0, which reads the same as an absent guid.
+            var written = new byte[] { 0x08, 0x00 };
+
+            var back = Serializer.Deserialize<SaveGameData>(new MemoryStream(written));
+
+            Assert.True(back.ShouldSerializeguid());
+            Assert.Equal(written, Write(back));
+        }
+
+        [Fact]
         public void TrayHouseholdMetadataIsWrittenBackByteForByte()
         {
             var household = new TrayHouseholdMetadata { family_size = 2 };

@@ -28,10 +28,9 @@ public class UserEntitlementMap : BRADATOProtoBuf, global::ProtoBuf.IExtensible
         set
         {
             var self = this;
-            // Comparing through the getter makes an unset field read as 0, so assigning 0 to an
-            // unset date returns early: the field stays null, is not serialized and raises no
-            // change notice.
-            if (last_modified_date == value) return;
+            // Comparing the backing field means assigning 0 to an unset date stores it: the field
+            // is serialized and raises a change notice.
+            if (__pbn__last_modified_date == value) return;
 
             __pbn__last_modified_date = value;
             self.OnPropertyChanged("last_modified_date");

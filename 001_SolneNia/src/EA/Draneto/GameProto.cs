@@ -33,7 +33,7 @@ public class GameInstanceInfoPB : BRADATOProtoBuf, IExtensible
         set
         {
             var instance = this;
-            if (world_id == value)
+            if (__pbn__world_id == value)
                 return;
             __pbn__world_id = value;
             instance.OnPropertyChanged(nameof(world_id));
@@ -89,7 +89,7 @@ public class GameInstanceInfoPB : BRADATOProtoBuf, IExtensible
         set
         {
             var instance = this;
-            if (zone_session_id == value)
+            if (__pbn__zone_session_id == value)
                 return;
             __pbn__zone_session_id = value;
             instance.OnPropertyChanged(nameof(zone_session_id));
@@ -115,7 +115,7 @@ public class AchievementMsg : BRADATOProtoBuf, IExtensible
         set
         {
             var instance = this;
-            if (resultcode == value)
+            if (__pbn__resultcode == value)
                 return;
             __pbn__resultcode = value;
             instance.OnPropertyChanged(nameof(resultcode));
@@ -135,7 +135,7 @@ public class AchievementMsg : BRADATOProtoBuf, IExtensible
         set
         {
             var instance = this;
-            if (mode == value)
+            if (__pbn__mode == value)
                 return;
             __pbn__mode = value;
             instance.OnPropertyChanged(nameof(mode));

@@ -35,9 +35,9 @@ namespace EA.Draneto
       }
       set
       {
-        // Compares against the getter, so assigning UNKNOWN to an unset field changes nothing and
-        // leaves it unset and unwritten.
-        if (this.@case == value)
+        // Compares the backing field, so assigning UNKNOWN to an unset field stores it and it is
+        // written.
+        if (this.__pbn__case == value)
           return;
         this.__pbn__case = new SimPronoun.GrammaticalCase?(value);
         this.OnPropertyChanged(nameof (@case));

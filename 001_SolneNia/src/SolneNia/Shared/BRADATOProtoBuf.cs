@@ -11,6 +11,9 @@ namespace SolneNia.Shared;
 /// fields so they survive a read and write back.
 /// </summary>
 [ProtoContract]
+// The contracts' setters compare with their own backing fields. The weaver's check would compare
+// through the getter, which reads an unset field as its default, and drop an explicit default.
+[PropertyChanged.DoNotCheckEquality]
 public class BRADATOProtoBuf : INotifyPropertyChanged, IExtensible
 {
     /// <summary>

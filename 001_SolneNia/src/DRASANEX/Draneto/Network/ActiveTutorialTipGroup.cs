@@ -108,9 +108,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				ActiveTutorialTipGroup activeTutorialTipGroup = this;
-				// Compares against the getter, so assigning 0 to an unset field neither stores 0
-				// nor raises a change, and the field stays omitted on the wire.
-				if (context_id != value)
+				// Compares the backing field, so assigning 0 to an unset field stores 0, raises a
+				// change and puts the field on the wire.
+				if (__pbn__context_id != value)
 				{
 					__pbn__context_id = value;
 					activeTutorialTipGroup.OnPropertyChanged("context_id");
@@ -143,8 +143,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				ActiveTutorialTipGroup activeTutorialTipGroup = this;
-				// As with context_id, setting false on an unset result leaves it unset and silent.
-				if (result != value)
+				// As with context_id, assigning false to an unset result stores it and raises a
+				// change.
+				if (__pbn__result != value)
 				{
 					__pbn__result = value;
 					activeTutorialTipGroup.OnPropertyChanged("result");

@@ -52,10 +52,9 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 AnimationRequestBlock animationRequestBlock = this;
-                // Compares with the defaulted getter. Assigning false to an unset flag returns
-                // early, so the flag stays unset and is not written. Assigning true and then false
-                // keeps it set, so false is written.
-                if (this.is_interruptible == value)
+                // Compares the backing field. Assigning false to an unset flag stores it, so false
+                // is written.
+                if (this.__pbn__is_interruptible == value)
                     return;
                 this.__pbn__is_interruptible = new bool?(value);
                 animationRequestBlock.OnPropertyChanged("is_interruptible");
@@ -89,9 +88,8 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 AnimationRequestBlock animationRequestBlock = this;
-                // Same rule as is_interruptible: assigning false while unset leaves the flag
-                // unset.
-                if (this.should_analyze == value)
+                // Same rule as is_interruptible: assigning false while unset stores it.
+                if (this.__pbn__should_analyze == value)
                     return;
                 this.__pbn__should_analyze = new bool?(value);
                 animationRequestBlock.OnPropertyChanged("should_analyze");

@@ -57,12 +57,12 @@ namespace DRASANEX.Draneto.Network
     [DefaultValue(BusinessSummaryEntry.EntryType.NORMAL)]
     public BusinessSummaryEntry.EntryType entry_type
     {
-      // Unset reads as NORMAL, matching DefaultValue; assigning NORMAL while unset returns early
-      // and leaves it unserialized.
+      // Unset reads as NORMAL, matching DefaultValue; assigning NORMAL while unset stores it, so it
+      // is serialized.
       get => this.__pbn__entry_type ?? BusinessSummaryEntry.EntryType.NORMAL;
       set
       {
-        if (this.entry_type == value)
+        if (this.__pbn__entry_type == value)
           return;
         this.__pbn__entry_type = new BusinessSummaryEntry.EntryType?(value);
         this.OnPropertyChanged(nameof (entry_type));
@@ -118,12 +118,11 @@ namespace DRASANEX.Draneto.Network
     [ProtoMember(7)]
     public bool is_locked
     {
-      // Assigning false while unset is ignored, so an explicit false is only written once the
-      // field has held true since the last reset.
+      // Assigning false while unset stores it, so an explicit false is written.
       get => this.__pbn__is_locked ?? false;
       set
       {
-        if (this.is_locked == value)
+        if (this.__pbn__is_locked == value)
           return;
         this.__pbn__is_locked = new bool?(value);
         this.OnPropertyChanged(nameof (is_locked));

@@ -24,9 +24,9 @@ namespace DRASANEX.Draneto.Network
             }
             set
             {
-                // Unset reads as false, so assigning false to an unset flag changes nothing: it
-                // stays unset, raises no notification and is not serialized.
-                if (cheats_enabled != value)
+                // Unset reads as false. Assigning false to an unset flag stores it, raises a
+                // notification and marks it for serialization.
+                if (__pbn__cheats_enabled != value)
                 {
                     __pbn__cheats_enabled = value;
                     OnPropertyChanged("cheats_enabled");

@@ -81,12 +81,11 @@ namespace DRASANEX.Draneto.Network {
 		[ProtoMember(7)]
 		public uint threshold_index {
 			get => __pbn__threshold_index.GetValueOrDefault();
-			// An unset field reads as 0, so assigning 0 to it returns early and leaves it unset.
-			// ShouldSerializethreshold_index then stays false and the field is not written. Only a
-			// nonzero value, or 0 after a nonzero value, marks it present. Every optional property
-			// below follows the same rule.
+			// An unset field reads as 0. Assigning any value, 0 included, to an unset field stores
+			// it, so ShouldSerializethreshold_index turns true and the field is written. Every
+			// optional property below follows the same rule.
 			set {
-				if (threshold_index == value)
+				if (__pbn__threshold_index == value)
 					return;
 				__pbn__threshold_index = value;
 				OnPropertyChanged(nameof (threshold_index));
@@ -222,8 +221,8 @@ namespace DRASANEX.Draneto.Network {
 		public bool is_rate_change {
 			get => __pbn__is_rate_change.GetValueOrDefault();
 			set {
-				// An unset flag reads as false, so assigning false leaves it unset and unwritten.
-				if (is_rate_change == value)
+				// An unset flag reads as false; assigning false stores it, so it is written.
+				if (__pbn__is_rate_change == value)
 					return;
 				__pbn__is_rate_change = value;
 				OnPropertyChanged(nameof (is_rate_change));
@@ -240,7 +239,7 @@ namespace DRASANEX.Draneto.Network {
 		public UpdateType update_type {
 			get => __pbn__update_type.GetValueOrDefault();
 			set {
-				if (update_type == value)
+				if (__pbn__update_type == value)
 					return;
 				__pbn__update_type = value;
 				OnPropertyChanged(nameof (update_type));
@@ -253,7 +252,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint adjusted_state_index {
 			get => __pbn__adjusted_state_index.GetValueOrDefault();
 			set {
-				if (adjusted_state_index == value)
+				if (__pbn__adjusted_state_index == value)
 					return;
 				__pbn__adjusted_state_index = value;
 				OnPropertyChanged(nameof (adjusted_state_index));
@@ -265,10 +264,10 @@ namespace DRASANEX.Draneto.Network {
 		[ProtoMember(8), DefaultValue(true)]
 		public bool affects_plumbob_color {
 			// An unset field reads as true, which matches DefaultValue(true). Assigning true while
-			// it is unset is therefore a no-op, and only false marks the field present.
+			// it is unset still stores it and marks the field present.
 			get => __pbn__affects_plumbob_color ?? true;
 			set {
-				if (affects_plumbob_color == value)
+				if (__pbn__affects_plumbob_color == value)
 					return;
 				__pbn__affects_plumbob_color = value;
 				OnPropertyChanged(nameof (affects_plumbob_color));
@@ -304,7 +303,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong sim_id {
 			get => __pbn__sim_id.GetValueOrDefault();
 			set {
-				if (sim_id == value)
+				if (__pbn__sim_id == value)
 					return;
 				__pbn__sim_id = value;
 				OnPropertyChanged(nameof (sim_id));
@@ -317,7 +316,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong mood_key {
 			get => __pbn__mood_key.GetValueOrDefault();
 			set {
-				if (mood_key == value)
+				if (__pbn__mood_key == value)
 					return;
 				__pbn__mood_key = value;
 				OnPropertyChanged(nameof (mood_key));
@@ -330,7 +329,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint mood_intensity {
 			get => __pbn__mood_intensity.GetValueOrDefault();
 			set {
-				if (mood_intensity == value)
+				if (__pbn__mood_intensity == value)
 					return;
 				__pbn__mood_intensity = value;
 				OnPropertyChanged(nameof (mood_intensity));
@@ -404,7 +403,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong stat_id {
 			get => __pbn__stat_id.GetValueOrDefault();
 			set {
-				if (stat_id == value)
+				if (__pbn__stat_id == value)
 					return;
 				__pbn__stat_id = value;
 				OnPropertyChanged(nameof (stat_id));
@@ -417,7 +416,7 @@ namespace DRASANEX.Draneto.Network {
 		public float change_rate {
 			get => __pbn__change_rate.GetValueOrDefault();
 			set {
-				if (change_rate == value)
+				if (__pbn__change_rate == value)
 					return;
 				__pbn__change_rate = value;
 				OnPropertyChanged(nameof (change_rate));
@@ -430,7 +429,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint rank {
 			get => __pbn__rank.GetValueOrDefault();
 			set {
-				if (rank == value)
+				if (__pbn__rank == value)
 					return;
 				__pbn__rank = value;
 				OnPropertyChanged(nameof (rank));
@@ -443,7 +442,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint curr_rank_points {
 			get => __pbn__curr_rank_points.GetValueOrDefault();
 			set {
-				if (curr_rank_points == value)
+				if (__pbn__curr_rank_points == value)
 					return;
 				__pbn__curr_rank_points = value;
 				OnPropertyChanged(nameof (curr_rank_points));
@@ -456,7 +455,7 @@ namespace DRASANEX.Draneto.Network {
 		public bool is_rank_change {
 			get => __pbn__is_rank_change.GetValueOrDefault();
 			set {
-				if (is_rank_change == value)
+				if (__pbn__is_rank_change == value)
 					return;
 				__pbn__is_rank_change = value;
 				OnPropertyChanged(nameof (is_rank_change));
@@ -482,7 +481,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong stat_id {
 			get => __pbn__stat_id.GetValueOrDefault();
 			set {
-				if (stat_id == value)
+				if (__pbn__stat_id == value)
 					return;
 				__pbn__stat_id = value;
 				OnPropertyChanged(nameof (stat_id));
@@ -495,7 +494,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint previous_rank {
 			get => __pbn__previous_rank.GetValueOrDefault();
 			set {
-				if (previous_rank == value)
+				if (__pbn__previous_rank == value)
 					return;
 				__pbn__previous_rank = value;
 				OnPropertyChanged(nameof (previous_rank));
@@ -508,7 +507,7 @@ namespace DRASANEX.Draneto.Network {
 		public uint current_rank {
 			get => __pbn__current_rank.GetValueOrDefault();
 			set {
-				if (current_rank == value)
+				if (__pbn__current_rank == value)
 					return;
 				__pbn__current_rank = value;
 				OnPropertyChanged(nameof (current_rank));
@@ -532,7 +531,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong sim_id {
 			get => __pbn__sim_id.GetValueOrDefault();
 			set {
-				if (sim_id == value)
+				if (__pbn__sim_id == value)
 					return;
 				__pbn__sim_id = value;
 				OnPropertyChanged(nameof (sim_id));
@@ -545,7 +544,7 @@ namespace DRASANEX.Draneto.Network {
 		public ulong life_skill_id {
 			get => __pbn__life_skill_id.GetValueOrDefault();
 			set {
-				if (life_skill_id == value)
+				if (__pbn__life_skill_id == value)
 					return;
 				__pbn__life_skill_id = value;
 				OnPropertyChanged(nameof (life_skill_id));
@@ -558,7 +557,7 @@ namespace DRASANEX.Draneto.Network {
 		public float curr_value {
 			get => __pbn__curr_value.GetValueOrDefault();
 			set {
-				if (curr_value == value)
+				if (__pbn__curr_value == value)
 					return;
 				__pbn__curr_value = value;
 				OnPropertyChanged(nameof (curr_value));
@@ -571,7 +570,7 @@ namespace DRASANEX.Draneto.Network {
 		public float rate_of_change {
 			get => __pbn__rate_of_change.GetValueOrDefault();
 			set {
-				if (rate_of_change == value)
+				if (__pbn__rate_of_change == value)
 					return;
 				__pbn__rate_of_change = value;
 				OnPropertyChanged(nameof (rate_of_change));
@@ -584,7 +583,7 @@ namespace DRASANEX.Draneto.Network {
 		public bool is_from_add {
 			get => __pbn__is_from_add.GetValueOrDefault();
 			set {
-				if (is_from_add == value)
+				if (__pbn__is_from_add == value)
 					return;
 				__pbn__is_from_add = value;
 				OnPropertyChanged(nameof (is_from_add));

@@ -28,9 +28,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Compares with the getter's value, so setting 0 on an unset hash is a no-op and
-				// the field stays unserialized.
-				if (name_hash != value)
+				// Compares the backing field, so setting 0 on an unset hash stores it and the field
+				// is serialized.
+				if (__pbn__name_hash != value)
 				{
 					__pbn__name_hash = value;
 					this.OnPropertyChanged(nameof(name_hash));
@@ -60,7 +60,7 @@ namespace DRASANEX.Draneto.Network
 			{
 				// NaN never equals itself, so assigning NaN always stores it and raises a
 				// notification.
-				if (this.value != value)
+				if (this.__pbn__value != value)
 				{
 					__pbn__value = value;
 					this.OnPropertyChanged(nameof(this.value));

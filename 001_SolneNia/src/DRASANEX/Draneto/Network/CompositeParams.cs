@@ -21,7 +21,7 @@ namespace DRASANEX.Draneto.Network
         /// </summary>
         [global::ProtoBuf.ProtoMember(1)]
         [global::System.ComponentModel.DefaultValue(typeof(ulong), "0")]
-        public ulong texture_hash { get => __pbn__texture_hash ?? default; set { var prevState = this; if (texture_hash != value) { __pbn__texture_hash = value; OnPropertyChanged(nameof(texture_hash)); } } }
+        public ulong texture_hash { get => __pbn__texture_hash ?? default; set { var prevState = this; if (__pbn__texture_hash != value) { __pbn__texture_hash = value; OnPropertyChanged(nameof(texture_hash)); } } }
         public bool ShouldSerializetexture_hash() => __pbn__texture_hash != null;
         public void Resettexture_hash() => __pbn__texture_hash = null;
         private ulong? __pbn__texture_hash;
@@ -29,60 +29,60 @@ namespace DRASANEX.Draneto.Network
         /// <summary>
         /// Unset scales read 1 and unset offsets read 0. So a message that carries only
         /// texture_hash gives scale 1 and offset 0 on both layers. Assigning 1F to an unset scale
-        /// leaves it unset and unwritten.
+        /// stores it, so it is written.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2)]
         [global::System.ComponentModel.DefaultValue(1F)]
-        public float base_scale_x { get => __pbn__base_scale_x ?? 1F; set { var prevState = this; if (base_scale_x != value) { __pbn__base_scale_x = value; OnPropertyChanged(nameof(base_scale_x)); } } }
+        public float base_scale_x { get => __pbn__base_scale_x ?? 1F; set { var prevState = this; if (__pbn__base_scale_x != value) { __pbn__base_scale_x = value; OnPropertyChanged(nameof(base_scale_x)); } } }
         public bool ShouldSerializebase_scale_x() => __pbn__base_scale_x != null;
         public void Resetbase_scale_x() => __pbn__base_scale_x = null;
         private float? __pbn__base_scale_x;
 
         [global::ProtoBuf.ProtoMember(3)]
         [global::System.ComponentModel.DefaultValue(1F)]
-        public float base_scale_y { get => __pbn__base_scale_y ?? 1F; set { var prevState = this; if (base_scale_y != value) { __pbn__base_scale_y = value; OnPropertyChanged(nameof(base_scale_y)); } } }
+        public float base_scale_y { get => __pbn__base_scale_y ?? 1F; set { var prevState = this; if (__pbn__base_scale_y != value) { __pbn__base_scale_y = value; OnPropertyChanged(nameof(base_scale_y)); } } }
         public bool ShouldSerializebase_scale_y() => __pbn__base_scale_y != null;
         public void Resetbase_scale_y() => __pbn__base_scale_y = null;
         private float? __pbn__base_scale_y;
 
         [global::ProtoBuf.ProtoMember(4)]
         [global::System.ComponentModel.DefaultValue(0F)]
-        public float base_offset_x { get => __pbn__base_offset_x ?? 0F; set { var prevState = this; if (base_offset_x != value) { __pbn__base_offset_x = value; OnPropertyChanged(nameof(base_offset_x)); } } }
+        public float base_offset_x { get => __pbn__base_offset_x ?? 0F; set { var prevState = this; if (__pbn__base_offset_x != value) { __pbn__base_offset_x = value; OnPropertyChanged(nameof(base_offset_x)); } } }
         public bool ShouldSerializebase_offset_x() => __pbn__base_offset_x != null;
         public void Resetbase_offset_x() => __pbn__base_offset_x = null;
         private float? __pbn__base_offset_x;
 
         [global::ProtoBuf.ProtoMember(5)]
         [global::System.ComponentModel.DefaultValue(0F)]
-        public float base_offset_y { get => __pbn__base_offset_y ?? 0F; set { var prevState = this; if (base_offset_y != value) { __pbn__base_offset_y = value; OnPropertyChanged(nameof(base_offset_y)); } } }
+        public float base_offset_y { get => __pbn__base_offset_y ?? 0F; set { var prevState = this; if (__pbn__base_offset_y != value) { __pbn__base_offset_y = value; OnPropertyChanged(nameof(base_offset_y)); } } }
         public bool ShouldSerializebase_offset_y() => __pbn__base_offset_y != null;
         public void Resetbase_offset_y() => __pbn__base_offset_y = null;
         private float? __pbn__base_offset_y;
 
         [global::ProtoBuf.ProtoMember(6)]
         [global::System.ComponentModel.DefaultValue(1F)]
-        public float overlay_scale_x { get => __pbn__overlay_scale_x ?? 1F; set { var prevState = this; if (overlay_scale_x != value) { __pbn__overlay_scale_x = value; OnPropertyChanged(nameof(overlay_scale_x)); } } }
+        public float overlay_scale_x { get => __pbn__overlay_scale_x ?? 1F; set { var prevState = this; if (__pbn__overlay_scale_x != value) { __pbn__overlay_scale_x = value; OnPropertyChanged(nameof(overlay_scale_x)); } } }
         public bool ShouldSerializeoverlay_scale_x() => __pbn__overlay_scale_x != null;
         public void Resetoverlay_scale_x() => __pbn__overlay_scale_x = null;
         private float? __pbn__overlay_scale_x;
 
         [global::ProtoBuf.ProtoMember(7)]
         [global::System.ComponentModel.DefaultValue(1F)]
-        public float overlay_scale_y { get => __pbn__overlay_scale_y ?? 1F; set { var prevState = this; if (overlay_scale_y != value) { __pbn__overlay_scale_y = value; OnPropertyChanged(nameof(overlay_scale_y)); } } }
+        public float overlay_scale_y { get => __pbn__overlay_scale_y ?? 1F; set { var prevState = this; if (__pbn__overlay_scale_y != value) { __pbn__overlay_scale_y = value; OnPropertyChanged(nameof(overlay_scale_y)); } } }
         public bool ShouldSerializeoverlay_scale_y() => __pbn__overlay_scale_y != null;
         public void Resetoverlay_scale_y() => __pbn__overlay_scale_y = null;
         private float? __pbn__overlay_scale_y;
 
         [global::ProtoBuf.ProtoMember(8)]
         [global::System.ComponentModel.DefaultValue(0F)]
-        public float overlay_offset_x { get => __pbn__overlay_offset_x ?? 0F; set { var prevState = this; if (overlay_offset_x != value) { __pbn__overlay_offset_x = value; OnPropertyChanged(nameof(overlay_offset_x)); } } }
+        public float overlay_offset_x { get => __pbn__overlay_offset_x ?? 0F; set { var prevState = this; if (__pbn__overlay_offset_x != value) { __pbn__overlay_offset_x = value; OnPropertyChanged(nameof(overlay_offset_x)); } } }
         public bool ShouldSerializeoverlay_offset_x() => __pbn__overlay_offset_x != null;
         public void Resetoverlay_offset_x() => __pbn__overlay_offset_x = null;
         private float? __pbn__overlay_offset_x;
 
         [global::ProtoBuf.ProtoMember(9)]
         [global::System.ComponentModel.DefaultValue(0F)]
-        public float overlay_offset_y { get => __pbn__overlay_offset_y ?? 0F; set { var prevState = this; if (overlay_offset_y != value) { __pbn__overlay_offset_y = value; OnPropertyChanged(nameof(overlay_offset_y)); } } }
+        public float overlay_offset_y { get => __pbn__overlay_offset_y ?? 0F; set { var prevState = this; if (__pbn__overlay_offset_y != value) { __pbn__overlay_offset_y = value; OnPropertyChanged(nameof(overlay_offset_y)); } } }
         public bool ShouldSerializeoverlay_offset_y() => __pbn__overlay_offset_y != null;
         public void Resetoverlay_offset_y() => __pbn__overlay_offset_y = null;
         private float? __pbn__overlay_offset_y;
@@ -100,7 +100,7 @@ namespace DRASANEX.Draneto.Network
         /// </summary>
         [global::ProtoBuf.ProtoMember(11)]
         [global::System.ComponentModel.DefaultValue(0U)]
-        public uint technique { get => __pbn__technique ?? 0U; set { var prevState = this; if (technique != value) { __pbn__technique = value; OnPropertyChanged(nameof(technique)); } } }
+        public uint technique { get => __pbn__technique ?? 0U; set { var prevState = this; if (__pbn__technique != value) { __pbn__technique = value; OnPropertyChanged(nameof(technique)); } } }
         public bool ShouldSerializetechnique() => __pbn__technique != null;
         public void Resettechnique() => __pbn__technique = null;
         private uint? __pbn__technique;

@@ -37,8 +37,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Compares with the getter, so setting 0 on an unset recipe_id leaves it unset.
-				if (recipe_id != value)
+				// Compares the backing field, so setting 0 on an unset recipe_id stores it.
+				if (__pbn__recipe_id != value)
 				{
 					__pbn__recipe_id = value;
 					this.OnPropertyChanged(nameof(recipe_id));
@@ -69,7 +69,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (phase_id != value)
+				if (__pbn__phase_id != value)
 				{
 					__pbn__phase_id = value;
 					this.OnPropertyChanged(nameof(phase_id));
@@ -97,7 +97,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (previous_phase_id != value)
+				if (__pbn__previous_phase_id != value)
 				{
 					__pbn__previous_phase_id = value;
 					this.OnPropertyChanged(nameof(previous_phase_id));
@@ -129,7 +129,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (current_ico != value)
+				if (__pbn__current_ico != value)
 				{
 					__pbn__current_ico = value;
 					this.OnPropertyChanged(nameof(current_ico));
@@ -160,7 +160,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (crafter_sim_id != value)
+				if (__pbn__crafter_sim_id != value)
 				{
 					__pbn__crafter_sim_id = value;
 					this.OnPropertyChanged(nameof(crafter_sim_id));

@@ -70,10 +70,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				// Compares against the getter, so an unset state reads as ACTIVE and assigning
-				// ACTIVE to it raises no notification and leaves it unset, meaning it is still not
-				// serialized.
-				if (state == value)
+				// Compares the backing field. An unset state reads as ACTIVE, and assigning ACTIVE
+				// to it stores ACTIVE, raises a notification and marks it for serialization.
+				if (__pbn__state == value)
 					return;
 				__pbn__state = value;
 				self.OnPropertyChanged(nameof(state));
@@ -109,9 +108,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				// Same pattern as state: setting false on an unset field is a no-op, so it stays
-				// off the wire.
-				if (new_in_ui == value)
+				// Same pattern as state: setting false on an unset field stores it, so it goes on
+				// the wire.
+				if (__pbn__new_in_ui == value)
 					return;
 				__pbn__new_in_ui = value;
 				self.OnPropertyChanged(nameof(new_in_ui));
@@ -129,7 +128,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				if (unlocked_with_sim_id == value)
+				if (__pbn__unlocked_with_sim_id == value)
 					return;
 				__pbn__unlocked_with_sim_id = value;
 				self.OnPropertyChanged(nameof(unlocked_with_sim_id));
@@ -165,9 +164,8 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				// Compares the backing field, not the getter, so assigning "" to an unset field
-				// stores "" and marks it for serialization, unlike the numeric fields; assigning
-				// null clears it.
+				// Compares the backing field, so assigning "" to an unset field stores "" and marks
+				// it for serialization; assigning null clears it.
 				if (string.Equals(__pbn__unlocked_in_lot_name, value, StringComparison.Ordinal))
 					return;
 				__pbn__unlocked_in_lot_name = value;
@@ -189,7 +187,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				if (unlocked_in_region_id == value)
+				if (__pbn__unlocked_in_region_id == value)
 					return;
 				__pbn__unlocked_in_region_id = value;
 				self.OnPropertyChanged(nameof(unlocked_in_region_id));
@@ -263,7 +261,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				if (goal_id == value)
+				if (__pbn__goal_id == value)
 					return;
 				__pbn__goal_id = value;
 				self.OnPropertyChanged(nameof(goal_id));
@@ -283,7 +281,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				if (completed_time == value)
+				if (__pbn__completed_time == value)
 					return;
 				__pbn__completed_time = value;
 				self.OnPropertyChanged(nameof(completed_time));
@@ -301,7 +299,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				DevelopmentalMilestoneUpdate self = this;
-				if (age_completed == value)
+				if (__pbn__age_completed == value)
 					return;
 				__pbn__age_completed = value;
 				self.OnPropertyChanged(nameof(age_completed));
@@ -394,7 +392,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				LifetimeMilestonesData self = this;
-				if (category_id == value)
+				if (__pbn__category_id == value)
 					return;
 				__pbn__category_id = value;
 				self.OnPropertyChanged(nameof(category_id));
@@ -429,7 +427,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditJobData self = this;
-				if (job_id == value)
+				if (__pbn__job_id == value)
 					return;
 				__pbn__job_id = value;
 				self.OnPropertyChanged(nameof(job_id));
@@ -464,7 +462,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditJobData self = this;
-				if (hire_count == value)
+				if (__pbn__hire_count == value)
 					return;
 				__pbn__hire_count = value;
 				self.OnPropertyChanged(nameof(hire_count));
@@ -505,7 +503,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditData self = this;
-				if (drama_node_id == value)
+				if (__pbn__drama_node_id == value)
 					return;
 				__pbn__drama_node_id = value;
 				self.OnPropertyChanged(nameof(drama_node_id));
@@ -523,7 +521,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditData self = this;
-				if (zone_id == value)
+				if (__pbn__zone_id == value)
 					return;
 				__pbn__zone_id = value;
 				self.OnPropertyChanged(nameof(zone_id));
@@ -556,7 +554,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditData self = this;
-				if (guest_attire_style == value)
+				if (__pbn__guest_attire_style == value)
 					return;
 				__pbn__guest_attire_style = value;
 				self.OnPropertyChanged(nameof(guest_attire_style));
@@ -574,7 +572,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SituationEditData self = this;
-				if (guest_attire_color == value)
+				if (__pbn__guest_attire_color == value)
 					return;
 				__pbn__guest_attire_color = value;
 				self.OnPropertyChanged(nameof(guest_attire_color));

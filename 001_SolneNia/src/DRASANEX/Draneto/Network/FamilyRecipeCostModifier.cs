@@ -23,7 +23,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        float? nullable1 = this.cost_modifier_size;
+        float? nullable1 = this.__pbn__cost_modifier_size;
         float num = value;
         // Compares as double on both sides; NaN never equals itself, so assigning NaN always
         // stores it and raises a change.

@@ -80,7 +80,7 @@ namespace DRASANEX.Draneto.Network
         public int int_field_a
         {
             get => __pbn__int_field_a ?? default;
-            set { if (int_field_a == value) { return; } __pbn__int_field_a = value; OnPropertyChanged(); }
+            set { if (__pbn__int_field_a == value) { return; } __pbn__int_field_a = value; OnPropertyChanged(); }
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DRASANEX.Draneto.Network
         public int int_field_b
         {
             get => __pbn__int_field_b ?? default;
-            set { if (int_field_b == value) { return; } __pbn__int_field_b = value; OnPropertyChanged(); }
+            set { if (__pbn__int_field_b == value) { return; } __pbn__int_field_b = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeint_field_b() => __pbn__int_field_b.HasValue;
@@ -107,10 +107,9 @@ namespace DRASANEX.Draneto.Network
         [global::System.ComponentModel.DefaultValue(10)]
         public int int_field_c
         {
-            // Unset reads as 10, so assigning 10 while unset does nothing and the field stays
-            // absent. Reading it back through this class still gives 10.
+            // Unset reads as 10; assigning 10 while unset stores it and marks the field present.
             get { return __pbn__int_field_c ?? 10; }
-            set { if (int_field_c == value) { return; } __pbn__int_field_c = value; OnPropertyChanged(); }
+            set { if (__pbn__int_field_c == value) { return; } __pbn__int_field_c = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeint_field_c() => __pbn__int_field_c.HasValue;
@@ -122,7 +121,7 @@ namespace DRASANEX.Draneto.Network
         public int int_field_d
         {
             get { return __pbn__int_field_d ?? 10; }
-            set { if (int_field_d == value) { return; } __pbn__int_field_d = value; OnPropertyChanged(); }
+            set { if (__pbn__int_field_d == value) { return; } __pbn__int_field_d = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeint_field_d() => __pbn__int_field_d.HasValue;

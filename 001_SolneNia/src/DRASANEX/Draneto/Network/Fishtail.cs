@@ -60,15 +60,15 @@ namespace DRASANEX.Draneto.Network
 		private Vector2 _offset;
 
 		/// <summary>
-		/// Unset reads as 3.1415f. The setter compares against that effective value, so assigning
-		/// 3.1415f to an unset field stores nothing, raises no change and leaves
-		/// ShouldSerializeangle_constraint false. Resetangle_constraint returns the field to unset.
+		/// Unset reads as 3.1415f. The setter compares the backing field, so assigning 3.1415f to
+		/// an unset field stores it, raises a change and makes ShouldSerializeangle_constraint
+		/// true. Resetangle_constraint returns the field to unset.
 		/// </summary>
 		[ProtoMember(3), DefaultValue(3.1415f)]
 		public float angle_constraint
 		{
 			get { return __pbn__angle_constraint ?? 3.1415f; }
-			set { if (this.angle_constraint != value) { __pbn__angle_constraint = value; OnPropertyChanged("angle_constraint"); } }
+			set { if (this.__pbn__angle_constraint != value) { __pbn__angle_constraint = value; OnPropertyChanged("angle_constraint"); } }
 		}
 		public bool ShouldSerializeangle_constraint() { return __pbn__angle_constraint != null; }
 		public void Resetangle_constraint() { __pbn__angle_constraint = null; }
@@ -78,7 +78,7 @@ namespace DRASANEX.Draneto.Network
 		public float radius
 		{
 			get { return __pbn__radius ?? 0.25f; }
-			set { if (this.radius != value) { __pbn__radius = value; OnPropertyChanged("radius"); } }
+			set { if (this.__pbn__radius != value) { __pbn__radius = value; OnPropertyChanged("radius"); } }
 		}
 		public bool ShouldSerializeradius() { return __pbn__radius != null; }
 		public void Resetradius() { __pbn__radius = null; }
@@ -88,7 +88,7 @@ namespace DRASANEX.Draneto.Network
 		public uint flags
 		{
 			get { return __pbn__flags ?? default(uint); }
-			set { if (this.flags != value) { __pbn__flags = value; OnPropertyChanged("flags"); } }
+			set { if (this.__pbn__flags != value) { __pbn__flags = value; OnPropertyChanged("flags"); } }
 		}
 		public bool ShouldSerializeflags() { return __pbn__flags != null; }
 		public void Resetflags() { __pbn__flags = null; }
@@ -106,14 +106,14 @@ namespace DRASANEX.Draneto.Network
   
 
 		/// <summary>
-		/// A fresh instance reads NODE_TYPE_FOLLOW_LEADER without it being set. Only assigning
-		/// another value, or the default after another value, marks it for serialization.
+		/// A fresh instance reads NODE_TYPE_FOLLOW_LEADER without it being set. Assigning any
+		/// value, the default included, marks it for serialization.
 		/// </summary>
 		[ProtoMember(6), DefaultValue(RoutingFormationFollowType.NODE_TYPE_FOLLOW_LEADER)]
 		public RoutingFormationFollowType type
 		{
 			get { return __pbn__type ?? RoutingFormationFollowType.NODE_TYPE_FOLLOW_LEADER; }
-			set { if (this.type != value) { __pbn__type = value; OnPropertyChanged("type"); } }
+			set { if (this.__pbn__type != value) { __pbn__type = value; OnPropertyChanged("type"); } }
 		}
 		public bool ShouldSerializetype() { return __pbn__type != null; }
 		public void Resettype() { __pbn__type = null; }

@@ -24,8 +24,8 @@ namespace DRASANEX.Draneto.Network
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref this.__pbn__extensionData, createIfMissing);
 
     /// <summary>
-    /// Varint, not fixed size. Unset reads as 0, and assigning 0 while unset leaves nothing to
-    /// write.
+    /// Varint, not fixed size. Unset reads as 0; assigning 0 while unset stores it, so it is
+    /// written.
     /// </summary>
     [ProtoMember(1)]
     public ulong id
@@ -33,7 +33,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__id ?? 0UL;
       set
       {
-        if (this.id == value)
+        if (this.__pbn__id == value)
           return;
         this.__pbn__id = new ulong?(value);
         this.OnPropertyChanged("id");
@@ -61,7 +61,7 @@ namespace DRASANEX.Draneto.Network
     }
 
     /// <summary>
-    /// Unset reads as false. Only true, or false after true, gets written.
+    /// Unset reads as false. Any assigned value, false included, gets written.
     /// </summary>
     [ProtoMember(3)]
     public bool follow_mode
@@ -69,7 +69,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__follow_mode ?? false;
       set
       {
-        if (this.follow_mode == value)
+        if (this.__pbn__follow_mode == value)
           return;
         this.__pbn__follow_mode = new bool?(value);
         this.OnPropertyChanged("follow_mode");

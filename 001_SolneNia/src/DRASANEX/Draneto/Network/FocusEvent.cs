@@ -54,10 +54,10 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                // Compares with the defaulted getter. Assigning 0 to an unset id returns early,
-                // leaves it unset, and it is not written. The same holds for layer, flags,
-                // joint_name_hash, target_id and source_id.
-                if (this.id == value)
+                // Compares the backing field. Assigning 0 to an unset id stores it, so it is
+                // written. The same holds for layer, flags, joint_name_hash, target_id and
+                // source_id.
+                if (this.__pbn__id == value)
                     return;
                 this.__pbn__id = new uint?(value);
                 focusEvent.OnPropertyChanged("id");
@@ -65,8 +65,8 @@ namespace DRASANEX.Draneto.Network
         }
 
         /// <summary>
-        /// protobuf-net writes field 2 only when this is true. An explicit 0 assigned after another
-        /// value is therefore still written.
+        /// protobuf-net writes field 2 only when this is true, so an explicitly assigned 0 is
+        /// written too.
         /// </summary>
         public bool ShouldSerializeid()
         {
@@ -91,7 +91,7 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                if (this.layer == value)
+                if (this.__pbn__layer == value)
                     return;
                 this.__pbn__layer = new uint?(value);
                 focusEvent.OnPropertyChanged("layer");
@@ -118,7 +118,7 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                if (this.flags == value)
+                if (this.__pbn__flags == value)
                     return;
                 this.__pbn__flags = new uint?(value);
                 focusEvent.OnPropertyChanged("flags");
@@ -146,8 +146,8 @@ namespace DRASANEX.Draneto.Network
             {
                 FocusEvent focusEvent = this;
                 // NaN never compares equal, so assigning NaN always stores it and raises a
-                // notification. Assigning 0 to an unset score leaves it unset.
-                if ((double)this.score == (double)value)
+                // notification. Assigning 0 to an unset score stores it.
+                if ((double?)this.__pbn__score == (double)value)
                     return;
                 this.__pbn__score = new float?(value);
                 focusEvent.OnPropertyChanged("score");
@@ -174,7 +174,7 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                if (this.joint_name_hash == value)
+                if (this.__pbn__joint_name_hash == value)
                     return;
                 this.__pbn__joint_name_hash = new uint?(value);
                 focusEvent.OnPropertyChanged("joint_name_hash");
@@ -201,7 +201,7 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                if (this.target_id == value)
+                if (this.__pbn__target_id == value)
                     return;
                 this.__pbn__target_id = new ulong?(value);
                 focusEvent.OnPropertyChanged("target_id");
@@ -251,7 +251,7 @@ namespace DRASANEX.Draneto.Network
             set
             {
                 FocusEvent focusEvent = this;
-                if (this.source_id == value)
+                if (this.__pbn__source_id == value)
                     return;
                 this.__pbn__source_id = new ulong?(value);
                 focusEvent.OnPropertyChanged("source_id");

@@ -25,9 +25,9 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        // Compares against the getter, so setting 0 on an unset field is a no-op: it stays unset
-        // and raises no change event.
-        if (this.good_ultimate_progress == value)
+        // Compares the backing field, so setting 0 on an unset field stores it and raises a change
+        // event.
+        if (this.__pbn__good_ultimate_progress == value)
           return;
         __pbn__good_ultimate_progress = value;
 		OnPropertyChanged();
@@ -54,7 +54,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        if (this.evil_ultimate_progress == value)
+        if (this.__pbn__evil_ultimate_progress == value)
           return;
         __pbn__evil_ultimate_progress = value;
 		OnPropertyChanged();

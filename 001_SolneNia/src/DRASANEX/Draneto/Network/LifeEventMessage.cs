@@ -19,9 +19,9 @@ namespace DRASANEX.Draneto.Network
         [ProtoMember(1)]
         public uint type
         {
-            // Unset reads as 0, and assigning 0 while unset does nothing, so type stays absent.
+            // Unset reads as 0; assigning 0 while unset stores it, so type is written.
             get => __pbn__type ?? default;
-            set { if (type == value) { return; } __pbn__type = value; OnPropertyChanged(); }
+            set { if (__pbn__type == value) { return; } __pbn__type = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializetype() => __pbn__type.HasValue;

@@ -22,7 +22,7 @@ namespace DRASANEX.Draneto.Network
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref this.__pbn__extensionData, createIfMissing);
 
     /// <summary>
-    /// Written as fixed64. It stays unset, and unwritten, until a nonzero value is assigned.
+    /// Written as fixed64. It stays unset, and unwritten, until a value is assigned.
     /// </summary>
     [ProtoMember(1, DataFormat = DataFormat.FixedSize)]
     public ulong live_drag_object_id
@@ -30,7 +30,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__live_drag_object_id ?? 0UL;
       set
       {
-        if (this.live_drag_object_id == value)
+        if (this.__pbn__live_drag_object_id == value)
           return;
         this.__pbn__live_drag_object_id = new ulong?(value);
         this.OnPropertyChanged("live_drag_object_id");
@@ -47,7 +47,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__drag_start_system ?? 0U;
       set
       {
-        if (this.drag_start_system == value)
+        if (this.__pbn__drag_start_system == value)
           return;
         this.__pbn__drag_start_system = new uint?(value);
         this.OnPropertyChanged("drag_start_system");
@@ -59,8 +59,8 @@ namespace DRASANEX.Draneto.Network
     public void Resetdrag_start_system() => this.__pbn__drag_start_system = new uint?();
 
     /// <summary>
-    /// Unset reads as 0. Only ShouldSerialize tells an unsent value apart, and an explicit 0 never
-    /// marks it set.
+    /// Unset reads as 0. Only ShouldSerialize tells an unsent value apart; an explicit 0 marks it
+    /// set.
     /// </summary>
     [ProtoMember(3)]
     public uint drag_end_system
@@ -68,7 +68,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__drag_end_system ?? 0U;
       set
       {
-        if (this.drag_end_system == value)
+        if (this.__pbn__drag_end_system == value)
           return;
         this.__pbn__drag_end_system = new uint?(value);
         this.OnPropertyChanged("drag_end_system");
@@ -88,7 +88,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__next_drag_object_id ?? 0UL;
       set
       {
-        if (this.next_drag_object_id == value)
+        if (this.__pbn__next_drag_object_id == value)
           return;
         this.__pbn__next_drag_object_id = new ulong?(value);
         this.OnPropertyChanged("next_drag_object_id");

@@ -34,9 +34,9 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__live_drag_object_id ?? 0UL;
       set
       {
-        // Compares against the getter, so assigning 0 to an unset field returns here. A 0 read
-        // from the wire also passes through this setter, so it comes back unset.
-        if (this.live_drag_object_id == value)
+        // Compares the backing field, so assigning 0 to an unset field stores it. A 0 read from the
+        // wire also passes through this setter, so it stays set.
+        if (this.__pbn__live_drag_object_id == value)
           return;
         this.__pbn__live_drag_object_id = new ulong?(value);
         this.OnPropertyChanged("live_drag_object_id");
@@ -53,7 +53,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__drag_start_system ?? 0U;
       set
       {
-        if (this.drag_start_system == value)
+        if (this.__pbn__drag_start_system == value)
           return;
         this.__pbn__drag_start_system = new uint?(value);
         this.OnPropertyChanged("drag_start_system");
@@ -87,7 +87,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__stack_id ?? 0UL;
       set
       {
-        if (this.stack_id == value)
+        if (this.__pbn__stack_id == value)
           return;
         this.__pbn__stack_id = new ulong?(value);
         this.OnPropertyChanged("stack_id");
@@ -107,7 +107,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__sell_value ?? 0;
       set
       {
-        if (this.sell_value == value)
+        if (this.__pbn__sell_value == value)
           return;
         this.__pbn__sell_value = new int?(value);
         this.OnPropertyChanged("sell_value");

@@ -34,7 +34,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				LiveEventsQuestData liveEventsQuestData = this;
-				if (active_quests_cap != value)
+				if (__pbn__active_quests_cap != value)
 				{
 					__pbn__active_quests_cap = value;
 					liveEventsQuestData.OnPropertyChanged("active_quests_cap");

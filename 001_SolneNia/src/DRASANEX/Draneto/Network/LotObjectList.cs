@@ -30,9 +30,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Reading an unset lot_id gives 0, so setting 0 on a fresh object returns early, leaves
-        // the field unset and raises no change notification.
-        if (this.lot_id == value)
+        // Reading an unset lot_id gives 0; setting 0 on a fresh object still stores it and raises a
+        // change notification.
+        if (this.__pbn__lot_id == value)
           return;
         this.__pbn__lot_id = new uint?(value);
         this.OnPropertyChanged(nameof (lot_id));

@@ -37,9 +37,9 @@ namespace DRASANEX.Draneto.Network
 		public ulong ensemble_id
 		{
 			get { return __pbn__ensemble_id ?? default(ulong); }
-			// Setting 0 while unset compares equal to the getter's default, returns early, and
-			// leaves the field null, so it stays unserialized and raises no change event.
-			set { if (ensemble_id == value) return; __pbn__ensemble_id = value; OnPropertyChanged("ensemble_id"); }
+			// Compares the backing field: setting 0 while unset stores it, so it is serialized and
+			// raises a change event.
+			set { if (__pbn__ensemble_id == value) return; __pbn__ensemble_id = value; OnPropertyChanged("ensemble_id"); }
 		}
 		/// <summary>
 		/// protobuf-net calls this to write the field only when it was explicitly assigned, even if

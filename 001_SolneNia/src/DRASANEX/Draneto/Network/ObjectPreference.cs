@@ -28,8 +28,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting 0 on an unset tag leaves it unset, so it is not serialized.
-				if (tag != value)
+				// Setting 0 on an unset tag stores it, so it is serialized.
+				if (__pbn__tag != value)
 				{
 					__pbn__tag = value;
 					this.OnPropertyChanged(nameof(tag));
@@ -57,8 +57,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting 0 on an unset object_id leaves it unset, so it is not serialized.
-				if (object_id != value)
+				// Setting 0 on an unset object_id stores it, so it is serialized.
+				if (__pbn__object_id != value)
 				{
 					__pbn__object_id = value;
 					this.OnPropertyChanged(nameof(object_id));

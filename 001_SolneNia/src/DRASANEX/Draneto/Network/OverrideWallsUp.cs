@@ -32,8 +32,8 @@ namespace DRASANEX.Draneto.Network
     }
 
     /// <summary>
-    /// Varint, unlike the fixed-size object ids elsewhere. Unset reads as 0. Only a nonzero value,
-    /// or any value after a nonzero one, marks it for writing.
+    /// Varint, unlike the fixed-size object ids elsewhere. Unset reads as 0. Any assigned value, 0
+    /// included, marks it for writing.
     /// </summary>
     [ProtoMember(2)]
     public ulong lot_id
@@ -41,7 +41,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__lot_id ?? 0UL;
       set
       {
-        if (this.lot_id == value)
+        if (this.__pbn__lot_id == value)
           return;
         this.__pbn__lot_id = new ulong?(value);
         this.OnPropertyChanged("lot_id");

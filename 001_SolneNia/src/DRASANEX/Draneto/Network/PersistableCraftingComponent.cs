@@ -54,9 +54,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting false on an unset flag leaves it unset, so an explicit false cannot be
-				// written through this setter.
-				if (use_base_recipe != value)
+				// Setting false on an unset flag stores it, so an explicit false is written.
+				if (__pbn__use_base_recipe != value)
 				{
 					__pbn__use_base_recipe = value;
 					this.OnPropertyChanged(nameof(use_base_recipe));
@@ -84,7 +83,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (is_final_product != value)
+				if (__pbn__is_final_product != value)
 				{
 					__pbn__is_final_product = value;
 					this.OnPropertyChanged(nameof(is_final_product));

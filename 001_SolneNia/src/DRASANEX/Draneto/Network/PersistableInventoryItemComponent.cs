@@ -29,9 +29,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Compares with the getter, so assigning 0 to an unset inventory_type does nothing
-				// and it stays unwritten.
-				if (inventory_type != value)
+				// Compares the backing field, so assigning 0 to an unset inventory_type stores it
+				// and it is written.
+				if (__pbn__inventory_type != value)
 				{
 					__pbn__inventory_type = value;
 					this.OnPropertyChanged(nameof(inventory_type));
@@ -59,9 +59,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// The same applies to owner_id: 0 cannot be written explicitly from an unset state
-				// through this setter.
-				if (owner_id != value)
+				// The same applies to owner_id: assigning 0 from an unset state stores it.
+				if (__pbn__owner_id != value)
 				{
 					__pbn__owner_id = value;
 					this.OnPropertyChanged(nameof(owner_id));

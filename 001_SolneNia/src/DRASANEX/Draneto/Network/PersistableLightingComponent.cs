@@ -30,8 +30,8 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				// NaN never equals itself, so assigning NaN always counts as a change; assigning 0
-				// while unset keeps the field unset.
-				if (dimmer_setting != value)
+				// while unset stores it.
+				if (__pbn__dimmer_setting != value)
 				{
 					__pbn__dimmer_setting = value;
 					this.OnPropertyChanged(nameof(dimmer_setting));
@@ -59,9 +59,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting false while unset is a no-op, so false is only written if it came from
-				// read data.
-				if (automation_on != value)
+				// Setting false while unset stores it, so false is written.
+				if (__pbn__automation_on != value)
 				{
 					__pbn__automation_on = value;
 					this.OnPropertyChanged(nameof(automation_on));

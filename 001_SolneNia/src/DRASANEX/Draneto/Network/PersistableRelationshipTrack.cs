@@ -28,7 +28,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (track_id != value)
+				if (__pbn__track_id != value)
 				{
 					__pbn__track_id = value;
 					this.OnPropertyChanged(nameof(track_id));
@@ -58,7 +58,7 @@ namespace DRASANEX.Draneto.Network
 			{
 				// The float comparison means assigning NaN always counts as a change, since NaN
 				// never equals itself.
-				if (this.value != value)
+				if (this.__pbn__value != value)
 				{
 					__pbn__value = value;
 					this.OnPropertyChanged(nameof(this.value));

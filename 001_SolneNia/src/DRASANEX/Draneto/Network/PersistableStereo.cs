@@ -28,9 +28,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting 0 on an unset channel is a no-op, so the field stays unset and is not
-				// written.
-				if (channel != value)
+				// Setting 0 on an unset channel stores it, so the field is written.
+				if (__pbn__channel != value)
 				{
 					__pbn__channel = value;
 					this.OnPropertyChanged(nameof(channel));
@@ -39,8 +38,7 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		/// <summary>
-		/// Returns true only once the channel has been explicitly given a non-default value or read
-		/// from data.
+		/// Returns true once the channel has been assigned a value, 0 included, or read from data.
 		/// </summary>
 		public bool ShouldSerializechannel()
 		{

@@ -19,9 +19,9 @@ namespace DRASANEX.Draneto.Network
     public ulong career_uid
     {
       get => __pbn__career_uid ?? default(ulong);
-      // The comparison reads the getter, so on an unset field assigning 0 returns early and leaves
-      // the field unset and unserialized.
-      set { var __pb__this = this; if (career_uid == value) return; __pbn__career_uid = value; __pb__this.OnPropertyChanged(nameof(career_uid)); }
+      // The comparison reads the backing field, so on an unset field assigning 0 stores it and
+      // marks it for serialization.
+      set { var __pb__this = this; if (__pbn__career_uid == value) return; __pbn__career_uid = value; __pb__this.OnPropertyChanged(nameof(career_uid)); }
     }
     /// <summary>
     /// protobuf-net calls this to decide whether to write field 1; only an assigned value is sent,
@@ -38,7 +38,7 @@ namespace DRASANEX.Draneto.Network
     public ulong revealed_preference_id
     {
       get => __pbn__revealed_preference_id ?? default(ulong);
-      set { var __pb__this = this; if (revealed_preference_id == value) return; __pbn__revealed_preference_id = value; __pb__this.OnPropertyChanged(nameof(revealed_preference_id)); }
+      set { var __pb__this = this; if (__pbn__revealed_preference_id == value) return; __pbn__revealed_preference_id = value; __pb__this.OnPropertyChanged(nameof(revealed_preference_id)); }
     }
     public bool ShouldSerializerevealed_preference_id() => __pbn__revealed_preference_id != null;
     public void Resetrevealed_preference_id() => __pbn__revealed_preference_id = null;

@@ -104,8 +104,7 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		/// <summary>
-		/// Absent reads as false; only an explicit assignment of true, or of false after true,
-		/// marks the field present.
+		/// Absent reads as false; any explicit assignment, false included, marks the field present.
 		/// </summary>
 		[ProtoMember(5)]
 		public bool event_ending
@@ -117,7 +116,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				QuestEvent questEvent = this;
-				if (event_ending != value)
+				if (__pbn__event_ending != value)
 				{
 					__pbn__event_ending = value;
 					questEvent.OnPropertyChanged("event_ending");

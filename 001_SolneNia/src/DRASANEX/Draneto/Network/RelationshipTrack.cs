@@ -133,7 +133,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (change_rate != value)
+				if (__pbn__change_rate != value)
 				{
 					__pbn__change_rate = value;
 					relationshipTrack.OnPropertyChanged("change_rate");
@@ -167,7 +167,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (delta != value)
+				if (__pbn__delta != value)
 				{
 					__pbn__delta = value;
 					relationshipTrack.OnPropertyChanged("delta");
@@ -186,8 +186,7 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		/// <summary>
-		/// Unset reads as true, not false. Assigning false to an unset field marks it set, while
-		/// assigning true does not.
+		/// Unset reads as true, not false. Assigning either value to an unset field marks it set.
 		/// </summary>
 		[ProtoMember(8), DefaultValue(true)]
 		public bool visible_in_relationship_panel
@@ -199,7 +198,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (visible_in_relationship_panel != value)
+				if (__pbn__visible_in_relationship_panel != value)
 				{
 					__pbn__visible_in_relationship_panel = value;
 					relationshipTrack.OnPropertyChanged("visible_in_relationship_panel");
@@ -231,7 +230,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (track_type != value)
+				if (__pbn__track_type != value)
 				{
 					__pbn__track_type = value;
 					relationshipTrack.OnPropertyChanged("track_type");
@@ -250,7 +249,8 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		/// <summary>
-		/// An unset sign_type reads as SIGN_INVALID, and assigning SIGN_INVALID leaves it unset.
+		/// An unset sign_type reads as SIGN_INVALID; assigning SIGN_INVALID to it stores it and
+		/// marks it set.
 		/// </summary>
 		[ProtoMember(10), DefaultValue(SentimentSignType.SIGN_INVALID)]
 		public SentimentSignType sign_type
@@ -262,7 +262,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (sign_type != value)
+				if (__pbn__sign_type != value)
 				{
 					__pbn__sign_type = value;
 					relationshipTrack.OnPropertyChanged("sign_type");
@@ -290,7 +290,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RelationshipTrack relationshipTrack = this;
-				if (duration_type != value)
+				if (__pbn__duration_type != value)
 				{
 					__pbn__duration_type = value;
 					relationshipTrack.OnPropertyChanged("duration_type");

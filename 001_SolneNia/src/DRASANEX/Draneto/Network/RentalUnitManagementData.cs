@@ -69,9 +69,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RentalUnitManagementData rentalUnitManagementData = this;
-				// The setter compares through the getter, so assigning false to an unset field
-				// raises no change event and leaves it absent.
-				if (is_application_process != value)
+				// The setter compares the backing field, so assigning false to an unset field
+				// stores it and raises a change event.
+				if (__pbn__is_application_process != value)
 				{
 					__pbn__is_application_process = value;
 					rentalUnitManagementData.OnPropertyChanged("is_application_process");
@@ -103,7 +103,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RentalUnitManagementData rentalUnitManagementData = this;
-				if (house_description_id != value)
+				if (__pbn__house_description_id != value)
 				{
 					__pbn__house_description_id = value;
 					rentalUnitManagementData.OnPropertyChanged("house_description_id");
@@ -132,7 +132,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RentalUnitManagementData rentalUnitManagementData = this;
-				if (is_tenant_view != value)
+				if (__pbn__is_tenant_view != value)
 				{
 					__pbn__is_tenant_view = value;
 					rentalUnitManagementData.OnPropertyChanged("is_tenant_view");
@@ -204,7 +204,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RentalUnitManagementData rentalUnitManagementData = this;
-				if (remaining_lease != value)
+				if (__pbn__remaining_lease != value)
 				{
 					__pbn__remaining_lease = value;
 					rentalUnitManagementData.OnPropertyChanged("remaining_lease");
@@ -223,8 +223,7 @@ namespace DRASANEX.Draneto.Network
 		}
 
 		/// <summary>
-		/// Reads 0 when absent; assigning 0 to an unset field is a no-op, so the field stays
-		/// unwritten.
+		/// Reads 0 when absent; assigning 0 to an unset field stores it, so the field is written.
 		/// </summary>
 		[ProtoMember(8)]
 		public ulong npc_property_owner_household_id
@@ -236,7 +235,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				RentalUnitManagementData rentalUnitManagementData = this;
-				if (npc_property_owner_household_id != value)
+				if (__pbn__npc_property_owner_household_id != value)
 				{
 					__pbn__npc_property_owner_household_id = value;
 					rentalUnitManagementData.OnPropertyChanged("npc_property_owner_household_id");

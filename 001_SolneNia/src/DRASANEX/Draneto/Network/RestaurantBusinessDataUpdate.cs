@@ -5,8 +5,8 @@ using System.Text.Json.Serialization;
 namespace DRASANEX.Draneto.Network
 {
 	/// <summary>
-	/// Unset numeric and bool fields read as 0 or false and are omitted from the wire; the setters
-	/// cannot mark a field set with its default value.
+	/// Unset numeric and bool fields read as 0 or false and are omitted from the wire; assigning a
+	/// field its default value still marks it set.
 	/// </summary>
 	[ProtoContract]
 	public class RestaurantBusinessDataUpdate : BRADATOProtoBuf, IExtensible
@@ -29,7 +29,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__zone_id ?? 0UL;
       set
       {
-        if (this.zone_id == value)
+        if (this.__pbn__zone_id == value)
           return;
         this.__pbn__zone_id = new ulong?(value);
         this.OnPropertyChanged(nameof (zone_id));
@@ -46,9 +46,9 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__ingredient_chosen ?? 0U;
       set
       {
-        // Comparing through the getter means 0 on an unset field returns early with no store and
-        // no notification.
-        if (this.ingredient_chosen == value)
+        // Comparing the backing field means 0 on an unset field is stored and raises a
+        // notification.
+        if (this.__pbn__ingredient_chosen == value)
           return;
         this.__pbn__ingredient_chosen = new uint?(value);
         this.OnPropertyChanged(nameof (ingredient_chosen));
@@ -68,8 +68,8 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__is_ingredient_unlocked ?? false;
       set
       {
-        // Same rule: false while unset stays unset.
-        if (this.is_ingredient_unlocked == value)
+        // Same rule: false while unset is stored.
+        if (this.__pbn__is_ingredient_unlocked == value)
           return;
         this.__pbn__is_ingredient_unlocked = new bool?(value);
         this.OnPropertyChanged(nameof (is_ingredient_unlocked));
@@ -86,7 +86,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__advertising_chosen ?? 0U;
       set
       {
-        if (this.advertising_chosen == value)
+        if (this.__pbn__advertising_chosen == value)
           return;
         this.__pbn__advertising_chosen = new uint?(value);
         this.OnPropertyChanged(nameof (advertising_chosen));

@@ -57,7 +57,7 @@ public class RetailManageEmployeesDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (open_slots != value)
+			if (__pbn__open_slots != value)
 			{
 				__pbn__open_slots = value;
 				OnPropertyChanged("open_slots");
@@ -84,7 +84,7 @@ public class RetailManageEmployeesDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (locked_slots != value)
+			if (__pbn__locked_slots != value)
 			{
 				__pbn__locked_slots = value;
 				OnPropertyChanged("locked_slots");

@@ -85,7 +85,7 @@ public class RetailSummaryDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (hours_open != value)
+			if (__pbn__hours_open != value)
 			{
 				__pbn__hours_open = value;
 				OnPropertyChanged("hours_open");
@@ -123,7 +123,7 @@ public class RetailSummaryDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (total_amount != value)
+			if (__pbn__total_amount != value)
 			{
 				__pbn__total_amount = value;
 				OnPropertyChanged("total_amount");

@@ -63,9 +63,8 @@ public class RetailSummaryLineItem : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			// this.value is the property and the bare value is the setter argument. Without
-			// "this." the argument would be compared with itself and nothing would be stored.
-			if (this.value != value)
+			// Compares the backing field, so 0 assigned while unset is stored.
+			if (this.__pbn__value != value)
 			{
 				__pbn__value = value;
 				OnPropertyChanged("value");

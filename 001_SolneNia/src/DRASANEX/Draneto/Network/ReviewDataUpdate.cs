@@ -24,11 +24,11 @@ namespace DRASANEX.Draneto.Network
     [ProtoMember(1, DataFormat = DataFormat.FixedSize)]
     public ulong zone_id
     {
-      // Assigning 0 while unset returns early, so the field stays unset.
+      // Assigning 0 while unset stores it, so the field is set.
       get => this.__pbn__zone_id ?? 0UL;
       set
       {
-        if (this.zone_id == value)
+        if (this.__pbn__zone_id == value)
           return;
         this.__pbn__zone_id = new ulong?(value);
         this.OnPropertyChanged(nameof (zone_id));
@@ -46,7 +46,7 @@ namespace DRASANEX.Draneto.Network
       set
       {
         // NaN never equals itself, so assigning NaN always stores and notifies.
-        if ((double) this.score == (double) value)
+        if ((double?) this.__pbn__score == (double) value)
           return;
         this.__pbn__score = new float?(value);
         this.OnPropertyChanged(nameof (score));
@@ -66,7 +66,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__review_count ?? 0;
       set
       {
-        if (this.review_count == value)
+        if (this.__pbn__review_count == value)
           return;
         this.__pbn__review_count = new int?(value);
         this.OnPropertyChanged(nameof (review_count));

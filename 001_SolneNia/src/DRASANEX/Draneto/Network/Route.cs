@@ -8,8 +8,8 @@ namespace DRASANEX.Draneto.Network
 	using System.ComponentModel;
 
 	/// <summary>
-	/// Both walkstyles read 0 when unset. Assigning 0 to an unset one keeps it unset, so an
-	/// explicit 0 is stored only after some other value was assigned first.
+	/// Both walkstyles read 0 when unset. Assigning 0 to an unset one stores it, so an explicit 0
+	/// is written.
 	/// </summary>
 	[ProtoContract]
 	public class WalkstyleOverride : BRADATOProtoBuf, IExtensible
@@ -18,7 +18,7 @@ namespace DRASANEX.Draneto.Network
 		public uint from_walkstyle
 		{
 			get { return __pbn__from_walkstyle ?? default(uint); }
-			set { if (this.from_walkstyle != value) { __pbn__from_walkstyle = value; OnPropertyChanged("from_walkstyle"); } }
+			set { if (this.__pbn__from_walkstyle != value) { __pbn__from_walkstyle = value; OnPropertyChanged("from_walkstyle"); } }
 		}
 		public bool ShouldSerializefrom_walkstyle() { return __pbn__from_walkstyle != null; }
 		public void Resetfrom_walkstyle() { __pbn__from_walkstyle = null; }
@@ -28,7 +28,7 @@ namespace DRASANEX.Draneto.Network
 		public uint to_walkstyle
 		{
 			get { return __pbn__to_walkstyle ?? default(uint); }
-			set { if (this.to_walkstyle != value) { __pbn__to_walkstyle = value; OnPropertyChanged("to_walkstyle"); } }
+			set { if (this.__pbn__to_walkstyle != value) { __pbn__to_walkstyle = value; OnPropertyChanged("to_walkstyle"); } }
 		}
 		public bool ShouldSerializeto_walkstyle() { return __pbn__to_walkstyle != null; }
 		public void Resetto_walkstyle() { __pbn__to_walkstyle = null; }
@@ -71,7 +71,7 @@ namespace DRASANEX.Draneto.Network
 		public Type type
 		{
 			get { return __pbn__type ?? Type.SLAVE_NONE; }
-			set { if (this.type != value) { __pbn__type = value; OnPropertyChanged("type"); } }
+			set { if (this.__pbn__type != value) { __pbn__type = value; OnPropertyChanged("type"); } }
 		}
 		public bool ShouldSerializetype() { return __pbn__type != null; }
 		public void Resettype() { __pbn__type = null; }
@@ -134,7 +134,7 @@ namespace DRASANEX.Draneto.Network
 		public float time
 		{
 			get { return __pbn__time ?? default(float); }
-			set { if (this.time != value) { __pbn__time = value; OnPropertyChanged("time"); } }
+			set { if (this.__pbn__time != value) { __pbn__time = value; OnPropertyChanged("time"); } }
 		}
 		public bool ShouldSerializetime() { return __pbn__time != null; }
 		public void Resettime() { __pbn__time = null; }
@@ -144,7 +144,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong absolute_time_ms
 		{
 			get { return __pbn__absolute_time_ms ?? default(ulong); }
-			set { if (this.absolute_time_ms != value) { __pbn__absolute_time_ms = value; OnPropertyChanged("absolute_time_ms"); } }
+			set { if (this.__pbn__absolute_time_ms != value) { __pbn__absolute_time_ms = value; OnPropertyChanged("absolute_time_ms"); } }
 		}
 		public bool ShouldSerializeabsolute_time_ms() { return __pbn__absolute_time_ms != null; }
 		public void Resetabsolute_time_ms() { __pbn__absolute_time_ms = null; }
@@ -160,13 +160,13 @@ namespace DRASANEX.Draneto.Network
 		public List<RoutePolygon> bounds_polygons { get; } = new List<RoutePolygon>();
 
 		/// <summary>
-		/// Unset reads 10000. Assigning 10000 to an unset track leaves it unset and unserialized.
+		/// Unset reads 10000. Assigning 10000 to an unset track stores it, so it is serialized.
 		/// </summary>
 		[ProtoMember(8), DefaultValue(10000u)]
 		public uint track
 		{
 			get { return __pbn__track ?? 10000u; }
-			set { if (this.track != value) { __pbn__track = value; OnPropertyChanged("track"); } }
+			set { if (this.__pbn__track != value) { __pbn__track = value; OnPropertyChanged("track"); } }
 		}
 		public bool ShouldSerializetrack() { return __pbn__track != null; }
 		public void Resettrack() { __pbn__track = null; }
@@ -186,7 +186,7 @@ namespace DRASANEX.Draneto.Network
 		public uint mask
 		{
 			get { return __pbn__mask ?? 4294967295u; }
-			set { if (this.mask != value) { __pbn__mask = value; OnPropertyChanged("mask"); } }
+			set { if (this.__pbn__mask != value) { __pbn__mask = value; OnPropertyChanged("mask"); } }
 		}
 		public bool ShouldSerializemask() { return __pbn__mask != null; }
 		public void Resetmask() { __pbn__mask = null; }
@@ -247,7 +247,7 @@ namespace DRASANEX.Draneto.Network
 		public PB_Color plumbbob_color
 		{
 			get { return __pbn__plumbbob_color ?? PB_Color.GREEN; }
-			set { if (this.plumbbob_color != value) { __pbn__plumbbob_color = value; OnPropertyChanged("plumbbob_color"); } }
+			set { if (this.__pbn__plumbbob_color != value) { __pbn__plumbbob_color = value; OnPropertyChanged("plumbbob_color"); } }
 		}
 		public bool ShouldSerializeplumbbob_color() { return __pbn__plumbbob_color != null; }
 		public void Resetplumbbob_color() { __pbn__plumbbob_color = null; }

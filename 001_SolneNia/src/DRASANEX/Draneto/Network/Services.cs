@@ -25,10 +25,9 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__situation_id ?? 0UL;
       set
       {
-        // The check reads through the getter, so assigning 0 to an unset field is a no-op: it
-        // stays unset and is not written. The casts to long keep every bit, so equality matches
-        // ulong equality.
-        if ((long) this.situation_id == (long) value)
+        // The check reads the backing field, so assigning 0 to an unset field stores it and it is
+        // written. The casts to long keep every bit, so equality matches ulong equality.
+        if ((long?) this.__pbn__situation_id == (long) value)
           return;
         this.__pbn__situation_id = new ulong?(value);
         this.OnPropertyChanged(nameof (situation_id));
@@ -52,7 +51,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__end_time ?? 0UL;
       set
       {
-        if ((long) this.end_time == (long) value)
+        if ((long?) this.__pbn__end_time == (long) value)
           return;
         this.__pbn__end_time = new ulong?(value);
         this.OnPropertyChanged(nameof (end_time));
@@ -69,8 +68,8 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__has_stayed_late ?? false;
       set
       {
-        // As with the ids, assigning false while unset leaves the field unset and unwritten.
-        if (this.has_stayed_late == value)
+        // As with the ids, assigning false while unset stores it and it is written.
+        if (this.__pbn__has_stayed_late == value)
           return;
         this.__pbn__has_stayed_late = new bool?(value);
         this.OnPropertyChanged(nameof (has_stayed_late));
@@ -97,7 +96,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__situation_id ?? 0UL;
       set
       {
-        if ((long) this.situation_id == (long) value)
+        if ((long?) this.__pbn__situation_id == (long) value)
           return;
         this.__pbn__situation_id = new ulong?(value);
         this.OnPropertyChanged(nameof (situation_id));

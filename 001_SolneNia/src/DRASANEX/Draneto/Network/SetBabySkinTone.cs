@@ -22,9 +22,8 @@ namespace DRASANEX.Draneto.Network
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref this.__pbn__extensionData, createIfMissing);
 
     /// <summary>
-    /// Unlike the numeric fields, the setter compares the raw field. Assigning "" to an unset name
-    /// stores it and marks it for writing, and null unsets it. The ordinal comparison counts case
-    /// changes.
+    /// The setter compares the raw field. Assigning "" to an unset name stores it and marks it for
+    /// writing, and null unsets it. The ordinal comparison counts case changes.
     /// </summary>
     [ProtoMember(2)]
     [DefaultValue("")]
@@ -45,7 +44,7 @@ namespace DRASANEX.Draneto.Network
     public void Resetcloth_file_name() => this.__pbn__cloth_file_name = null;
 
     /// <summary>
-    /// Written as fixed64. Assigning 0 while unset leaves it unset.
+    /// Written as fixed64. Assigning 0 while unset stores it.
     /// </summary>
     [ProtoMember(3, DataFormat = DataFormat.FixedSize)]
     public ulong bassinet_id
@@ -53,7 +52,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__bassinet_id ?? 0UL;
       set
       {
-        if (this.bassinet_id == value)
+        if (this.__pbn__bassinet_id == value)
           return;
         this.__pbn__bassinet_id = new ulong?(value);
         this.OnPropertyChanged("bassinet_id");

@@ -16,7 +16,7 @@ namespace DRASANEX.Draneto.Network
 
     /// <summary>
     /// The only field is optional. With it unset the message carries no fields and reads back as
-    /// false. Setting false while unset keeps it unset.
+    /// false. Setting false while unset stores it, so it is written.
     /// </summary>
     [ProtoMember(1)]
     public bool can_live_drag
@@ -24,7 +24,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__can_live_drag ?? false;
       set
       {
-        if (this.can_live_drag == value)
+        if (this.__pbn__can_live_drag == value)
           return;
         this.__pbn__can_live_drag = new bool?(value);
         this.OnPropertyChanged("can_live_drag");

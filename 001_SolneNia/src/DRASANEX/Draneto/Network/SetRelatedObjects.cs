@@ -41,8 +41,7 @@ namespace DRASANEX.Draneto.Network
     }
 
     /// <summary>
-    /// Unset reads as 0. Assigning 0 while unset returns early, so the field stays unset and is not
-    /// written.
+    /// Unset reads as 0. Assigning 0 while unset stores it, so the field is written.
     /// </summary>
     [ProtoMember(2, DataFormat = DataFormat.FixedSize)]
     public ulong target_sim_id
@@ -50,7 +49,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__target_sim_id ?? 0UL;
       set
       {
-        if (this.target_sim_id == value)
+        if (this.__pbn__target_sim_id == value)
           return;
         this.__pbn__target_sim_id = new ulong?(value);
         this.OnPropertyChanged("target_sim_id");

@@ -33,7 +33,7 @@ namespace DRASANEX.Draneto.Network
 
     /// <summary>
     /// Optional. Unset reads as false and ShouldSerialize skips it. Assigning false while unset
-    /// leaves it unset.
+    /// stores it.
     /// </summary>
     [ProtoMember(2)]
     public bool hide_livable_plexes
@@ -41,7 +41,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__hide_livable_plexes ?? false;
       set
       {
-        if (this.hide_livable_plexes == value)
+        if (this.__pbn__hide_livable_plexes == value)
           return;
         this.__pbn__hide_livable_plexes = new bool?(value);
         this.OnPropertyChanged("hide_livable_plexes");

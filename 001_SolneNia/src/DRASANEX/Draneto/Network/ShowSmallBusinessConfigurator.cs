@@ -29,9 +29,8 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        // Assigning the default false or 0 to an unset field returns early, leaving it unset and
-        // unserialized.
-        if (this.has_ticket_machine == value)
+        // Assigning the default false or 0 to an unset field stores it, so it is serialized.
+        if (this.__pbn__has_ticket_machine == value)
           return;
         __pbn__has_ticket_machine = value;
 		OnPropertyChanged();
@@ -54,7 +53,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        if (this.is_edit == value)
+        if (this.__pbn__is_edit == value)
           return;
         __pbn__is_edit = value;
 		OnPropertyChanged();
@@ -77,8 +76,8 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        // Same early return: a fee of 0 assigned before any other value is never recorded as set.
-        if (this.base_entry_fee == value)
+        // Same here: a fee of 0 assigned while unset is recorded as set.
+        if (this.__pbn__base_entry_fee == value)
           return;
         __pbn__base_entry_fee = value;
 		OnPropertyChanged();
@@ -86,8 +85,7 @@ namespace DRASANEX.Draneto.Network
     }
 
     /// <summary>
-    /// After any nonzero assignment, a later 0 is stored and serialized, because the value then
-    /// differs.
+    /// An assigned 0 is stored and serialized, whether or not the field held a value before.
     /// </summary>
     public bool ShouldSerializebase_entry_fee() => this.__pbn__base_entry_fee.HasValue;
 
@@ -102,7 +100,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        if (this.base_hourly_fee == value)
+        if (this.__pbn__base_hourly_fee == value)
           return;
         __pbn__base_hourly_fee = value;
 		OnPropertyChanged();
@@ -124,7 +122,7 @@ namespace DRASANEX.Draneto.Network
       {
         // Zone flags read false when unset, so false and never-sent look the same to readers of
         // the property.
-        if (this.is_current_zone_allowed_for_small_business == value)
+        if (this.__pbn__is_current_zone_allowed_for_small_business == value)
           return;
         __pbn__is_current_zone_allowed_for_small_business = value;
 		OnPropertyChanged();
@@ -144,7 +142,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        if (this.is_home_zone_allowed_for_small_business == value)
+        if (this.__pbn__is_home_zone_allowed_for_small_business == value)
           return;
         __pbn__is_home_zone_allowed_for_small_business = value;
 		OnPropertyChanged();

@@ -183,7 +183,7 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		// from "not sent".
 		set
 		{
-			if (available_trait_slots != value)
+			if (__pbn__available_trait_slots != value)
 			{
 				__pbn__available_trait_slots = value;
 				OnPropertyChanged("available_trait_slots");
@@ -269,7 +269,7 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (is_female != value)
+			if (__pbn__is_female != value)
 			{
 				__pbn__is_female = value;
 				OnPropertyChanged("is_female");
@@ -297,10 +297,10 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		{
 			return __pbn__current_aspiration_id.GetValueOrDefault();
 		}
-		// Setting 0 while unset does not mark the field as set, so it stays omitted.
+		// Setting 0 while unset marks the field as set, so it is written.
 		set
 		{
-			if (current_aspiration_id != value)
+			if (__pbn__current_aspiration_id != value)
 			{
 				__pbn__current_aspiration_id = value;
 				OnPropertyChanged("current_aspiration_id");
@@ -327,7 +327,7 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (current_aspiration_trait_id != value)
+			if (__pbn__current_aspiration_trait_id != value)
 			{
 				__pbn__current_aspiration_trait_id = value;
 				OnPropertyChanged("current_aspiration_trait_id");
@@ -354,7 +354,7 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (replace_trait_id != value)
+			if (__pbn__replace_trait_id != value)
 			{
 				__pbn__replace_trait_id = value;
 				OnPropertyChanged("replace_trait_id");
@@ -381,7 +381,7 @@ public class SimPersonalityAssignmentDialog : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (reward_trait_id != value)
+			if (__pbn__reward_trait_id != value)
 			{
 				__pbn__reward_trait_id = value;
 				OnPropertyChanged("reward_trait_id");

@@ -29,7 +29,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SkillDelete skillDelete = this;
-				if (skill_id != value)
+				if (__pbn__skill_id != value)
 				{
 					__pbn__skill_id = value;
 					skillDelete.OnPropertyChanged("skill_id");

@@ -73,9 +73,8 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SkillProgressUpdate skillProgressUpdate = this;
-				// Assigning 0 to an unset value keeps it unset, so it is still left out of the
-				// output.
-				if (curr_points != value)
+				// Assigning 0 to an unset value stores it, so it is written.
+				if (__pbn__curr_points != value)
 				{
 					__pbn__curr_points = value;
 					skillProgressUpdate.OnPropertyChanged("curr_points");
@@ -106,7 +105,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				SkillProgressUpdate skillProgressUpdate = this;
-				if (hide_progress_bar != value)
+				if (__pbn__hide_progress_bar != value)
 				{
 					__pbn__hide_progress_bar = value;
 					skillProgressUpdate.OnPropertyChanged("hide_progress_bar");

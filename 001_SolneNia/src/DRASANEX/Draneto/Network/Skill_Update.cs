@@ -72,9 +72,9 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				Skill_Update skill_Update = this;
-				// The check goes through the getter, so assigning 0 to an unset sim_id leaves it
-				// unset and raises nothing.
-				if (sim_id != value)
+				// The check reads the backing field, so assigning 0 to an unset sim_id stores it
+				// and raises a change.
+				if (__pbn__sim_id != value)
 				{
 					__pbn__sim_id = value;
 					skill_Update.OnPropertyChanged("sim_id");

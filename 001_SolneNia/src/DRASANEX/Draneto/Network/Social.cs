@@ -14,7 +14,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong sim_id
 		{
 			get { return __pbn__sim_id ?? default(ulong); }
-			set { if (this.sim_id != value) { __pbn__sim_id = value; OnPropertyChanged("sim_id"); } }
+			set { if (this.__pbn__sim_id != value) { __pbn__sim_id = value; OnPropertyChanged("sim_id"); } }
 		}
 		public bool ShouldSerializesim_id() { return __pbn__sim_id != null; }
 		public void Resetsim_id() { __pbn__sim_id = null; }
@@ -41,14 +41,13 @@ namespace DRASANEX.Draneto.Network
 		private ulong[] _objectivesCompleted;
 
 		/// <summary>
-		/// Assigning false to an unset init_message keeps it unset, so it is omitted and reads back
-		/// as the same false default.
+		/// Assigning false to an unset init_message stores it, so it is written.
 		/// </summary>
 		[ProtoMember(4)]
 		public bool init_message
 		{
 			get { return __pbn__init_message ?? default(bool); }
-			set { if (this.init_message != value) { __pbn__init_message = value; OnPropertyChanged("init_message"); } }
+			set { if (this.__pbn__init_message != value) { __pbn__init_message = value; OnPropertyChanged("init_message"); } }
 		}
 		public bool ShouldSerializeinit_message() { return __pbn__init_message != null; }
 		public void Resetinit_message() { __pbn__init_message = null; }
@@ -112,7 +111,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong sim_id
 		{
 			get { return __pbn__sim_id ?? default(ulong); }
-			set { if (this.sim_id != value) { __pbn__sim_id = value; OnPropertyChanged("sim_id"); } }
+			set { if (this.__pbn__sim_id != value) { __pbn__sim_id = value; OnPropertyChanged("sim_id"); } }
 		}
 		public bool ShouldSerializesim_id() { return __pbn__sim_id != null; }
 		public void Resetsim_id() { __pbn__sim_id = null; }
@@ -122,7 +121,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong timed_aspiration_id
 		{
 			get { return __pbn__timed_aspiration_id ?? default(ulong); }
-			set { if (this.timed_aspiration_id != value) { __pbn__timed_aspiration_id = value; OnPropertyChanged("timed_aspiration_id"); } }
+			set { if (this.__pbn__timed_aspiration_id != value) { __pbn__timed_aspiration_id = value; OnPropertyChanged("timed_aspiration_id"); } }
 		}
 		public bool ShouldSerializetimed_aspiration_id() { return __pbn__timed_aspiration_id != null; }
 		public void Resettimed_aspiration_id() { __pbn__timed_aspiration_id = null; }
@@ -136,7 +135,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong timed_aspiration_end_time
 		{
 			get { return __pbn__timed_aspiration_end_time ?? default(ulong); }
-			set { if (this.timed_aspiration_end_time != value) { __pbn__timed_aspiration_end_time = value; OnPropertyChanged("timed_aspiration_end_time"); } }
+			set { if (this.__pbn__timed_aspiration_end_time != value) { __pbn__timed_aspiration_end_time = value; OnPropertyChanged("timed_aspiration_end_time"); } }
 		}
 		public bool ShouldSerializetimed_aspiration_end_time() { return __pbn__timed_aspiration_end_time != null; }
 		public void Resettimed_aspiration_end_time() { __pbn__timed_aspiration_end_time = null; }
@@ -146,7 +145,7 @@ namespace DRASANEX.Draneto.Network
 		public ulong timed_aspiration_type
 		{
 			get { return __pbn__timed_aspiration_type ?? default(ulong); }
-			set { if (this.timed_aspiration_type != value) { __pbn__timed_aspiration_type = value; OnPropertyChanged("timed_aspiration_type"); } }
+			set { if (this.__pbn__timed_aspiration_type != value) { __pbn__timed_aspiration_type = value; OnPropertyChanged("timed_aspiration_type"); } }
 		}
 		public bool ShouldSerializetimed_aspiration_type() { return __pbn__timed_aspiration_type != null; }
 		public void Resettimed_aspiration_type() { __pbn__timed_aspiration_type = null; }

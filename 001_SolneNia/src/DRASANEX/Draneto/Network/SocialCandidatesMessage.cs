@@ -43,10 +43,10 @@ namespace DRASANEX.Draneto.Network
         public uint views_count
         {
             get => __pbn__views_count ?? default;
-            // The comparison goes through the getter, so assigning 0 while unset does nothing and
-            // ShouldSerialize stays false. The same applies to every uint, bool and ulong field
+            // The comparison reads the backing field, so assigning 0 while unset stores it and
+            // ShouldSerialize turns true. The same applies to every uint, bool and ulong field
             // below.
-            set { if (views_count == value) { return; } __pbn__views_count = value; OnPropertyChanged(); }
+            set { if (__pbn__views_count == value) { return; } __pbn__views_count = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeviews_count() => __pbn__views_count.HasValue;
@@ -60,7 +60,7 @@ namespace DRASANEX.Draneto.Network
         public uint wins_count
         {
             get => __pbn__wins_count ?? default;
-            set { if (wins_count == value) { return; } __pbn__wins_count = value; OnPropertyChanged(); }
+            set { if (__pbn__wins_count == value) { return; } __pbn__wins_count = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializewins_count() => __pbn__wins_count.HasValue;
@@ -71,7 +71,7 @@ namespace DRASANEX.Draneto.Network
         public uint platform
         {
             get => __pbn__platform ?? default;
-            set { if (platform == value) { return; } __pbn__platform = value; OnPropertyChanged(); }
+            set { if (__pbn__platform == value) { return; } __pbn__platform = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeplatform() => __pbn__platform.HasValue;
@@ -82,7 +82,7 @@ namespace DRASANEX.Draneto.Network
         public uint category
         {
             get => __pbn__category ?? default;
-            set { if (category == value) { return; } __pbn__category = value; OnPropertyChanged(); }
+            set { if (__pbn__category == value) { return; } __pbn__category = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializecategory() => __pbn__category.HasValue;
@@ -92,10 +92,10 @@ namespace DRASANEX.Draneto.Network
         [ProtoMember(6)]
         public bool was_reported
         {
-            // Assigning false while unset does nothing, so was_reported stays absent; it still
+            // Assigning false while unset stores it, so was_reported becomes present; it still
             // reads as false.
             get => __pbn__was_reported ?? default;
-            set { if (was_reported == value) { return; } __pbn__was_reported = value; OnPropertyChanged(); }
+            set { if (__pbn__was_reported == value) { return; } __pbn__was_reported = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializewas_reported() => __pbn__was_reported.HasValue;
@@ -106,7 +106,7 @@ namespace DRASANEX.Draneto.Network
         public ulong expires_epoch_sec
         {
             get => __pbn__expires_epoch_sec ?? default;
-            set { if (expires_epoch_sec == value) { return; } __pbn__expires_epoch_sec = value; OnPropertyChanged(); }
+            set { if (__pbn__expires_epoch_sec == value) { return; } __pbn__expires_epoch_sec = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeexpires_epoch_sec() => __pbn__expires_epoch_sec.HasValue;
@@ -142,7 +142,7 @@ namespace DRASANEX.Draneto.Network
         public uint count
         {
             get => __pbn__count ?? default;
-            set { if (count == value) { return; } __pbn__count = value; OnPropertyChanged(); }
+            set { if (__pbn__count == value) { return; } __pbn__count = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializecount() => __pbn__count.HasValue;
@@ -153,7 +153,7 @@ namespace DRASANEX.Draneto.Network
         public uint platform_restriction
         {
             get => __pbn__platform_restriction ?? default;
-            set { if (platform_restriction == value) { return; } __pbn__platform_restriction = value; OnPropertyChanged(); }
+            set { if (__pbn__platform_restriction == value) { return; } __pbn__platform_restriction = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeplatform_restriction() => __pbn__platform_restriction.HasValue;
@@ -164,7 +164,7 @@ namespace DRASANEX.Draneto.Network
         public uint category_restriction
         {
             get => __pbn__category_restriction ?? default;
-            set { if (category_restriction == value) { return; } __pbn__category_restriction = value; OnPropertyChanged(); }
+            set { if (__pbn__category_restriction == value) { return; } __pbn__category_restriction = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializecategory_restriction() => __pbn__category_restriction.HasValue;
@@ -175,9 +175,9 @@ namespace DRASANEX.Draneto.Network
         [global::System.ComponentModel.DefaultValue("")]
         public string challenge
         {
-            // Unset reads as "", but the setter compares the raw field. Assigning "" while unset
-            // therefore marks it set, and ShouldSerializechallenge returns true, so an empty
-            // string is sent. Contrast count, where assigning 0 while unset is ignored.
+            // Unset reads as "", and the setter compares the raw field. Assigning "" while unset
+            // therefore marks it set, and ShouldSerializechallenge returns true, so an empty string
+            // is sent.
             get => __pbn__challenge ?? "";
             set { if (string.Equals(__pbn__challenge, value, global::System.StringComparison.Ordinal)) return; __pbn__challenge = value; OnPropertyChanged(); }
         }
@@ -202,7 +202,7 @@ namespace DRASANEX.Draneto.Network
         public ulong expire_epoch_secs
         {
             get => __pbn__expire_epoch_secs ?? default;
-            set { if (expire_epoch_secs == value) { return; } __pbn__expire_epoch_secs = value; OnPropertyChanged(); }
+            set { if (__pbn__expire_epoch_secs == value) { return; } __pbn__expire_epoch_secs = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializeexpire_epoch_secs() => __pbn__expire_epoch_secs.HasValue;

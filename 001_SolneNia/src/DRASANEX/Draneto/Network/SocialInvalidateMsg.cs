@@ -23,9 +23,9 @@ namespace DRASANEX.Draneto.Network
         public uint cache_index
         {
             get => __pbn__cache_index ?? default;
-            // The comparison goes through the getter, so assigning 0 while unset does nothing and
-            // the field stays unsent.
-            set { if (cache_index == value) { return; } __pbn__cache_index = value; OnPropertyChanged(); }
+            // The comparison reads the backing field, so assigning 0 while unset stores it and it
+            // is sent.
+            set { if (__pbn__cache_index == value) { return; } __pbn__cache_index = value; OnPropertyChanged(); }
         }
 
         public bool ShouldSerializecache_index() => __pbn__cache_index.HasValue;

@@ -28,9 +28,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Assigning 0 to an unset field does not mark it set, so 0 cannot be written out
-				// through this setter.
-				if (state_name_hash != value)
+				// Assigning 0 to an unset field marks it set, so 0 is written out.
+				if (__pbn__state_name_hash != value)
 				{
 					__pbn__state_name_hash = value;
 					this.OnPropertyChanged(nameof(state_name_hash));
@@ -58,9 +57,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Same rule: the comparison goes through the getter, so an unset field and 0 look
-				// identical here.
-				if (value_name_hash != value)
+				// Same rule: the comparison reads the backing field, so assigning 0 to an unset
+				// field stores it.
+				if (__pbn__value_name_hash != value)
 				{
 					__pbn__value_name_hash = value;
 					this.OnPropertyChanged(nameof(value_name_hash));

@@ -29,9 +29,8 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// A value equal to the current getter result, including 0 on an unset field,
-				// leaves the field unset.
-				if (name_hash != value)
+				// A value equal to the stored one is ignored; 0 on an unset field is stored.
+				if (__pbn__name_hash != value)
 				{
 					__pbn__name_hash = value;
 					this.OnPropertyChanged(nameof(name_hash));
@@ -60,7 +59,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				// NaN compares unequal to itself, so assigning NaN always marks a change.
-				if (this.value != value)
+				if (this.__pbn__value != value)
 				{
 					__pbn__value = value;
 					this.OnPropertyChanged(nameof(this.value));

@@ -22,13 +22,13 @@ namespace DRASANEX.Draneto.Network
             => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         /// <summary>
-        /// While unset, the getter returns FREEFORMPHOTO, and the setter compares the new value
-        /// with the getter. So assigning FREEFORMPHOTO to an unset field stores nothing, keeps it
-        /// unset and raises no notice. Keep DefaultValue and the ?? fallback in agreement.
+        /// While unset, the getter returns FREEFORMPHOTO. The setter compares the new value with
+        /// the backing field, so assigning FREEFORMPHOTO to an unset field stores it and raises a
+        /// notice. Keep DefaultValue and the ?? fallback in agreement.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.CameraMode.FREEFORMPHOTO)]
-        public TakePhoto.CameraMode camera_mode { get => __pbn__camera_mode ?? TakePhoto.CameraMode.FREEFORMPHOTO; set { var prevState = this; if (camera_mode != value) { __pbn__camera_mode = value; OnPropertyChanged(nameof(camera_mode)); } } }
+        public TakePhoto.CameraMode camera_mode { get => __pbn__camera_mode ?? TakePhoto.CameraMode.FREEFORMPHOTO; set { var prevState = this; if (__pbn__camera_mode != value) { __pbn__camera_mode = value; OnPropertyChanged(nameof(camera_mode)); } } }
         /// <summary>
         /// protobuf-net calls ShouldSerialize{name} by convention. A value that has once been
         /// stored stays stored and is written, even after it is set back to the default.
@@ -43,20 +43,20 @@ namespace DRASANEX.Draneto.Network
 
         [global::ProtoBuf.ProtoMember(2)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.ZoomCapability.NONE)]
-        public TakePhoto.ZoomCapability zoom_capability { get => __pbn__zoom_capability ?? TakePhoto.ZoomCapability.NONE; set { var prevState = this; if (zoom_capability != value) { __pbn__zoom_capability = value; OnPropertyChanged(nameof(zoom_capability)); } } }
+        public TakePhoto.ZoomCapability zoom_capability { get => __pbn__zoom_capability ?? TakePhoto.ZoomCapability.NONE; set { var prevState = this; if (__pbn__zoom_capability != value) { __pbn__zoom_capability = value; OnPropertyChanged(nameof(zoom_capability)); } } }
         public bool ShouldSerializezoom_capability() => __pbn__zoom_capability != null;
         public void Resetzoom_capability() => __pbn__zoom_capability = null;
         private TakePhoto.ZoomCapability? __pbn__zoom_capability;
 
         [global::ProtoBuf.ProtoMember(3)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.CameraQuality.CHEAP)]
-        public TakePhoto.CameraQuality camera_quality { get => __pbn__camera_quality ?? TakePhoto.CameraQuality.CHEAP; set { var prevState = this; if (camera_quality != value) { __pbn__camera_quality = value; OnPropertyChanged(nameof(camera_quality)); } } }
+        public TakePhoto.CameraQuality camera_quality { get => __pbn__camera_quality ?? TakePhoto.CameraQuality.CHEAP; set { var prevState = this; if (__pbn__camera_quality != value) { __pbn__camera_quality = value; OnPropertyChanged(nameof(camera_quality)); } } }
         public bool ShouldSerializecamera_quality() => __pbn__camera_quality != null;
         public void Resetcamera_quality() => __pbn__camera_quality = null;
         private TakePhoto.CameraQuality? __pbn__camera_quality;
 
         [global::ProtoBuf.ProtoMember(4)]
-        public bool hide_photographer { get => __pbn__hide_photographer ?? false; set { var prevState = this; if (hide_photographer != value) { __pbn__hide_photographer = value; OnPropertyChanged(nameof(hide_photographer)); } } }
+        public bool hide_photographer { get => __pbn__hide_photographer ?? false; set { var prevState = this; if (__pbn__hide_photographer != value) { __pbn__hide_photographer = value; OnPropertyChanged(nameof(hide_photographer)); } } }
         public bool ShouldSerializehide_photographer() => __pbn__hide_photographer != null;
         public void Resethide_photographer() => __pbn__hide_photographer = null;
         private bool? __pbn__hide_photographer;
@@ -66,16 +66,16 @@ namespace DRASANEX.Draneto.Network
         /// every time, even when NaN is already held.
         /// </summary>
         [global::ProtoBuf.ProtoMember(5)]
-        public float success_chance { get => __pbn__success_chance ?? 0; set { var prevState = this; if (success_chance != value) { __pbn__success_chance = value; OnPropertyChanged(nameof(success_chance)); } } }
+        public float success_chance { get => __pbn__success_chance ?? 0; set { var prevState = this; if (__pbn__success_chance != value) { __pbn__success_chance = value; OnPropertyChanged(nameof(success_chance)); } } }
         public bool ShouldSerializesuccess_chance() => __pbn__success_chance != null;
         public void Resetsuccess_chance() => __pbn__success_chance = null;
         private float? __pbn__success_chance;
 
         /// <summary>
-        /// Unlike the value-type fields, this compares against the backing field, not the getter.
-        /// Assigning "" to an unset field stores it and marks it for serialization. Assigning null
-        /// clears presence and still raises a notice. The comparison is ordinal, so a change in
-        /// case alone counts as a change.
+        /// This compares against the backing field, not the getter. Assigning "" to an unset field
+        /// stores it and marks it for serialization. Assigning null clears presence and still
+        /// raises a notice. The comparison is ordinal, so a change in case alone counts as a
+        /// change.
         /// </summary>
         [global::ProtoBuf.ProtoMember(6)]
         [global::System.ComponentModel.DefaultValue("")]
@@ -85,20 +85,20 @@ namespace DRASANEX.Draneto.Network
         private string? __pbn__camera_position_bone_name;
 
         [global::ProtoBuf.ProtoMember(8)]
-        public bool filters_disabled { get => __pbn__filters_disabled ?? false; set { var prevState = this; if (filters_disabled != value) { __pbn__filters_disabled = value; OnPropertyChanged(nameof(filters_disabled)); } } }
+        public bool filters_disabled { get => __pbn__filters_disabled ?? false; set { var prevState = this; if (__pbn__filters_disabled != value) { __pbn__filters_disabled = value; OnPropertyChanged(nameof(filters_disabled)); } } }
         public bool ShouldSerializefilters_disabled() => __pbn__filters_disabled != null;
         public void Resetfilters_disabled() => __pbn__filters_disabled = null;
         private bool? __pbn__filters_disabled;
 
         [global::ProtoBuf.ProtoMember(9)]
-        public bool single_shot_mode { get => __pbn__single_shot_mode ?? false; set { var prevState = this; if (single_shot_mode != value) { __pbn__single_shot_mode = value; OnPropertyChanged(nameof(single_shot_mode)); } } }
+        public bool single_shot_mode { get => __pbn__single_shot_mode ?? false; set { var prevState = this; if (__pbn__single_shot_mode != value) { __pbn__single_shot_mode = value; OnPropertyChanged(nameof(single_shot_mode)); } } }
         public bool ShouldSerializesingle_shot_mode() => __pbn__single_shot_mode != null;
         public void Resetsingle_shot_mode() => __pbn__single_shot_mode = null;
         private bool? __pbn__single_shot_mode;
 
         [global::ProtoBuf.ProtoMember(10)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.PhotoSize.SMALL)]
-        public TakePhoto.PhotoSize painting_size { get => __pbn__painting_size ?? TakePhoto.PhotoSize.SMALL; set { var prevState = this; if (painting_size != value) { __pbn__painting_size = value; OnPropertyChanged(nameof(painting_size)); } } }
+        public TakePhoto.PhotoSize painting_size { get => __pbn__painting_size ?? TakePhoto.PhotoSize.SMALL; set { var prevState = this; if (__pbn__painting_size != value) { __pbn__painting_size = value; OnPropertyChanged(nameof(painting_size)); } } }
         public bool ShouldSerializepainting_size() => __pbn__painting_size != null;
         public void Resetpainting_size() => __pbn__painting_size = null;
         private TakePhoto.PhotoSize? __pbn__painting_size;
@@ -116,19 +116,19 @@ namespace DRASANEX.Draneto.Network
         /// number.
         /// </summary>
         [global::ProtoBuf.ProtoMember(12, DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-        public ulong camera_position_bone_object { get => __pbn__camera_position_bone_object ?? default; set { var prevState = this; if (camera_position_bone_object != value) { __pbn__camera_position_bone_object = value; OnPropertyChanged(nameof(camera_position_bone_object)); } } }
+        public ulong camera_position_bone_object { get => __pbn__camera_position_bone_object ?? default; set { var prevState = this; if (__pbn__camera_position_bone_object != value) { __pbn__camera_position_bone_object = value; OnPropertyChanged(nameof(camera_position_bone_object)); } } }
         public bool ShouldSerializecamera_position_bone_object() => __pbn__camera_position_bone_object != null;
         public void Resetcamera_position_bone_object() => __pbn__camera_position_bone_object = null;
         private ulong? __pbn__camera_position_bone_object;
 
         [global::ProtoBuf.ProtoMember(13, DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-        public ulong target_object { get => __pbn__target_object ?? default; set { var prevState = this; if (target_object != value) { __pbn__target_object = value; OnPropertyChanged(nameof(target_object)); } } }
+        public ulong target_object { get => __pbn__target_object ?? default; set { var prevState = this; if (__pbn__target_object != value) { __pbn__target_object = value; OnPropertyChanged(nameof(target_object)); } } }
         public bool ShouldSerializetarget_object() => __pbn__target_object != null;
         public void Resettarget_object() => __pbn__target_object = null;
         private ulong? __pbn__target_object;
 
         [global::ProtoBuf.ProtoMember(14)]
-        public uint num_photos_per_session { get => __pbn__num_photos_per_session ?? default; set { var prevState = this; if (num_photos_per_session != value) { __pbn__num_photos_per_session = value; OnPropertyChanged(nameof(num_photos_per_session)); } } }
+        public uint num_photos_per_session { get => __pbn__num_photos_per_session ?? default; set { var prevState = this; if (__pbn__num_photos_per_session != value) { __pbn__num_photos_per_session = value; OnPropertyChanged(nameof(num_photos_per_session)); } } }
         public bool ShouldSerializenum_photos_per_session() => __pbn__num_photos_per_session != null;
         public void Resetnum_photos_per_session() => __pbn__num_photos_per_session = null;
         private uint? __pbn__num_photos_per_session;
@@ -141,13 +141,12 @@ namespace DRASANEX.Draneto.Network
         public Vector3 camera_position_offset { get => __pbn__camera_position_offset; set { var prevState = this; if (!object.Equals(__pbn__camera_position_offset, value)) { __pbn__camera_position_offset = value; OnPropertyChanged(nameof(camera_position_offset)); } } }
 
         /// <summary>
-        /// An unset field reads true, so Reset puts it back to true, and assigning true to an unset
-        /// field leaves it unset. The same holds for allow_change_orientation and
-        /// allow_change_size.
+        /// An unset field reads true, so Reset puts it back to true; assigning true to an unset
+        /// field stores it. The same holds for allow_change_orientation and allow_change_size.
         /// </summary>
         [global::ProtoBuf.ProtoMember(16)]
         [global::System.ComponentModel.DefaultValue(true)]
-        public bool rotate_target { get => __pbn__rotate_target ?? true; set { var prevState = this; if (rotate_target != value) { __pbn__rotate_target = value; OnPropertyChanged(nameof(rotate_target)); } } }
+        public bool rotate_target { get => __pbn__rotate_target ?? true; set { var prevState = this; if (__pbn__rotate_target != value) { __pbn__rotate_target = value; OnPropertyChanged(nameof(rotate_target)); } } }
         public bool ShouldSerializerotate_target() => __pbn__rotate_target != null;
         public void Resetrotate_target() => __pbn__rotate_target = null;
         private bool? __pbn__rotate_target;
@@ -162,7 +161,7 @@ namespace DRASANEX.Draneto.Network
 
         [global::ProtoBuf.ProtoMember(20)]
         [global::System.ComponentModel.DefaultValue(false)]
-        public bool randomize_target_sim_order { get => __pbn__randomize_target_sim_order ?? false; set { var prevState = this; if (randomize_target_sim_order != value) { __pbn__randomize_target_sim_order = value; OnPropertyChanged(nameof(randomize_target_sim_order)); } } }
+        public bool randomize_target_sim_order { get => __pbn__randomize_target_sim_order ?? false; set { var prevState = this; if (__pbn__randomize_target_sim_order != value) { __pbn__randomize_target_sim_order = value; OnPropertyChanged(nameof(randomize_target_sim_order)); } } }
         public bool ShouldSerializerandomize_target_sim_order() => __pbn__randomize_target_sim_order != null;
         public void Resetrandomize_target_sim_order() => __pbn__randomize_target_sim_order = null;
         private bool? __pbn__randomize_target_sim_order;
@@ -170,28 +169,28 @@ namespace DRASANEX.Draneto.Network
 
         [global::ProtoBuf.ProtoMember(21)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.PhotoSize.SMALL)]
-        public TakePhoto.PhotoSize puzzle_size { get => __pbn__puzzle_size ?? TakePhoto.PhotoSize.SMALL; set { var prevState = this; if (puzzle_size != value) { __pbn__puzzle_size = value; OnPropertyChanged(nameof(puzzle_size)); } } }
+        public TakePhoto.PhotoSize puzzle_size { get => __pbn__puzzle_size ?? TakePhoto.PhotoSize.SMALL; set { var prevState = this; if (__pbn__puzzle_size != value) { __pbn__puzzle_size = value; OnPropertyChanged(nameof(puzzle_size)); } } }
         public bool ShouldSerializepuzzle_size() => __pbn__puzzle_size != null;
         public void Resetpuzzle_size() => __pbn__puzzle_size = null;
         private TakePhoto.PhotoSize? __pbn__puzzle_size;
 
         [global::ProtoBuf.ProtoMember(22)]
         [global::System.ComponentModel.DefaultValue(TakePhoto.PhotoOrientation.LANDSCAPE)]
-        public TakePhoto.PhotoOrientation orientation { get => __pbn__orientation ?? TakePhoto.PhotoOrientation.LANDSCAPE; set { var prevState = this; if (orientation != value) { __pbn__orientation = value; OnPropertyChanged(nameof(orientation)); } } }
+        public TakePhoto.PhotoOrientation orientation { get => __pbn__orientation ?? TakePhoto.PhotoOrientation.LANDSCAPE; set { var prevState = this; if (__pbn__orientation != value) { __pbn__orientation = value; OnPropertyChanged(nameof(orientation)); } } }
         public bool ShouldSerializeorientation() => __pbn__orientation != null;
         public void Resetorientation() => __pbn__orientation = null;
         private TakePhoto.PhotoOrientation? __pbn__orientation;
 
         [global::ProtoBuf.ProtoMember(23)]
         [global::System.ComponentModel.DefaultValue(true)]
-        public bool allow_change_orientation { get => __pbn__allow_change_orientation ?? true; set { var prevState = this; if (allow_change_orientation != value) { __pbn__allow_change_orientation = value; OnPropertyChanged(nameof(allow_change_orientation)); } } }
+        public bool allow_change_orientation { get => __pbn__allow_change_orientation ?? true; set { var prevState = this; if (__pbn__allow_change_orientation != value) { __pbn__allow_change_orientation = value; OnPropertyChanged(nameof(allow_change_orientation)); } } }
         public bool ShouldSerializeallow_change_orientation() => __pbn__allow_change_orientation != null;
         public void Resetallow_change_orientation() => __pbn__allow_change_orientation = null;
         private bool? __pbn__allow_change_orientation;
 
         [global::ProtoBuf.ProtoMember(24)]
         [global::System.ComponentModel.DefaultValue(true)]
-        public bool allow_change_size { get => __pbn__allow_change_size ?? true; set { var prevState = this; if (allow_change_size != value) { __pbn__allow_change_size = value; OnPropertyChanged(nameof(allow_change_size)); } } }
+        public bool allow_change_size { get => __pbn__allow_change_size ?? true; set { var prevState = this; if (__pbn__allow_change_size != value) { __pbn__allow_change_size = value; OnPropertyChanged(nameof(allow_change_size)); } } }
         public bool ShouldSerializeallow_change_size() => __pbn__allow_change_size != null;
         public void Resetallow_change_size() => __pbn__allow_change_size = null;
         private bool? __pbn__allow_change_size;

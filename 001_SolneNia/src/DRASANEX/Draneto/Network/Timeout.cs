@@ -33,9 +33,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Compares against the getter, so assigning 0 to an unset field changes nothing,
-				// leaves it unset, and raises no notification.
-				if (timeout_bit_id_hash != value)
+				// Compares the backing field, so assigning 0 to an unset field stores it and raises
+				// a notification.
+				if (__pbn__timeout_bit_id_hash != value)
 				{
 					this.__pbn__timeout_bit_id_hash = value;
 					this.OnPropertyChanged(nameof(timeout_bit_id_hash));
@@ -67,7 +67,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (elapsed_time != value)
+				if (__pbn__elapsed_time != value)
 				{
 					__pbn__elapsed_time = value;
 					this.OnPropertyChanged(nameof(elapsed_time));

@@ -35,9 +35,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Compares with the effective value. Assigning the default to an unset field
-				// stores nothing, raises no notice and leaves the field unwritten.
-				if (this.panel_type == value)
+				// Compares the backing field. Assigning the default to an unset field stores it,
+				// raises a notice and the field is written.
+				if (this.__pbn__panel_type == value)
 				{
 					return;
 				}
@@ -84,7 +84,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (this.stay_open == value)
+				if (this.__pbn__stay_open == value)
 				{
 					return;
 				}

@@ -55,9 +55,9 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			// This compares against the getter, which reports 0 while unset. Assigning 0 to an
-			// unset field therefore leaves it unset, and it is still omitted.
-			if (career_uid != value)
+			// This compares the backing field, not the getter that reports 0 while unset. Assigning
+			// 0 to an unset field therefore stores it, and it is written.
+			if (__pbn__career_uid != value)
 			{
 				__pbn__career_uid = value;
 				OnPropertyChanged("career_uid");
@@ -91,7 +91,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (career_level != value)
+			if (__pbn__career_level != value)
 			{
 				__pbn__career_level = value;
 				OnPropertyChanged("career_level");
@@ -118,7 +118,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (career_track != value)
+			if (__pbn__career_track != value)
 			{
 				__pbn__career_track = value;
 				OnPropertyChanged("career_track");
@@ -145,7 +145,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (user_career_level != value)
+			if (__pbn__user_career_level != value)
 			{
 				__pbn__user_career_level = value;
 				OnPropertyChanged("user_career_level");
@@ -172,7 +172,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (sim_id != value)
+			if (__pbn__sim_id != value)
 			{
 				__pbn__sim_id = value;
 				OnPropertyChanged("sim_id");
@@ -199,7 +199,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (paid_time_off_available != value)
+			if (__pbn__paid_time_off_available != value)
 			{
 				__pbn__paid_time_off_available = value;
 				OnPropertyChanged("paid_time_off_available");
@@ -248,7 +248,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (paid_time_off_disabled != value)
+			if (__pbn__paid_time_off_disabled != value)
 			{
 				__pbn__paid_time_off_disabled = value;
 				OnPropertyChanged("paid_time_off_disabled");
@@ -275,7 +275,7 @@ public class UiCareerNotificationArgs : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (schedule_shift_type != value)
+			if (__pbn__schedule_shift_type != value)
 			{
 				__pbn__schedule_shift_type = value;
 				OnPropertyChanged("schedule_shift_type");

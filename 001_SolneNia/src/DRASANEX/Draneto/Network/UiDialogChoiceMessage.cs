@@ -2,9 +2,8 @@ using EA.Draneto.Network;
 namespace DRASANEX.Draneto.Network
 {
   /// <summary>
-  /// One choice in a dialog. Nullable-backed scalars count as set only once read from data or
-  /// assigned a value that differs from the one the getter shows. String and message fields count
-  /// as set whenever they are non-null.
+  /// One choice in a dialog. Nullable-backed scalars count as set once read from data or assigned
+  /// any value. String and message fields count as set whenever they are non-null.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
   public class UiDialogChoiceMessage : global::SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -47,10 +46,9 @@ namespace DRASANEX.Draneto.Network
     public UiDialogChoiceMessage.UiDialogChoiceUiRequest ui_request
     {
       get { return __pbn__ui_request ?? UiDialogChoiceMessage.UiDialogChoiceUiRequest.NO_REQUEST; }
-      // Compares against the effective value, so assigning NO_REQUEST while unset is ignored: the
-      // field stays unset, raises no notification and is not written. Once the field holds another
-      // value, assigning NO_REQUEST stores it and it is then written explicitly.
-      set { if (this.ui_request == value) return; this.__pbn__ui_request = value; this.OnPropertyChanged("ui_request"); }
+      // Compares the backing field, so assigning NO_REQUEST while unset stores it and raises a
+      // notification, and it is then written explicitly.
+      set { if (this.__pbn__ui_request == value) return; this.__pbn__ui_request = value; this.OnPropertyChanged("ui_request"); }
     }
     /// <summary>
     /// protobuf-net calls this to decide whether to emit field 3. It reports presence, not whether
@@ -113,9 +111,9 @@ namespace DRASANEX.Draneto.Network
     public string audio_event_name
     {
       get { return __pbn__audio_event_name ?? ""; }
-      // Unlike the enum setter, this compares the backing field rather than the getter. Assigning
-      // "" while unset stores "" and marks the field set. Assigning null clears it like
-      // Resetaudio_event_name but, unlike the Reset method, raises a notification.
+      // This compares the backing field rather than the getter. Assigning "" while unset stores ""
+      // and marks the field set. Assigning null clears it like Resetaudio_event_name but, unlike
+      // the Reset method, raises a notification.
       set { if (string.Equals(this.__pbn__audio_event_name, value, global::System.StringComparison.Ordinal)) return; this.__pbn__audio_event_name = value; this.OnPropertyChanged("audio_event_name"); }
     }
     public bool ShouldSerializeaudio_event_name() => __pbn__audio_event_name != null;

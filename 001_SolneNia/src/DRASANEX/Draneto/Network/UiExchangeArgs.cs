@@ -19,10 +19,9 @@ namespace DRASANEX.Draneto.Network
     public ulong item_id
     {
       get { return __pbn__item_id ?? default(ulong); }
-      // Compares against the effective value, so assigning 0 while unset is ignored and nothing is
-      // written. An explicit 0 is held only after reading one, or after assigning a nonzero value
-      // and then 0. The same holds for every nullable scalar in this class.
-      set { if (this.item_id == value) return; this.__pbn__item_id = value; this.OnPropertyChanged("item_id"); }
+      // Compares the backing field, so assigning 0 while unset stores it and it is written. The
+      // same holds for every nullable scalar in this class.
+      set { if (this.__pbn__item_id == value) return; this.__pbn__item_id = value; this.OnPropertyChanged("item_id"); }
     }
     public bool ShouldSerializeitem_id() => __pbn__item_id != null;
     public void Resetitem_id() => __pbn__item_id = null;
@@ -33,7 +32,7 @@ namespace DRASANEX.Draneto.Network
     public ExchangeItemTypes item_type
     {
       get { return __pbn__item_type ?? ExchangeItemTypes.EXCHANGE_INVALIDTYPE; }
-      set { if (this.item_type == value) return; this.__pbn__item_type = value; this.OnPropertyChanged("item_type"); }
+      set { if (this.__pbn__item_type == value) return; this.__pbn__item_type = value; this.OnPropertyChanged("item_type"); }
     }
     public bool ShouldSerializeitem_type() => __pbn__item_type != null;
     public void Resetitem_type() => __pbn__item_type = null;
@@ -43,7 +42,7 @@ namespace DRASANEX.Draneto.Network
     public bool is_favorite
     {
       get { return __pbn__is_favorite ?? default(bool); }
-      set { if (this.is_favorite == value) return; this.__pbn__is_favorite = value; this.OnPropertyChanged("is_favorite"); }
+      set { if (this.__pbn__is_favorite == value) return; this.__pbn__is_favorite = value; this.OnPropertyChanged("is_favorite"); }
     }
     public bool ShouldSerializeis_favorite() => __pbn__is_favorite != null;
     public void Resetis_favorite() => __pbn__is_favorite = null;
@@ -53,7 +52,7 @@ namespace DRASANEX.Draneto.Network
     public ulong creator_id
     {
       get { return __pbn__creator_id ?? default(ulong); }
-      set { if (this.creator_id == value) return; this.__pbn__creator_id = value; this.OnPropertyChanged("creator_id"); }
+      set { if (this.__pbn__creator_id == value) return; this.__pbn__creator_id = value; this.OnPropertyChanged("creator_id"); }
     }
     public bool ShouldSerializecreator_id() => __pbn__creator_id != null;
     public void Resetcreator_id() => __pbn__creator_id = null;
@@ -98,7 +97,7 @@ namespace DRASANEX.Draneto.Network
       // Absent and an explicit SFI_ITEM_DOWNLOADED read the same through this property; only
       // ShouldSerializefeed_type tells them apart.
       get { return __pbn__feed_type ?? SocialFeedItemType.SFI_ITEM_DOWNLOADED; }
-      set { if (this.feed_type == value) return; this.__pbn__feed_type = value; this.OnPropertyChanged("feed_type"); }
+      set { if (this.__pbn__feed_type == value) return; this.__pbn__feed_type = value; this.OnPropertyChanged("feed_type"); }
     }
     public bool ShouldSerializefeed_type() => __pbn__feed_type != null;
     public void Resetfeed_type() => __pbn__feed_type = null;
@@ -108,7 +107,7 @@ namespace DRASANEX.Draneto.Network
     public uint quantity
     {
       get { return __pbn__quantity ?? default(uint); }
-      set { if (this.quantity == value) return; this.__pbn__quantity = value; this.OnPropertyChanged("quantity"); }
+      set { if (this.__pbn__quantity == value) return; this.__pbn__quantity = value; this.OnPropertyChanged("quantity"); }
     }
     public bool ShouldSerializequantity() => __pbn__quantity != null;
     public void Resetquantity() => __pbn__quantity = null;
@@ -118,7 +117,7 @@ namespace DRASANEX.Draneto.Network
     public ulong timestamp
     {
       get { return __pbn__timestamp ?? default(ulong); }
-      set { if (this.timestamp == value) return; this.__pbn__timestamp = value; this.OnPropertyChanged("timestamp"); }
+      set { if (this.__pbn__timestamp == value) return; this.__pbn__timestamp = value; this.OnPropertyChanged("timestamp"); }
     }
     public bool ShouldSerializetimestamp() => __pbn__timestamp != null;
     public void Resettimestamp() => __pbn__timestamp = null;
@@ -128,7 +127,7 @@ namespace DRASANEX.Draneto.Network
     public bool is_maxis_curated
     {
       get { return __pbn__is_maxis_curated ?? default(bool); }
-      set { if (this.is_maxis_curated == value) return; this.__pbn__is_maxis_curated = value; this.OnPropertyChanged("is_maxis_curated"); }
+      set { if (this.__pbn__is_maxis_curated == value) return; this.__pbn__is_maxis_curated = value; this.OnPropertyChanged("is_maxis_curated"); }
     }
     public bool ShouldSerializeis_maxis_curated() => __pbn__is_maxis_curated != null;
     public void Resetis_maxis_curated() => __pbn__is_maxis_curated = null;

@@ -1,8 +1,8 @@
 namespace DRASANEX.Draneto.Network
 {
   /// <summary>
-  /// Holds one optional tutorial_id. Unset reads as 0, and assigning 0 while unset is ignored, so
-  /// Resettutorial_id is the only way back to unset. It raises no notification.
+  /// Holds one optional tutorial_id. Unset reads as 0; assigning 0 while unset stores it.
+  /// Resettutorial_id is the only way back to unset, and it raises no notification.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
   public class UiTutorialArgs : global::SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -15,7 +15,7 @@ namespace DRASANEX.Draneto.Network
     public ulong tutorial_id
     {
       get { return __pbn__tutorial_id ?? default(ulong); }
-      set { if (this.tutorial_id == value) return; this.__pbn__tutorial_id = value; this.OnPropertyChanged("tutorial_id"); }
+      set { if (this.__pbn__tutorial_id == value) return; this.__pbn__tutorial_id = value; this.OnPropertyChanged("tutorial_id"); }
     }
     public bool ShouldSerializetutorial_id() => __pbn__tutorial_id != null;
     public void Resettutorial_id() => __pbn__tutorial_id = null;

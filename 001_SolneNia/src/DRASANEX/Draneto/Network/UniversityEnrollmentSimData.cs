@@ -16,9 +16,9 @@ namespace DRASANEX.Draneto.Network
     public ulong university_id
     {
       get => __pbn__university_id ?? default;
-      // The comparison goes through the getter, so assigning 0 to an unset field returns early: it
-      // stays unset and raises no notification.
-      set { if (university_id == value) return; __pbn__university_id = value; OnPropertyChanged("university_id"); }
+      // The comparison reads the backing field, so assigning 0 to an unset field stores it and
+      // raises a notification.
+      set { if (__pbn__university_id == value) return; __pbn__university_id = value; OnPropertyChanged("university_id"); }
     }
     /// <summary>
     /// The comparison is against a null ulong?, so an explicitly stored 0 is still serialized; only
@@ -36,7 +36,7 @@ namespace DRASANEX.Draneto.Network
     public ulong major_id
     {
       get => __pbn__major_id ?? default;
-      set { if (major_id == value) return; __pbn__major_id = value; OnPropertyChanged("major_id"); }
+      set { if (__pbn__major_id == value) return; __pbn__major_id = value; OnPropertyChanged("major_id"); }
     }
     public bool ShouldSerializemajor_id() => __pbn__major_id != default;
     public void Resetmajor_id() => __pbn__major_id = default;

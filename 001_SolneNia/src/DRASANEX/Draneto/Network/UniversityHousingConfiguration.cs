@@ -37,9 +37,9 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				// Setting 0 on an unset field stores nothing and raises no notice, so the field
-				// stays unwritten. Every setter in this class behaves the same way.
-				if (this.university_id == value)
+				// Setting 0 on an unset field stores it and raises a notice, so the field is
+				// written. Every setter in this class behaves the same way.
+				if (this.__pbn__university_id == value)
 				{
 					return;
 				}
@@ -69,7 +69,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (this.gender == value)
+				if (this.__pbn__gender == value)
 				{
 					return;
 				}
@@ -97,7 +97,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (this.organization_id == value)
+				if (this.__pbn__organization_id == value)
 				{
 					return;
 				}
@@ -125,7 +125,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (this.roommate_bed_count == value)
+				if (this.__pbn__roommate_bed_count == value)
 				{
 					return;
 				}
@@ -157,7 +157,7 @@ namespace DRASANEX.Draneto.Network
 			}
 			set
 			{
-				if (this.club_id == value)
+				if (this.__pbn__club_id == value)
 				{
 					return;
 				}

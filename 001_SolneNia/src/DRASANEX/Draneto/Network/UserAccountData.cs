@@ -24,7 +24,7 @@ namespace DRASANEX.Draneto.Network
 
 		/// <summary>
 		/// Optional despite the non-nullable type. 0 is returned when absent, and assigning 0 while
-		/// unset leaves it absent.
+		/// unset stores it.
 		/// </summary>
 		[ProtoMember(1, IsRequired = false)]
 		public ulong nucleusId
@@ -36,7 +36,7 @@ namespace DRASANEX.Draneto.Network
 			set
 			{
 				UserAccountData userAccountData = this;
-				if (nucleusId != value)
+				if (__pbn__nucleusId != value)
 				{
 					__pbn__nucleusId = value;
 					userAccountData.OnPropertyChanged("nucleusId");

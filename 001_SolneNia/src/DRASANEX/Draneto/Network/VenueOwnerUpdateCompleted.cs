@@ -25,9 +25,9 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        uint? nullable1 = this.lot_id;
+        uint? nullable1 = this.__pbn__lot_id;
         uint num = value;
-        // Assigning 0 to an unset lot_id does nothing, so it stays unserialized.
+        // Assigning 0 to an unset lot_id stores it, so it is serialized.
         if ((int) nullable1.GetValueOrDefault() == (int) num & nullable1.HasValue)
           return;
         __pbn__lot_id = value;
@@ -48,10 +48,10 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        ulong? nullable1 = this.previous_owner_id;
+        ulong? nullable1 = this.__pbn__previous_owner_id;
         ulong num = value;
-        // Once a nonzero owner id is stored, assigning 0 stores and sends 0; Reset is needed to
-        // unset it.
+        // Assigning 0 stores and sends 0, whether or not an id was stored before; Reset is needed
+        // to unset it.
         if (nullable1.GetValueOrDefault() == num & nullable1.HasValue)
           return;
         __pbn__previous_owner_id = value;

@@ -24,9 +24,9 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        ulong? nullable1 = this.zone_id;
+        ulong? nullable1 = this.__pbn__zone_id;
         ulong num = value;
-        // Compared with the getter, so 0 on an unset id is treated as no change and not stored.
+        // Compared with the backing field, so 0 on an unset id is stored.
         if (nullable1.GetValueOrDefault() == num & nullable1.HasValue)
           return;
         __pbn__zone_id = value;
@@ -47,7 +47,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        ulong? nullable1 = this.new_owner_id;
+        ulong? nullable1 = this.__pbn__new_owner_id;
         ulong num = value;
         if (nullable1.GetValueOrDefault() == num & nullable1.HasValue)
           return;

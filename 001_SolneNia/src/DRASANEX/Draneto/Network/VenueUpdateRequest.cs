@@ -28,10 +28,9 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        ulong? nullable1 = this.venue_key;
+        ulong? nullable1 = this.__pbn__venue_key;
         ulong num = value;
-        // The getter already folds unset to 0, so assigning 0 to an unset key returns without
-        // storing it.
+        // Compares the backing field, so assigning 0 to an unset key stores it.
         if (nullable1.GetValueOrDefault() == num & nullable1.HasValue)
           return;
         __pbn__venue_key = value;
@@ -52,7 +51,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        uint? nullable1 = this.lot_id;
+        uint? nullable1 = this.__pbn__lot_id;
         uint num = value;
         // Casting both to int keeps equality exact: a uint and its int reinterpretation match one
         // to one.
@@ -76,7 +75,7 @@ namespace DRASANEX.Draneto.Network
       }
       set
       {
-        uint? nullable1 = this.world_id;
+        uint? nullable1 = this.__pbn__world_id;
         uint num = value;
         if ((int) nullable1.GetValueOrDefault() == (int) num & nullable1.HasValue)
           return;

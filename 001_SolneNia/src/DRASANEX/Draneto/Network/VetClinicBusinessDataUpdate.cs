@@ -29,7 +29,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__zone_id ?? 0UL;
       set
       {
-        if (this.zone_id == value)
+        if (this.__pbn__zone_id == value)
           return;
         this.__pbn__zone_id = new ulong?(value);
         this.OnPropertyChanged(nameof (zone_id));
@@ -46,9 +46,9 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__advertising_chosen ?? 0U;
       set
       {
-        // An unset field reads as 0, so assigning 0 first is ignored and ShouldSerialize stays
-        // false.
-        if (this.advertising_chosen == value)
+        // An unset field reads as 0; assigning 0 first still stores it and ShouldSerialize turns
+        // true.
+        if (this.__pbn__advertising_chosen == value)
           return;
         this.__pbn__advertising_chosen = new uint?(value);
         this.OnPropertyChanged(nameof (advertising_chosen));
@@ -65,9 +65,8 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__is_quality_unlocked ?? false;
       set
       {
-        // False while unset is ignored; the flag is written only after it has been true since the
-        // last reset.
-        if (this.is_quality_unlocked == value)
+        // False while unset is stored, so the flag is written.
+        if (this.__pbn__is_quality_unlocked == value)
           return;
         this.__pbn__is_quality_unlocked = new bool?(value);
         this.OnPropertyChanged(nameof (is_quality_unlocked));
@@ -84,7 +83,7 @@ namespace DRASANEX.Draneto.Network
       get => this.__pbn__quality_chosen ?? 0U;
       set
       {
-        if (this.quality_chosen == value)
+        if (this.__pbn__quality_chosen == value)
           return;
         this.__pbn__quality_chosen = new uint?(value);
         this.OnPropertyChanged(nameof (quality_chosen));

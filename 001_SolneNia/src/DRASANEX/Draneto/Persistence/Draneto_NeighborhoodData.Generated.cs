@@ -42,10 +42,9 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong zone_instance_id
 			{
 			get { return __pbn__zone_instance_id ?? default(ulong); }
-			// The setter compares through the getter. Assigning the default (0 here) to an absent
-			// field returns early, so the field stays absent and is still not written. Only a
-			// non-default value makes it present.
-			set { if(zone_instance_id == value)return;; __pbn__zone_instance_id = value; OnPropertyChanged("zone_instance_id"); }
+			// The setter compares the backing field. Assigning the default (0 here) to an absent
+			// field stores it, so the field becomes present and is written.
+			set { if(__pbn__zone_instance_id == value)return;; __pbn__zone_instance_id = value; OnPropertyChanged("zone_instance_id"); }
 			}
 		public bool ShouldSerializezone_instance_id() => __pbn__zone_instance_id != null;
 		public void Resetzone_instance_id() => __pbn__zone_instance_id = null;
@@ -56,8 +55,8 @@ namespace DRASANEX.Draneto.Persistence
 		public string lot_name
 			{
 			get { return __pbn__lot_name ?? ""; }
-			// Unlike the numeric setters, this compares the raw field. Assigning "" to an absent
-			// name stores "" and makes it present, while assigning null clears it.
+			// This compares the raw field. Assigning "" to an absent name stores "" and makes it
+			// present, while assigning null clears it.
 			set { if(string.Equals(__pbn__lot_name, value, global::System.StringComparison.Ordinal))return;; __pbn__lot_name = value; OnPropertyChanged("lot_name"); }
 			}
 		public bool ShouldSerializelot_name() => __pbn__lot_name != null;
@@ -79,7 +78,7 @@ namespace DRASANEX.Draneto.Persistence
 		public uint lot_template_id
 			{
 			get { return __pbn__lot_template_id ?? default(uint); }
-			set { if(lot_template_id == value)return;; __pbn__lot_template_id = value; OnPropertyChanged("lot_template_id"); }
+			set { if(__pbn__lot_template_id == value)return;; __pbn__lot_template_id = value; OnPropertyChanged("lot_template_id"); }
 			}
 		public bool ShouldSerializelot_template_id() => __pbn__lot_template_id != null;
 		public void Resetlot_template_id() => __pbn__lot_template_id = null;
@@ -89,7 +88,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong venue_key
 			{
 			get { return __pbn__venue_key ?? default(ulong); }
-			set { if(venue_key == value)return;; __pbn__venue_key = value; OnPropertyChanged("venue_key"); }
+			set { if(__pbn__venue_key == value)return;; __pbn__venue_key = value; OnPropertyChanged("venue_key"); }
 			}
 		public bool ShouldSerializevenue_key() => __pbn__venue_key != null;
 		public void Resetvenue_key() => __pbn__venue_key = null;
@@ -99,7 +98,7 @@ namespace DRASANEX.Draneto.Persistence
 		public bool venue_eligible
 			{
 			get { return __pbn__venue_eligible ?? default(bool); }
-			set { if(venue_eligible == value)return;; __pbn__venue_eligible = value; OnPropertyChanged("venue_eligible"); }
+			set { if(__pbn__venue_eligible == value)return;; __pbn__venue_eligible = value; OnPropertyChanged("venue_eligible"); }
 			}
 		public bool ShouldSerializevenue_eligible() => __pbn__venue_eligible != null;
 		public void Resetvenue_eligible() => __pbn__venue_eligible = null;
@@ -123,7 +122,7 @@ namespace DRASANEX.Draneto.Persistence
 			// An absent tier reads as -1, which matches the DefaultValue attribute. Changing
 			// either one changes how saves without this field are read.
 			get { return __pbn__venue_tier ?? -1; }
-			set { if(venue_tier == value)return;; __pbn__venue_tier = value; OnPropertyChanged("venue_tier"); }
+			set { if(__pbn__venue_tier == value)return;; __pbn__venue_tier = value; OnPropertyChanged("venue_tier"); }
 			}
 		public bool ShouldSerializevenue_tier() => __pbn__venue_tier != null;
 		public void Resetvenue_tier() => __pbn__venue_tier = null;
@@ -146,7 +145,7 @@ namespace DRASANEX.Draneto.Persistence
 			{
 			// An absent state reads as NEUTRAL.
 			get { return __pbn__eco_footprint_state ?? EcoFootprintStateType.NEUTRAL; }
-			set { if(eco_footprint_state == value)return;; __pbn__eco_footprint_state = value; OnPropertyChanged("eco_footprint_state"); }
+			set { if(__pbn__eco_footprint_state == value)return;; __pbn__eco_footprint_state = value; OnPropertyChanged("eco_footprint_state"); }
 			}
 		public bool ShouldSerializeeco_footprint_state() => __pbn__eco_footprint_state != null;
 		public void Reseteco_footprint_state() => __pbn__eco_footprint_state = null;
@@ -168,7 +167,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong travel_group_id
 			{
 			get { return __pbn__travel_group_id ?? default(ulong); }
-			set { if(travel_group_id == value)return;; __pbn__travel_group_id = value; OnPropertyChanged("travel_group_id"); }
+			set { if(__pbn__travel_group_id == value)return;; __pbn__travel_group_id = value; OnPropertyChanged("travel_group_id"); }
 			}
 		public bool ShouldSerializetravel_group_id() => __pbn__travel_group_id != null;
 		public void Resettravel_group_id() => __pbn__travel_group_id = null;
@@ -185,7 +184,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong zone_id
 			{
 			get { return __pbn__zone_id ?? default(ulong); }
-			set { if(zone_id == value)return;; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
+			set { if(__pbn__zone_id == value)return;; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
 			}
 		public bool ShouldSerializezone_id() => __pbn__zone_id != null;
 		public void Resetzone_id() => __pbn__zone_id = null;
@@ -195,7 +194,7 @@ namespace DRASANEX.Draneto.Persistence
 		public bool played
 			{
 			get { return __pbn__played ?? default(bool); }
-			set { if(played == value)return;; __pbn__played = value; OnPropertyChanged("played"); }
+			set { if(__pbn__played == value)return;; __pbn__played = value; OnPropertyChanged("played"); }
 			}
 		public bool ShouldSerializeplayed() => __pbn__played != null;
 		public void Resetplayed() => __pbn__played = null;
@@ -209,7 +208,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong create_time
 			{
 			get { return __pbn__create_time ?? default(ulong); }
-			set { if(create_time == value)return;; __pbn__create_time = value; OnPropertyChanged("create_time"); }
+			set { if(__pbn__create_time == value)return;; __pbn__create_time = value; OnPropertyChanged("create_time"); }
 			}
 		public bool ShouldSerializecreate_time() => __pbn__create_time != null;
 		public void Resetcreate_time() => __pbn__create_time = null;
@@ -219,7 +218,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong end_time
 			{
 			get { return __pbn__end_time ?? default(ulong); }
-			set { if(end_time == value)return;; __pbn__end_time = value; OnPropertyChanged("end_time"); }
+			set { if(__pbn__end_time == value)return;; __pbn__end_time = value; OnPropertyChanged("end_time"); }
 			}
 		public bool ShouldSerializeend_time() => __pbn__end_time != null;
 		public void Resetend_time() => __pbn__end_time = null;
@@ -241,7 +240,7 @@ namespace DRASANEX.Draneto.Persistence
 		public TravelGroupData.GroupType group_type
 			{
 			get { return __pbn__group_type ?? TravelGroupData.GroupType.GROUPTYPE_VACATION; }
-			set { if(group_type == value)return;; __pbn__group_type = value; OnPropertyChanged("group_type"); }
+			set { if(__pbn__group_type == value)return;; __pbn__group_type = value; OnPropertyChanged("group_type"); }
 			}
 		public bool ShouldSerializegroup_type() => __pbn__group_type != null;
 		public void Resetgroup_type() => __pbn__group_type = null;
@@ -254,7 +253,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong situation_id
 			{
 			get { return __pbn__situation_id ?? default(ulong); }
-			set { if(situation_id == value)return;; __pbn__situation_id = value; OnPropertyChanged("situation_id"); }
+			set { if(__pbn__situation_id == value)return;; __pbn__situation_id = value; OnPropertyChanged("situation_id"); }
 			}
 		public bool ShouldSerializesituation_id() => __pbn__situation_id != null;
 		public void Resetsituation_id() => __pbn__situation_id = null;
@@ -302,7 +301,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong zone_id
 			{
 			get { return __pbn__zone_id ?? default(ulong); }
-			set { if(zone_id == value)return;; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
+			set { if(__pbn__zone_id == value)return;; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
 			}
 		public bool ShouldSerializezone_id() => __pbn__zone_id != null;
 		public void Resetzone_id() => __pbn__zone_id = null;
@@ -312,7 +311,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong world_id
 			{
 			get { return __pbn__world_id ?? default(ulong); }
-			set { if(world_id == value)return;; __pbn__world_id = value; OnPropertyChanged("world_id"); }
+			set { if(__pbn__world_id == value)return;; __pbn__world_id = value; OnPropertyChanged("world_id"); }
 			}
 		public bool ShouldSerializeworld_id() => __pbn__world_id != null;
 		public void Resetworld_id() => __pbn__world_id = null;
@@ -341,7 +340,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong world_id
 			{
 			get { return __pbn__world_id ?? default(ulong); }
-			set { if(world_id == value)return;; __pbn__world_id = value; OnPropertyChanged("world_id"); }
+			set { if(__pbn__world_id == value)return;; __pbn__world_id = value; OnPropertyChanged("world_id"); }
 			}
 		public bool ShouldSerializeworld_id() => __pbn__world_id != null;
 		public void Resetworld_id() => __pbn__world_id = null;
@@ -361,7 +360,7 @@ namespace DRASANEX.Draneto.Persistence
 		public EcoFootprintStateType eco_footprint_state
 			{
 			get { return __pbn__eco_footprint_state ?? EcoFootprintStateType.NEUTRAL; }
-			set { if(eco_footprint_state == value)return;; __pbn__eco_footprint_state = value; OnPropertyChanged("eco_footprint_state"); }
+			set { if(__pbn__eco_footprint_state == value)return;; __pbn__eco_footprint_state = value; OnPropertyChanged("eco_footprint_state"); }
 			}
 		public bool ShouldSerializeeco_footprint_state() => __pbn__eco_footprint_state != null;
 		public void Reseteco_footprint_state() => __pbn__eco_footprint_state = null;
@@ -372,8 +371,8 @@ namespace DRASANEX.Draneto.Persistence
 			{
 			get { return __pbn__normalized_eco_footprint_state_progress ?? default(float); }
 			// Float comparison uses ==, so NaN never equals itself and always stores and notifies.
-			// Because -0.0 == 0.0, assigning either one to an absent field leaves it absent.
-			set { if(normalized_eco_footprint_state_progress == value)return;; __pbn__normalized_eco_footprint_state_progress = value; OnPropertyChanged("normalized_eco_footprint_state_progress"); }
+			// Because -0.0 == 0.0, assigning one over the other is ignored.
+			set { if(__pbn__normalized_eco_footprint_state_progress == value)return;; __pbn__normalized_eco_footprint_state_progress = value; OnPropertyChanged("normalized_eco_footprint_state_progress"); }
 			}
 		public bool ShouldSerializenormalized_eco_footprint_state_progress() => __pbn__normalized_eco_footprint_state_progress != null;
 		public void Resetnormalized_eco_footprint_state_progress() => __pbn__normalized_eco_footprint_state_progress = null;
@@ -383,7 +382,7 @@ namespace DRASANEX.Draneto.Persistence
 		public float eco_footprint_delta
 			{
 			get { return __pbn__eco_footprint_delta ?? default(float); }
-			set { if(eco_footprint_delta == value)return;; __pbn__eco_footprint_delta = value; OnPropertyChanged("eco_footprint_delta"); }
+			set { if(__pbn__eco_footprint_delta == value)return;; __pbn__eco_footprint_delta = value; OnPropertyChanged("eco_footprint_delta"); }
 			}
 		public bool ShouldSerializeeco_footprint_delta() => __pbn__eco_footprint_delta != null;
 		public void Reseteco_footprint_delta() => __pbn__eco_footprint_delta = null;
@@ -405,7 +404,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong neighborhood_id
 			{
 			get { return __pbn__neighborhood_id ?? default(ulong); }
-			set { if(neighborhood_id == value)return;; __pbn__neighborhood_id = value; OnPropertyChanged("neighborhood_id"); }
+			set { if(__pbn__neighborhood_id == value)return;; __pbn__neighborhood_id = value; OnPropertyChanged("neighborhood_id"); }
 			}
 		public bool ShouldSerializeneighborhood_id() => __pbn__neighborhood_id != null;
 		public void Resetneighborhood_id() => __pbn__neighborhood_id = null;
@@ -415,7 +414,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong owner_id
 			{
 			get { return __pbn__owner_id ?? default(ulong); }
-			set { if(owner_id == value)return;; __pbn__owner_id = value; OnPropertyChanged("owner_id"); }
+			set { if(__pbn__owner_id == value)return;; __pbn__owner_id = value; OnPropertyChanged("owner_id"); }
 			}
 		public bool ShouldSerializeowner_id() => __pbn__owner_id != null;
 		public void Resetowner_id() => __pbn__owner_id = null;
@@ -439,7 +438,7 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong region_id
 			{
 			get { return __pbn__region_id ?? default(ulong); }
-			set { if(region_id == value)return;; __pbn__region_id = value; OnPropertyChanged("region_id"); }
+			set { if(__pbn__region_id == value)return;; __pbn__region_id = value; OnPropertyChanged("region_id"); }
 			}
 		public bool ShouldSerializeregion_id() => __pbn__region_id != null;
 		public void Resetregion_id() => __pbn__region_id = null;
@@ -474,7 +473,7 @@ namespace DRASANEX.Draneto.Persistence
 		public uint permissions
 			{
 			get { return __pbn__permissions ?? default(uint); }
-			set { if(permissions == value)return;; __pbn__permissions = value; OnPropertyChanged("permissions"); }
+			set { if(__pbn__permissions == value)return;; __pbn__permissions = value; OnPropertyChanged("permissions"); }
 			}
 		public bool ShouldSerializepermissions() => __pbn__permissions != null;
 		public void Resetpermissions() => __pbn__permissions = null;
@@ -517,7 +516,7 @@ namespace DRASANEX.Draneto.Persistence
 		public uint bedroom_count
 			{
 			get { return __pbn__bedroom_count ?? default(uint); }
-			set { if(bedroom_count == value)return;; __pbn__bedroom_count = value; OnPropertyChanged("bedroom_count"); }
+			set { if(__pbn__bedroom_count == value)return;; __pbn__bedroom_count = value; OnPropertyChanged("bedroom_count"); }
 			}
 		public bool ShouldSerializebedroom_count() => __pbn__bedroom_count != null;
 		public void Resetbedroom_count() => __pbn__bedroom_count = null;
@@ -527,7 +526,7 @@ namespace DRASANEX.Draneto.Persistence
 		public uint bathroom_count
 			{
 			get { return __pbn__bathroom_count ?? default(uint); }
-			set { if(bathroom_count == value)return;; __pbn__bathroom_count = value; OnPropertyChanged("bathroom_count"); }
+			set { if(__pbn__bathroom_count == value)return;; __pbn__bathroom_count = value; OnPropertyChanged("bathroom_count"); }
 			}
 		public bool ShouldSerializebathroom_count() => __pbn__bathroom_count != null;
 		public void Resetbathroom_count() => __pbn__bathroom_count = null;

@@ -22,10 +22,9 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong situation_holiday_type
         {
             get => __pbn__situation_holiday_type ?? default;
-            // The check compares against the getter, which returns 0 when unset. Assigning 0 to an
-            // unset field therefore leaves it unset, so nothing is written and no change is
-            // announced.
-            set { var _ = this; if (situation_holiday_type != value) { __pbn__situation_holiday_type = value;OnPropertyChanged(nameof(situation_holiday_type)); } }
+            // The check compares the backing field, so assigning 0 to an unset field stores it, it
+            // is written and the change is announced.
+            set { var _ = this; if (__pbn__situation_holiday_type != value) { __pbn__situation_holiday_type = value;OnPropertyChanged(nameof(situation_holiday_type)); } }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerialize plus the member name to decide whether to write the
@@ -45,7 +44,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong situation_holiday_time
         {
             get => __pbn__situation_holiday_time ?? default;
-            set { var _ = this; if (situation_holiday_time != value) { __pbn__situation_holiday_time = value;OnPropertyChanged(nameof(situation_holiday_time)); } }
+            set { var _ = this; if (__pbn__situation_holiday_time != value) { __pbn__situation_holiday_time = value;OnPropertyChanged(nameof(situation_holiday_time)); } }
         }
         public bool ShouldSerializesituation_holiday_time() => __pbn__situation_holiday_time != null;
         public void Resetsituation_holiday_time() => __pbn__situation_holiday_time = null;
@@ -55,7 +54,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong cancelled_holiday_type
         {
             get => __pbn__cancelled_holiday_type ?? default;
-            set { var _ = this; if (cancelled_holiday_type != value) { __pbn__cancelled_holiday_type = value;OnPropertyChanged(nameof(cancelled_holiday_type)); } }
+            set { var _ = this; if (__pbn__cancelled_holiday_type != value) { __pbn__cancelled_holiday_type = value;OnPropertyChanged(nameof(cancelled_holiday_type)); } }
         }
         public bool ShouldSerializecancelled_holiday_type() => __pbn__cancelled_holiday_type != null;
         public void Resetcancelled_holiday_type() => __pbn__cancelled_holiday_type = null;
@@ -65,7 +64,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong cancelled_holiday_time
         {
             get => __pbn__cancelled_holiday_time ?? default;
-            set { var _ = this; if (cancelled_holiday_time != value) { __pbn__cancelled_holiday_time = value;OnPropertyChanged(nameof(cancelled_holiday_time)); } }
+            set { var _ = this; if (__pbn__cancelled_holiday_time != value) { __pbn__cancelled_holiday_time = value;OnPropertyChanged(nameof(cancelled_holiday_time)); } }
         }
         public bool ShouldSerializecancelled_holiday_time() => __pbn__cancelled_holiday_time != null;
         public void Resetcancelled_holiday_time() => __pbn__cancelled_holiday_time = null;
@@ -98,7 +97,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong sim_id
         {
             get => __pbn__sim_id ?? default;
-            set { var _ = this; if (sim_id != value) { __pbn__sim_id = value;OnPropertyChanged(nameof(sim_id)); } }
+            set { var _ = this; if (__pbn__sim_id != value) { __pbn__sim_id = value;OnPropertyChanged(nameof(sim_id)); } }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = null;
@@ -108,7 +107,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong object_id
         {
             get => __pbn__object_id ?? default;
-            set { var _ = this; if (object_id != value) { __pbn__object_id = value;OnPropertyChanged(nameof(object_id)); } }
+            set { var _ = this; if (__pbn__object_id != value) { __pbn__object_id = value;OnPropertyChanged(nameof(object_id)); } }
         }
         public bool ShouldSerializeobject_id() => __pbn__object_id != null;
         public void Resetobject_id() => __pbn__object_id = null;
@@ -122,7 +121,7 @@ namespace DRASANEX.Draneto.Persistence {
         public long subroot_index
         {
             get => __pbn__subroot_index ?? default;
-            set { var _ = this; if (subroot_index != value) { __pbn__subroot_index = value;OnPropertyChanged(nameof(subroot_index)); } }
+            set { var _ = this; if (__pbn__subroot_index != value) { __pbn__subroot_index = value;OnPropertyChanged(nameof(subroot_index)); } }
         }
         public bool ShouldSerializesubroot_index() => __pbn__subroot_index != null;
         public void Resetsubroot_index() => __pbn__subroot_index = null;
@@ -143,7 +142,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong zone_id
         {
             get => __pbn__zone_id ?? default;
-            set { var _ = this; if (zone_id != value) { __pbn__zone_id = value;OnPropertyChanged(nameof(zone_id)); } }
+            set { var _ = this; if (__pbn__zone_id != value) { __pbn__zone_id = value;OnPropertyChanged(nameof(zone_id)); } }
         }
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
         public void Resetzone_id() => __pbn__zone_id = null;
@@ -153,7 +152,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong preference_tag
         {
             get => __pbn__preference_tag ?? default;
-            set { var _ = this; if (preference_tag != value) { __pbn__preference_tag = value;OnPropertyChanged(nameof(preference_tag)); } }
+            set { var _ = this; if (__pbn__preference_tag != value) { __pbn__preference_tag = value;OnPropertyChanged(nameof(preference_tag)); } }
         }
         public bool ShouldSerializepreference_tag() => __pbn__preference_tag != null;
         public void Resetpreference_tag() => __pbn__preference_tag = null;
@@ -184,7 +183,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong sim_id
         {
             get => __pbn__sim_id ?? default;
-            set { var _ = this; if (sim_id != value) { __pbn__sim_id = value;OnPropertyChanged(nameof(sim_id)); } }
+            set { var _ = this; if (__pbn__sim_id != value) { __pbn__sim_id = value;OnPropertyChanged(nameof(sim_id)); } }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = null;
@@ -194,7 +193,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong delivery_tuning_guid
         {
             get => __pbn__delivery_tuning_guid ?? default;
-            set { var _ = this; if (delivery_tuning_guid != value) { __pbn__delivery_tuning_guid = value;OnPropertyChanged(nameof(delivery_tuning_guid)); } }
+            set { var _ = this; if (__pbn__delivery_tuning_guid != value) { __pbn__delivery_tuning_guid = value;OnPropertyChanged(nameof(delivery_tuning_guid)); } }
         }
         public bool ShouldSerializedelivery_tuning_guid() => __pbn__delivery_tuning_guid != null;
         public void Resetdelivery_tuning_guid() => __pbn__delivery_tuning_guid = null;
@@ -204,7 +203,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong expected_arrival_time
         {
             get => __pbn__expected_arrival_time ?? default;
-            set { var _ = this; if (expected_arrival_time != value) { __pbn__expected_arrival_time = value;OnPropertyChanged(nameof(expected_arrival_time)); } }
+            set { var _ = this; if (__pbn__expected_arrival_time != value) { __pbn__expected_arrival_time = value;OnPropertyChanged(nameof(expected_arrival_time)); } }
         }
         public bool ShouldSerializeexpected_arrival_time() => __pbn__expected_arrival_time != null;
         public void Resetexpected_arrival_time() => __pbn__expected_arrival_time = null;
@@ -214,7 +213,7 @@ namespace DRASANEX.Draneto.Persistence {
         public ulong sender_sim_id
         {
             get => __pbn__sender_sim_id ?? default;
-            set { var _ = this; if (sender_sim_id != value) { __pbn__sender_sim_id = value;OnPropertyChanged(nameof(sender_sim_id)); } }
+            set { var _ = this; if (__pbn__sender_sim_id != value) { __pbn__sender_sim_id = value;OnPropertyChanged(nameof(sender_sim_id)); } }
         }
         public bool ShouldSerializesender_sim_id() => __pbn__sender_sim_id != null;
         public void Resetsender_sim_id() => __pbn__sender_sim_id = null;

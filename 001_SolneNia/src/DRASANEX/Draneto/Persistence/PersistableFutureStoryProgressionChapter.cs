@@ -22,9 +22,9 @@ namespace DRASANEX.Draneto.Persistence
 		public uint index
 		{
 			get { return _index ?? default(uint); }
-			// Comparing through the getter treats an unset index as 0, so assigning 0 to an unset
-			// field does not mark it set or notify.
-			set { if (index != value) { _index = value; OnPropertyChanged(); } }
+			// Comparing the backing field means assigning 0 to an unset index marks it set and
+			// notifies.
+			set { if (_index != value) { _index = value; OnPropertyChanged(); } }
 		}
 		/// <summary>
 		/// Field 1 is written only once a value was assigned; Resetindex returns it to unset

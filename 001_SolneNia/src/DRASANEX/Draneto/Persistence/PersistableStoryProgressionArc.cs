@@ -19,9 +19,9 @@ namespace DRASANEX.Draneto.Persistence
 		public ulong type
 		{
 			get { return _type ?? default(ulong); }
-			// Comparison goes through the getter, so assigning 0 to an unset type raises no
-			// notification and leaves it unset.
-			set { if (type != value) { _type = value; OnPropertyChanged(); } }
+			// Comparison reads the backing field, so assigning 0 to an unset type stores it and
+			// raises a notification.
+			set { if (_type != value) { _type = value; OnPropertyChanged(); } }
 		}
 		public bool ShouldSerializetype() => _type != null;
 		public void Resettype() => _type = null;

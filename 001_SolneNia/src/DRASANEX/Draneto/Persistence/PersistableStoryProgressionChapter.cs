@@ -14,9 +14,9 @@ namespace DRASANEX.Draneto.Persistence
         public ulong type
         {
             get { return _type ?? default(ulong); }
-            // An unset type reads as 0, so setting 0 on an unset field leaves it unset and raises
-            // no notification.
-            set { if (this.type != value) { this._type = value; OnPropertyChanged(); } }
+            // An unset type reads as 0; setting 0 on an unset field stores it and raises a
+            // notification.
+            set { if (this._type != value) { this._type = value; OnPropertyChanged(); } }
         }
         public bool ShouldSerializetype() => _type != null;
         public void Resettype() => _type = null;
@@ -45,7 +45,7 @@ namespace DRASANEX.Draneto.Persistence
         public ulong completion_time
         {
             get { return _completion_time ?? default(ulong); }
-            set { if (this.completion_time != value) { this._completion_time = value; OnPropertyChanged(); } }
+            set { if (this._completion_time != value) { this._completion_time = value; OnPropertyChanged(); } }
         }
         /// <summary>
         /// completion_time is written only when set, so an explicit 0 survives a round trip while

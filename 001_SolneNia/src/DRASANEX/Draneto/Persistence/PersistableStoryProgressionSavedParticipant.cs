@@ -15,9 +15,9 @@ namespace DRASANEX.Draneto.Persistence
         public uint participant_type
         {
             get { return _participant_type ?? default(uint); }
-            // An unset participant_type reads as 0, so assigning 0 to an unset field neither marks
-            // it set nor notifies.
-            set { if (this.participant_type != value) { this._participant_type = value; OnPropertyChanged(); } }
+            // An unset participant_type reads as 0; assigning 0 to an unset field marks it set and
+            // notifies.
+            set { if (this._participant_type != value) { this._participant_type = value; OnPropertyChanged(); } }
         }
         public bool ShouldSerializeparticipant_type() => _participant_type != null;
         public void Resetparticipant_type() => _participant_type = null;
@@ -27,7 +27,7 @@ namespace DRASANEX.Draneto.Persistence
         public ulong participant_id
         {
             get { return _participant_id ?? default(ulong); }
-            set { if (this.participant_id != value) { this._participant_id = value; OnPropertyChanged(); } }
+            set { if (this._participant_id != value) { this._participant_id = value; OnPropertyChanged(); } }
         }
         public bool ShouldSerializeparticipant_id() => _participant_id != null;
         public void Resetparticipant_id() => _participant_id = null;

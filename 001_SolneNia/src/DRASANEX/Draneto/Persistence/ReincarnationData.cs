@@ -25,9 +25,9 @@ namespace DRASANEX.Draneto.Persistence
             set
             {
                 var @this = this;
-                // This compares through the getter, so on a field never set, assigning 0 returns
-                // early. The field then stays null and is still not serialized.
-                if (previous_sim_id == value) return;
+                // This compares the backing field, so on a field never set, assigning 0 stores it
+                // and it is serialized.
+                if (__pbn__previous_sim_id == value) return;
                 __pbn__previous_sim_id = value;
                 @this.OnPropertyChanged("previous_sim_id");
             }
@@ -71,9 +71,8 @@ namespace DRASANEX.Draneto.Persistence
             set
             {
                 var @this = this;
-                // Same early return as previous_sim_id: assigning false to an unset field leaves
-                // it unset.
-                if (has_shown_reincarnation_animation == value) return;
+                // Same as previous_sim_id: assigning false to an unset field stores it.
+                if (__pbn__has_shown_reincarnation_animation == value) return;
                 __pbn__has_shown_reincarnation_animation = value;
                 @this.OnPropertyChanged("has_shown_reincarnation_animation");
             }

@@ -75,10 +75,10 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			// The comparison goes through the getter, so assigning 0 to an absent slot_id counts
-			// as no change: the field stays absent and is not serialised. The same holds for every
-			// scalar setter below, each with its own default.
-			if (slot_id != value)
+			// The comparison reads the backing field, so assigning 0 to an absent slot_id stores it
+			// and it is serialised. The same holds for every scalar setter below, each with its own
+			// default.
+			if (__pbn__slot_id != value)
 			{
 				__pbn__slot_id = value;
 				OnPropertyChanged("slot_id");
@@ -127,7 +127,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (last_neighborhood != value)
+			if (__pbn__last_neighborhood != value)
 			{
 				__pbn__last_neighborhood = value;
 				OnPropertyChanged("last_neighborhood");
@@ -171,7 +171,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (last_zone != value)
+			if (__pbn__last_zone != value)
 			{
 				__pbn__last_zone = value;
 				OnPropertyChanged("last_zone");
@@ -215,7 +215,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (is_migrated != value)
+			if (__pbn__is_migrated != value)
 			{
 				__pbn__is_migrated = value;
 				OnPropertyChanged("is_migrated");
@@ -263,8 +263,8 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			// Unlike the numeric setters, this compares the raw field. Assigning "" to an absent
-			// name therefore stores it, and it gets serialised.
+			// This compares the raw field. Assigning "" to an absent name therefore stores it, and
+			// it gets serialised.
 			if (!string.Equals(__pbn__slot_name, value, System.StringComparison.Ordinal))
 			{
 				__pbn__slot_name = value;
@@ -296,7 +296,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (timestamp != value)
+			if (__pbn__timestamp != value)
 			{
 				__pbn__timestamp = value;
 				OnPropertyChanged("timestamp");
@@ -323,7 +323,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (active_household_id != value)
+			if (__pbn__active_household_id != value)
 			{
 				__pbn__active_household_id = value;
 				OnPropertyChanged("active_household_id");
@@ -350,7 +350,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (nucleus_id != value)
+			if (__pbn__nucleus_id != value)
 			{
 				__pbn__nucleus_id = value;
 				OnPropertyChanged("nucleus_id");
@@ -377,7 +377,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (s4_guid_seed != value)
+			if (__pbn__s4_guid_seed != value)
 			{
 				__pbn__s4_guid_seed = value;
 				OnPropertyChanged("s4_guid_seed");
@@ -404,7 +404,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (compatibility_version != value)
+			if (__pbn__compatibility_version != value)
 			{
 				__pbn__compatibility_version = value;
 				OnPropertyChanged("compatibility_version");
@@ -431,7 +431,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (trigger_tutorial_drama_node != value)
+			if (__pbn__trigger_tutorial_drama_node != value)
 			{
 				__pbn__trigger_tutorial_drama_node = value;
 				OnPropertyChanged("trigger_tutorial_drama_node");
@@ -450,8 +450,8 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 	}
 
 	/// <summary>
-	/// The fallback of 1 matches [DefaultValue(1)]. Assigning 1 while absent leaves the field
-	/// absent, while assigning 0 stores it.
+	/// The fallback of 1 matches [DefaultValue(1)]. Assigning 1 while absent stores it, as does
+	/// assigning 0.
 	/// </summary>
 	[ProtoBuf.ProtoMemberAttribute(16)]
 	[DefaultValue(1)]
@@ -463,7 +463,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (tutorial_mode != value)
+			if (__pbn__tutorial_mode != value)
 			{
 				__pbn__tutorial_mode = value;
 				OnPropertyChanged("tutorial_mode");
@@ -512,7 +512,7 @@ public class SaveSlotData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (applied_aging_fixup != value)
+			if (__pbn__applied_aging_fixup != value)
 			{
 				__pbn__applied_aging_fixup = value;
 				OnPropertyChanged("applied_aging_fixup");
@@ -569,7 +569,7 @@ public class SaveSlotDataDescOnly : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (slot_id != value)
+			if (__pbn__slot_id != value)
 			{
 				__pbn__slot_id = value;
 				OnPropertyChanged("slot_id");
@@ -624,7 +624,7 @@ public class SaveSlotDataDescOnly : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (timestamp != value)
+			if (__pbn__timestamp != value)
 			{
 				__pbn__timestamp = value;
 				OnPropertyChanged("timestamp");
@@ -651,7 +651,7 @@ public class SaveSlotDataDescOnly : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (active_household_id != value)
+			if (__pbn__active_household_id != value)
 			{
 				__pbn__active_household_id = value;
 				OnPropertyChanged("active_household_id");
@@ -678,7 +678,7 @@ public class SaveSlotDataDescOnly : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (compatibility_version != value)
+			if (__pbn__compatibility_version != value)
 			{
 				__pbn__compatibility_version = value;
 				OnPropertyChanged("compatibility_version");
@@ -742,7 +742,7 @@ public class SaveListData : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (nucleus_id != value)
+			if (__pbn__nucleus_id != value)
 			{
 				__pbn__nucleus_id = value;
 				OnPropertyChanged("nucleus_id");
@@ -819,8 +819,8 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		set
 		{
 			// Float comparison: NaN never equals itself, so assigning NaN always stores and
-			// notifies. -0f equals 0f, so assigning -0f to an absent x leaves it absent.
-			if (x != value)
+			// notifies. -0f equals 0f, so assigning -0f over a stored 0f is ignored.
+			if (__pbn__x != value)
 			{
 				__pbn__x = value;
 				OnPropertyChanged("x");
@@ -847,7 +847,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (y != value)
+			if (__pbn__y != value)
 			{
 				__pbn__y = value;
 				OnPropertyChanged("y");
@@ -874,7 +874,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (z != value)
+			if (__pbn__z != value)
 			{
 				__pbn__z = value;
 				OnPropertyChanged("z");
@@ -901,7 +901,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (rot_x != value)
+			if (__pbn__rot_x != value)
 			{
 				__pbn__rot_x = value;
 				OnPropertyChanged("rot_x");
@@ -928,7 +928,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (rot_y != value)
+			if (__pbn__rot_y != value)
 			{
 				__pbn__rot_y = value;
 				OnPropertyChanged("rot_y");
@@ -955,7 +955,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (rot_z != value)
+			if (__pbn__rot_z != value)
 			{
 				__pbn__rot_z = value;
 				OnPropertyChanged("rot_z");
@@ -982,7 +982,7 @@ public class LotCoord : BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (rot_w != value)
+			if (__pbn__rot_w != value)
 			{
 				__pbn__rot_w = value;
 				OnPropertyChanged("rot_w");

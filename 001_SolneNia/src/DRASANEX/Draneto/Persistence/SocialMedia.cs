@@ -108,9 +108,9 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPostEntry _this = this;
 				ulong ? pbn__sim_id = this.__pbn__sim_id;
 				ulong value2 = value;
-				// Comparing against GetValueOrDefault means assigning 0 to an unset id is a no-op:
-				// the field stays unset, raises no notification and is still left out when saving.
-				if (pbn__sim_id.GetValueOrDefault() == value2)
+				// Comparing the nullable field itself means assigning 0 to an unset id stores it,
+				// raises a notification and is written when saving.
+				if (pbn__sim_id == value2)
 				{
 					return;
 				}
@@ -172,7 +172,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaMessageEntry _this = this;
 				ulong? pbn__sim_id = this.__pbn__sim_id;
 				ulong value2 = value;
-				if (pbn__sim_id.GetValueOrDefault() == value2)
+				if (pbn__sim_id == value2)
 				{
 					return;
 				}
@@ -339,7 +339,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPost _this = this;
 				ulong ? pbn__author_sim_id = this.__pbn__author_sim_id;
 				ulong value2 = value;
-				if (pbn__author_sim_id.GetValueOrDefault() == value2)
+				if (pbn__author_sim_id == value2)
 				{
 					return;
 				}
@@ -379,7 +379,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPost _this = this;
 				ulong ? pbn__target_sim_id = this.__pbn__target_sim_id;
 				ulong value2 = value;
-				if (pbn__target_sim_id.GetValueOrDefault() == value2)
+				if (pbn__target_sim_id == value2)
 				{
 					return;
 				}
@@ -419,7 +419,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPost _this = this;
 				uint ? pbn__narrative = this.__pbn__narrative;
 				uint value2 = value;
-				if (pbn__narrative.GetValueOrDefault() == value2)
+				if (pbn__narrative == value2)
 				{
 					return;
 				}
@@ -455,7 +455,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPost _this = this;
 				uint ? pbn__post_type = this.__pbn__post_type;
 				uint value2 = value;
-				if (pbn__post_type.GetValueOrDefault() == value2)
+				if (pbn__post_type == value2)
 				{
 					return;
 				}
@@ -494,7 +494,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaPost _this = this;
 				ulong ? pbn__post_time = this.__pbn__post_time;
 				ulong value2 = value;
-				if (pbn__post_time.GetValueOrDefault() == value2)
+				if (pbn__post_time == value2)
 				{
 					return;
 				}
@@ -576,7 +576,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaReaction _this = this;
 				uint ? pbn__narrative_type = this.__pbn__narrative_type;
 				uint value2 = value;
-				if (pbn__narrative_type.GetValueOrDefault() == value2)
+				if (pbn__narrative_type == value2)
 				{
 					return;
 				}
@@ -612,7 +612,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaReaction _this = this;
 				uint ? pbn__polarity_type = this.__pbn__polarity_type;
 				uint value2 = value;
-				if (pbn__polarity_type.GetValueOrDefault() == value2)
+				if (pbn__polarity_type == value2)
 				{
 					return;
 				}
@@ -652,7 +652,7 @@ namespace DRASANEX.Draneto.Persistence
 				SocialMediaReaction _this = this;
 				uint ? pbn__count = this.__pbn__count;
 				uint value2 = value;
-				if (pbn__count.GetValueOrDefault() == value2)
+				if (pbn__count == value2)
 				{
 					return;
 				}

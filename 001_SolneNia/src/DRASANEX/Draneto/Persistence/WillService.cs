@@ -116,8 +116,8 @@ namespace DRASANEX.Draneto.Persistence
             set
             {
                 var @this = this;
-                // Assigning 0 to an unset field is a no-op and keeps it out of the output.
-                if (burial_preference_id == value) return;
+                // Assigning 0 to an unset field stores it, so it is written.
+                if (__pbn__burial_preference_id == value) return;
                 __pbn__burial_preference_id = value;
                 @this.OnPropertyChanged("burial_preference_id");
             }
@@ -155,7 +155,7 @@ namespace DRASANEX.Draneto.Persistence
             set
             {
                 var @this = this;
-                if (emotion_mood_id == value) return;
+                if (__pbn__emotion_mood_id == value) return;
                 __pbn__emotion_mood_id = value;
                 @this.OnPropertyChanged("emotion_mood_id");
             }
@@ -202,9 +202,9 @@ namespace DRASANEX.Draneto.Persistence
             set
             {
                 var @this = this;
-                // Compares through the getter. Assigning 0 before any value exists leaves
-                // household_id unwritten, so use Reset to clear it.
-                if (household_id == value) return;
+                // Compares the backing field. Assigning 0 before any value exists stores it, so
+                // household_id is written; use Reset to clear it.
+                if (__pbn__household_id == value) return;
                 __pbn__household_id = value;
                 @this.OnPropertyChanged("household_id");
             }

@@ -30,9 +30,9 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__x.GetValueOrDefault();
         set
         {
-            // Compares against the getter, so setting 0 on an unset field neither stores it nor
-            // raises a notification, and the field stays unserialized.
-            if (x == value)
+            // Compares the backing field, so setting 0 on an unset field stores it, raises a
+            // notification and the field is serialized.
+            if (__pbn__x == value)
                 return;
             __pbn__x = value;
             OnPropertyChanged("x");
@@ -54,7 +54,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__y.GetValueOrDefault();
         set
         {
-            if (y == value)
+            if (__pbn__y == value)
                 return;
             __pbn__y = value;
             OnPropertyChanged("y");
@@ -69,7 +69,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__z.GetValueOrDefault();
         set
         {
-            if (z == value)
+            if (__pbn__z == value)
                 return;
             __pbn__z = value;
             OnPropertyChanged("z");
@@ -84,7 +84,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__rot_x.GetValueOrDefault();
         set
         {
-            if (rot_x == value)
+            if (__pbn__rot_x == value)
                 return;
             __pbn__rot_x = value;
             OnPropertyChanged("rot_x");
@@ -99,7 +99,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__rot_y.GetValueOrDefault();
         set
         {
-            if (rot_y == value)
+            if (__pbn__rot_y == value)
                 return;
             __pbn__rot_y = value;
             OnPropertyChanged("rot_y");
@@ -114,7 +114,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__rot_z.GetValueOrDefault();
         set
         {
-            if (rot_z == value)
+            if (__pbn__rot_z == value)
                 return;
             __pbn__rot_z = value;
             OnPropertyChanged("rot_z");
@@ -129,7 +129,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__rot_w.GetValueOrDefault();
         set
         {
-            if (rot_w == value)
+            if (__pbn__rot_w == value)
                 return;
             __pbn__rot_w = value;
             OnPropertyChanged("rot_w");
@@ -144,7 +144,7 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__level.GetValueOrDefault();
         set
         {
-            if (level == value)
+            if (__pbn__level == value)
                 return;
             __pbn__level = value;
             OnPropertyChanged("level");
@@ -164,9 +164,8 @@ public class WorldLocation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensib
         get => __pbn__surface_id ?? 1U;
         set
         {
-            // Setting 1 on an unset surface is ignored the same way, so it stays absent from the
-            // output.
-            if (surface_id == value)
+            // Setting 1 on an unset surface is stored the same way, so it is written.
+            if (__pbn__surface_id == value)
                 return;
             __pbn__surface_id = value;
             OnPropertyChanged("surface_id");

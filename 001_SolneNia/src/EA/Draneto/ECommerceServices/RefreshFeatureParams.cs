@@ -30,9 +30,9 @@ namespace EA.Draneto.ECommerceServices
       }
       set
       {
-        // Assigning 0 while unset is a no-op and leaves the key unwritten; only ShouldSerializekey
-        // tells them apart.
-        if (this.key == value)
+        // Assigning 0 while unset stores it, so the key is written; only ShouldSerializekey tells
+        // the two apart.
+        if (this.__pbn__key == value)
           return;
         this.__pbn__key = new ulong?(value);
         this.OnPropertyChanged(nameof (key));

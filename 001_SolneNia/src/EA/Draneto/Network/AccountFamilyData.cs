@@ -116,10 +116,8 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// The setter compares through the getter, so assigning 0 while unset changes nothing: the
-    /// field stays absent and no notification fires. Example: on a new record, familyid = 0 leaves
-    /// ShouldSerializefamilyid false, while familyid = 5 followed by familyid = 0 leaves it present
-    /// and holding 0.
+    /// The setter compares the backing field, so assigning 0 while unset stores it and notifies.
+    /// Example: on a new record, familyid = 0 makes ShouldSerializefamilyid true.
     /// </summary>
     [ProtoMember(2)]
     public ulong familyid
@@ -131,7 +129,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (familyid != value)
+            if (__pbn__familyid != value)
             {
                 __pbn__familyid = value;
                 source.OnPropertyChanged("familyid");
@@ -158,9 +156,9 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// Unlike the numeric members, string setters compare the raw field. Assigning "" to an unset
-    /// name makes it present (written as an empty string) and notifies; assigning null makes it
-    /// absent again. The getter returns "" in both cases.
+    /// String setters compare the raw field. Assigning "" to an unset name makes it present
+    /// (written as an empty string) and notifies; assigning null makes it absent again. The getter
+    /// returns "" in both cases.
     /// </summary>
     [ProtoMember(3)]
     [DefaultValue("")]
@@ -201,7 +199,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (money != value)
+            if (__pbn__money != value)
             {
                 __pbn__money = value;
                 source.OnPropertyChanged("money");
@@ -229,7 +227,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (dirty != value)
+            if (__pbn__dirty != value)
             {
                 __pbn__dirty = value;
                 source.OnPropertyChanged("dirty");
@@ -260,7 +258,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (responsecode != value)
+            if (__pbn__responsecode != value)
             {
                 __pbn__responsecode = value;
                 source.OnPropertyChanged("responsecode");
@@ -288,7 +286,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (familyzoneid != value)
+            if (__pbn__familyzoneid != value)
             {
                 __pbn__familyzoneid = value;
                 source.OnPropertyChanged("familyzoneid");
@@ -316,7 +314,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (is_npc != value)
+            if (__pbn__is_npc != value)
             {
                 __pbn__is_npc = value;
                 source.OnPropertyChanged("is_npc");
@@ -344,7 +342,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (is_new != value)
+            if (__pbn__is_new != value)
             {
                 __pbn__is_new = value;
                 source.OnPropertyChanged("is_new");
@@ -457,7 +455,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (last_modified_time != value)
+            if (__pbn__last_modified_time != value)
             {
                 __pbn__last_modified_time = value;
                 source.OnPropertyChanged("last_modified_time");
@@ -485,7 +483,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (original_creator_id != value)
+            if (__pbn__original_creator_id != value)
             {
                 __pbn__original_creator_id = value;
                 source.OnPropertyChanged("original_creator_id");
@@ -574,7 +572,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (modifier_id != value)
+            if (__pbn__modifier_id != value)
             {
                 __pbn__modifier_id = value;
                 source.OnPropertyChanged("modifier_id");
@@ -631,7 +629,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (hidden != value)
+            if (__pbn__hidden != value)
             {
                 __pbn__hidden = value;
                 source.OnPropertyChanged("hidden");
@@ -677,7 +675,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (starter_ref_id != value)
+            if (__pbn__starter_ref_id != value)
             {
                 __pbn__starter_ref_id = value;
                 source.OnPropertyChanged("starter_ref_id");
@@ -708,7 +706,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (is_player_protected != value)
+            if (__pbn__is_player_protected != value)
             {
                 __pbn__is_player_protected = value;
                 source.OnPropertyChanged("is_player_protected");
@@ -736,7 +734,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (pet_removed != value)
+            if (__pbn__pet_removed != value)
             {
                 __pbn__pet_removed = value;
                 source.OnPropertyChanged("pet_removed");
@@ -768,7 +766,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (premade_household_template_id != value)
+            if (__pbn__premade_household_template_id != value)
             {
                 __pbn__premade_household_template_id = value;
                 source.OnPropertyChanged("premade_household_template_id");
@@ -787,9 +785,9 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// While absent, the getter returns default(ExchangeItemPlatform), the enum's zero value.
-    /// Because the setter compares through the getter, assigning that value to an unset field keeps
-    /// the field absent.
+    /// While absent, the getter returns default(ExchangeItemPlatform), the enum's zero value. The
+    /// setter compares the backing field, so assigning that value to an unset field makes it
+    /// present.
     /// </summary>
     [ProtoMember(27)]
     [DefaultValue(ExchangeItemPlatform.EXCHANGE_PLATFORM_UNKNOWN)]
@@ -802,7 +800,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (original_creator_platform != value)
+            if (__pbn__original_creator_platform != value)
             {
                 __pbn__original_creator_platform = value;
                 source.OnPropertyChanged("original_creator_platform");
@@ -859,7 +857,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (original_creator_platform_id != value)
+            if (__pbn__original_creator_platform_id != value)
             {
                 __pbn__original_creator_platform_id = value;
                 source.OnPropertyChanged("original_creator_platform_id");
@@ -888,7 +886,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (modifier_platform != value)
+            if (__pbn__modifier_platform != value)
             {
                 __pbn__modifier_platform = value;
                 source.OnPropertyChanged("modifier_platform");
@@ -945,7 +943,7 @@ public class AccountFamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyData source = this;
-            if (modifier_platform_id != value)
+            if (__pbn__modifier_platform_id != value)
             {
                 __pbn__modifier_platform_id = value;
                 source.OnPropertyChanged("modifier_platform_id");

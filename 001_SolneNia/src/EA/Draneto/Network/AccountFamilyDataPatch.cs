@@ -62,9 +62,8 @@ public class AccountFamilyDataPatch : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// While unset the getter already returns false, so assigning false keeps the flag absent. An
-    /// explicit false is written only after the flag was true and then assigned false;
-    /// Resetispremade makes it absent again.
+    /// While unset the getter returns false; assigning false stores it, so an explicit false is
+    /// written. Resetispremade makes the flag absent again.
     /// </summary>
     [ProtoMember(3)]
     [DefaultValue(false)]
@@ -77,7 +76,7 @@ public class AccountFamilyDataPatch : BRADATOProtoBuf, IExtensible
         set
         {
             AccountFamilyDataPatch source = this;
-            if (ispremade != value)
+            if (__pbn__ispremade != value)
             {
                 __pbn__ispremade = value;
                 source.OnPropertyChanged("ispremade");

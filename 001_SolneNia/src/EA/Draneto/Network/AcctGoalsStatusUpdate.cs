@@ -35,8 +35,8 @@ public class AcctGoalsStatusUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.I
 		}
 		set
 		{
-			// Assigning 0 while unset leaves account_id unset and unwritten.
-			if (account_id != value)
+			// Assigning 0 while unset stores account_id, so it is written.
+			if (__pbn__account_id != value)
 			{
 				__pbn__account_id = value;
 				OnPropertyChanged("account_id");

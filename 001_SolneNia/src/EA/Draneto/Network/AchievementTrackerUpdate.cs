@@ -27,7 +27,7 @@ public class AchievementTrackerUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
 		}
 		set
 		{
-			if (account_id != value)
+			if (__pbn__account_id != value)
 			{
 				__pbn__account_id = value;
 				OnPropertyChanged("account_id");
@@ -93,9 +93,8 @@ public class AchievementTrackerUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
 		}
 		set
 		{
-			// Assigning false while unset is a no-op, so the flag stays unwritten; false gets
-			// written only after the flag was true.
-			if (init_message != value)
+			// Assigning false while unset stores it, so the flag is written.
+			if (__pbn__init_message != value)
 			{
 				__pbn__init_message = value;
 				OnPropertyChanged("init_message");
@@ -122,7 +121,7 @@ public class AchievementTrackerUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
 		}
 		set
 		{
-			if (cheats_used != value)
+			if (__pbn__cheats_used != value)
 			{
 				__pbn__cheats_used = value;
 				OnPropertyChanged("cheats_used");

@@ -24,9 +24,9 @@ namespace EA.Draneto.Network
 		public ulong employee_type
 		{
 			get => __pbn__employee_type.GetValueOrDefault();
-			// This compares against the getter, so assigning 0 to a missing field returns early
-			// and the field stays missing.
-			set { var propGraphVar = this; if (employee_type == value) return; this.__pbn__employee_type = value;
+			// This compares the backing field, so assigning 0 to a missing field stores it and the
+			// field is no longer missing.
+			set { var propGraphVar = this; if (__pbn__employee_type == value) return; this.__pbn__employee_type = value;
 			propGraphVar.OnPropertyChanged("employee_type"); }
 		}
 		public bool ShouldSerializeemployee_type() => __pbn__employee_type != null;
@@ -36,7 +36,7 @@ namespace EA.Draneto.Network
 		public uint additional_slot_count
 		{
 			get => __pbn__additional_slot_count.GetValueOrDefault();
-			set { var propGraphVar = this; if (additional_slot_count == value) return; this.__pbn__additional_slot_count = value;
+			set { var propGraphVar = this; if (__pbn__additional_slot_count == value) return; this.__pbn__additional_slot_count = value;
 			propGraphVar.OnPropertyChanged("additional_slot_count"); }
 		}
 		public bool ShouldSerializeadditional_slot_count() => __pbn__additional_slot_count != null;

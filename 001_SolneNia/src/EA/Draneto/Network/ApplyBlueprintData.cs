@@ -74,9 +74,9 @@ namespace EA.Draneto.Network
       get => __pbn__furnished ?? default(bool);
       set {
         var _this = this;
-        // The check goes through the getter, so assigning false to an unset field returns here and
-        // leaves it absent. Only true, or false after true, records a value.
-        if (this.furnished == value)
+        // The check reads the backing field, so assigning false to an unset field stores it; any
+        // assigned value is recorded.
+        if (this.__pbn__furnished == value)
           return;
         
         // The value is stored before notifying, so listeners that read the property see the new
@@ -101,7 +101,7 @@ namespace EA.Draneto.Network
       get => __pbn__sell_old_furniture ?? default(bool);
       set {
         var _this = this;
-        if (this.sell_old_furniture == value)
+        if (this.__pbn__sell_old_furniture == value)
           return;
         
         __pbn__sell_old_furniture = value;
@@ -117,7 +117,7 @@ namespace EA.Draneto.Network
       get => __pbn__zone_id ?? default(ulong);
       set {
         var _this = this;
-        if (this.zone_id == value)
+        if (this.__pbn__zone_id == value)
           return;
         
         __pbn__zone_id = value;
@@ -133,7 +133,7 @@ namespace EA.Draneto.Network
       get => __pbn__blueprint_id ?? default(ulong);
       set {
         var _this = this;
-        if (this.blueprint_id == value)
+        if (this.__pbn__blueprint_id == value)
           return;
         
         __pbn__blueprint_id = value;
@@ -149,7 +149,7 @@ namespace EA.Draneto.Network
       get => __pbn__delta_funds ?? default(long);
       set {
         var _this = this;
-        if (this.delta_funds == value)
+        if (this.__pbn__delta_funds == value)
           return;
         
         __pbn__delta_funds = value;
@@ -162,12 +162,12 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(7)]
     public int size_x
     {
-      // An unset size reads as 0, as every numeric field here does. Assigning 0 to an unset
-      // numeric field is ignored, the same way false is above.
+      // An unset size reads as 0, as every numeric field here does. Assigning 0 to an unset numeric
+      // field stores it, the same way false is above.
       get => __pbn__size_x ?? default(int);
       set {
         var _this = this;
-        if (this.size_x == value)
+        if (this.__pbn__size_x == value)
           return;
         
         __pbn__size_x = value;
@@ -183,7 +183,7 @@ namespace EA.Draneto.Network
       get => __pbn__size_z ?? default(int);
       set {
         var _this = this;
-        if (this.size_z == value)
+        if (this.__pbn__size_z == value)
           return;
         
         __pbn__size_z = value;
@@ -199,7 +199,7 @@ namespace EA.Draneto.Network
       get => __pbn__bedroom_count ?? default(int);
       set {
         var _this = this;
-        if (this.bedroom_count == value)
+        if (this.__pbn__bedroom_count == value)
           return;
         
         __pbn__bedroom_count = value;
@@ -215,7 +215,7 @@ namespace EA.Draneto.Network
       get => __pbn__bathroom_count ?? default(int);
       set {
         var _this = this;
-        if (this.bathroom_count == value)
+        if (this.__pbn__bathroom_count == value)
           return;
         
         __pbn__bathroom_count = value;
@@ -235,7 +235,7 @@ namespace EA.Draneto.Network
       get => __pbn__front_side ?? default(int);
       set {
         var _this = this;
-        if (this.front_side == value)
+        if (this.__pbn__front_side == value)
           return;
         
         __pbn__front_side = value;
@@ -251,7 +251,7 @@ namespace EA.Draneto.Network
       get => __pbn__region_id ?? default(ulong);
       set {
         var _this = this;
-        if (this.region_id == value)
+        if (this.__pbn__region_id == value)
           return;
         
         __pbn__region_id = value;
@@ -267,7 +267,7 @@ namespace EA.Draneto.Network
       get => __pbn__allow_custom_textures ?? default(bool);
       set {
         var _this = this;
-        if (this.allow_custom_textures == value)
+        if (this.__pbn__allow_custom_textures == value)
           return;
         
         __pbn__allow_custom_textures = value;
@@ -301,7 +301,7 @@ namespace EA.Draneto.Network
       get => __pbn__creator_id ?? default(ulong);
       set {
         var _this = this;
-        if (this.creator_id == value)
+        if (this.__pbn__creator_id == value)
           return;
         
         __pbn__creator_id = value;
@@ -319,9 +319,9 @@ namespace EA.Draneto.Network
       get => __pbn__creator_name ?? "";
       set {
         var _this = this;
-        // Unlike the value-type setters, this compares the backing field rather than the getter.
-        // Assigning "" to an unset name therefore stores it, notifies and makes the field present.
-        // The comparison is ordinal, so a change in case alone counts as a change.
+        // This compares the backing field rather than the getter. Assigning "" to an unset name
+        // therefore stores it, notifies and makes the field present. The comparison is ordinal, so
+        // a change in case alone counts as a change.
         if (string.Equals(__pbn__creator_name, value, global::System.StringComparison.Ordinal))
           return;
         
@@ -338,7 +338,7 @@ namespace EA.Draneto.Network
       get => __pbn__modifier_id ?? default(ulong);
       set {
         var _this = this;
-        if (this.modifier_id == value)
+        if (this.__pbn__modifier_id == value)
           return;
         
         __pbn__modifier_id = value;
@@ -432,7 +432,7 @@ namespace EA.Draneto.Network
       get => __pbn__keep_venue_type ?? default(bool);
       set {
         var _this = this;
-        if (this.keep_venue_type == value)
+        if (this.__pbn__keep_venue_type == value)
           return;
         
         __pbn__keep_venue_type = value;
@@ -449,7 +449,7 @@ namespace EA.Draneto.Network
       get => __pbn__clear_dynamic_areas ?? default(bool);
       set {
         var _this = this;
-        if (this.clear_dynamic_areas == value)
+        if (this.__pbn__clear_dynamic_areas == value)
           return;
         
         __pbn__clear_dynamic_areas = value;

@@ -21,9 +21,9 @@ public class GoalsStatusUpdate : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			// The comparison uses the defaulted value, so assigning 0 to an unset sim_id changes
-			// nothing and the field stays absent from the wire.
-			if (sim_id != value)
+			// The comparison uses the backing field, so assigning 0 to an unset sim_id stores it
+			// and the field goes on the wire.
+			if (__pbn__sim_id != value)
 			{
 				__pbn__sim_id = value;
 				this.OnPropertyChanged("sim_id");
@@ -128,9 +128,8 @@ public class GoalsStatusUpdate : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			// Setting false on an unset flag leaves it unset, because false equals the default the
-			// getter returns.
-			if (cheats_used != value)
+			// Setting false on an unset flag stores it.
+			if (__pbn__cheats_used != value)
 			{
 				__pbn__cheats_used = value;
 				this.OnPropertyChanged("cheats_used");
@@ -221,7 +220,7 @@ public class SelectedAspirationUpdate : BRADATOProtoBuf, global::ProtoBuf.IExten
 		}
 		set
 		{
-			if (sim_id != value)
+			if (__pbn__sim_id != value)
 			{
 				__pbn__sim_id = value;
 				this.OnPropertyChanged("sim_id");
@@ -248,7 +247,7 @@ public class SelectedAspirationUpdate : BRADATOProtoBuf, global::ProtoBuf.IExten
 		}
 		set
 		{
-			if (aspiration_selected != value)
+			if (__pbn__aspiration_selected != value)
 			{
 				__pbn__aspiration_selected = value;
 				this.OnPropertyChanged("aspiration_selected");
@@ -324,7 +323,7 @@ public class SatisfactionReward : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (cost != value)
+			if (__pbn__cost != value)
 			{
 				__pbn__cost = value;
 				this.OnPropertyChanged("cost");
@@ -351,7 +350,7 @@ public class SatisfactionReward : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (affordable != value)
+			if (__pbn__affordable != value)
 			{
 				__pbn__affordable = value;
 				this.OnPropertyChanged("affordable");
@@ -378,7 +377,7 @@ public class SatisfactionReward : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (available != value)
+			if (__pbn__available != value)
 			{
 				__pbn__available = value;
 				this.OnPropertyChanged("available");
@@ -397,8 +396,8 @@ public class SatisfactionReward : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 	}
 
 	/// <summary>
-	/// An unset type reads as MONEY. Assigning MONEY to an unset field leaves it unset, so the wire
-	/// then carries no type.
+	/// An unset type reads as MONEY. Assigning MONEY to an unset field stores it, so the wire then
+	/// carries the type.
 	/// </summary>
 	[DefaultValue(REWARD_TYPE.MONEY)]
 	[ProtoMember(5)]
@@ -410,7 +409,7 @@ public class SatisfactionReward : BRADATOProtoBuf, global::ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (type != value)
+			if (__pbn__type != value)
 			{
 				__pbn__type = value;
 				this.OnPropertyChanged("type");

@@ -24,7 +24,7 @@ namespace EA.Draneto.Network
 		public int amount
 		{
 			get => __pbn__amount ?? default;
-			set { if (amount == value) return; __pbn__amount = value; OnPropertyChanged(); }
+			set { if (__pbn__amount == value) return; __pbn__amount = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeamount() => __pbn__amount != null;
 		public void Resetamount() => __pbn__amount = null;

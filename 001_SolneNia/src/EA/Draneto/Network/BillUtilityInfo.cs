@@ -29,7 +29,7 @@ namespace EA.Draneto.Network
 		public ulong utility
 		{
 			get => __pbn__utility ?? default;
-			set { if (utility == value) return; __pbn__utility = value; OnPropertyChanged(); }
+			set { if (__pbn__utility == value) return; __pbn__utility = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeutility() => __pbn__utility != null;
 		public void Resetutility() => __pbn__utility = null;
@@ -42,7 +42,7 @@ namespace EA.Draneto.Network
 		public long cost
 		{
 			get => __pbn__cost ?? default;
-			set { if (cost == value) return; __pbn__cost = value; OnPropertyChanged(); }
+			set { if (__pbn__cost == value) return; __pbn__cost = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializecost() => __pbn__cost != null;
 		public void Resetcost() => __pbn__cost = null;
@@ -51,7 +51,7 @@ namespace EA.Draneto.Network
 		public long max_value
 		{
 			get => __pbn__max_value ?? default;
-			set { if (max_value == value) return; __pbn__max_value = value; OnPropertyChanged(); }
+			set { if (__pbn__max_value == value) return; __pbn__max_value = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializemax_value() => __pbn__max_value != null;
 		public void Resetmax_value() => __pbn__max_value = null;
@@ -60,7 +60,7 @@ namespace EA.Draneto.Network
 		public long current_value
 		{
 			get => __pbn__current_value ?? default;
-			set { if (current_value == value) return; __pbn__current_value = value; OnPropertyChanged(); }
+			set { if (__pbn__current_value == value) return; __pbn__current_value = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializecurrent_value() => __pbn__current_value != null;
 		public void Resetcurrent_value() => __pbn__current_value = null;
@@ -80,7 +80,7 @@ namespace EA.Draneto.Network
 		public float rate_of_change
 		{
 			get => __pbn__rate_of_change ?? default;
-			set { if (rate_of_change == value) return; __pbn__rate_of_change = value; OnPropertyChanged(); }
+			set { if (__pbn__rate_of_change == value) return; __pbn__rate_of_change = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializerate_of_change() => __pbn__rate_of_change != null;
 		public void Resetrate_of_change() => __pbn__rate_of_change = null;
@@ -89,7 +89,7 @@ namespace EA.Draneto.Network
 		public bool selling
 		{
 			get => __pbn__selling ?? default;
-			set { if (selling == value) return; __pbn__selling = value; OnPropertyChanged(); }
+			set { if (__pbn__selling == value) return; __pbn__selling = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeselling() => __pbn__selling != null;
 		public void Resetselling() => __pbn__selling = null;
@@ -102,7 +102,7 @@ namespace EA.Draneto.Network
 		public int utility_symbol
 		{
 			get => __pbn__utility_symbol ?? default;
-			set { if (utility_symbol == value) return; __pbn__utility_symbol = value; OnPropertyChanged(); }
+			set { if (__pbn__utility_symbol == value) return; __pbn__utility_symbol = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeutility_symbol() => __pbn__utility_symbol != null;
 		public void Resetutility_symbol() => __pbn__utility_symbol = null;

@@ -17,9 +17,9 @@ namespace EA.Draneto.Network
       get => this.__pbn__response_code.GetValueOrDefault();
       set
       {
-        // This compares against the getter, so assigning the value an unset field already reports
-        // leaves it unset, raises no change event, and is not written.
-        if (this.response_code == value)
+        // This compares the backing field, so assigning the value an unset field already reports
+        // stores it, raises a change event, and is written.
+        if (this.__pbn__response_code == value)
           return;
         this.__pbn__response_code = new BillingClientResponseType?(value);
         this.OnPropertyChanged(nameof (response_code));

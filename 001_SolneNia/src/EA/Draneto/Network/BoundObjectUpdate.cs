@@ -64,10 +64,9 @@ namespace EA.Draneto.Network
             get => __pbn__world_offset_x ?? default;
             set
             {
-                // Compares against the getter, which reads 0 when unset. Assigning 0 to an unset
-                // field returns here, so the field stays unset and is not serialized. Use a
-                // nonzero value, or Reset, to control presence.
-                if (world_offset_x == value)
+                // Compares the backing field. Assigning 0 to an unset field stores it, so the field
+                // is serialized. Reset returns it to unset.
+                if (__pbn__world_offset_x == value)
                     return;
                 __pbn__world_offset_x = value;
                 OnPropertyChanged(nameof(world_offset_x));
@@ -84,7 +83,7 @@ namespace EA.Draneto.Network
             set
             {
                 // Same unset-reads-as-0 rule as world_offset_x.
-                if (world_offset_y == value)
+                if (__pbn__world_offset_y == value)
                     return;
                 __pbn__world_offset_y = value;
                 OnPropertyChanged(nameof(world_offset_y));
@@ -101,7 +100,7 @@ namespace EA.Draneto.Network
             set
             {
                 // Same unset-reads-as-0 rule as world_offset_x.
-                if (world_offset_z == value)
+                if (__pbn__world_offset_z == value)
                     return;
                 __pbn__world_offset_z = value;
                 OnPropertyChanged(nameof(world_offset_z));

@@ -36,8 +36,8 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                // Assigning false while unset leaves the field unset, so it stays omitted.
-                if (this.build_buy_locked == value)
+                // Assigning false while unset stores it, so it is written.
+                if (this.__pbn__build_buy_locked == value)
                     return;
                 this.__pbn__build_buy_locked = new bool?(value);
                 i.OnPropertyChanged("build_buy_locked");

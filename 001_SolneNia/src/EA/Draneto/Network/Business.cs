@@ -31,10 +31,9 @@ namespace EA.Draneto.Network
         public ulong zone_id
         {
             get { return __pbn__zone_id.GetValueOrDefault(); }
-            // The comparison goes through the getter, so on an unset field, assigning 0 matches
-            // the reported default and returns early. The field stays unset,
-            // ShouldSerializezone_id stays false and 0 is not written.
-            set { var __pbn__prop__value = this; if (zone_id == value) return; __pbn__zone_id = value; __pbn__prop__value.OnPropertyChanged("zone_id"); }
+            // The comparison reads the backing field, so on an unset field assigning 0 stores it:
+            // ShouldSerializezone_id turns true and 0 is written.
+            set { var __pbn__prop__value = this; if (__pbn__zone_id == value) return; __pbn__zone_id = value; __pbn__prop__value.OnPropertyChanged("zone_id"); }
         }
         /// <summary>
         /// protobuf-net calls this to decide whether to write tag 1. It is true only after a setter
@@ -75,7 +74,7 @@ namespace EA.Draneto.Network
         public ulong zone_id
         {
             get { return __pbn__zone_id.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (zone_id == value) return; __pbn__zone_id = value; __pbn__prop__value.OnPropertyChanged("zone_id"); }
+            set { var __pbn__prop__value = this; if (__pbn__zone_id == value) return; __pbn__zone_id = value; __pbn__prop__value.OnPropertyChanged("zone_id"); }
         }
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
         public void Resetzone_id() => this.__pbn__zone_id = null;
@@ -125,9 +124,9 @@ namespace EA.Draneto.Network
         public bool is_global_overview
         {
             get { return __pbn__is_global_overview.GetValueOrDefault(); }
-            // As with the other optional flags, assigning false to an unset flag leaves it unset
-            // and unwritten.
-            set { var __pbn__prop__value = this; if (is_global_overview == value) return; __pbn__is_global_overview = value; __pbn__prop__value.OnPropertyChanged("is_global_overview"); }
+            // As with the other optional flags, assigning false to an unset flag stores it, so it
+            // is written.
+            set { var __pbn__prop__value = this; if (__pbn__is_global_overview == value) return; __pbn__is_global_overview = value; __pbn__prop__value.OnPropertyChanged("is_global_overview"); }
         }
         public bool ShouldSerializeis_global_overview() => __pbn__is_global_overview != null;
         public void Resetis_global_overview() => this.__pbn__is_global_overview = null;
@@ -135,7 +134,7 @@ namespace EA.Draneto.Network
         public bool hide_review_stars
         {
             get { return __pbn__hide_review_stars.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (hide_review_stars == value) return; __pbn__hide_review_stars = value; __pbn__prop__value.OnPropertyChanged("hide_review_stars"); }
+            set { var __pbn__prop__value = this; if (__pbn__hide_review_stars == value) return; __pbn__hide_review_stars = value; __pbn__prop__value.OnPropertyChanged("hide_review_stars"); }
         }
         public bool ShouldSerializehide_review_stars() => __pbn__hide_review_stars != null;
         public void Resethide_review_stars() => this.__pbn__hide_review_stars = null;
@@ -143,7 +142,7 @@ namespace EA.Draneto.Network
         public bool show_sim_bubble
         {
             get { return __pbn__show_sim_bubble.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (show_sim_bubble == value) return; __pbn__show_sim_bubble = value; __pbn__prop__value.OnPropertyChanged("show_sim_bubble"); }
+            set { var __pbn__prop__value = this; if (__pbn__show_sim_bubble == value) return; __pbn__show_sim_bubble = value; __pbn__prop__value.OnPropertyChanged("show_sim_bubble"); }
         }
         public bool ShouldSerializeshow_sim_bubble() => __pbn__show_sim_bubble != null;
         public void Resetshow_sim_bubble() => this.__pbn__show_sim_bubble = null;
@@ -151,7 +150,7 @@ namespace EA.Draneto.Network
         public bool show_staff_report
         {
             get { return __pbn__show_staff_report.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (show_staff_report == value) return; __pbn__show_staff_report = value; __pbn__prop__value.OnPropertyChanged("show_staff_report"); }
+            set { var __pbn__prop__value = this; if (__pbn__show_staff_report == value) return; __pbn__show_staff_report = value; __pbn__prop__value.OnPropertyChanged("show_staff_report"); }
         }
         public bool ShouldSerializeshow_staff_report() => __pbn__show_staff_report != null;
         public void Resetshow_staff_report() => this.__pbn__show_staff_report = null;
@@ -159,13 +158,13 @@ namespace EA.Draneto.Network
         public bool show_custom_stats_container
         {
             get { return __pbn__show_custom_stats_container.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (show_custom_stats_container == value) return; __pbn__show_custom_stats_container = value; __pbn__prop__value.OnPropertyChanged("show_custom_stats_container"); }
+            set { var __pbn__prop__value = this; if (__pbn__show_custom_stats_container == value) return; __pbn__show_custom_stats_container = value; __pbn__prop__value.OnPropertyChanged("show_custom_stats_container"); }
         }
         public bool ShouldSerializeshow_custom_stats_container() => __pbn__show_custom_stats_container != null;
         public void Resetshow_custom_stats_container() => this.__pbn__show_custom_stats_container = null;
         /// <summary>
-        /// Unlike the value-type flags, presence here is kept in the backing field apart from the
-        /// "" that the getter reports when unset.
+        /// Presence is kept in the backing field, apart from the "" that the getter reports when
+        /// unset.
         /// </summary>
         [global::ProtoBuf.ProtoMember(9)]
         [global::System.ComponentModel.DefaultValue("")]
@@ -193,7 +192,7 @@ namespace EA.Draneto.Network
         public bool default_highlight_finances_help
         {
             get { return __pbn__default_highlight_finances_help.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (default_highlight_finances_help == value) return; __pbn__default_highlight_finances_help = value; __pbn__prop__value.OnPropertyChanged("default_highlight_finances_help"); }
+            set { var __pbn__prop__value = this; if (__pbn__default_highlight_finances_help == value) return; __pbn__default_highlight_finances_help = value; __pbn__prop__value.OnPropertyChanged("default_highlight_finances_help"); }
         }
         public bool ShouldSerializedefault_highlight_finances_help() => __pbn__default_highlight_finances_help != null;
         public void Resetdefault_highlight_finances_help() => this.__pbn__default_highlight_finances_help = null;
@@ -215,7 +214,7 @@ namespace EA.Draneto.Network
         public ulong sim_id
         {
             get { return __pbn__sim_id.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (sim_id == value) return; __pbn__sim_id = value; __pbn__prop__value.OnPropertyChanged("sim_id"); }
+            set { var __pbn__prop__value = this; if (__pbn__sim_id == value) return; __pbn__sim_id = value; __pbn__prop__value.OnPropertyChanged("sim_id"); }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => this.__pbn__sim_id = null;
@@ -235,7 +234,7 @@ namespace EA.Draneto.Network
         public bool is_event_positive
         {
             get { return __pbn__is_event_positive.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (is_event_positive == value) return; __pbn__is_event_positive = value; __pbn__prop__value.OnPropertyChanged("is_event_positive"); }
+            set { var __pbn__prop__value = this; if (__pbn__is_event_positive == value) return; __pbn__is_event_positive = value; __pbn__prop__value.OnPropertyChanged("is_event_positive"); }
         }
         public bool ShouldSerializeis_event_positive() => __pbn__is_event_positive != null;
         public void Resetis_event_positive() => this.__pbn__is_event_positive = null;
@@ -282,7 +281,7 @@ namespace EA.Draneto.Network
         public uint open_slots
         {
             get { return __pbn__open_slots.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (open_slots == value) return; __pbn__open_slots = value; __pbn__prop__value.OnPropertyChanged("open_slots"); }
+            set { var __pbn__prop__value = this; if (__pbn__open_slots == value) return; __pbn__open_slots = value; __pbn__prop__value.OnPropertyChanged("open_slots"); }
         }
         public bool ShouldSerializeopen_slots() => __pbn__open_slots != null;
         public void Resetopen_slots() => this.__pbn__open_slots = null;
@@ -290,7 +289,7 @@ namespace EA.Draneto.Network
         public uint locked_slots
         {
             get { return __pbn__locked_slots.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (locked_slots == value) return; __pbn__locked_slots = value; __pbn__prop__value.OnPropertyChanged("locked_slots"); }
+            set { var __pbn__prop__value = this; if (__pbn__locked_slots == value) return; __pbn__locked_slots = value; __pbn__prop__value.OnPropertyChanged("locked_slots"); }
         }
         public bool ShouldSerializelocked_slots() => __pbn__locked_slots != null;
         public void Resetlocked_slots() => this.__pbn__locked_slots = null;
@@ -298,7 +297,7 @@ namespace EA.Draneto.Network
         public uint job_type
         {
             get { return __pbn__job_type.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (job_type == value) return; __pbn__job_type = value; __pbn__prop__value.OnPropertyChanged("job_type"); }
+            set { var __pbn__prop__value = this; if (__pbn__job_type == value) return; __pbn__job_type = value; __pbn__prop__value.OnPropertyChanged("job_type"); }
         }
         public bool ShouldSerializejob_type() => __pbn__job_type != null;
         public void Resetjob_type() => this.__pbn__job_type = null;
@@ -346,7 +345,7 @@ namespace EA.Draneto.Network
         public uint pay
         {
             get { return __pbn__pay.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (pay == value) return; __pbn__pay = value; __pbn__prop__value.OnPropertyChanged("pay"); }
+            set { var __pbn__prop__value = this; if (__pbn__pay == value) return; __pbn__pay = value; __pbn__prop__value.OnPropertyChanged("pay"); }
         }
         public bool ShouldSerializepay() => __pbn__pay != null;
         public void Resetpay() => this.__pbn__pay = null;
@@ -356,7 +355,7 @@ namespace EA.Draneto.Network
         public uint current_career_level
         {
             get { return __pbn__current_career_level.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (current_career_level == value) return; __pbn__current_career_level = value; __pbn__prop__value.OnPropertyChanged("current_career_level"); }
+            set { var __pbn__prop__value = this; if (__pbn__current_career_level == value) return; __pbn__current_career_level = value; __pbn__prop__value.OnPropertyChanged("current_career_level"); }
         }
         public bool ShouldSerializecurrent_career_level() => __pbn__current_career_level != null;
         public void Resetcurrent_career_level() => this.__pbn__current_career_level = null;
@@ -364,7 +363,7 @@ namespace EA.Draneto.Network
         public uint max_career_level
         {
             get { return __pbn__max_career_level.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (max_career_level == value) return; __pbn__max_career_level = value; __pbn__prop__value.OnPropertyChanged("max_career_level"); }
+            set { var __pbn__prop__value = this; if (__pbn__max_career_level == value) return; __pbn__max_career_level = value; __pbn__prop__value.OnPropertyChanged("max_career_level"); }
         }
         public bool ShouldSerializemax_career_level() => __pbn__max_career_level != null;
         public void Resetmax_career_level() => this.__pbn__max_career_level = null;
@@ -385,7 +384,7 @@ namespace EA.Draneto.Network
         public uint buff_bucket
         {
             get { return __pbn__buff_bucket.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (buff_bucket == value) return; __pbn__buff_bucket = value; __pbn__prop__value.OnPropertyChanged("buff_bucket"); }
+            set { var __pbn__prop__value = this; if (__pbn__buff_bucket == value) return; __pbn__buff_bucket = value; __pbn__prop__value.OnPropertyChanged("buff_bucket"); }
         }
         public bool ShouldSerializebuff_bucket() => __pbn__buff_bucket != null;
         public void Resetbuff_bucket() => this.__pbn__buff_bucket = null;
@@ -395,7 +394,7 @@ namespace EA.Draneto.Network
             get { return __pbn__buff_bucket_total.GetValueOrDefault(); }
             // Plain == on float means NaN never equals itself, so assigning NaN always stores and
             // notifies. Also, -0f equals 0f, so assigning one over the other is ignored.
-            set { var __pbn__prop__value = this; if (buff_bucket_total == value) return; __pbn__buff_bucket_total = value; __pbn__prop__value.OnPropertyChanged("buff_bucket_total"); }
+            set { var __pbn__prop__value = this; if (__pbn__buff_bucket_total == value) return; __pbn__buff_bucket_total = value; __pbn__prop__value.OnPropertyChanged("buff_bucket_total"); }
         }
         public bool ShouldSerializebuff_bucket_total() => __pbn__buff_bucket_total != null;
         public void Resetbuff_bucket_total() => this.__pbn__buff_bucket_total = null;
@@ -422,7 +421,7 @@ namespace EA.Draneto.Network
         public uint ingredient_quality_enum
         {
             get { return __pbn__ingredient_quality_enum.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (ingredient_quality_enum == value) return; __pbn__ingredient_quality_enum = value; __pbn__prop__value.OnPropertyChanged("ingredient_quality_enum"); }
+            set { var __pbn__prop__value = this; if (__pbn__ingredient_quality_enum == value) return; __pbn__ingredient_quality_enum = value; __pbn__prop__value.OnPropertyChanged("ingredient_quality_enum"); }
         }
         public bool ShouldSerializeingredient_quality_enum() => __pbn__ingredient_quality_enum != null;
         public void Resetingredient_quality_enum() => this.__pbn__ingredient_quality_enum = null;
@@ -439,7 +438,7 @@ namespace EA.Draneto.Network
         public uint dining_spot_count
         {
             get { return __pbn__dining_spot_count.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (dining_spot_count == value) return; __pbn__dining_spot_count = value; __pbn__prop__value.OnPropertyChanged("dining_spot_count"); }
+            set { var __pbn__prop__value = this; if (__pbn__dining_spot_count == value) return; __pbn__dining_spot_count = value; __pbn__prop__value.OnPropertyChanged("dining_spot_count"); }
         }
         public bool ShouldSerializedining_spot_count() => __pbn__dining_spot_count != null;
         public void Resetdining_spot_count() => this.__pbn__dining_spot_count = null;
@@ -447,7 +446,7 @@ namespace EA.Draneto.Network
         public uint advertising_type
         {
             get { return __pbn__advertising_type.GetValueOrDefault(); }
-            set { var __pbn__prop__value = this; if (advertising_type == value) return; __pbn__advertising_type = value; __pbn__prop__value.OnPropertyChanged("advertising_type"); }
+            set { var __pbn__prop__value = this; if (__pbn__advertising_type == value) return; __pbn__advertising_type = value; __pbn__prop__value.OnPropertyChanged("advertising_type"); }
         }
         public bool ShouldSerializeadvertising_type() => __pbn__advertising_type != null;
         public void Resetadvertising_type() => this.__pbn__advertising_type = null;

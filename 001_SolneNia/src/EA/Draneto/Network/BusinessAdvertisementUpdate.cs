@@ -29,7 +29,7 @@ public class BusinessAdvertisementUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (zone_id == value)
+            if (__pbn__zone_id == value)
             {
                 return;
             }
@@ -57,9 +57,8 @@ public class BusinessAdvertisementUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Assigning 0 to an unset field matches the default and returns early. An explicit 0
-            // choice is therefore not sent unless another value was set first.
-            if (advertisement_chosen == value)
+            // Assigning 0 to an unset field stores it, so an explicit 0 choice is sent.
+            if (__pbn__advertisement_chosen == value)
             {
                 return;
             }

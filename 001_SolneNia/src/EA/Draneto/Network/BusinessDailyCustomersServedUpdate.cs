@@ -26,7 +26,7 @@ public class BusinessDailyCustomersServedUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__zone_id ?? default;
         set
         {
-            if (this.zone_id == value) return;
+            if (this.__pbn__zone_id == value) return;
 
             this.__pbn__zone_id = value;
             OnPropertyChanged(nameof(this.zone_id));
@@ -48,8 +48,8 @@ public class BusinessDailyCustomersServedUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__daily_customers_served ?? default;
         set 
         {
-            // When the field is unset, assigning 0 returns early and leaves it unset.
-            if (this.daily_customers_served == value) return;
+            // When the field is unset, assigning 0 stores it.
+            if (this.__pbn__daily_customers_served == value) return;
 
             this.__pbn__daily_customers_served = value;
             OnPropertyChanged(nameof(this.daily_customers_served));

@@ -30,7 +30,7 @@ public class BusinessFundsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (zone_id == value)
+            if (__pbn__zone_id == value)
             {
                 return;
             }
@@ -58,9 +58,9 @@ public class BusinessFundsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // The comparison goes through the getter. On an unset message, 0 is a no-op and stays
-            // absent, so a zero balance is only sent after some other value was set.
-            if (available_funds == value)
+            // The comparison reads the backing field, so on an unset message assigning 0 stores it
+            // and a zero balance is sent.
+            if (__pbn__available_funds == value)
             {
                 return;
             }
@@ -88,7 +88,7 @@ public class BusinessFundsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (vfx_amount == value)
+            if (__pbn__vfx_amount == value)
             {
                 return;
             }

@@ -30,9 +30,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				var self = this;
-				// The setter compares against the getter, so while the field is unset, assigning 0
-				// is treated as no change: the field stays unset and is not serialized.
-				if (!(this.zone_id == value))
+				// The setter compares the backing field, so while the field is unset, assigning 0
+				// stores it and it is serialized.
+				if (!(this.__pbn__zone_id == value))
 				{
 					this.__pbn__zone_id = value;
 					self.OnPropertyChanged("zone_id");
@@ -71,7 +71,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var self = this;
-				if (!(this.net_profit == value))
+				if (!(this.__pbn__net_profit == value))
 				{
 					this.__pbn__net_profit = value;
 					self.OnPropertyChanged("net_profit");
@@ -100,7 +100,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var self = this;
-				if (!(this.sim_id == value))
+				if (!(this.__pbn__sim_id == value))
 				{
 					this.__pbn__sim_id = value;
 					self.OnPropertyChanged("sim_id");
@@ -146,7 +146,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var self = this;
-				if (!(this.sim_id == value))
+				if (!(this.__pbn__sim_id == value))
 				{
 					this.__pbn__sim_id = value;
 					self.OnPropertyChanged("sim_id");

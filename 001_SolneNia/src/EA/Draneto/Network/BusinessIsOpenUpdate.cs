@@ -23,7 +23,7 @@ public class BusinessIsOpenUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__zone_id ?? default;
         set
         {
-            if (this.zone_id == value) return;
+            if (this.__pbn__zone_id == value) return;
 
             this.__pbn__zone_id = value;
             OnPropertyChanged(nameof(this.zone_id));
@@ -42,9 +42,9 @@ public class BusinessIsOpenUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__is_open ?? default;
         set
         {
-            // When the field is unset, assigning false returns early. No explicit false is then
+            // When the field is unset, assigning false stores it, so an explicit false is
             // serialized.
-            if (this.is_open == value) return;
+            if (this.__pbn__is_open == value) return;
 
             this.__pbn__is_open = value;
             OnPropertyChanged(nameof(this.is_open));
@@ -66,8 +66,8 @@ public class BusinessIsOpenUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__time_opened ?? default;
         set
         {
-            // When the field is unset, assigning 0 returns early and leaves it unset.
-            if (this.time_opened == value) return;
+            // When the field is unset, assigning 0 stores it.
+            if (this.__pbn__time_opened == value) return;
 
             this.__pbn__time_opened = value;
             OnPropertyChanged(nameof(this.time_opened));
@@ -89,7 +89,7 @@ public class BusinessIsOpenUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__sim_id ?? default;
         set 
         {
-            if (this.sim_id == value) return;
+            if (this.__pbn__sim_id == value) return;
 
             this.__pbn__sim_id = value;
             OnPropertyChanged(nameof(this.sim_id));

@@ -22,7 +22,7 @@ namespace EA.Draneto.Network
 		public ulong zone_id
 		{
 			get => __pbn__zone_id.GetValueOrDefault();
-			set { var propGraphVar = this; if (zone_id == value) return; this.__pbn__zone_id = value;
+			set { var propGraphVar = this; if (__pbn__zone_id == value) return; this.__pbn__zone_id = value;
 			propGraphVar.OnPropertyChanged("zone_id"); }
 		}
 		public bool ShouldSerializezone_id() => __pbn__zone_id != null;
@@ -38,15 +38,14 @@ namespace EA.Draneto.Network
 			propGraphVar.OnPropertyChanged("business_data"); } }
 
 		/// <summary>
-		/// DefaultValue(false) matches the getter's fallback. Presence is still tracked by the
-		/// nullable field, so assigning false to a missing value returns early and the value stays
-		/// missing.
+		/// DefaultValue(false) matches the getter's fallback. Presence is tracked by the nullable
+		/// field, so assigning false to a missing value stores it.
 		/// </summary>
 		[global::ProtoBuf.ProtoMemberAttribute(3), global::System.ComponentModel.DefaultValueAttribute(false)]
 		public bool make_unowned_on_load
 		{
 			get => __pbn__make_unowned_on_load.GetValueOrDefault();
-			set { var propGraphVar = this; if (make_unowned_on_load == value) return; this.__pbn__make_unowned_on_load = value;
+			set { var propGraphVar = this; if (__pbn__make_unowned_on_load == value) return; this.__pbn__make_unowned_on_load = value;
 			propGraphVar.OnPropertyChanged("make_unowned_on_load"); }
 		}
 		public bool ShouldSerializemake_unowned_on_load() => __pbn__make_unowned_on_load != null;
@@ -56,7 +55,7 @@ namespace EA.Draneto.Network
 		public ulong sim_id
 		{
 			get => __pbn__sim_id.GetValueOrDefault();
-			set { var propGraphVar = this; if (sim_id == value) return; this.__pbn__sim_id = value;
+			set { var propGraphVar = this; if (__pbn__sim_id == value) return; this.__pbn__sim_id = value;
 			propGraphVar.OnPropertyChanged("sim_id"); }
 		}
 		public bool ShouldSerializesim_id() => __pbn__sim_id != null;

@@ -30,9 +30,9 @@ public class BusinessMarkupUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__zone_id ?? default;
         set
         {
-            // The comparison is made against the getter, which reads 0 when unset. Assigning 0 to
-            // an unset field returns here, so the field stays unset and is not written.
-            if (this.zone_id == value) return;
+            // The comparison is made against the backing field, so assigning 0 to an unset field
+            // stores it and it is written.
+            if (this.__pbn__zone_id == value) return;
 
             this.__pbn__zone_id = value;
             OnPropertyChanged(nameof(this.zone_id));
@@ -55,7 +55,7 @@ public class BusinessMarkupUpdate : BRADATOProtoBuf, IExtensible
         {
             // NaN never equals itself, so assigning NaN always stores it and raises the
             // notification.
-            if (this.markup_chosen == value) return;
+            if (this.__pbn__markup_chosen == value) return;
 
             this.__pbn__markup_chosen = value;
             OnPropertyChanged(nameof(this.markup_chosen));
@@ -74,7 +74,7 @@ public class BusinessMarkupUpdate : BRADATOProtoBuf, IExtensible
         get => __pbn__sim_id ?? default;
         set
         {
-            if (this.sim_id == value) return;
+            if (this.__pbn__sim_id == value) return;
 
             this.__pbn__sim_id = value;
             OnPropertyChanged(nameof(this.sim_id));

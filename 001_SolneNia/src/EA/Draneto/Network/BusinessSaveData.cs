@@ -49,10 +49,10 @@ namespace EA.Draneto.Network
       get { return __pbn__is_open ?? default(bool); }
       set
       {
-        // The check compares against the getter, so on an absent field, assigning false changes
-        // nothing. The field stays absent, is not written, and raises no notification. The numeric
-        // fields below behave the same way when assigned 0.
-        if (is_open == value) return;
+        // The check compares the backing field, so on an absent field, assigning false stores it:
+        // it is written and raises a notification. The numeric fields below behave the same way
+        // when assigned 0.
+        if (__pbn__is_open == value) return;
         var tmp = this;
         // The value is stored before notifying, so handlers that read is_open see the new value.
         __pbn__is_open = value;
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
       get { return __pbn__funds ?? default(int); }
       set
       {
-        if (funds == value) return;
+        if (__pbn__funds == value) return;
         var tmp = this;
         __pbn__funds = value;
         tmp.OnPropertyChanged("funds");
@@ -109,7 +109,7 @@ namespace EA.Draneto.Network
       {
         // NaN never equals itself, so assigning NaN always stores and notifies, even when markup
         // already holds NaN.
-        if (markup == value) return;
+        if (__pbn__markup == value) return;
         var tmp = this;
         __pbn__markup = value;
         tmp.OnPropertyChanged("markup");
@@ -152,7 +152,7 @@ namespace EA.Draneto.Network
       get { return __pbn__open_time ?? default(ulong); }
       set
       {
-        if (open_time == value) return;
+        if (__pbn__open_time == value) return;
         var tmp = this;
         __pbn__open_time = value;
         tmp.OnPropertyChanged("open_time");
@@ -175,7 +175,7 @@ namespace EA.Draneto.Network
       get { return __pbn__grand_opening ?? default(bool); }
       set
       {
-        if (grand_opening == value) return;
+        if (__pbn__grand_opening == value) return;
         var tmp = this;
         __pbn__grand_opening = value;
         tmp.OnPropertyChanged("grand_opening");
@@ -198,7 +198,7 @@ namespace EA.Draneto.Network
       get { return __pbn__daily_revenue ?? default(int); }
       set
       {
-        if (daily_revenue == value) return;
+        if (__pbn__daily_revenue == value) return;
         var tmp = this;
         __pbn__daily_revenue = value;
         tmp.OnPropertyChanged("daily_revenue");
@@ -221,7 +221,7 @@ namespace EA.Draneto.Network
       get { return __pbn__daily_items_sold ?? default(uint); }
       set
       {
-        if (daily_items_sold == value) return;
+        if (__pbn__daily_items_sold == value) return;
         var tmp = this;
         __pbn__daily_items_sold = value;
         tmp.OnPropertyChanged("daily_items_sold");
@@ -244,7 +244,7 @@ namespace EA.Draneto.Network
       get { return __pbn__lifetime_customers_served ?? default(uint); }
       set
       {
-        if (lifetime_customers_served == value) return;
+        if (__pbn__lifetime_customers_served == value) return;
         var tmp = this;
         __pbn__lifetime_customers_served = value;
         tmp.OnPropertyChanged("lifetime_customers_served");
@@ -280,7 +280,7 @@ namespace EA.Draneto.Network
       get { return __pbn__star_rating_value ?? default(float); }
       set
       {
-        if (star_rating_value == value) return;
+        if (__pbn__star_rating_value == value) return;
         var tmp = this;
         __pbn__star_rating_value = value;
         tmp.OnPropertyChanged("star_rating_value");
@@ -303,7 +303,7 @@ namespace EA.Draneto.Network
       get { return __pbn__session_customers_served ?? default(uint); }
       set
       {
-        if (session_customers_served == value) return;
+        if (__pbn__session_customers_served == value) return;
         var tmp = this;
         __pbn__session_customers_served = value;
         tmp.OnPropertyChanged("session_customers_served");
@@ -326,7 +326,7 @@ namespace EA.Draneto.Network
       get { return __pbn__last_off_lot_update ?? default(ulong); }
       set
       {
-        if (last_off_lot_update == value) return;
+        if (__pbn__last_off_lot_update == value) return;
         var tmp = this;
         __pbn__last_off_lot_update = value;
         tmp.OnPropertyChanged("last_off_lot_update");
@@ -349,7 +349,7 @@ namespace EA.Draneto.Network
       get { return __pbn__buff_bucket_size ?? default(uint); }
       set
       {
-        if (buff_bucket_size == value) return;
+        if (__pbn__buff_bucket_size == value) return;
         var tmp = this;
         __pbn__buff_bucket_size = value;
         tmp.OnPropertyChanged("buff_bucket_size");
@@ -372,7 +372,7 @@ namespace EA.Draneto.Network
       get { return __pbn__total_open_hours ?? default(uint); }
       set
       {
-        if (total_open_hours == value) return;
+        if (__pbn__total_open_hours == value) return;
         var tmp = this;
         __pbn__total_open_hours = value;
         tmp.OnPropertyChanged("total_open_hours");
@@ -449,7 +449,7 @@ namespace EA.Draneto.Network
         get { return __pbn__funds_category ?? default(uint); }
         set
         {
-          if (funds_category == value) return;
+          if (__pbn__funds_category == value) return;
           var tmp = this;
           __pbn__funds_category = value;
           tmp.OnPropertyChanged("funds_category");
@@ -472,7 +472,7 @@ namespace EA.Draneto.Network
         get { return __pbn__amount ?? default(int); }
         set
         {
-          if (amount == value) return;
+          if (__pbn__amount == value) return;
           var tmp = this;
           __pbn__amount = value;
           tmp.OnPropertyChanged("amount");

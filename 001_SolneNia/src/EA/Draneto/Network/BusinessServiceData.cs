@@ -38,9 +38,9 @@ namespace EA.Draneto.Network
             // Reads 0 when the field was never set, so an absent timer and a timer of 0 look the
             // same to callers; use ShouldSerializerental_unit_payout_timer to tell them apart.
             get => __pbn__rental_unit_payout_timer.GetValueOrDefault();
-            // The compare runs against the getter, so setting 0 on an unset field returns early
-            // and the field stays unset and is not written.
-            set { if (rental_unit_payout_timer == value) return; __pbn__rental_unit_payout_timer = value; OnPropertyChanged("rental_unit_payout_timer"); }
+            // The compare runs against the backing field, so setting 0 on an unset field stores it
+            // and it is written.
+            set { if (__pbn__rental_unit_payout_timer == value) return; __pbn__rental_unit_payout_timer = value; OnPropertyChanged("rental_unit_payout_timer"); }
         }
         public bool ShouldSerializerental_unit_payout_timer() => __pbn__rental_unit_payout_timer != null;
         public void Resetrental_unit_payout_timer() => __pbn__rental_unit_payout_timer = null;

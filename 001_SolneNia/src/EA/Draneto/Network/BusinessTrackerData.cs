@@ -32,7 +32,7 @@ namespace EA.Draneto.Network
 		public ulong household_id
 		{
 			get => __pbn__household_id.GetValueOrDefault();
-			set { var propGraphVar = this; if (household_id == value) return; this.__pbn__household_id = value;
+			set { var propGraphVar = this; if (__pbn__household_id == value) return; this.__pbn__household_id = value;
 			propGraphVar.OnPropertyChanged("household_id"); }
 		}
 		public bool ShouldSerializehousehold_id() => __pbn__household_id != null;
@@ -42,7 +42,7 @@ namespace EA.Draneto.Network
 		public ulong business_type
 		{
 			get => __pbn__business_type.GetValueOrDefault();
-			set { var propGraphVar = this; if (business_type == value) return; this.__pbn__business_type = value;
+			set { var propGraphVar = this; if (__pbn__business_type == value) return; this.__pbn__business_type = value;
 			propGraphVar.OnPropertyChanged("business_type"); }
 		}
 		public bool ShouldSerializebusiness_type() => __pbn__business_type != null;
@@ -54,7 +54,7 @@ namespace EA.Draneto.Network
 			get => __pbn__additional_markup_multiplier.GetValueOrDefault();
 			// NaN never equals itself, so assigning NaN always stores the value and raises the
 			// notice. -0 equals 0, so assigning -0 over 0 is ignored.
-			set { var propGraphVar = this; if (additional_markup_multiplier == value) return; this.__pbn__additional_markup_multiplier = value;
+			set { var propGraphVar = this; if (__pbn__additional_markup_multiplier == value) return; this.__pbn__additional_markup_multiplier = value;
 			propGraphVar.OnPropertyChanged("additional_markup_multiplier"); }
 		}
 		public bool ShouldSerializeadditional_markup_multiplier() => __pbn__additional_markup_multiplier != null;
@@ -64,7 +64,7 @@ namespace EA.Draneto.Network
 		public float additional_customer_count
 		{
 			get => __pbn__additional_customer_count.GetValueOrDefault();
-			set { var propGraphVar = this; if (additional_customer_count == value) return; this.__pbn__additional_customer_count = value;
+			set { var propGraphVar = this; if (__pbn__additional_customer_count == value) return; this.__pbn__additional_customer_count = value;
 			propGraphVar.OnPropertyChanged("additional_customer_count"); }
 		}
 		public bool ShouldSerializeadditional_customer_count() => __pbn__additional_customer_count != null;
@@ -74,7 +74,7 @@ namespace EA.Draneto.Network
 		public uint rental_unit_payout_cache
 		{
 			get => __pbn__rental_unit_payout_cache.GetValueOrDefault();
-			set { var propGraphVar = this; if (rental_unit_payout_cache == value) return; this.__pbn__rental_unit_payout_cache = value;
+			set { var propGraphVar = this; if (__pbn__rental_unit_payout_cache == value) return; this.__pbn__rental_unit_payout_cache = value;
 			propGraphVar.OnPropertyChanged("rental_unit_payout_cache"); }
 		}
 		public bool ShouldSerializerental_unit_payout_cache() => __pbn__rental_unit_payout_cache != null;
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
 		public ulong sim_id_open_business_on_load
 		{
 			get => __pbn__sim_id_open_business_on_load.GetValueOrDefault();
-			set { var propGraphVar = this; if (sim_id_open_business_on_load == value) return; this.__pbn__sim_id_open_business_on_load = value;
+			set { var propGraphVar = this; if (__pbn__sim_id_open_business_on_load == value) return; this.__pbn__sim_id_open_business_on_load = value;
 			propGraphVar.OnPropertyChanged("sim_id_open_business_on_load"); }
 		}
 		public bool ShouldSerializesim_id_open_business_on_load() => __pbn__sim_id_open_business_on_load != null;

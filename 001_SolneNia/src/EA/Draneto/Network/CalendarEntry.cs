@@ -65,10 +65,10 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // The comparison goes through the getter, so assigning 0 to an unset field does nothing:
-        // it stays unset, raises no notification and is not serialized. The uint-to-int casts keep
-        // the bit pattern, so equality is unaffected.
-        if ((int) this.entry_type == (int) value)
+        // The comparison reads the backing field, so assigning 0 to an unset field stores it,
+        // raises a notification and it is serialized. The uint-to-int casts keep the bit pattern,
+        // so equality is unaffected.
+        if ((int?) this.__pbn__entry_type == (int) value)
           return;
         this.__pbn__entry_type = new uint?(value);
         this.OnPropertyChanged(nameof (entry_type));
@@ -77,9 +77,8 @@ namespace EA.Draneto.Network
 
     /// <summary>
     /// protobuf-net calls ShouldSerialize{member} to decide whether to write the field. This is
-    /// true only while the backing value is present. Because the setter ignores a value equal to
-    /// the current one, reading an explicit 0 from the wire into an unset field also leaves it
-    /// unset.
+    /// true only while the backing value is present, so an explicit 0 read from the wire is written
+    /// back.
     /// </summary>
     public bool ShouldSerializeentry_type()
     {
@@ -108,7 +107,7 @@ namespace EA.Draneto.Network
       {
         // The ulong-to-long casts preserve the bit pattern, so values above long.MaxValue still
         // compare correctly: 18446744073709551615 becomes -1 on both sides.
-        if ((long) this.entry_id == (long) value)
+        if ((long?) this.__pbn__entry_id == (long) value)
           return;
         this.__pbn__entry_id = new ulong?(value);
         this.OnPropertyChanged(nameof (entry_id));
@@ -157,7 +156,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.start_time == (long) value)
+        if ((long?) this.__pbn__start_time == (long) value)
           return;
         this.__pbn__start_time = new ulong?(value);
         this.OnPropertyChanged(nameof (start_time));
@@ -186,7 +185,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.end_time == (long) value)
+        if ((long?) this.__pbn__end_time == (long) value)
           return;
         this.__pbn__end_time = new ulong?(value);
         this.OnPropertyChanged(nameof (end_time));
@@ -215,7 +214,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.scoring_enabled == value)
+        if (this.__pbn__scoring_enabled == value)
           return;
         this.__pbn__scoring_enabled = new bool?(value);
         this.OnPropertyChanged(nameof (scoring_enabled));
@@ -244,7 +243,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.lot_id == (long) value)
+        if ((long?) this.__pbn__lot_id == (long) value)
           return;
         this.__pbn__lot_id = new ulong?(value);
         this.OnPropertyChanged(nameof (lot_id));
@@ -312,7 +311,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.holiday_id == (long) value)
+        if ((long?) this.__pbn__holiday_id == (long) value)
           return;
         this.__pbn__holiday_id = new ulong?(value);
         this.OnPropertyChanged(nameof (holiday_id));
@@ -341,7 +340,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.zone_id == (long) value)
+        if ((long?) this.__pbn__zone_id == (long) value)
           return;
         this.__pbn__zone_id = new ulong?(value);
         this.OnPropertyChanged(nameof (zone_id));
@@ -370,7 +369,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.deletable == value)
+        if (this.__pbn__deletable == value)
           return;
         this.__pbn__deletable = new bool?(value);
         this.OnPropertyChanged(nameof (deletable));
@@ -406,7 +405,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.favorited == value)
+        if (this.__pbn__favorited == value)
           return;
         this.__pbn__favorited = new bool?(value);
         this.OnPropertyChanged(nameof (favorited));
@@ -435,7 +434,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.entry_guid == (long) value)
+        if ((long?) this.__pbn__entry_guid == (long) value)
           return;
         this.__pbn__entry_guid = new ulong?(value);
         this.OnPropertyChanged(nameof (entry_guid));
@@ -464,7 +463,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.show_go_to_event_button == value)
+        if (this.__pbn__show_go_to_event_button == value)
           return;
         this.__pbn__show_go_to_event_button = new bool?(value);
         this.OnPropertyChanged(nameof (show_go_to_event_button));
@@ -493,7 +492,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.in_progress == value)
+        if (this.__pbn__in_progress == value)
           return;
         this.__pbn__in_progress = new bool?(value);
         this.OnPropertyChanged(nameof (in_progress));

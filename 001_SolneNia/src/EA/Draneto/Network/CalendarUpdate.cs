@@ -28,8 +28,7 @@ namespace EA.Draneto.Network
 
     /// <summary>
     /// An unset update_type reads as ADD, matching the DefaultValue attribute. Assigning ADD to an
-    /// unset field does nothing, so an ADD update is normally written with the field absent, and
-    /// reading it back still gives ADD.
+    /// unset field stores it, so the field is written.
     /// </summary>
     [DefaultValue(CalendarUpdate.CalendarUpdateType.ADD)]
     [ProtoMember(1)]
@@ -44,7 +43,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.update_type == value)
+        if (this.__pbn__update_type == value)
           return;
         this.__pbn__update_type = new CalendarUpdate.CalendarUpdateType?(value);
         this.OnPropertyChanged(nameof (update_type));

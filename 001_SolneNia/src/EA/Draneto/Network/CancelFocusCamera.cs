@@ -16,9 +16,8 @@ namespace EA.Draneto.Network
         public ulong id
         {
             get { return __pbn__id ?? default; }
-            // Setting 0 on a fresh instance leaves the id unset, because the getter already
-            // reports 0.
-            set { if (id != value) { __pbn__id = value; OnPropertyChanged("id"); } }
+            // Setting 0 on a fresh instance stores the id, although the getter already reports 0.
+            set { if (__pbn__id != value) { __pbn__id = value; OnPropertyChanged("id"); } }
         }
         /// <summary>
         /// Only an explicitly assigned id is serialized.

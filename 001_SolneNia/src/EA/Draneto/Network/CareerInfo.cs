@@ -99,9 +99,9 @@ namespace EA.Draneto.Network
             get { return __pbn__conflicted_schedule ?? default; }
             set
             {
-                // This compares through the getter, so assigning false to an unset field returns
-                // early. The field stays unset and is not written.
-                if (this.conflicted_schedule == value) return;
+                // This compares the backing field, so assigning false to an unset field stores it
+                // and it is written.
+                if (this.__pbn__conflicted_schedule == value) return;
 
                 __pbn__conflicted_schedule = value;
                 OnPropertyChanged(nameof(conflicted_schedule));
@@ -143,7 +143,7 @@ namespace EA.Draneto.Network
             get { return __pbn__is_active ?? default; }
             set
             {
-                if (this.is_active == value) return;
+                if (this.__pbn__is_active == value) return;
 
                 __pbn__is_active = value;
                 OnPropertyChanged(nameof(is_active));
@@ -166,7 +166,7 @@ namespace EA.Draneto.Network
             get { return __pbn__is_selectable ?? default; }
             set
             {
-                if (this.is_selectable == value) return;
+                if (this.__pbn__is_selectable == value) return;
 
                 __pbn__is_selectable = value;
                 OnPropertyChanged(nameof(is_selectable));
@@ -190,8 +190,8 @@ namespace EA.Draneto.Network
             get { return __pbn__hourly_pay ?? default; }
             set
             {
-                // Assigning 0 while unset returns early and leaves the field unset.
-                if (this.hourly_pay == value) return;
+                // Assigning 0 while unset stores it.
+                if (this.__pbn__hourly_pay == value) return;
 
                 __pbn__hourly_pay = value;
                 OnPropertyChanged(nameof(hourly_pay));

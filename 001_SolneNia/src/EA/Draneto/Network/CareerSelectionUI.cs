@@ -64,9 +64,8 @@ namespace EA.Draneto.Network
             get { return __pbn__reason ?? SelectionReason.JOIN_CAREER; }
             set
             {
-                // Setting JOIN_CAREER on an unset field returns early, so reason stays unset and
-                // is not written.
-                if (this.reason == value) return;
+                // Setting JOIN_CAREER on an unset field stores it, so reason is written.
+                if (this.__pbn__reason == value) return;
 
                 __pbn__reason = value;
                 OnPropertyChanged(nameof(reason));
@@ -92,7 +91,7 @@ namespace EA.Draneto.Network
             get { return __pbn__current_shift ?? default; }
             set
             {
-                if (this.current_shift == value) return;
+                if (this.__pbn__current_shift == value) return;
 
                 __pbn__current_shift = value;
                 OnPropertyChanged(nameof(current_shift));
@@ -117,7 +116,7 @@ namespace EA.Draneto.Network
             get { return __pbn__default_career_select_uid ?? default; }
             set
             {
-                if (this.default_career_select_uid == value) return;
+                if (this.__pbn__default_career_select_uid == value) return;
 
                 __pbn__default_career_select_uid = value;
                 OnPropertyChanged(nameof(default_career_select_uid));
@@ -140,7 +139,7 @@ namespace EA.Draneto.Network
             get { return __pbn__career_selector_type ?? default; }
             set
             {
-                if (this.career_selector_type == value) return;
+                if (this.__pbn__career_selector_type == value) return;
 
                 __pbn__career_selector_type = value;
                 OnPropertyChanged(nameof(career_selector_type));

@@ -6,8 +6,8 @@ using SolneNia.Shared;
 namespace EA.Draneto.Network
 {
     /// <summary>
-    /// Only sim_id is required. The other three are written only after a setter stores a value that
-    /// differs from what the getter reports.
+    /// Only sim_id is required. The other three are written once a setter has stored a value, the
+    /// default included.
     /// </summary>
     [ProtoContract()]
     public class CareerSituationEnable : BRADATOProtoBuf, IExtensible
@@ -38,7 +38,7 @@ namespace EA.Draneto.Network
             get { return __pbn__career_situation_id ?? default; }
             set
             {
-                if (this.career_situation_id == value) return;
+                if (this.__pbn__career_situation_id == value) return;
 
                 __pbn__career_situation_id = value;
                 OnPropertyChanged(nameof(career_situation_id));
@@ -62,7 +62,7 @@ namespace EA.Draneto.Network
             get { return __pbn__enable ?? default; }
             set
             {
-                if (this.enable == value) return;
+                if (this.__pbn__enable == value) return;
 
                 __pbn__enable = value;
                 OnPropertyChanged(nameof(enable));
@@ -88,7 +88,7 @@ namespace EA.Draneto.Network
             get { return __pbn__career_uid ?? default; }
             set
             {
-                if (this.career_uid == value) return;
+                if (this.__pbn__career_uid == value) return;
 
                 __pbn__career_uid = value;
                 OnPropertyChanged(nameof(career_uid));

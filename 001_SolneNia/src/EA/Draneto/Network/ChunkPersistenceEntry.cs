@@ -20,7 +20,7 @@ namespace EA.Draneto.Network
 		public uint dataCRC
 		{
 			get => __pbn__dataCRC.GetValueOrDefault();
-			set { var propGraphVar = this; if (dataCRC == value) return; this.__pbn__dataCRC = value;
+			set { var propGraphVar = this; if (__pbn__dataCRC == value) return; this.__pbn__dataCRC = value;
 			propGraphVar.OnPropertyChanged("dataCRC"); }
 		}
 		public bool ShouldSerializedataCRC() => __pbn__dataCRC != null;

@@ -13,7 +13,7 @@ namespace EA.Draneto.Network
 
     private ulong? __pbn__sim_id;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"sim_id")]
-    public ulong sim_id { get => __pbn__sim_id ?? default; set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); } }
+    public ulong sim_id { get => __pbn__sim_id ?? default; set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); } }
     /// <summary>
     /// protobuf-net writes this member only when ShouldSerialize returns true, so a field that was
     /// never set, or was reset, is left off the wire rather than written as 0.
@@ -34,19 +34,19 @@ namespace EA.Draneto.Network
 
     private uint? __pbn__influence_points;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"influence_points")]
-    public uint influence_points { get => __pbn__influence_points ?? default; set { if (influence_points == value) return; __pbn__influence_points = value; OnPropertyChanged(); } }
+    public uint influence_points { get => __pbn__influence_points ?? default; set { if (__pbn__influence_points == value) return; __pbn__influence_points = value; OnPropertyChanged(); } }
     public bool ShouldSerializeinfluence_points() => __pbn__influence_points != null;
     public void Resetinfluence_points() => __pbn__influence_points = null;
 
     private uint? __pbn__provider_type;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"provider_type")]
-    public uint provider_type { get => __pbn__provider_type ?? default; set { if (provider_type == value) return; __pbn__provider_type = value; OnPropertyChanged(); } }
+    public uint provider_type { get => __pbn__provider_type ?? default; set { if (__pbn__provider_type == value) return; __pbn__provider_type = value; OnPropertyChanged(); } }
     public bool ShouldSerializeprovider_type() => __pbn__provider_type != null;
     public void Resetprovider_type() => __pbn__provider_type = null;
 
     private ulong? __pbn__target_id;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"target_id")]
-    public ulong target_id { get => __pbn__target_id ?? default; set { if (target_id == value) return; __pbn__target_id = value; OnPropertyChanged(); } }
+    public ulong target_id { get => __pbn__target_id ?? default; set { if (__pbn__target_id == value) return; __pbn__target_id = value; OnPropertyChanged(); } }
     public bool ShouldSerializetarget_id() => __pbn__target_id != null;
     public void Resettarget_id() => __pbn__target_id = null;
   }
@@ -86,7 +86,7 @@ namespace EA.Draneto.Network
 
     private ulong? __pbn__sim_id;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"sim_id")]
-    public ulong sim_id { get => __pbn__sim_id ?? default; set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); } }
+    public ulong sim_id { get => __pbn__sim_id ?? default; set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); } }
     public bool ShouldSerializesim_id() => __pbn__sim_id != null;
     public void Resetsim_id() => __pbn__sim_id = null;
 
@@ -98,7 +98,7 @@ namespace EA.Draneto.Network
 
     private uint? __pbn__followers_count;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"followers_count")]
-    public uint followers_count { get => __pbn__followers_count ?? default; set { if (followers_count == value) return; __pbn__followers_count = value; OnPropertyChanged(); } }
+    public uint followers_count { get => __pbn__followers_count ?? default; set { if (__pbn__followers_count == value) return; __pbn__followers_count = value; OnPropertyChanged(); } }
     public bool ShouldSerializefollowers_count() => __pbn__followers_count != null;
     public void Resetfollowers_count() => __pbn__followers_count = null;
 
@@ -109,40 +109,39 @@ namespace EA.Draneto.Network
     /// </summary>
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"is_update", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(false)]
-    public bool is_update { get => __pbn__is_update ?? false; set { if (is_update == value) return; __pbn__is_update = value; OnPropertyChanged(); } }
+    public bool is_update { get => __pbn__is_update ?? false; set { if (__pbn__is_update == value) return; __pbn__is_update = value; OnPropertyChanged(); } }
     public bool ShouldSerializeis_update() => __pbn__is_update != null;
     public void Resetis_update() => __pbn__is_update = null;
 
     private bool? __pbn__has_new_posts;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"has_new_posts", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(false)]
-    public bool has_new_posts { get => __pbn__has_new_posts ?? false; set { if (has_new_posts == value) return; __pbn__has_new_posts = value; OnPropertyChanged(); } }
+    public bool has_new_posts { get => __pbn__has_new_posts ?? false; set { if (__pbn__has_new_posts == value) return; __pbn__has_new_posts = value; OnPropertyChanged(); } }
     public bool ShouldSerializehas_new_posts() => __pbn__has_new_posts != null;
     public void Resethas_new_posts() => __pbn__has_new_posts = null;
 
     private bool? __pbn__has_new_messages;
     [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"has_new_messages", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(false)]
-    public bool has_new_messages { get => __pbn__has_new_messages ?? false; set { if (has_new_messages == value) return; __pbn__has_new_messages = value; OnPropertyChanged(); } }
+    public bool has_new_messages { get => __pbn__has_new_messages ?? false; set { if (__pbn__has_new_messages == value) return; __pbn__has_new_messages = value; OnPropertyChanged(); } }
     public bool ShouldSerializehas_new_messages() => __pbn__has_new_messages != null;
     public void Resethas_new_messages() => __pbn__has_new_messages = null;
 
     private bool? __pbn__can_make_context_post;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"can_make_context_post", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(false)]
-    public bool can_make_context_post { get => __pbn__can_make_context_post ?? false; set { if (can_make_context_post == value) return; __pbn__can_make_context_post = value; OnPropertyChanged(); } }
+    public bool can_make_context_post { get => __pbn__can_make_context_post ?? false; set { if (__pbn__can_make_context_post == value) return; __pbn__can_make_context_post = value; OnPropertyChanged(); } }
     public bool ShouldSerializecan_make_context_post() => __pbn__can_make_context_post != null;
     public void Resetcan_make_context_post() => __pbn__can_make_context_post = null;
 
     private bool? __pbn__can_add_contacts;
     /// <summary>
-    /// Unlike the other flags, this one reads true when unset. Assigning true to an unset field
-    /// does nothing and leaves it absent. Only an explicit false, or true after a false, is stored
-    /// and written.
+    /// Unlike the other flags, this one reads true when unset. Assigning either value to an unset
+    /// field stores it, so it is written.
     /// </summary>
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"can_add_contacts", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(true)]
-    public bool can_add_contacts { get => __pbn__can_add_contacts ?? true; set { if (can_add_contacts == value) return; __pbn__can_add_contacts = value; OnPropertyChanged(); } }
+    public bool can_add_contacts { get => __pbn__can_add_contacts ?? true; set { if (__pbn__can_add_contacts == value) return; __pbn__can_add_contacts = value; OnPropertyChanged(); } }
     /// <summary>
     /// An absent field reads back as true, so omitting it and sending true mean the same thing to
     /// this class.

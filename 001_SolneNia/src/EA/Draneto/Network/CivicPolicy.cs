@@ -27,7 +27,7 @@ namespace EA.Draneto.Network
             get => _PolicyId ?? 0u;
             set
             {
-                if (policy_id == value)
+                if (_PolicyId == value)
                 {
                     return;
                 }
@@ -53,9 +53,9 @@ namespace EA.Draneto.Network
             get => _Count ?? 0U;
             set
             {
-                // Assigning 0 to an unset count returns here and leaves it absent. Stored values
-                // are plain varints, so 300 takes two bytes.
-                if (count == value)
+                // Assigning 0 to an unset count stores it. Stored values are plain varints, so 300
+                // takes two bytes.
+                if (_Count == value)
                 {
                     return;
                 }
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
             get => _MaxCount ?? 0U;
             set
             {
-                if (max_count == value)
+                if (_MaxCount == value)
                 {
                     return;
                 }

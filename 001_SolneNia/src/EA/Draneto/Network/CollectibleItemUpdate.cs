@@ -4,8 +4,8 @@ using SolneNia.Shared;
 namespace EA.Draneto.Network;
 
 /// <summary>
-/// Collection change. type and collection_id are always written. The other scalars are written only
-/// after a non-zero value has been assigned, and icon_info only when non-null.
+/// Collection change. type and collection_id are always written. The other scalars are written once
+/// a value has been assigned, and icon_info only when non-null.
 /// </summary>
 [ProtoContract]
 public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
@@ -94,9 +94,9 @@ public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			CollectibleItemUpdate collectibleItemUpdate = this;
-			// A 0 read from the wire goes through this same setter, so it stays unset and is not
-			// written back on reserialization.
-			if (household_id != value)
+			// A 0 read from the wire goes through this same setter, so it is stored and written
+			// back on reserialization.
+			if (__pbn__household_id != value)
 			{
 				__pbn__household_id = value;
 				collectibleItemUpdate.OnPropertyChanged("household_id");
@@ -124,7 +124,7 @@ public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			CollectibleItemUpdate collectibleItemUpdate = this;
-			if (object_id != value)
+			if (__pbn__object_id != value)
 			{
 				__pbn__object_id = value;
 				collectibleItemUpdate.OnPropertyChanged("object_id");
@@ -152,7 +152,7 @@ public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			CollectibleItemUpdate collectibleItemUpdate = this;
-			if (object_def_id != value)
+			if (__pbn__object_def_id != value)
 			{
 				__pbn__object_def_id = value;
 				collectibleItemUpdate.OnPropertyChanged("object_def_id");
@@ -180,7 +180,7 @@ public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			CollectibleItemUpdate collectibleItemUpdate = this;
-			if (sim_id != value)
+			if (__pbn__sim_id != value)
 			{
 				__pbn__sim_id = value;
 				collectibleItemUpdate.OnPropertyChanged("sim_id");
@@ -208,9 +208,8 @@ public class CollectibleItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			CollectibleItemUpdate collectibleItemUpdate = this;
-			// On a fresh instance, quality = 0 leaves it unset and nothing is written. After
-			// quality = 3 then quality = 0, the field holds 0 and is written.
-			if (quality != value)
+			// On a fresh instance, quality = 0 stores 0, so it is written.
+			if (__pbn__quality != value)
 			{
 				__pbn__quality = value;
 				collectibleItemUpdate.OnPropertyChanged("quality");

@@ -135,10 +135,9 @@ namespace EA.Draneto.Network
                 get => __pbn__track_flags ?? default;
                 set
                 {
-                    // This compares through the getter, so assigning 0 while the field is unset
-                    // returns here and leaves it unset and unwritten. Once any nonzero value has
-                    // been stored, assigning 0 keeps the field present and writes 0.
-                    if (track_flags == value) return;
+                    // This compares the backing field, so assigning 0 while the field is unset
+                    // stores it and 0 is written.
+                    if (__pbn__track_flags == value) return;
                     __pbn__track_flags = value;
                     OnPropertyChanged("track_flags");
                 }
@@ -257,9 +256,9 @@ namespace EA.Draneto.Network
                 get => __pbn__param_value_string ?? "";
                 set
                 {
-                    // Unlike the numeric optionals, this compares the raw backing field. Assigning
-                    // "" to an unset value therefore marks it present, and it is written as an
-                    // empty string. Assigning null makes it absent again.
+                    // This compares the raw backing field. Assigning "" to an unset value therefore
+                    // marks it present, and it is written as an empty string. Assigning null makes
+                    // it absent again.
                     if (string.Equals(__pbn__param_value_string, value, global::System.StringComparison.Ordinal)) return;
                     __pbn__param_value_string = value;
                     OnPropertyChanged("param_value_string");
@@ -275,9 +274,8 @@ namespace EA.Draneto.Network
                 get => __pbn__param_value_int ?? default;
                 set
                 {
-                    // Same early return as track_flags: assigning 0 while unset leaves the value
-                    // absent.
-                    if (param_value_int == value) return;
+                    // Same as track_flags: assigning 0 while unset stores the value.
+                    if (__pbn__param_value_int == value) return;
                     __pbn__param_value_int = value;
                     OnPropertyChanged("param_value_int");
                 }
@@ -292,9 +290,8 @@ namespace EA.Draneto.Network
                 get => __pbn__param_value_bool ?? default;
                 set
                 {
-                    // Assigning false while unset leaves the value absent. false is written only
-                    // after the value has been set to true and then back.
-                    if (param_value_bool == value) return;
+                    // Assigning false while unset stores the value, so false is written.
+                    if (__pbn__param_value_bool == value) return;
                     __pbn__param_value_bool = value;
                     OnPropertyChanged("param_value_bool");
                 }
@@ -372,8 +369,8 @@ namespace EA.Draneto.Network
                 global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
                 /// <summary>
-                /// trait_id is optional. When unset it reads as 0, and assigning 0 while unset
-                /// keeps it unset.
+                /// trait_id is optional. When unset it reads as 0; assigning 0 while unset stores
+                /// it.
                 /// </summary>
                 private ulong? __pbn__trait_id;
                 [global::ProtoBuf.ProtoMemberAttribute(1)]
@@ -382,7 +379,7 @@ namespace EA.Draneto.Network
                     get => __pbn__trait_id ?? default;
                     set
                     {
-                        if (trait_id == value) return;
+                        if (__pbn__trait_id == value) return;
                         __pbn__trait_id = value;
                         OnPropertyChanged("trait_id");
                     }

@@ -33,7 +33,7 @@ namespace EA.Draneto.Network {
 
     /// <summary>
     /// is_open is required and is always written. time_opened below is optional and is only written
-    /// once it has been assigned a nonzero value or has been read from input.
+    /// once it has been assigned or read from input.
     /// </summary>
     private bool __pbn__is_open = default(bool);
     [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
@@ -48,10 +48,9 @@ namespace EA.Draneto.Network {
     public uint time_opened
     {
       get { return __pbn__time_opened ?? default(uint); }
-      // The check compares against the getter, not the backing field. Assigning 0 to an unset
-      // field therefore changes nothing: the field stays null and is still left off the wire.
-      // Every optional scalar below behaves the same way.
-      set { var sh = this; if (sh.time_opened != (value)) { sh.__pbn__time_opened = value; sh.OnPropertyChanged("time_opened"); } }
+      // The check compares the backing field, so assigning 0 to an unset field stores it and it
+      // goes on the wire. Every optional scalar below behaves the same way.
+      set { var sh = this; if (sh.__pbn__time_opened != (value)) { sh.__pbn__time_opened = value; sh.OnPropertyChanged("time_opened"); } }
     }
     /// <summary>
     /// protobuf-net finds this method by its name and calls it to decide whether to write
@@ -142,10 +141,10 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(1)]
     public ulong vfx_mask
     {
-      // This reads 0 both when the mask is unset and when it was sent as 0. Only an assigned
-      // nonzero value, or a value read from input, makes the field serialize.
+      // This reads 0 both when the mask is unset and when it was sent as 0. Any assigned value, or
+      // a value read from input, makes the field serialize.
       get { return __pbn__vfx_mask ?? default(ulong); }
-      set { var sh = this; if (sh.vfx_mask != (value)) { sh.__pbn__vfx_mask = value; sh.OnPropertyChanged("vfx_mask"); } }
+      set { var sh = this; if (sh.__pbn__vfx_mask != (value)) { sh.__pbn__vfx_mask = value; sh.OnPropertyChanged("vfx_mask"); } }
     }
     public bool ShouldSerializevfx_mask() => __pbn__vfx_mask != null;
     public void Resetvfx_mask() => __pbn__vfx_mask = null;
@@ -162,7 +161,7 @@ namespace EA.Draneto.Network {
     public ulong exclude_vfx_mask
     {
       get { return __pbn__exclude_vfx_mask ?? default(ulong); }
-      set { var sh = this; if (sh.exclude_vfx_mask != (value)) { sh.__pbn__exclude_vfx_mask = value; sh.OnPropertyChanged("exclude_vfx_mask"); } }
+      set { var sh = this; if (sh.__pbn__exclude_vfx_mask != (value)) { sh.__pbn__exclude_vfx_mask = value; sh.OnPropertyChanged("exclude_vfx_mask"); } }
     }
     public bool ShouldSerializeexclude_vfx_mask() => __pbn__exclude_vfx_mask != null;
     public void Resetexclude_vfx_mask() => __pbn__exclude_vfx_mask = null;
@@ -181,7 +180,7 @@ namespace EA.Draneto.Network {
       get { return __pbn__ensemble_id ?? default(ulong); }
       // Reading 0 does not prove that an ID was sent. Check ShouldSerializeensemble_id to tell an
       // explicit 0 from an absent field.
-      set { var sh = this; if (sh.ensemble_id != (value)) { sh.__pbn__ensemble_id = value; sh.OnPropertyChanged("ensemble_id"); } }
+      set { var sh = this; if (sh.__pbn__ensemble_id != (value)) { sh.__pbn__ensemble_id = value; sh.OnPropertyChanged("ensemble_id"); } }
     }
     public bool ShouldSerializeensemble_id() => __pbn__ensemble_id != null;
     public void Resetensemble_id() => __pbn__ensemble_id = null;
@@ -201,8 +200,8 @@ namespace EA.Draneto.Network {
 
     /// <summary>
     /// Null means update_type was never set or read. ADD_MEMBER is 0 and is also the declared
-    /// default, so an unset field reads as an add. Assigning ADD_MEMBER to an unset field leaves it
-    /// unset and unwritten.
+    /// default, so an unset field reads as an add. Assigning ADD_MEMBER to an unset field stores
+    /// it, so it is written.
     /// </summary>
     private UpdateEnsemble.UpdateType? __pbn__update_type;
     [global::ProtoBuf.ProtoMember(1)]
@@ -210,7 +209,7 @@ namespace EA.Draneto.Network {
     public UpdateEnsemble.UpdateType update_type
     {
       get { return __pbn__update_type ?? UpdateEnsemble.UpdateType.ADD_MEMBER; }
-      set { var sh = this; if (sh.update_type != (value)) { sh.__pbn__update_type = value; sh.OnPropertyChanged("update_type"); } }
+      set { var sh = this; if (sh.__pbn__update_type != (value)) { sh.__pbn__update_type = value; sh.OnPropertyChanged("update_type"); } }
     }
     public bool ShouldSerializeupdate_type() => __pbn__update_type != null;
     public void Resetupdate_type() => __pbn__update_type = null;
@@ -220,7 +219,7 @@ namespace EA.Draneto.Network {
     public ulong ensemble_id
     {
       get { return __pbn__ensemble_id ?? default(ulong); }
-      set { var sh = this; if (sh.ensemble_id != (value)) { sh.__pbn__ensemble_id = value; sh.OnPropertyChanged("ensemble_id"); } }
+      set { var sh = this; if (sh.__pbn__ensemble_id != (value)) { sh.__pbn__ensemble_id = value; sh.OnPropertyChanged("ensemble_id"); } }
     }
     public bool ShouldSerializeensemble_id() => __pbn__ensemble_id != null;
     public void Resetensemble_id() => __pbn__ensemble_id = null;
@@ -234,7 +233,7 @@ namespace EA.Draneto.Network {
     public ulong sim_id
     {
       get { return __pbn__sim_id ?? default(ulong); }
-      set { var sh = this; if (sh.sim_id != (value)) { sh.__pbn__sim_id = value; sh.OnPropertyChanged("sim_id"); } }
+      set { var sh = this; if (sh.__pbn__sim_id != (value)) { sh.__pbn__sim_id = value; sh.OnPropertyChanged("sim_id"); } }
     }
     public bool ShouldSerializesim_id() => __pbn__sim_id != null;
     public void Resetsim_id() => __pbn__sim_id = null;
@@ -272,7 +271,7 @@ namespace EA.Draneto.Network {
       // NaN never equals itself, so assigning NaN over a stored NaN passes this check and raises
       // the notification again on every assignment. The same applies to every float setter in this
       // file.
-      set { var sh = this; if (sh.pitch != (value)) { sh.__pbn__pitch = value; sh.OnPropertyChanged("pitch"); } }
+      set { var sh = this; if (sh.__pbn__pitch != (value)) { sh.__pbn__pitch = value; sh.OnPropertyChanged("pitch"); } }
     }
     public bool ShouldSerializepitch() => __pbn__pitch != null;
     public void Resetpitch() => __pbn__pitch = null;
@@ -282,9 +281,8 @@ namespace EA.Draneto.Network {
     public bool override_fast_speed
     {
       get { return __pbn__override_fast_speed ?? default(bool); }
-      // Setting this to false on an unset field keeps it unset, so false is never written unless
-      // it was read from input first.
-      set { var sh = this; if (sh.override_fast_speed != (value)) { sh.__pbn__override_fast_speed = value; sh.OnPropertyChanged("override_fast_speed"); } }
+      // Setting this to false on an unset field stores it, so false is written.
+      set { var sh = this; if (sh.__pbn__override_fast_speed != (value)) { sh.__pbn__override_fast_speed = value; sh.OnPropertyChanged("override_fast_speed"); } }
     }
     public bool ShouldSerializeoverride_fast_speed() => __pbn__override_fast_speed != null;
     public void Resetoverride_fast_speed() => __pbn__override_fast_speed = null;
@@ -313,7 +311,7 @@ namespace EA.Draneto.Network {
     public float frequency
     {
       get { return __pbn__frequency ?? default(float); }
-      set { var sh = this; if (sh.frequency != (value)) { sh.__pbn__frequency = value; sh.OnPropertyChanged("frequency"); } }
+      set { var sh = this; if (sh.__pbn__frequency != (value)) { sh.__pbn__frequency = value; sh.OnPropertyChanged("frequency"); } }
     }
     public bool ShouldSerializefrequency() => __pbn__frequency != null;
     public void Resetfrequency() => __pbn__frequency = null;
@@ -323,7 +321,7 @@ namespace EA.Draneto.Network {
     public float amplitude
     {
       get { return __pbn__amplitude ?? default(float); }
-      set { var sh = this; if (sh.amplitude != (value)) { sh.__pbn__amplitude = value; sh.OnPropertyChanged("amplitude"); } }
+      set { var sh = this; if (sh.__pbn__amplitude != (value)) { sh.__pbn__amplitude = value; sh.OnPropertyChanged("amplitude"); } }
     }
     public bool ShouldSerializeamplitude() => __pbn__amplitude != null;
     public void Resetamplitude() => __pbn__amplitude = null;
@@ -333,7 +331,7 @@ namespace EA.Draneto.Network {
     public uint octaves
     {
       get { return __pbn__octaves ?? default(uint); }
-      set { var sh = this; if (sh.octaves != (value)) { sh.__pbn__octaves = value; sh.OnPropertyChanged("octaves"); } }
+      set { var sh = this; if (sh.__pbn__octaves != (value)) { sh.__pbn__octaves = value; sh.OnPropertyChanged("octaves"); } }
     }
     public bool ShouldSerializeoctaves() => __pbn__octaves != null;
     public void Resetoctaves() => __pbn__octaves = null;
@@ -347,7 +345,7 @@ namespace EA.Draneto.Network {
     public float fade_multiplier
     {
       get { return __pbn__fade_multiplier ?? default(float); }
-      set { var sh = this; if (sh.fade_multiplier != (value)) { sh.__pbn__fade_multiplier = value; sh.OnPropertyChanged("fade_multiplier"); } }
+      set { var sh = this; if (sh.__pbn__fade_multiplier != (value)) { sh.__pbn__fade_multiplier = value; sh.OnPropertyChanged("fade_multiplier"); } }
     }
     public bool ShouldSerializefade_multiplier() => __pbn__fade_multiplier != null;
     public void Resetfade_multiplier() => __pbn__fade_multiplier = null;

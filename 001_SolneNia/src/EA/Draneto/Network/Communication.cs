@@ -106,9 +106,9 @@ namespace EA.Draneto.Network
       set
       {
         OrganizationEventInfo organizationEventInfo = this;
-        // Compares against the getter, not the raw field. Assigning 0 to an unset zone_id
-        // therefore returns early and leaves the field absent, so it is not written.
-        if ((long) this.zone_id == (long) value)
+        // Compares the raw field, not the getter. Assigning 0 to an unset zone_id therefore stores
+        // it, so it is written.
+        if ((long?) this.__pbn__zone_id == (long) value)
           return;
         this.__pbn__zone_id = new ulong?(value);
         organizationEventInfo.OnPropertyChanged(nameof (zone_id));
@@ -116,8 +116,8 @@ namespace EA.Draneto.Network
     }
 
     /// <summary>
-    /// protobuf-net calls this to decide whether to write field 5. The field is written only once a
-    /// value differing from the current getter result has been assigned.
+    /// protobuf-net calls this to decide whether to write field 5. The field is written once any
+    /// value has been assigned.
     /// </summary>
     public bool ShouldSerializezone_id() => this.__pbn__zone_id.HasValue;
 
@@ -209,9 +209,8 @@ namespace EA.Draneto.Network
       set
       {
         CivicPolicyPanelData policyPanelData = this;
-        // Setting false on an unset field returns here, so the field stays absent and is not
-        // serialized.
-        if (this.voting_open == value)
+        // Setting false on an unset field stores it, so the field is serialized.
+        if (this.__pbn__voting_open == value)
           return;
         this.__pbn__voting_open = new bool?(value);
         policyPanelData.OnPropertyChanged(nameof (voting_open));
@@ -235,7 +234,7 @@ namespace EA.Draneto.Network
       set
       {
         CivicPolicyPanelData policyPanelData = this;
-        if ((long) this.repeal_policy_id == (long) value)
+        if ((long?) this.__pbn__repeal_policy_id == (long) value)
           return;
         this.__pbn__repeal_policy_id = new ulong?(value);
         policyPanelData.OnPropertyChanged(nameof (repeal_policy_id));
@@ -257,7 +256,7 @@ namespace EA.Draneto.Network
       {
         CivicPolicyPanelData policyPanelData = this;
         // The int casts keep equality unchanged because the bits are reinterpreted, not converted.
-        if ((int) this.repeal_policy_sigs == (int) value)
+        if ((int?) this.__pbn__repeal_policy_sigs == (int) value)
           return;
         this.__pbn__repeal_policy_sigs = new uint?(value);
         policyPanelData.OnPropertyChanged(nameof (repeal_policy_sigs));

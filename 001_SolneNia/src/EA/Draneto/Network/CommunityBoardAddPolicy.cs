@@ -21,7 +21,7 @@ namespace EA.Draneto.Network
 		public ulong sim_id
 		{
 			get => __pbn__sim_id ?? default;
-			set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); }
+			set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializesim_id() => __pbn__sim_id != null;
 		public void Resetsim_id() => __pbn__sim_id = null;
@@ -42,7 +42,7 @@ namespace EA.Draneto.Network
 		public bool new_policy_allowed
 		{
 			get => __pbn__new_policy_allowed ?? default;
-			set { if (new_policy_allowed == value) return; __pbn__new_policy_allowed = value; OnPropertyChanged(); }
+			set { if (__pbn__new_policy_allowed == value) return; __pbn__new_policy_allowed = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializenew_policy_allowed() => __pbn__new_policy_allowed != null;
 		public void Resetnew_policy_allowed() => __pbn__new_policy_allowed = null;

@@ -30,15 +30,15 @@ namespace EA.Draneto.Network
 			=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 		/// <summary>
-		/// The setter compares with the getter. Assigning 0 to an unset field therefore returns
-		/// early and leaves it absent, and ShouldSerialize then omits it. Reset clears presence
-		/// without raising a change notification.
+		/// The setter compares the backing field. Assigning 0 to an unset field therefore stores
+		/// it, and ShouldSerialize then includes it. Reset clears presence without raising a change
+		/// notification.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(1)]
 		public ulong sim_id
 		{
 			get => __pbn__sim_id ?? default;
-			set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); }
+			set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializesim_id() => __pbn__sim_id != null;
 		public void Resetsim_id() => __pbn__sim_id = null;
@@ -47,7 +47,7 @@ namespace EA.Draneto.Network
 		public uint influence_points
 		{
 			get => __pbn__influence_points ?? default;
-			set { if (influence_points == value) return; __pbn__influence_points = value; OnPropertyChanged(); }
+			set { if (__pbn__influence_points == value) return; __pbn__influence_points = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeinfluence_points() => __pbn__influence_points != null;
 		public void Resetinfluence_points() => __pbn__influence_points = null;
@@ -67,7 +67,7 @@ namespace EA.Draneto.Network
 		public bool new_policy_allowed
 		{
 			get => __pbn__new_policy_allowed ?? default;
-			set { if (new_policy_allowed == value) return; __pbn__new_policy_allowed = value; OnPropertyChanged(); }
+			set { if (__pbn__new_policy_allowed == value) return; __pbn__new_policy_allowed = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializenew_policy_allowed() => __pbn__new_policy_allowed != null;
 		public void Resetnew_policy_allowed() => __pbn__new_policy_allowed = null;
@@ -83,7 +83,7 @@ namespace EA.Draneto.Network
 		public uint provider_type
 		{
 			get => __pbn__provider_type ?? default;
-			set { if (provider_type == value) return; __pbn__provider_type = value; OnPropertyChanged(); }
+			set { if (__pbn__provider_type == value) return; __pbn__provider_type = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeprovider_type() => __pbn__provider_type != null;
 		public void Resetprovider_type() => __pbn__provider_type = null;
@@ -106,7 +106,7 @@ namespace EA.Draneto.Network
 		public ulong target_id
 		{
 			get => __pbn__target_id ?? default;
-			set { if (target_id == value) return; __pbn__target_id = value; OnPropertyChanged(); }
+			set { if (__pbn__target_id == value) return; __pbn__target_id = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializetarget_id() => __pbn__target_id != null;
 		public void Resettarget_id() => __pbn__target_id = null;

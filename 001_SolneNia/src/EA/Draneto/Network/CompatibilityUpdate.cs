@@ -22,9 +22,8 @@ namespace EA.Draneto.Network
           get => __pbn__level ?? 0;
           set {
             var owner = this;
-            // Compares through the getter, so assigning 0 to an unset level returns early and
-            // leaves it unset.
-            if (level == value)
+            // Compares the backing field, so assigning 0 to an unset level stores it.
+            if (__pbn__level == value)
               return;
             this.__pbn__level = value;
             owner.OnPropertyChanged("level");

@@ -27,7 +27,7 @@ namespace EA.Draneto.Network
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
     [global::ProtoBuf.ProtoMember(1)]
-    public ulong texture_id { get => __pbn__texture_id ?? (default); set { if (this.texture_id == value) return; __pbn__texture_id = value; OnPropertyChanged("texture_id"); } }
+    public ulong texture_id { get => __pbn__texture_id ?? (default); set { if (this.__pbn__texture_id == value) return; __pbn__texture_id = value; OnPropertyChanged("texture_id"); } }
     /// <summary>
     /// protobuf-net calls this to decide whether to write the field. It is true only after a real
     /// assignment or after the field is read from data.
@@ -36,7 +36,7 @@ namespace EA.Draneto.Network
     public void Resettexture_id() => __pbn__texture_id = default;
 
     [global::ProtoBuf.ProtoMember(2)]
-    public uint reveal_level { get => __pbn__reveal_level ?? (default); set { if (this.reveal_level == value) return; __pbn__reveal_level = value; OnPropertyChanged("reveal_level"); } }
+    public uint reveal_level { get => __pbn__reveal_level ?? (default); set { if (this.__pbn__reveal_level == value) return; __pbn__reveal_level = value; OnPropertyChanged("reveal_level"); } }
     public bool ShouldSerializereveal_level() => __pbn__reveal_level != null;
     public void Resetreveal_level() => __pbn__reveal_level = default;
 
@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
     /// not 0.
     /// </summary>
     [global::ProtoBuf.ProtoMember(3), global::System.ComponentModel.DefaultValue(uint.MaxValue)]
-    public uint effect { get => __pbn__effect ?? (uint.MaxValue); set { if (this.effect == value) return; __pbn__effect = value; OnPropertyChanged("effect"); } }
+    public uint effect { get => __pbn__effect ?? (uint.MaxValue); set { if (this.__pbn__effect == value) return; __pbn__effect = value; OnPropertyChanged("effect"); } }
     public bool ShouldSerializeeffect() => __pbn__effect != null;
     /// <summary>
     /// Clearing the field brings back the uint.MaxValue fallback.
@@ -58,17 +58,17 @@ namespace EA.Draneto.Network
     public void Resettime_stamp() => __pbn__time_stamp = null;
 
     [global::ProtoBuf.ProtoMember(5)]
-    public ulong stage_texture_id { get => __pbn__stage_texture_id ?? (default); set { if (this.stage_texture_id == value) return; __pbn__stage_texture_id = value; OnPropertyChanged("stage_texture_id"); } }
+    public ulong stage_texture_id { get => __pbn__stage_texture_id ?? (default); set { if (this.__pbn__stage_texture_id == value) return; __pbn__stage_texture_id = value; OnPropertyChanged("stage_texture_id"); } }
     public bool ShouldSerializestage_texture_id() => __pbn__stage_texture_id != null;
     public void Resetstage_texture_id() => __pbn__stage_texture_id = default;
 
     [global::ProtoBuf.ProtoMember(6)]
-    public ulong overlay_texture_id { get => __pbn__overlay_texture_id ?? (default); set { if (this.overlay_texture_id == value) return; __pbn__overlay_texture_id = value; OnPropertyChanged("overlay_texture_id"); } }
+    public ulong overlay_texture_id { get => __pbn__overlay_texture_id ?? (default); set { if (this.__pbn__overlay_texture_id == value) return; __pbn__overlay_texture_id = value; OnPropertyChanged("overlay_texture_id"); } }
     public bool ShouldSerializeoverlay_texture_id() => __pbn__overlay_texture_id != null;
     public void Resetoverlay_texture_id() => __pbn__overlay_texture_id = default;
 
     [global::ProtoBuf.ProtoMember(7)]
-    public ulong reveal_texture_id { get => __pbn__reveal_texture_id ?? (default); set { if (this.reveal_texture_id == value) return; __pbn__reveal_texture_id = value; OnPropertyChanged("reveal_texture_id"); } }
+    public ulong reveal_texture_id { get => __pbn__reveal_texture_id ?? (default); set { if (this.__pbn__reveal_texture_id == value) return; __pbn__reveal_texture_id = value; OnPropertyChanged("reveal_texture_id"); } }
     public bool ShouldSerializereveal_texture_id() => __pbn__reveal_texture_id != null;
     public void Resetreveal_texture_id() => __pbn__reveal_texture_id = default;
 
@@ -102,12 +102,12 @@ namespace EA.Draneto.Network
       => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
     [global::ProtoBuf.ProtoMember(1)]
-    public uint death_type { get => __pbn__death_type ?? (default); set { if (this.death_type == value) return; __pbn__death_type = value; OnPropertyChanged("death_type"); } }
+    public uint death_type { get => __pbn__death_type ?? (default); set { if (this.__pbn__death_type == value) return; __pbn__death_type = value; OnPropertyChanged("death_type"); } }
     public bool ShouldSerializedeath_type() => __pbn__death_type != null;
     public void Resetdeath_type() => __pbn__death_type = default;
 
     [global::ProtoBuf.ProtoMember(2)]
-    public ulong death_time { get => __pbn__death_time ?? (default); set { if (this.death_time == value) return; __pbn__death_time = value; OnPropertyChanged("death_time"); } }
+    public ulong death_time { get => __pbn__death_time ?? (default); set { if (this.__pbn__death_time == value) return; __pbn__death_time = value; OnPropertyChanged("death_time"); } }
     public bool ShouldSerializedeath_time() => __pbn__death_time != null;
     public void Resetdeath_time() => __pbn__death_time = default;
     public static class Extensions
@@ -137,12 +137,12 @@ namespace EA.Draneto.Network
       => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
     [global::ProtoBuf.ProtoMember(1)]
-    public ulong owner_household_id { get => __pbn__owner_household_id ?? (default); set { if (this.owner_household_id == value) return; __pbn__owner_household_id = value; OnPropertyChanged("owner_household_id"); } }
+    public ulong owner_household_id { get => __pbn__owner_household_id ?? (default); set { if (this.__pbn__owner_household_id == value) return; __pbn__owner_household_id = value; OnPropertyChanged("owner_household_id"); } }
     public bool ShouldSerializeowner_household_id() => __pbn__owner_household_id != null;
     public void Resetowner_household_id() => __pbn__owner_household_id = default;
 
     [global::ProtoBuf.ProtoMember(2)]
-    public ulong owner_sim_id { get => __pbn__owner_sim_id ?? (default); set { if (this.owner_sim_id == value) return; __pbn__owner_sim_id = value; OnPropertyChanged("owner_sim_id"); } }
+    public ulong owner_sim_id { get => __pbn__owner_sim_id ?? (default); set { if (this.__pbn__owner_sim_id == value) return; __pbn__owner_sim_id = value; OnPropertyChanged("owner_sim_id"); } }
     public bool ShouldSerializeowner_sim_id() => __pbn__owner_sim_id != null;
     public void Resetowner_sim_id() => __pbn__owner_sim_id = default;
 

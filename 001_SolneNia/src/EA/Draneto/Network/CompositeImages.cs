@@ -24,9 +24,8 @@ namespace EA.Draneto.Network {
       get => __pbn__composite_target ?? 0u;
       set {
         var self = this;
-        // Assigning 0 while unset does nothing, so 0 is only sent after some nonzero value was set
-        // first.
-        if (this.composite_target == value) return;
+        // Assigning 0 while unset stores it, so 0 is sent.
+        if (this.__pbn__composite_target == value) return;
         __pbn__composite_target = value;
         self.OnPropertyChanged("composite_target");
       }
@@ -40,7 +39,7 @@ namespace EA.Draneto.Network {
       get => __pbn__composite_target_effect ?? 0u;
       set {
         var self = this;
-        if (this.composite_target_effect == value) return;
+        if (this.__pbn__composite_target_effect == value) return;
         __pbn__composite_target_effect = value;
         self.OnPropertyChanged("composite_target_effect");
       }
@@ -56,7 +55,7 @@ namespace EA.Draneto.Network {
       get => __pbn__target_object ?? 0u;
       set {
         var self = this;
-        if (this.target_object == value) return;
+        if (this.__pbn__target_object == value) return;
         __pbn__target_object = value;
         self.OnPropertyChanged("target_object");
       }

@@ -50,9 +50,9 @@ namespace EA.Draneto.Network {
       get => __pbn__composite_target ?? 0u;
       set {
         var self = this;
-        // The comparison goes through the getter, so assigning 0 to an unset field returns early
-        // and the field stays unset and unsent.
-        if (this.composite_target == value) return;
+        // The comparison reads the backing field, so assigning 0 to an unset field stores it and it
+        // is sent.
+        if (this.__pbn__composite_target == value) return;
         __pbn__composite_target = value;
         self.OnPropertyChanged("composite_target");
       }
@@ -69,7 +69,7 @@ namespace EA.Draneto.Network {
       get => __pbn__target_object ?? 0u;
       set {
         var self = this;
-        if (this.target_object == value) return;
+        if (this.__pbn__target_object == value) return;
         __pbn__target_object = value;
         self.OnPropertyChanged("target_object");
       }
@@ -82,7 +82,7 @@ namespace EA.Draneto.Network {
       get => __pbn__no_op_version ?? 0u;
       set {
         var self = this;
-        if (this.no_op_version == value) return;
+        if (this.__pbn__no_op_version == value) return;
         __pbn__no_op_version = value;
         self.OnPropertyChanged("no_op_version");
       }

@@ -37,10 +37,10 @@ namespace EA.Draneto.Network
             get => this.__pbn__proximity_inner_radius.GetValueOrDefault();
             set
             {
-                // This compares against the getter, not the field. Assigning 0 while unset
-                // therefore leaves the field absent and raises no notification. NaN never equals
-                // itself, so assigning NaN always stores it and notifies.
-                if (proximity_inner_radius == value)
+                // This compares the backing field. Assigning 0 while unset therefore stores it and
+                // raises a notification. NaN never equals itself, so assigning NaN always stores it
+                // and notifies.
+                if (__pbn__proximity_inner_radius == value)
                     return;
                 this.__pbn__proximity_inner_radius = new float?(value);
                 OnPropertyChanged("proximity_inner_radius");
@@ -63,7 +63,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__proximity_outer_radius.GetValueOrDefault();
             set
             {
-                if (proximity_outer_radius == value)
+                if (__pbn__proximity_outer_radius == value)
                     return;
                 this.__pbn__proximity_outer_radius = new float?(value);
                 OnPropertyChanged("proximity_outer_radius");
@@ -126,7 +126,7 @@ namespace EA.Draneto.Network
                 get => this.__pbn__eval_mode.GetValueOrDefault();
                 set
                 {
-                    if (eval_mode == value)
+                    if (__pbn__eval_mode == value)
                         return;
                     this.__pbn__eval_mode = new ChannelEvaluationMode?(value);
                     OnPropertyChanged("eval_mode");
@@ -143,7 +143,7 @@ namespace EA.Draneto.Network
                 get => this.__pbn__gate.GetValueOrDefault();
                 set
                 {
-                    if (gate == value)
+                    if (__pbn__gate == value)
                         return;
                     this.__pbn__gate = new float?(value);
                     OnPropertyChanged("gate");
@@ -160,7 +160,7 @@ namespace EA.Draneto.Network
                 get => this.__pbn__gain.GetValueOrDefault();
                 set
                 {
-                    if (gain == value)
+                    if (__pbn__gain == value)
                         return;
                     this.__pbn__gain = new float?(value);
                     OnPropertyChanged("gain");
@@ -177,7 +177,7 @@ namespace EA.Draneto.Network
                 get => this.__pbn__limit.GetValueOrDefault();
                 set
                 {
-                    if (limit == value)
+                    if (__pbn__limit == value)
                         return;
                     this.__pbn__limit = new float?(value);
                     OnPropertyChanged("limit");
@@ -194,7 +194,7 @@ namespace EA.Draneto.Network
                 get => this.__pbn__trigger_threshold_delta.GetValueOrDefault();
                 set
                 {
-                    if (trigger_threshold_delta == value)
+                    if (__pbn__trigger_threshold_delta == value)
                         return;
                     this.__pbn__trigger_threshold_delta = new float?(value);
                     OnPropertyChanged("trigger_threshold_delta");
@@ -214,8 +214,8 @@ namespace EA.Draneto.Network
                 set
                 {
                     // This compares the stored field, so assigning "" to an unset field marks it
-                    // present and serializes an empty string, unlike the numeric setters.
-                    // Assigning null clears presence and still notifies.
+                    // present and serializes an empty string. Assigning null clears presence and
+                    // still notifies.
                     if (System.StringComparer.Ordinal.Equals(this.__pbn__type_name, value))
                         return;
                     this.__pbn__type_name = value;
@@ -240,9 +240,9 @@ namespace EA.Draneto.Network
                 }
                 set
                 {
-                    // Because the check uses the getter, assigning 1.5 while unset keeps the field
-                    // absent and unserialized.
-                    if (hold_time == value)
+                    // Because the check reads the backing field, assigning 1.5 while unset stores
+                    // it, so it is serialized.
+                    if (__pbn__hold_time == value)
                         return;
                     this.__pbn__hold_time = new float?(value);
                     OnPropertyChanged("hold_time");
@@ -266,7 +266,7 @@ namespace EA.Draneto.Network
                 }
                 set
                 {
-                    if (cool_down_time == value)
+                    if (__pbn__cool_down_time == value)
                         return;
                     this.__pbn__cool_down_time = new float?(value);
                     OnPropertyChanged("cool_down_time");

@@ -29,9 +29,9 @@ namespace EA.Draneto.Network
             get => this.__pbn__audio_volume_multiplier.GetValueOrDefault();
             set
             {
-                // An unset field reads as 0, so assigning 0 while unset leaves it absent and
-                // unserialized. The same holds for both radii below.
-                if (audio_volume_multiplier == value)
+                // An unset field reads as 0; assigning 0 while unset stores it, so it is
+                // serialized. The same holds for both radii below.
+                if (__pbn__audio_volume_multiplier == value)
                     return;
                 this.__pbn__audio_volume_multiplier = new float?(value);
                 OnPropertyChanged("audio_volume_multiplier");
@@ -48,7 +48,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__audio_full_volume_radius.GetValueOrDefault();
             set
             {
-                if (audio_full_volume_radius == value)
+                if (__pbn__audio_full_volume_radius == value)
                     return;
                 this.__pbn__audio_full_volume_radius = new float?(value);
                 OnPropertyChanged("audio_full_volume_radius");
@@ -65,7 +65,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__audio_falloff_radius.GetValueOrDefault();
             set
             {
-                if (audio_falloff_radius == value)
+                if (__pbn__audio_falloff_radius == value)
                     return;
                 this.__pbn__audio_falloff_radius = new float?(value);
                 OnPropertyChanged("audio_falloff_radius");

@@ -31,11 +31,10 @@ namespace EA.Draneto.Network
             get => __pbn__fade_duration ?? default;
             set
             {
-                // The comparison goes through the getter, so an unset field reads as 0. Assigning
-                // 0 to it therefore returns early: the field stays unset,
-                // ShouldSerializefade_duration stays false, and nothing is written. To send an
-                // explicit 0, the backing field must already hold some other value.
-                if (fade_duration == value) return;
+                // The comparison reads the backing field; an unset field still reads as 0 through
+                // the getter. Assigning 0 to it stores it, so ShouldSerializefade_duration turns
+                // true and 0 is written.
+                if (__pbn__fade_duration == value) return;
                 __pbn__fade_duration = value;
                 OnPropertyChanged();
             }
@@ -140,9 +139,9 @@ namespace EA.Draneto.Network
                 get => __pbn__social_context_bit_id ?? default;
                 set
                 {
-                    // The same unset-versus-default rule applies: the value reads as 0 when unset,
-                    // and assigning 0 then leaves it unset and unwritten.
-                    if (social_context_bit_id == value) return;
+                    // The same rule applies: the value reads as 0 when unset, and assigning 0 then
+                    // stores it, so it is written.
+                    if (__pbn__social_context_bit_id == value) return;
                     __pbn__social_context_bit_id = value;
                     OnPropertyChanged();
                 }
@@ -205,13 +204,12 @@ namespace EA.Draneto.Network
         [ProtoMember(1), DefaultValue(UpdateType.ADD_MEMBER)]
         public UpdateType club_update_type
         {
-            // An unset field reads as ADD_MEMBER, matching DefaultValue. Assigning ADD_MEMBER
-            // while unset returns early, so the field is left off the wire and the reader falls
-            // back to the same ADD_MEMBER.
+            // An unset field reads as ADD_MEMBER, matching DefaultValue. Assigning ADD_MEMBER while
+            // unset stores it, so the field is written.
             get => __pbn__club_update_type ?? UpdateType.ADD_MEMBER;
             set
             {
-                if (club_update_type == value) return;
+                if (__pbn__club_update_type == value) return;
                 __pbn__club_update_type = value;
                 OnPropertyChanged();
             }
@@ -327,7 +325,7 @@ namespace EA.Draneto.Network
                 get => __pbn__failed_sim_id ?? default;
                 set
                 {
-                    if (failed_sim_id == value) return;
+                    if (__pbn__failed_sim_id == value) return;
                     __pbn__failed_sim_id = value;
                     OnPropertyChanged();
                 }
@@ -374,7 +372,7 @@ namespace EA.Draneto.Network
             get => __pbn__failed_sim_id ?? default;
             set
             {
-                if (failed_sim_id == value) return;
+                if (__pbn__failed_sim_id == value) return;
                 __pbn__failed_sim_id = value;
                 OnPropertyChanged();
             }
@@ -412,7 +410,7 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id ?? default;
             set
             {
-                if (sim_id == value) return;
+                if (__pbn__sim_id == value) return;
                 __pbn__sim_id = value;
                 OnPropertyChanged();
             }
@@ -439,11 +437,11 @@ namespace EA.Draneto.Network
         [ProtoMember(3)]
         public bool show_orgs
         {
-            // Unset reads as false; assigning false while unset leaves the field unwritten.
+            // Unset reads as false; assigning false while unset stores it, so it is written.
             get => __pbn__show_orgs ?? default;
             set
             {
-                if (show_orgs == value) return;
+                if (__pbn__show_orgs == value) return;
                 __pbn__show_orgs = value;
                 OnPropertyChanged();
             }

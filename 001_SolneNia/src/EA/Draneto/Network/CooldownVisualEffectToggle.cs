@@ -16,7 +16,7 @@ public class CooldownVisualEffectToggle : BRADATOProtoBuf, IExtensible
     public ulong sim_id
     {
         get => __pbn__sim_id.GetValueOrDefault();
-        set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
+        set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
     }
     public bool ShouldSerializesim_id() => __pbn__sim_id != null;
     public void Resetsim_id() => __pbn__sim_id = null;
@@ -26,8 +26,8 @@ public class CooldownVisualEffectToggle : BRADATOProtoBuf, IExtensible
     public bool cooldown_visual_effect_active
     {
         get => __pbn__cooldown_visual_effect_active.GetValueOrDefault();
-        // Assigning false while unset is skipped, so false is only sent after an explicit true.
-        set { if (cooldown_visual_effect_active == value) return; __pbn__cooldown_visual_effect_active = value; OnPropertyChanged(nameof(cooldown_visual_effect_active)); }
+        // Assigning false while unset stores it, so false is sent.
+        set { if (__pbn__cooldown_visual_effect_active == value) return; __pbn__cooldown_visual_effect_active = value; OnPropertyChanged(nameof(cooldown_visual_effect_active)); }
     }
     public bool ShouldSerializecooldown_visual_effect_active() => __pbn__cooldown_visual_effect_active != null;
     public void Resetcooldown_visual_effect_active() => __pbn__cooldown_visual_effect_active = null;
@@ -40,9 +40,9 @@ public class CooldownVisualEffectToggle : BRADATOProtoBuf, IExtensible
         // An unset field reads as 1, matching DefaultValue; changing one without the other splits
         // reading from writing.
         get => __pbn__edge_color_multiplier ?? 1f;
-        // Setting 1f on an unset field returns early and leaves it unset. NaN never equals itself,
-        // so assigning NaN always stores it and raises a change.
-        set { if (edge_color_multiplier == value) return; __pbn__edge_color_multiplier = value; OnPropertyChanged(nameof(edge_color_multiplier)); }
+        // Setting 1f on an unset field stores it. NaN never equals itself, so assigning NaN always
+        // stores it and raises a change.
+        set { if (__pbn__edge_color_multiplier == value) return; __pbn__edge_color_multiplier = value; OnPropertyChanged(nameof(edge_color_multiplier)); }
     }
     public bool ShouldSerializeedge_color_multiplier() => __pbn__edge_color_multiplier != null;
     /// <summary>

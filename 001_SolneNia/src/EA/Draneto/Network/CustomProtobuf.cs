@@ -36,10 +36,9 @@ public class RecipePickerData : SolneNia.Shared.BRADATOProtoBuf, IExtensible
 		set
 		{
 			RecipePickerData recipePickerData = this;
-			// The setter compares against the getter, not the field. Assigning the default to an
-			// unset property therefore stores nothing: the field stays null and the value is not
-			// serialized.
-			if (skill_id != value)
+			// The setter compares the backing field, not the getter. Assigning the default to an
+			// unset property therefore stores it, so the value is serialized.
+			if (__pbn__skill_id != value)
 			{
 				__pbn__skill_id = value;
 				recipePickerData.OnPropertyChanged("skill_id");
@@ -94,10 +93,9 @@ public class RecipePickerData : SolneNia.Shared.BRADATOProtoBuf, IExtensible
 		set
 		{
 			RecipePickerData recipePickerData = this;
-			// The getter reads true while unset, so setting true on a fresh instance leaves the
-			// field null. Setting false and then true stores true explicitly, and it is then
-			// written to the message.
-			if (display_ingredient_check != value)
+			// The getter reads true while unset; setting true on a fresh instance stores it, so it
+			// is written to the message.
+			if (__pbn__display_ingredient_check != value)
 			{
 				__pbn__display_ingredient_check = value;
 				recipePickerData.OnPropertyChanged("display_ingredient_check");
@@ -123,7 +121,7 @@ public class RecipePickerData : SolneNia.Shared.BRADATOProtoBuf, IExtensible
 		set
 		{
 			RecipePickerData recipePickerData = this;
-			if (display_funds != value)
+			if (__pbn__display_funds != value)
 			{
 				__pbn__display_funds = value;
 				recipePickerData.OnPropertyChanged("display_funds");
@@ -144,7 +142,7 @@ public class RecipePickerData : SolneNia.Shared.BRADATOProtoBuf, IExtensible
 		set
 		{
 			RecipePickerData recipePickerData = this;
-			if (display_prepped_ingredient_check != value)
+			if (__pbn__display_prepped_ingredient_check != value)
 			{
 				__pbn__display_prepped_ingredient_check = value;
 				recipePickerData.OnPropertyChanged("display_prepped_ingredient_check");
@@ -179,8 +177,7 @@ public class RecipePickerData : SolneNia.Shared.BRADATOProtoBuf, IExtensible
 
 	public bool ShouldSerializedisplay_ingredient_check()
 	{
-		// True only after an assignment that changed the value. An instance that was only ever
-		// given true still reports false here.
+		// True once a value has been assigned or read, true included.
 		return __pbn__display_ingredient_check.HasValue;
 	}
 
@@ -238,7 +235,7 @@ public class SimPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimPickerData simPickerData = this;
-			if (should_show_names != value)
+			if (__pbn__should_show_names != value)
 			{
 				__pbn__should_show_names = value;
 				simPickerData.OnPropertyChanged("should_show_names");
@@ -299,7 +296,7 @@ public class SimPickerData : BRADATOProtoBuf, IExtensible
 
 	/// <summary>
 	/// Unset reads as 3, not 0, so the attribute and the getter literal must both stay 3u.
-	/// Assigning 3 to a fresh instance stores nothing; assigning 0 is stored and serialized.
+	/// Assigning 3 or 0 to a fresh instance is stored and serialized.
 	/// </summary>
 	[ProtoMember(12)]
 	[DefaultValue(3u)]
@@ -317,7 +314,7 @@ public class SimPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimPickerData simPickerData = this;
-			if (column_count != value)
+			if (__pbn__column_count != value)
 			{
 				__pbn__column_count = value;
 				simPickerData.OnPropertyChanged("column_count");
@@ -338,7 +335,7 @@ public class SimPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimPickerData simPickerData = this;
-			if (cell_type != value)
+			if (__pbn__cell_type != value)
 			{
 				__pbn__cell_type = value;
 				simPickerData.OnPropertyChanged("cell_type");
@@ -361,7 +358,7 @@ public class SimPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimPickerData simPickerData = this;
-			if (display_filter != value)
+			if (__pbn__display_filter != value)
 			{
 				__pbn__display_filter = value;
 				simPickerData.OnPropertyChanged("display_filter");
@@ -440,7 +437,7 @@ public class ObjectPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			ObjectPickerData objectPickerData = this;
-			if (num_columns != value)
+			if (__pbn__num_columns != value)
 			{
 				__pbn__num_columns = value;
 				objectPickerData.OnPropertyChanged("num_columns");
@@ -488,7 +485,7 @@ public class OutfitPickerData : BRADATOProtoBuf, IExtensible
 
 	/// <summary>
 	/// SIM_INFO is both the attribute default and the unset result. Setting SIM_INFO on a fresh
-	/// instance leaves the field null and unserialized.
+	/// instance stores it, so it is serialized.
 	/// </summary>
 	[ProtoMember(2)]
 	[DefaultValue(ObjectPickerThumbnailType.SIM_INFO)]
@@ -506,7 +503,7 @@ public class OutfitPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			OutfitPickerData outfitPickerData = this;
-			if (thumbnail_type != value)
+			if (__pbn__thumbnail_type != value)
 			{
 				__pbn__thumbnail_type = value;
 				outfitPickerData.OnPropertyChanged("thumbnail_type");
@@ -576,7 +573,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (object_id != value)
+			if (__pbn__object_id != value)
 			{
 				__pbn__object_id = value;
 				purchasePickerData.OnPropertyChanged("object_id");
@@ -596,7 +593,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (show_description != value)
+			if (__pbn__show_description != value)
 			{
 				__pbn__show_description = value;
 				purchasePickerData.OnPropertyChanged("show_description");
@@ -627,7 +624,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (inventory_object_id != value)
+			if (__pbn__inventory_object_id != value)
 			{
 				__pbn__inventory_object_id = value;
 				purchasePickerData.OnPropertyChanged("inventory_object_id");
@@ -647,7 +644,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (show_cost != value)
+			if (__pbn__show_cost != value)
 			{
 				__pbn__show_cost = value;
 				purchasePickerData.OnPropertyChanged("show_cost");
@@ -671,7 +668,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (max_selectable_in_row != value)
+			if (__pbn__max_selectable_in_row != value)
 			{
 				__pbn__max_selectable_in_row = value;
 				purchasePickerData.OnPropertyChanged("max_selectable_in_row");
@@ -691,7 +688,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (show_description_tooltip != value)
+			if (__pbn__show_description_tooltip != value)
 			{
 				__pbn__show_description_tooltip = value;
 				purchasePickerData.OnPropertyChanged("show_description_tooltip");
@@ -711,7 +708,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (use_dialog_pick_response != value)
+			if (__pbn__use_dialog_pick_response != value)
 			{
 				__pbn__use_dialog_pick_response = value;
 				purchasePickerData.OnPropertyChanged("use_dialog_pick_response");
@@ -771,7 +768,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (sub_total_cost != value)
+			if (__pbn__sub_total_cost != value)
 			{
 				__pbn__sub_total_cost = value;
 				purchasePickerData.OnPropertyChanged("sub_total_cost");
@@ -791,7 +788,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (delivery_method != value)
+			if (__pbn__delivery_method != value)
 			{
 				__pbn__delivery_method = value;
 				purchasePickerData.OnPropertyChanged("delivery_method");
@@ -811,7 +808,7 @@ public class PurchasePickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PurchasePickerData purchasePickerData = this;
-			if (max_selectable_rows != value)
+			if (__pbn__max_selectable_rows != value)
 			{
 				__pbn__max_selectable_rows = value;
 				purchasePickerData.OnPropertyChanged("max_selectable_rows");
@@ -1190,7 +1187,7 @@ public class DropdownPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			DropdownPickerData dropdownPickerData = this;
-			if (selected_item_id != value)
+			if (__pbn__selected_item_id != value)
 			{
 				__pbn__selected_item_id = value;
 				dropdownPickerData.OnPropertyChanged("selected_item_id");
@@ -1213,7 +1210,7 @@ public class DropdownPickerData : BRADATOProtoBuf, IExtensible
 		set
 		{
 			DropdownPickerData dropdownPickerData = this;
-			if (options != value)
+			if (__pbn__options != value)
 			{
 				__pbn__options = value;
 				dropdownPickerData.OnPropertyChanged("options");

@@ -17,9 +17,9 @@ namespace EA.Draneto.Network
             get => __pbn__customer_id ?? default(ulong);
             set
             {
-                // This compares against the getter, so assigning 0 to an unset field returns here
-                // and the field stays absent.
-                if (this.customer_id == value)
+                // This compares the backing field, so assigning 0 to an unset field stores it and
+                // the field is present.
+                if (this.__pbn__customer_id == value)
                     return;
 
                 __pbn__customer_id = value;
@@ -57,7 +57,7 @@ namespace EA.Draneto.Network
             get => __pbn__last_buff_id ?? default(ulong);
             set
             {
-                if (this.last_buff_id == value)
+                if (this.__pbn__last_buff_id == value)
                     return;
 
                 __pbn__last_buff_id = value;

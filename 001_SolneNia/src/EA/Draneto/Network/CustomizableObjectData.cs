@@ -22,7 +22,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (object_id == value) return;
+                if (__pbn__object_id == value) return;
                 __pbn__object_id = value;
                 self.OnPropertyChanged(nameof(object_id));
             }
@@ -63,7 +63,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (texture_id == value) return;
+                if (__pbn__texture_id == value) return;
                 __pbn__texture_id = value;
                 self.OnPropertyChanged(nameof(texture_id));
             }
@@ -79,7 +79,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (material_variant == value) return;
+                if (__pbn__material_variant == value) return;
                 __pbn__material_variant = value;
                 self.OnPropertyChanged(nameof(material_variant));
             }
@@ -99,9 +99,8 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                // Assigning uint.MaxValue while unset returns here and leaves the field unwritten.
-                // Assigning 0 marks it set.
-                if (texture_effect == value) return;
+                // Assigning uint.MaxValue or 0 while unset stores it and marks it set.
+                if (__pbn__texture_effect == value) return;
                 __pbn__texture_effect = value;
                 self.OnPropertyChanged(nameof(texture_effect));
             }
@@ -121,7 +120,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (parent_id == value) return;
+                if (__pbn__parent_id == value) return;
                 __pbn__parent_id = value;
                 self.OnPropertyChanged(nameof(parent_id));
             }
@@ -137,7 +136,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (slot_hash == value) return;
+                if (__pbn__slot_hash == value) return;
                 __pbn__slot_hash = value;
                 self.OnPropertyChanged(nameof(slot_hash));
             }

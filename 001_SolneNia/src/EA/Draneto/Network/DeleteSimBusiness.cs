@@ -19,10 +19,10 @@ namespace EA.Draneto.Network
       set
       {
         DeleteSimBusiness self = this;
-        ulong? simId = self.sim_id;
+        ulong? simId = self.__pbn__sim_id;
         ulong num = value;
-        // This compares against the getter, which gives 0 when unset. Assigning 0 then changes
-        // nothing, no notification fires, and sim_id stays unwritten.
+        // This compares the backing field, not the getter that gives 0 when unset. Assigning 0 then
+        // stores it, a notification fires, and sim_id is written.
         if ((simId.GetValueOrDefault() == num ? (simId.HasValue ? 1 : 0) : 0) != 0)
           return;
         self.__pbn__sim_id = new ulong?(value);

@@ -27,10 +27,9 @@ namespace EA.Draneto.Network
             get => __pbn__career_uid ?? 0UL;
             set
             {
-                if (career_uid == value)
+                if (__pbn__career_uid == value)
                     return;
-                // Assigning marks the field present. The check above means an unset field stays
-                // absent when set to 0.
+                // Assigning marks the field present, 0 included.
                 __pbn__career_uid = value;
                 OnPropertyChanged("career_uid");
             }
@@ -51,7 +50,7 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id ?? 0UL;
             set
             {
-                if (sim_id == value)
+                if (__pbn__sim_id == value)
                     return;
                 __pbn__sim_id = value;
                 OnPropertyChanged("sim_id");
@@ -68,7 +67,7 @@ namespace EA.Draneto.Network
             get => __pbn__gig_uid ?? 0UL;
             set
             {
-                if (gig_uid == value)
+                if (__pbn__gig_uid == value)
                     return;
                 __pbn__gig_uid = value;
                 OnPropertyChanged("gig_uid");
@@ -85,7 +84,7 @@ namespace EA.Draneto.Network
             get => __pbn__objective_uid ?? 0UL;
             set
             {
-                if (objective_uid == value)
+                if (__pbn__objective_uid == value)
                     return;
                 __pbn__objective_uid = value;
                 OnPropertyChanged("objective_uid");

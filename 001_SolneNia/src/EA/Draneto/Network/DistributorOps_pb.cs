@@ -99,10 +99,10 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                // This compares against the getter, not the backing field. Assigning 0 to an unset
-                // field therefore changes nothing: the field stays null, raises no notification
-                // and is still not serialized. Every nullable scalar below works the same way.
-                if (gig_type != value)
+                // This compares the backing field, not the getter. Assigning 0 to an unset field
+                // therefore stores it, raises a notification and it is serialized. Every nullable
+                // scalar below works the same way.
+                if (__pbn__gig_type != value)
                 {
                     __pbn__gig_type = value;
                     gigInfo.OnPropertyChanged("gig_type");
@@ -159,7 +159,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (gig_time != value)
+                if (__pbn__gig_time != value)
                 {
                     __pbn__gig_time = value;
                     gigInfo.OnPropertyChanged("gig_time");
@@ -205,7 +205,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (min_pay != value)
+                if (__pbn__min_pay != value)
                 {
                     __pbn__min_pay = value;
                     gigInfo.OnPropertyChanged("min_pay");
@@ -233,7 +233,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (max_pay != value)
+                if (__pbn__max_pay != value)
                 {
                     __pbn__max_pay = value;
                     gigInfo.OnPropertyChanged("max_pay");
@@ -261,7 +261,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (audition_time != value)
+                if (__pbn__audition_time != value)
                 {
                     __pbn__audition_time = value;
                     gigInfo.OnPropertyChanged("audition_time");
@@ -307,7 +307,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (aspiration_id != value)
+                if (__pbn__aspiration_id != value)
                 {
                     __pbn__aspiration_id = value;
                     gigInfo.OnPropertyChanged("aspiration_id");
@@ -335,7 +335,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (customer_id != value)
+                if (__pbn__customer_id != value)
                 {
                     __pbn__customer_id = value;
                     gigInfo.OnPropertyChanged("customer_id");
@@ -467,9 +467,9 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// Unlike the nullable scalars, the setter here compares the raw backing field, not the
-        /// getter. Assigning "" to an unset name stores it, notifies and makes ShouldSerialize
-        /// return true, even though the getter returned "" before as well.
+        /// The setter here compares the raw backing field, not the getter. Assigning "" to an unset
+        /// name stores it, notifies and makes ShouldSerialize return true, even though the getter
+        /// returned "" before as well.
         /// </summary>
         [ProtoMember(17)]
         [DefaultValue("")]
@@ -516,7 +516,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (client_lot_id != value)
+                if (__pbn__client_lot_id != value)
                 {
                     __pbn__client_lot_id = value;
                     gigInfo.OnPropertyChanged("client_lot_id");
@@ -544,7 +544,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (budget_spent != value)
+                if (__pbn__budget_spent != value)
                 {
                     __pbn__budget_spent = value;
                     gigInfo.OnPropertyChanged("budget_spent");
@@ -572,7 +572,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (gig_budget != value)
+                if (__pbn__gig_budget != value)
                 {
                     __pbn__gig_budget = value;
                     gigInfo.OnPropertyChanged("gig_budget");
@@ -604,7 +604,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (use_level_restriction != value)
+                if (__pbn__use_level_restriction != value)
                 {
                     __pbn__use_level_restriction = value;
                     gigInfo.OnPropertyChanged("use_level_restriction");
@@ -632,7 +632,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (level_restriction != value)
+                if (__pbn__level_restriction != value)
                 {
                     __pbn__level_restriction = value;
                     gigInfo.OnPropertyChanged("level_restriction");
@@ -665,9 +665,9 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                // Because the getter falls back to -1, assigning -1 to an unset field leaves it
-                // unset and unserialized. Assigning 0 does store it.
-                if (tile_restriction != value)
+                // The getter falls back to -1; assigning -1 or 0 to an unset field stores it, so it
+                // is serialized.
+                if (__pbn__tile_restriction != value)
                 {
                     __pbn__tile_restriction = value;
                     gigInfo.OnPropertyChanged("tile_restriction");
@@ -695,7 +695,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (gig_end_time != value)
+                if (__pbn__gig_end_time != value)
                 {
                     __pbn__gig_end_time = value;
                     gigInfo.OnPropertyChanged("gig_end_time");
@@ -723,7 +723,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (gig_uid != value)
+                if (__pbn__gig_uid != value)
                 {
                     __pbn__gig_uid = value;
                     gigInfo.OnPropertyChanged("gig_uid");
@@ -751,7 +751,7 @@ namespace EA.Draneto.Network
             set
             {
                 GigInfo gigInfo = this;
-                if (hide_inactive_objectives != value)
+                if (__pbn__hide_inactive_objectives != value)
                 {
                     __pbn__hide_inactive_objectives = value;
                     gigInfo.OnPropertyChanged("hide_inactive_objectives");

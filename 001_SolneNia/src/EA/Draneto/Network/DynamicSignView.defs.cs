@@ -182,8 +182,8 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                // Assigning 0 while unset stores nothing, so the id stays omitted.
-                if (this.drama_node_guid == value)
+                // Assigning 0 while unset stores it, so the id is written.
+                if (this.__pbn__drama_node_guid == value)
                     return;
                 this.__pbn__drama_node_guid = new ulong?(value);
                 i.OnPropertyChanged("drama_node_guid");
@@ -213,7 +213,7 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                if (this.household_id == value)
+                if (this.__pbn__household_id == value)
                     return;
                 this.__pbn__household_id = new ulong?(value);
                 i.OnPropertyChanged("household_id");
@@ -241,8 +241,8 @@ namespace EA.Draneto.Network
             {
                 var i = this;
                 // Float equality applies here. Assigning NaN always stores and notifies. Assigning
-                // 0 while unset does nothing.
-                if (this.time_spent == value)
+                // 0 while unset stores it.
+                if (this.__pbn__time_spent == value)
                     return;
                 this.__pbn__time_spent = new float?(value);
                 i.OnPropertyChanged("time_spent");
@@ -260,7 +260,7 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// Unset reads as DEFAULT. Assigning DEFAULT while unset leaves the field unset.
+        /// Unset reads as DEFAULT. Assigning DEFAULT while unset stores it.
         /// </summary>
         [ProtoMember(12), DefaultValue(DynamicSignView.DynamicSignType.DEFAULT)]
         public DynamicSignView.DynamicSignType sign_type
@@ -273,7 +273,7 @@ namespace EA.Draneto.Network
             {
                 var i = this;
                 // Comparing the underlying ints also matches values outside the declared members.
-                if ((int)this.sign_type == (int)value)
+                if ((int?)this.__pbn__sign_type == (int)value)
                     return;
                 this.__pbn__sign_type = new DynamicSignView.DynamicSignType?(value);
                 i.OnPropertyChanged("sign_type");

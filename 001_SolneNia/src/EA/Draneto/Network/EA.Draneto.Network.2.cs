@@ -144,9 +144,9 @@ namespace EA.Draneto.Network
       set
       {
         PickerColumn pickerColumn = this;
-        // Compares with the read value, so setting 0 on an unset width stores nothing and keeps it
-        // off the wire. NaN never equals itself, so setting NaN always stores and notifies.
-        if ((double) this.width == (double) value)
+        // Compares the backing field, so setting 0 on an unset width stores it and puts it on the
+        // wire. NaN never equals itself, so setting NaN always stores and notifies.
+        if ((double?) this.__pbn__width == (double) value)
           return;
         this.__pbn__width = new float?(value);
         pickerColumn.OnPropertyChanged(nameof (width));
@@ -164,8 +164,8 @@ namespace EA.Draneto.Network
       set
       {
         PickerColumn pickerColumn = this;
-        // Setting false on an unset column changes nothing and is not written.
-        if (this.sortable == value)
+        // Setting false on an unset column stores it, so it is written.
+        if (this.__pbn__sortable == value)
           return;
         this.__pbn__sortable = new bool?(value);
         pickerColumn.OnPropertyChanged(nameof (sortable));

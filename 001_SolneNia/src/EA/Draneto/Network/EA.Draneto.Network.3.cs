@@ -7,8 +7,8 @@ using System.Runtime.CompilerServices;
 namespace EA.Draneto.Network
 {
   /// <summary>
-  /// One picker row. Optional flags read as their default when unset. A setter given the value
-  /// already read stores nothing, so untouched flags stay off the wire.
+  /// One picker row. Optional flags read as their default when unset. Any value a setter stores,
+  /// the default included, is written; untouched flags stay off the wire.
   /// </summary>
   [ProtoContract]
   public class PickerBaseRowData : BRADATOProtoBuf, IExtensible
@@ -63,15 +63,14 @@ namespace EA.Draneto.Network
     [DefaultValue(true)]
     public bool is_enable
     {
-      // Unset reads as true. Setting true on an unset row keeps it unset. Setting false stores it
-      // and makes it written.
+      // Unset reads as true. Setting true or false on an unset row stores it, so it is written.
       get => this.__pbn__is_enable ?? true;
       set
       {
         PickerBaseRowData pickerBaseRowData = this;
-        // Setting false and then true stores true, which is then written although it matches the
+        // Setting true stores it even on an unset row, so it is written although it matches the
         // default.
-        if (this.is_enable == value)
+        if (this.__pbn__is_enable == value)
           return;
         this.__pbn__is_enable = new bool?(value);
         pickerBaseRowData.OnPropertyChanged(nameof (is_enable));
@@ -160,12 +159,12 @@ namespace EA.Draneto.Network
     [DefaultValue(false)]
     public bool is_selected
     {
-      // Unset reads false. Only storing true, or false after true, puts the flag on the wire.
+      // Unset reads false. Storing either value puts the flag on the wire.
       get => this.__pbn__is_selected ?? false;
       set
       {
         PickerBaseRowData pickerBaseRowData = this;
-        if (this.is_selected == value)
+        if (this.__pbn__is_selected == value)
           return;
         this.__pbn__is_selected = new bool?(value);
         pickerBaseRowData.OnPropertyChanged(nameof (is_selected));
@@ -272,12 +271,12 @@ namespace EA.Draneto.Network
     public bool is_enable_fresh
     {
       // The three fresh and prepped flags follow is_enable: unset reads true, and setting true
-      // leaves them unset.
+      // stores it.
       get => this.__pbn__is_enable_fresh ?? true;
       set
       {
         PickerBaseRowData pickerBaseRowData = this;
-        if (this.is_enable_fresh == value)
+        if (this.__pbn__is_enable_fresh == value)
           return;
         this.__pbn__is_enable_fresh = new bool?(value);
         pickerBaseRowData.OnPropertyChanged(nameof (is_enable_fresh));
@@ -296,7 +295,7 @@ namespace EA.Draneto.Network
       set
       {
         PickerBaseRowData pickerBaseRowData = this;
-        if (this.is_enable_prepped == value)
+        if (this.__pbn__is_enable_prepped == value)
           return;
         this.__pbn__is_enable_prepped = new bool?(value);
         pickerBaseRowData.OnPropertyChanged(nameof (is_enable_prepped));
@@ -315,7 +314,7 @@ namespace EA.Draneto.Network
       set
       {
         PickerBaseRowData pickerBaseRowData = this;
-        if (this.is_enable_both_fresh_prepped == value)
+        if (this.__pbn__is_enable_both_fresh_prepped == value)
           return;
         this.__pbn__is_enable_both_fresh_prepped = new bool?(value);
         pickerBaseRowData.OnPropertyChanged(nameof (is_enable_both_fresh_prepped));

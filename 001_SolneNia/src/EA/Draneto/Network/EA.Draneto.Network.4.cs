@@ -44,9 +44,9 @@ namespace EA.Draneto.Network
       set
       {
         RecipeIngredientData recipeIngredientData = this;
-        // Compares with the read value, so setting true on an unset entry stores nothing and it
-        // stays off the wire. Setting false stores it.
-        if (this.in_inventory == value)
+        // Compares the backing field, so setting true or false on an unset entry stores it and it
+        // is written.
+        if (this.__pbn__in_inventory == value)
           return;
         this.__pbn__in_inventory = new bool?(value);
         recipeIngredientData.OnPropertyChanged(nameof (in_inventory));

@@ -42,9 +42,9 @@ namespace EA.Draneto.Network
       set
       {
         RecipeBucksCostData recipeBucksCostData = this;
-        // Compares the read value, so setting 0 on an unset amount stores nothing and nothing is
-        // written. The int casts keep equality exact for any uint.
-        if ((int) this.amount == (int) value)
+        // Compares the backing field, so setting 0 on an unset amount stores it and it is written.
+        // The int casts keep equality exact for any uint.
+        if ((int?) this.__pbn__amount == (int) value)
           return;
         this.__pbn__amount = new uint?(value);
         recipeBucksCostData.OnPropertyChanged(nameof (amount));

@@ -14,7 +14,7 @@ namespace EA.Draneto.Network
       get => __pbn__catch_up_id ?? default;
       set {
         var that = this;
-        if (catch_up_id == value)
+        if (__pbn__catch_up_id == value)
           return;
         this.__pbn__catch_up_id = value;
         that.OnPropertyChanged("catch_up_id");
@@ -54,7 +54,7 @@ namespace EA.Draneto.Network
         var that = this;
         // Float equality: NaN never equals itself, so assigning NaN always raises a change. For
         // example, 1.5f then 1.5f fires only once.
-        if (xp_multiplier == value)
+        if (__pbn__xp_multiplier == value)
           return;
         this.__pbn__xp_multiplier = value;
         that.OnPropertyChanged("xp_multiplier");
@@ -63,11 +63,11 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(5)]
     public bool is_enabled
     {
-      // An unset flag reads as false. Setting false on it leaves it unset.
+      // An unset flag reads as false. Setting false on it stores it.
       get => __pbn__is_enabled ?? default;
       set {
         var that = this;
-        if (is_enabled == value)
+        if (__pbn__is_enabled == value)
           return;
         this.__pbn__is_enabled = value;
         that.OnPropertyChanged("is_enabled");

@@ -44,8 +44,8 @@ namespace EA.Draneto.Network
         get => __pbn__event_xp ?? default;
         set {
           var that = this;
-          // The check uses the getter value, so setting 0 on an unset field leaves it unset.
-          if (event_xp == value)
+          // The check uses the backing field, so setting 0 on an unset field stores it.
+          if (__pbn__event_xp == value)
             return;
           this.__pbn__event_xp = value;
           that.OnPropertyChanged("event_xp");

@@ -14,7 +14,7 @@ namespace EA.Draneto.Network
       get => __pbn__progress_id ?? default;
       set {
         var that = this;
-        if (progress_id == value)
+        if (__pbn__progress_id == value)
           return;
         this.__pbn__progress_id = value;
         that.OnPropertyChanged("progress_id");
@@ -30,7 +30,7 @@ namespace EA.Draneto.Network
       set
       {
         var that = this;
-        if (type == value)
+        if (__pbn__type == value)
           return;
         this.__pbn__type = value;
         that.OnPropertyChanged("type");
@@ -44,7 +44,7 @@ namespace EA.Draneto.Network
         var that = this;
         // An unset target reads as 0. The XP fields are signed 64-bit, so negative values
         // round-trip.
-        if (target_xp == value)
+        if (__pbn__target_xp == value)
           return;
         this.__pbn__target_xp = value;
         that.OnPropertyChanged("target_xp");

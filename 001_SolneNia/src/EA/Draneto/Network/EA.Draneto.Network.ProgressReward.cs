@@ -14,7 +14,7 @@ namespace EA.Draneto.Network
       get => __pbn__progress_id ?? default;
       set {
         var that = this;
-        if (progress_id == value)
+        if (__pbn__progress_id == value)
           return;
         this.__pbn__progress_id = value;
         that.OnPropertyChanged("progress_id");
@@ -23,11 +23,11 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(2)]
     public bool reward_unlocked
     {
-      // An unset flag reads as false. Assigning false to it leaves it unset and unwritten.
+      // An unset flag reads as false. Assigning false to it stores it, so it is written.
       get => __pbn__reward_unlocked ?? default;
       set {
         var that = this;
-        if (reward_unlocked == value)
+        if (__pbn__reward_unlocked == value)
           return;
         this.__pbn__reward_unlocked = value;
         that.OnPropertyChanged("reward_unlocked");
@@ -39,9 +39,9 @@ namespace EA.Draneto.Network
       get => __pbn__reward_claimed ?? default;
       set {
         var that = this;
-        // Compares the effective values, so false to false never raises a notification, whether
-        // the field was unset or set.
-        if (reward_claimed == value)
+        // Compares the backing field, so false on an unset field is stored and raises a
+        // notification; false over a stored false raises none.
+        if (__pbn__reward_claimed == value)
           return;
         this.__pbn__reward_claimed = value;
         that.OnPropertyChanged("reward_claimed");

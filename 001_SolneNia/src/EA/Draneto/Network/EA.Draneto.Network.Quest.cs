@@ -15,7 +15,7 @@ namespace EA.Draneto.Network
       set {
         var that = this;
         // Ids are uint. An unset id and an explicit 0 read the same but serialize differently.
-        if (quest_id == value)
+        if (__pbn__quest_id == value)
           return;
         this.__pbn__quest_id = value;
         that.OnPropertyChanged("quest_id");
@@ -24,11 +24,11 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(2)]
     public uint tuning_instance_id
     {
-      // An unset tuning id reads as 0. Assigning 0 to it is a no-op.
+      // An unset tuning id reads as 0. Assigning 0 to it stores it.
       get => __pbn__tuning_instance_id ?? default;
       set{ 
         var that = this;
-        if (tuning_instance_id == value)
+        if (__pbn__tuning_instance_id == value)
           return;
         this.__pbn__tuning_instance_id = value;
         that.OnPropertyChanged("tuning_instance_id");
@@ -53,8 +53,8 @@ namespace EA.Draneto.Network
       get => __pbn__xp ?? default;
       set{ 
         var that = this;
-        // Setting 0 on an unset xp returns early and fires no notification.
-        if (xp == value)
+        // Setting 0 on an unset xp stores it and fires a notification.
+        if (__pbn__xp == value)
           return;
         this.__pbn__xp = value;
         that.OnPropertyChanged("xp");
@@ -73,7 +73,7 @@ namespace EA.Draneto.Network
       set {
         var that = this;
         // An unset flag reads as false. Only an explicit true or false is written.
-        if (is_canceled == value)
+        if (__pbn__is_canceled == value)
           return;
         this.__pbn__is_canceled = value;
         that.OnPropertyChanged("is_canceled");

@@ -11,11 +11,11 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(1)]
     public uint objective_id
     {
-      // An unset id reads as 0. Setting 0 on it leaves it unset.
+      // An unset id reads as 0. Setting 0 on it stores it.
       get => __pbn__objective_id ?? default;
       set {
         var that = this;
-        if (objective_id == value)
+        if (__pbn__objective_id == value)
           return;
         this.__pbn__objective_id = value;
         that.OnPropertyChanged("objective_id");
@@ -27,8 +27,8 @@ namespace EA.Draneto.Network
       get => __pbn__xp ?? default;
       set {
         var that = this;
-        // The getter value is compared, so 0 on an unset field fires no change.
-        if (xp == value)
+        // The backing field is compared, so 0 on an unset field fires a change.
+        if (__pbn__xp == value)
           return;
         this.__pbn__xp = value;
         that.OnPropertyChanged("xp");
@@ -55,7 +55,7 @@ namespace EA.Draneto.Network
       set {
         var that = this;
         // An unset flag and false read alike. Only an explicit value is written.
-        if (is_canceled == value)
+        if (__pbn__is_canceled == value)
           return;
         this.__pbn__is_canceled = value;
         that.OnPropertyChanged("is_canceled");

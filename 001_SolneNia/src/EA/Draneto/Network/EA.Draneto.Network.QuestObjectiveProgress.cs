@@ -15,7 +15,7 @@ namespace EA.Draneto.Network
       get => __pbn__objective_id ?? default;
       set {
         var that = this;
-        if (objective_id == value)
+        if (__pbn__objective_id == value)
           return;
         this.__pbn__objective_id = value;
         that.OnPropertyChanged("objective_id");
@@ -27,8 +27,8 @@ namespace EA.Draneto.Network
       get => __pbn__xp ?? default;
       set {
         var that = this;
-        // The check uses the getter, so 0 on an unset field stays unset and unwritten.
-        if (xp == value)
+        // The check uses the backing field, so 0 on an unset field is stored and written.
+        if (__pbn__xp == value)
           return;
         this.__pbn__xp = value;
         that.OnPropertyChanged("xp");
@@ -37,11 +37,11 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(3)]
     public uint catch_up_id
     {
-      // An unset catch_up_id reads as 0. Setting 0 on it fires no change.
+      // An unset catch_up_id reads as 0. Setting 0 on it stores it and fires a change.
       get => __pbn__catch_up_id ?? default;
       set {
         var that = this;
-        if (catch_up_id == value)
+        if (__pbn__catch_up_id == value)
           return;
         this.__pbn__catch_up_id = value;
         that.OnPropertyChanged("catch_up_id");
@@ -69,7 +69,7 @@ namespace EA.Draneto.Network
       get => __pbn__completed ?? default;
       set {
         var that = this;
-        if (completed == value)
+        if (__pbn__completed == value)
           return;
         this.__pbn__completed = value;
         that.OnPropertyChanged("completed");

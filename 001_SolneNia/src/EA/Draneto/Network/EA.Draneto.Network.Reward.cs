@@ -14,7 +14,7 @@ namespace EA.Draneto.Network
       get => __pbn__reward_id ?? default;
       set {
         var that = this;
-        if (reward_id == value)
+        if (__pbn__reward_id == value)
           return;
         this.__pbn__reward_id = value;
         that.OnPropertyChanged("reward_id");
@@ -29,8 +29,8 @@ namespace EA.Draneto.Network
       set
       {
         var that = this;
-        // Setting the default on an unset field does nothing, so the field is still omitted.
-        if (reward_type == value)
+        // Setting the default on an unset field stores it, so the field is written.
+        if (__pbn__reward_type == value)
           return;
         this.__pbn__reward_type = value;
         that.OnPropertyChanged("reward_type");
@@ -42,9 +42,8 @@ namespace EA.Draneto.Network
       get => __pbn__amount ?? default;
       set {
         var that = this;
-        // For example, setting amount to 0 on an unset field fires no change and writes nothing.
-        // Setting 5 and then 0 writes 0.
-        if (amount == value)
+        // For example, setting amount to 0 on an unset field fires a change and writes 0.
+        if (__pbn__amount == value)
           return;
         this.__pbn__amount = value;
         that.OnPropertyChanged("amount");

@@ -20,9 +20,9 @@ namespace EA.Draneto.Network
       get => __pbn__reward_period_id ?? default;
       set {
         var that = this;
-        // The check uses the getter, so setting 0 on an unset field returns early. The field stays
-        // unset and is not written.
-        if (reward_period_id == value)
+        // The check uses the backing field, so setting 0 on an unset field stores it and it is
+        // written.
+        if (__pbn__reward_period_id == value)
           return;
         this.__pbn__reward_period_id = value;
         that.OnPropertyChanged("reward_period_id");
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
       get => __pbn__max_xp ?? default;
       set {
         var that = this;
-        if (max_xp == value)
+        if (__pbn__max_xp == value)
           return;
         this.__pbn__max_xp = value;
         that.OnPropertyChanged("max_xp");

@@ -11,13 +11,13 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(1), global::System.ComponentModel.DefaultValue(EventOpResponse.EVOP_UNKNOWN)]
     public EventOpResponse response_code
     {
-      // An unset code reads as the enum default. It is written only after an explicit assignment
-      // that differs from the current value.
+      // An unset code reads as the enum default. It is written once a value has been assigned, the
+      // default included.
       get => __pbn__response_code ?? default;
       set {
         var that = this;
-        // Setting the default on an unset field returns early, so the code stays unwritten.
-        if (response_code == value)
+        // Setting the default on an unset field stores it, so the code is written.
+        if (__pbn__response_code == value)
           return;
         this.__pbn__response_code = value;
         that.OnPropertyChanged("response_code");

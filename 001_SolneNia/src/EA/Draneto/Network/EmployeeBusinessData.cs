@@ -34,9 +34,8 @@ namespace EA.Draneto.Network
             get => __pbn__daily_employee_wages ?? default(int);
             set
             {
-                // Assigning 0 while unset returns here, so the wage stays absent rather than being
-                // written as 0.
-                if (this.daily_employee_wages == value)
+                // Assigning 0 while unset stores it, so the wage is written as 0.
+                if (this.__pbn__daily_employee_wages == value)
                     return;
 
                 __pbn__daily_employee_wages = value;
@@ -65,7 +64,7 @@ namespace EA.Draneto.Network
             get => __pbn__daily_household_employee_wages ?? default(int);
             set
             {
-                if (this.daily_household_employee_wages == value)
+                if (this.__pbn__daily_household_employee_wages == value)
                     return;
 
                 __pbn__daily_household_employee_wages = value;
@@ -98,7 +97,7 @@ namespace EA.Draneto.Network
                 get => __pbn__employee_type ?? default(ulong);
                 set
                 {
-                    if (this.employee_type == value)
+                    if (this.__pbn__employee_type == value)
                         return;
 
                     __pbn__employee_type = value;
@@ -115,7 +114,7 @@ namespace EA.Draneto.Network
                 get => __pbn__employee_id ?? default(ulong);
                 set
                 {
-                    if (this.employee_id == value)
+                    if (this.__pbn__employee_id == value)
                         return;
 
                     __pbn__employee_id = value;
@@ -144,7 +143,7 @@ namespace EA.Draneto.Network
                 get => __pbn__employee_type ?? default(ulong);
                 set
                 {
-                    if (this.employee_type == value)
+                    if (this.__pbn__employee_type == value)
                         return;
 
                     __pbn__employee_type = value;
@@ -190,7 +189,7 @@ namespace EA.Draneto.Network
                 get => __pbn__sim_id ?? default(ulong);
                 set
                 {
-                    if (this.sim_id == value)
+                    if (this.__pbn__sim_id == value)
                         return;
 
                     __pbn__sim_id = value;
@@ -217,7 +216,7 @@ namespace EA.Draneto.Network
                 get => __pbn__clock_in_time ?? default(ulong);
                 set
                 {
-                    if (this.clock_in_time == value)
+                    if (this.__pbn__clock_in_time == value)
                         return;
 
                     __pbn__clock_in_time = value;
@@ -244,7 +243,7 @@ namespace EA.Draneto.Network
                     get => __pbn__career_level_guid ?? default(ulong);
                     set
                     {
-                        if (this.career_level_guid == value)
+                        if (this.__pbn__career_level_guid == value)
                             return;
 
                         __pbn__career_level_guid = value;
@@ -262,9 +261,8 @@ namespace EA.Draneto.Network
                     set
                     {
                         // NaN never equals itself, so assigning NaN always stores and notifies. 0
-                        // and -0 compare equal, so assigning -0 to an unset field leaves it
-                        // absent.
-                        if (this.hours_worked == value)
+                        // and -0 compare equal, so assigning -0 over a stored 0 is ignored.
+                        if (this.__pbn__hours_worked == value)
                             return;
 
                         __pbn__hours_worked = value;

@@ -87,7 +87,7 @@ namespace EA.Draneto.Network
             get => __pbn__paid_time_off_earned ?? 0U;
             set
             {
-                if (paid_time_off_earned == value)
+                if (__pbn__paid_time_off_earned == value)
                     return;
                 __pbn__paid_time_off_earned = new uint?(value);
                 OnPropertyChanged("paid_time_off_earned");

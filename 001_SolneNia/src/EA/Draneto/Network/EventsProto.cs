@@ -5,9 +5,9 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(1)]
     public uint quest_id {
       get => __pbn__quest_id.GetValueOrDefault();
-      // Setting the value already held raises no notification and leaves the field unset, so a
-      // default 0 assigned to a never-set field is still omitted on serialization.
-      set { var tmp = this; if (quest_id != value) { __pbn__quest_id = value; tmp.OnPropertyChanged("quest_id"); } }
+      // Setting the value already held raises no notification; a default 0 assigned to a never-set
+      // field is stored and written.
+      set { var tmp = this; if (__pbn__quest_id != value) { __pbn__quest_id = value; tmp.OnPropertyChanged("quest_id"); } }
     }
     private uint? __pbn__quest_id;
     /// <summary>
@@ -35,7 +35,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(3)]
     public long xp {
       get => __pbn__xp.GetValueOrDefault();
-      set { var tmp = this; if (xp != value) { __pbn__xp = value; tmp.OnPropertyChanged("xp"); } }
+      set { var tmp = this; if (__pbn__xp != value) { __pbn__xp = value; tmp.OnPropertyChanged("xp"); } }
     }
     private long? __pbn__xp;
     public bool ShouldSerializexp() => __pbn__xp != null;
@@ -44,7 +44,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(4)]
     public uint catch_up_id {
       get => __pbn__catch_up_id.GetValueOrDefault();
-      set { var tmp = this; if (catch_up_id != value) { __pbn__catch_up_id = value; tmp.OnPropertyChanged("catch_up_id"); } }
+      set { var tmp = this; if (__pbn__catch_up_id != value) { __pbn__catch_up_id = value; tmp.OnPropertyChanged("catch_up_id"); } }
     }
     private uint? __pbn__catch_up_id;
     public bool ShouldSerializecatch_up_id() => __pbn__catch_up_id != null;
@@ -66,7 +66,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(6)]
     public bool completed {
       get => __pbn__completed.GetValueOrDefault();
-      set { var tmp = this; if (completed != value) { __pbn__completed = value; tmp.OnPropertyChanged("completed"); } }
+      set { var tmp = this; if (__pbn__completed != value) { __pbn__completed = value; tmp.OnPropertyChanged("completed"); } }
     }
     private bool? __pbn__completed;
     public bool ShouldSerializecompleted() => __pbn__completed != null;
@@ -75,7 +75,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(7)]
     public bool canceled {
       get => __pbn__canceled.GetValueOrDefault();
-      set { var tmp = this; if (canceled != value) { __pbn__canceled = value; tmp.OnPropertyChanged("canceled"); } }
+      set { var tmp = this; if (__pbn__canceled != value) { __pbn__canceled = value; tmp.OnPropertyChanged("canceled"); } }
     }
     private bool? __pbn__canceled;
     public bool ShouldSerializecanceled() => __pbn__canceled != null;
@@ -108,7 +108,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(3)]
     public long event_xp {
       get => __pbn__event_xp.GetValueOrDefault();
-      set { var tmp = this; if (event_xp != value) { __pbn__event_xp = value; tmp.OnPropertyChanged("event_xp"); } }
+      set { var tmp = this; if (__pbn__event_xp != value) { __pbn__event_xp = value; tmp.OnPropertyChanged("event_xp"); } }
     }
     private long? __pbn__event_xp;
     public bool ShouldSerializeevent_xp() => __pbn__event_xp != null;
@@ -122,7 +122,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(1)]
     public uint reward_period_id {
       get => __pbn__reward_period_id.GetValueOrDefault();
-      set { var tmp = this; if (reward_period_id != value) { __pbn__reward_period_id = value; tmp.OnPropertyChanged("reward_period_id"); } }
+      set { var tmp = this; if (__pbn__reward_period_id != value) { __pbn__reward_period_id = value; tmp.OnPropertyChanged("reward_period_id"); } }
     }
     private uint? __pbn__reward_period_id;
     public bool ShouldSerializereward_period_id() => __pbn__reward_period_id != null;
@@ -169,7 +169,7 @@ namespace EA.Draneto.Network {
     [global::ProtoBuf.ProtoMember(2)]
     public ulong transactionId {
       get => __pbn__transactionId.GetValueOrDefault();
-      set { var tmp = this; if (transactionId != value) { __pbn__transactionId = value; tmp.OnPropertyChanged("transactionId"); } }
+      set { var tmp = this; if (__pbn__transactionId != value) { __pbn__transactionId = value; tmp.OnPropertyChanged("transactionId"); } }
     }
     private ulong? __pbn__transactionId;
     public bool ShouldSerializetransactionId() => __pbn__transactionId != null;
@@ -220,7 +220,7 @@ namespace EA.Draneto.Network {
       // GetValueOrDefault returns the enum's zero value, which matches the declared DefaultValue
       // only if UNKNOWN is zero.
       get => __pbn__max_event_version.GetValueOrDefault();
-      set { var tmp = this; if (max_event_version != value) { __pbn__max_event_version = value; tmp.OnPropertyChanged("max_event_version"); } }
+      set { var tmp = this; if (__pbn__max_event_version != value) { __pbn__max_event_version = value; tmp.OnPropertyChanged("max_event_version"); } }
     }
     private global::EA.Draneto.Network.EventVersion? __pbn__max_event_version;
     public bool ShouldSerializemax_event_version() => __pbn__max_event_version != null;

@@ -45,10 +45,10 @@ namespace EA.Draneto.Network
             // An absent field reads as the enum's zero value, so use ShouldSerializekey_type to
             // tell "unset" from "zero".
             get => __pbn__key_type ?? default;
-            // The check compares against the getter, which yields the default while unset.
-            // Assigning the default to an unset field therefore leaves it absent and raises
-            // nothing.
-            set { if (key_type == value) return; __pbn__key_type = value; OnPropertyChanged(nameof(key_type)); }
+            // The check compares the backing field, not the getter that yields the default while
+            // unset. Assigning the default to an unset field therefore stores it and raises a
+            // notification.
+            set { if (__pbn__key_type == value) return; __pbn__key_type = value; OnPropertyChanged(nameof(key_type)); }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerializeX by convention and writes the field only when this
@@ -66,7 +66,7 @@ namespace EA.Draneto.Network
         public uint want_type
         {
             get => __pbn__want_type ?? default;
-            set { if (want_type == value) return; __pbn__want_type = value; OnPropertyChanged(nameof(want_type)); }
+            set { if (__pbn__want_type == value) return; __pbn__want_type = value; OnPropertyChanged(nameof(want_type)); }
         }
 
         public bool ShouldSerializewant_type() => __pbn__want_type != null;
@@ -122,7 +122,7 @@ namespace EA.Draneto.Network
         public ulong playerid
         {
             get => __pbn__playerid ?? default;
-            set { if (playerid == value) return; __pbn__playerid = value; OnPropertyChanged(nameof(playerid)); }
+            set { if (__pbn__playerid == value) return; __pbn__playerid = value; OnPropertyChanged(nameof(playerid)); }
         }
 
         public bool ShouldSerializeplayerid() => __pbn__playerid != null;
@@ -133,7 +133,7 @@ namespace EA.Draneto.Network
         public uint downloads
         {
             get => __pbn__downloads ?? default;
-            set { if (downloads == value) return; __pbn__downloads = value; OnPropertyChanged(nameof(downloads)); }
+            set { if (__pbn__downloads == value) return; __pbn__downloads = value; OnPropertyChanged(nameof(downloads)); }
         }
 
         public bool ShouldSerializedownloads() => __pbn__downloads != null;
@@ -145,7 +145,7 @@ namespace EA.Draneto.Network
         public uint shared
         {
             get => __pbn__shared ?? default;
-            set { if (shared == value) return; __pbn__shared = value; OnPropertyChanged(nameof(shared)); }
+            set { if (__pbn__shared == value) return; __pbn__shared = value; OnPropertyChanged(nameof(shared)); }
         }
 
         public bool ShouldSerializeshared() => __pbn__shared != null;
@@ -158,7 +158,7 @@ namespace EA.Draneto.Network
         public uint followers
         {
             get => __pbn__followers ?? default;
-            set { if (followers == value) return; __pbn__followers = value; OnPropertyChanged(nameof(followers)); }
+            set { if (__pbn__followers == value) return; __pbn__followers = value; OnPropertyChanged(nameof(followers)); }
         }
 
         public bool ShouldSerializefollowers() => __pbn__followers != null;
@@ -170,7 +170,7 @@ namespace EA.Draneto.Network
         public uint communityevent1
         {
             get => __pbn__communityevent1 ?? default;
-            set { if (communityevent1 == value) return; __pbn__communityevent1 = value; OnPropertyChanged(nameof(communityevent1)); }
+            set { if (__pbn__communityevent1 == value) return; __pbn__communityevent1 = value; OnPropertyChanged(nameof(communityevent1)); }
         }
 
         public bool ShouldSerializecommunityevent1() => __pbn__communityevent1 != null;
@@ -200,8 +200,7 @@ namespace EA.Draneto.Network
             // stays false.
             get => __pbn__tag ?? "";
             // This compares the backing field, not the getter. Assigning "" to an unset tag
-            // therefore marks it present and notifies, unlike the numeric setters. Assigning null
-            // clears presence.
+            // therefore marks it present and notifies. Assigning null clears presence.
             set { if (string.Equals(__pbn__tag, value, StringComparison.Ordinal)) return; __pbn__tag = value; OnPropertyChanged(nameof(tag)); }
         }
         public bool ShouldSerializetag() => __pbn__tag != null;
@@ -213,10 +212,9 @@ namespace EA.Draneto.Network
         public uint value
         {
             get => __pbn__value ?? default;
-            // this.value is required because the setter parameter is also named value. Without
-            // "this." the check would compare the parameter to itself, always return, and never
-            // store. The literal "value" matches what nameof would give.
-            set { if (this.value == value) return; __pbn__value = value; OnPropertyChanged("value"); }
+            // The backing field is compared with the setter argument value. The literal "value"
+            // matches what nameof would give.
+            set { if (this.__pbn__value == value) return; __pbn__value = value; OnPropertyChanged("value"); }
         }
 
         public bool ShouldSerializevalue() => __pbn__value != null;
@@ -257,7 +255,7 @@ namespace EA.Draneto.Network
         public uint status_code
         {
             get => __pbn__status_code ?? default;
-            set { if (status_code == value) return; __pbn__status_code = value; OnPropertyChanged(nameof(status_code)); }
+            set { if (__pbn__status_code == value) return; __pbn__status_code = value; OnPropertyChanged(nameof(status_code)); }
         }
 
         public bool ShouldSerializestatus_code() => __pbn__status_code != null;
@@ -302,7 +300,7 @@ namespace EA.Draneto.Network
         public uint max_items
         {
             get => __pbn__max_items ?? default;
-            set { if (max_items == value) return; __pbn__max_items = value; OnPropertyChanged(nameof(max_items)); }
+            set { if (__pbn__max_items == value) return; __pbn__max_items = value; OnPropertyChanged(nameof(max_items)); }
         }
         public bool ShouldSerializemax_items() => __pbn__max_items != null;
         public void Resetmax_items() => __pbn__max_items = null;
@@ -338,7 +336,7 @@ namespace EA.Draneto.Network
         public ulong recommendation_engine_segment_id
         {
             get => __pbn__recommendation_engine_segment_id ?? default;
-            set { if (recommendation_engine_segment_id == value) return; __pbn__recommendation_engine_segment_id = value; OnPropertyChanged(nameof(recommendation_engine_segment_id)); }
+            set { if (__pbn__recommendation_engine_segment_id == value) return; __pbn__recommendation_engine_segment_id = value; OnPropertyChanged(nameof(recommendation_engine_segment_id)); }
         }
         public bool ShouldSerializerecommendation_engine_segment_id() => __pbn__recommendation_engine_segment_id != null;
         public void Resetrecommendation_engine_segment_id() => __pbn__recommendation_engine_segment_id = null;

@@ -90,10 +90,8 @@ namespace EA.Draneto.Network
 			=> Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 		/// <summary>
-		/// Enum and number setters compare against the defaulted getter. Assigning
-		/// EGF_TOP_FAVORITES to an unset filter does nothing: it stays absent and listeners hear
-		/// nothing. Setting another value first and then EGF_TOP_FAVORITES stores the default, and
-		/// it is then sent explicitly.
+		/// Enum and number setters compare the backing field. Assigning EGF_TOP_FAVORITES to an
+		/// unset filter stores it and notifies listeners, and it is then sent explicitly.
 		/// </summary>
 		[ProtoMember(1), DefaultValue(ExchangeGalleryFilter.EGF_TOP_FAVORITES)]
 		public ExchangeGalleryFilter filter
@@ -102,7 +100,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.filter == value)
+				if (__pb__this.__pbn__filter == value)
 				{
 					return;
 				}
@@ -125,9 +123,9 @@ namespace EA.Draneto.Network
 		[ProtoMember(2, IsRequired = false), DefaultValue("")]
 		public string persona
 		{
-			// String setters, unlike filter, compare the raw field. Assigning "" to an unset
-			// persona stores it, marks it present and notifies. Per the field notes, leaving it
-			// unset searches the current user.
+			// String setters compare the raw field. Assigning "" to an unset persona stores it,
+			// marks it present and notifies. Per the field notes, leaving it unset searches the
+			// current user.
 			get { return __pbn__persona ?? ""; }
 			set
 			{
@@ -173,7 +171,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.type == value)
+				if (__pb__this.__pbn__type == value)
 				{
 					return;
 				}
@@ -186,8 +184,8 @@ namespace EA.Draneto.Network
 		public void Resettype() => __pbn__type = null;
 
 		/// <summary>
-		/// Bit flags. 0 is both the unset reading and the default, so assigning 0 to an unset venue
-		/// does not make it present.
+		/// Bit flags. 0 is both the unset reading and the default; assigning 0 to an unset venue
+		/// still makes it present.
 		/// </summary>
 		[ProtoMember(5)]
 		public ulong venue
@@ -196,7 +194,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.venue == value)
+				if (__pb__this.__pbn__venue == value)
 				{
 					return;
 				}
@@ -243,7 +241,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.counter_value == value)
+				if (__pb__this.__pbn__counter_value == value)
 				{
 					return;
 				}
@@ -256,7 +254,7 @@ namespace EA.Draneto.Network
 		public void Resetcounter_value() => __pbn__counter_value = null;
 
 		/// <summary>
-		/// Unset reads as 0. Assigning 0 to an unset max_results leaves it absent.
+		/// Unset reads as 0. Assigning 0 to an unset max_results stores it.
 		/// </summary>
 		[ProtoMember(8)]
 		public uint max_results
@@ -265,7 +263,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.max_results == value)
+				if (__pb__this.__pbn__max_results == value)
 				{
 					return;
 				}
@@ -284,7 +282,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.content_type == value)
+				if (__pb__this.__pbn__content_type == value)
 				{
 					return;
 				}
@@ -326,7 +324,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.sim_size == value)
+				if (__pb__this.__pbn__sim_size == value)
 				{
 					return;
 				}
@@ -345,7 +343,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.lot_size == value)
+				if (__pb__this.__pbn__lot_size == value)
 				{
 					return;
 				}
@@ -364,7 +362,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.room_size == value)
+				if (__pb__this.__pbn__room_size == value)
 				{
 					return;
 				}
@@ -383,7 +381,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.room_height == value)
+				if (__pb__this.__pbn__room_height == value)
 				{
 					return;
 				}
@@ -402,7 +400,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.price_range == value)
+				if (__pb__this.__pbn__price_range == value)
 				{
 					return;
 				}
@@ -421,7 +419,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.room_type == value)
+				if (__pb__this.__pbn__room_type == value)
 				{
 					return;
 				}
@@ -440,7 +438,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.sku == value)
+				if (__pb__this.__pbn__sku == value)
 				{
 					return;
 				}
@@ -459,7 +457,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.language == value)
+				if (__pb__this.__pbn__language == value)
 				{
 					return;
 				}
@@ -482,7 +480,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.modded == value)
+				if (__pb__this.__pbn__modded == value)
 				{
 					return;
 				}
@@ -505,7 +503,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.locked == value)
+				if (__pb__this.__pbn__locked == value)
 				{
 					return;
 				}
@@ -524,7 +522,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.nucleusid == value)
+				if (__pb__this.__pbn__nucleusid == value)
 				{
 					return;
 				}
@@ -537,8 +535,7 @@ namespace EA.Draneto.Network
 		public void Resetnucleusid() => __pbn__nucleusid = null;
 
 		/// <summary>
-		/// Assigning false to an unset exclude_reported does nothing. False is only sent after the
-		/// flag has been true.
+		/// Assigning false to an unset exclude_reported stores it, so false is sent.
 		/// </summary>
 		[ProtoMember(22)]
 		public bool exclude_reported
@@ -547,7 +544,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.exclude_reported == value)
+				if (__pb__this.__pbn__exclude_reported == value)
 				{
 					return;
 				}
@@ -566,7 +563,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.platform_filter == value)
+				if (__pb__this.__pbn__platform_filter == value)
 				{
 					return;
 				}
@@ -585,7 +582,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.sku2 == value)
+				if (__pb__this.__pbn__sku2 == value)
 				{
 					return;
 				}
@@ -598,8 +595,8 @@ namespace EA.Draneto.Network
 		public void Resetsku2() => __pbn__sku2 = null;
 
 		/// <summary>
-		/// EXCHANGE_PERSONA_SEARCH_ORIGIN is the default, so assigning it to an unset member leaves
-		/// it absent.
+		/// EXCHANGE_PERSONA_SEARCH_ORIGIN is the default; assigning it to an unset member still
+		/// stores it.
 		/// </summary>
 		[ProtoMember(25), DefaultValue(ExchangePersonaSearchType.EXCHANGE_PERSONA_SEARCH_ORIGIN)]
 		public ExchangePersonaSearchType persona_type
@@ -608,7 +605,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.persona_type == value)
+				if (__pb__this.__pbn__persona_type == value)
 				{
 					return;
 				}
@@ -650,7 +647,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.favorites_nucleusid == value)
+				if (__pb__this.__pbn__favorites_nucleusid == value)
 				{
 					return;
 				}
@@ -669,7 +666,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.download_count_range_min == value)
+				if (__pb__this.__pbn__download_count_range_min == value)
 				{
 					return;
 				}
@@ -692,7 +689,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.upload_time_range_start == value)
+				if (__pb__this.__pbn__upload_time_range_start == value)
 				{
 					return;
 				}
@@ -711,7 +708,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.upload_time_range_end == value)
+				if (__pb__this.__pbn__upload_time_range_end == value)
 				{
 					return;
 				}
@@ -734,7 +731,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.body_type == value)
+				if (__pb__this.__pbn__body_type == value)
 				{
 					return;
 				}
@@ -756,7 +753,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.compatible_item_version == value)
+				if (__pb__this.__pbn__compatible_item_version == value)
 				{
 					return;
 				}

@@ -68,11 +68,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // This compares against the getter, not the backing field. Assigning
-                // EXCHANGE_OP_RESULT_UNINITIALIZED to an unset result does nothing: it stays null
-                // and off the wire. Once another value has been stored, assigning UNINITIALIZED
-                // does store it, and it is then written.
-                if (result == value) return;
+                // This compares the backing field, not the getter. Assigning
+                // EXCHANGE_OP_RESULT_UNINITIALIZED to an unset result stores it, so it is written.
+                if (__pbn__result == value) return;
                 this.__pbn__result = value;
                 OnPropertyChanged("result");
             }
@@ -547,10 +545,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // Fresh message: setting 0 does nothing, and tag 30 is not written. Set 7 and then
-                // 0: the field holds 0, ShouldSerializetransactionId returns true, and 0 is
-                // written.
-                if (transactionId == value) return;
+                // Fresh message: setting 0 stores it, ShouldSerializetransactionId returns true,
+                // and 0 is written as tag 30.
+                if (__pbn__transactionId == value) return;
                 this.__pbn__transactionId = value;
                 OnPropertyChanged("transactionId");
             }

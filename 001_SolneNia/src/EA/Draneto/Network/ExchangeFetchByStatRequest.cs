@@ -48,9 +48,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning default(ExchangeItemTypes) to an unset type returns early. The field stays
-        // unset and is not written, and no notice is raised.
-        if (this.type == value)
+        // Assigning default(ExchangeItemTypes) to an unset type stores it, so it is written, and a
+        // notice is raised.
+        if (this.__pbn__type == value)
           return;
         this.__pbn__type = new ExchangeItemTypes?(value);
         this.OnPropertyChanged("type");
@@ -76,8 +76,8 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // An unset max_results reads as 0, and assigning 0 while unset changes nothing.
-        if (this.max_results == value)
+        // An unset max_results reads as 0; assigning 0 while unset stores it.
+        if (this.__pbn__max_results == value)
           return;
         this.__pbn__max_results = new uint?(value);
         this.OnPropertyChanged("max_results");
@@ -119,9 +119,8 @@ namespace EA.Draneto.Network
         }
         set
         {
-          // Assigning 0 to an unset counter_value does nothing, so it stays unset and is not
-          // written. 0 is stored only after some other value has been assigned.
-          if (this.counter_value == value)
+          // Assigning 0 to an unset counter_value stores it, so it is written.
+          if (this.__pbn__counter_value == value)
             return;
           this.__pbn__counter_value = new uint?(value);
           this.OnPropertyChanged("counter_value");

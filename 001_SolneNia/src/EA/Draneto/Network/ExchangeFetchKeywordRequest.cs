@@ -60,9 +60,8 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning default(ExchangeItemTypes) to an unset type does nothing, so the type stays
-        // unwritten.
-        if (this.type == value)
+        // Assigning default(ExchangeItemTypes) to an unset type stores it, so the type is written.
+        if (this.__pbn__type == value)
           return;
         this.__pbn__type = new ExchangeItemTypes?(value);
         this.OnPropertyChanged("type");
@@ -115,9 +114,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning 0 to an unset max_results is ignored. Resetmax_results returns the field to
+        // Assigning 0 to an unset max_results stores it. Resetmax_results returns the field to
         // unset without a notice.
-        if (this.max_results == value)
+        if (this.__pbn__max_results == value)
           return;
         this.__pbn__max_results = new uint?(value);
         this.OnPropertyChanged("max_results");

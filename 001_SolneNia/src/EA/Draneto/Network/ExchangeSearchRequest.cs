@@ -59,9 +59,8 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning default(ExchangeItemTypes) while unset returns early and leaves type unset, so
-        // it is not written.
-        if (this.type == value)
+        // Assigning default(ExchangeItemTypes) while unset stores it, so type is written.
+        if (this.__pbn__type == value)
           return;
         this.__pbn__type = new ExchangeItemTypes?(value);
         this.OnPropertyChanged("type");
@@ -114,9 +113,8 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning 0 to an unset max_results does nothing. The field stays unwritten unless it
-        // held another value first.
-        if (this.max_results == value)
+        // Assigning 0 to an unset max_results stores it, so it is written.
+        if (this.__pbn__max_results == value)
           return;
         this.__pbn__max_results = new uint?(value);
         this.OnPropertyChanged("max_results");

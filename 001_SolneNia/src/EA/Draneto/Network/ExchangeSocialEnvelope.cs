@@ -93,10 +93,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // The setter compares against the read value, so assigning 0 while unset returns early and
-        // leaves quantity unset and unwritten. Assigning 0 after some other value stores it, and
-        // it is then written.
-        if (this.quantity == value)
+        // The setter compares the backing field, so assigning 0 while unset stores it and it is
+        // written.
+        if (this.__pbn__quantity == value)
           return;
         this.__pbn__quantity = new ulong?(value);
         this.OnPropertyChanged("quantity");

@@ -62,8 +62,7 @@ namespace EA.Draneto.Network
 		private bool? __pbn__added;
 
 		/// <summary>
-		/// Assigning false to an unset added leaves it absent. False is sent explicitly only after
-		/// true has been set.
+		/// Assigning false to an unset added stores it, so false is sent explicitly.
 		/// </summary>
 		[ProtoMember(3)]
 		public bool added
@@ -72,7 +71,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.added == value)
+				if (__pb__this.__pbn__added == value)
 				{
 					return;
 				}

@@ -26,8 +26,8 @@ namespace EA.Draneto.Network
 			=> Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 		/// <summary>
-		/// Setters compare against the defaulted getter. Assigning 0 or false to an unset member
-		/// leaves it absent, and it is written only once it has held another value.
+		/// Setters compare the backing field. Assigning 0 or false to an unset member stores it, so
+		/// it is written.
 		/// </summary>
 		[ProtoMember(1)]
 		public ulong max_entries
@@ -36,7 +36,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.max_entries == value)
+				if (__pb__this.__pbn__max_entries == value)
 				{
 					return;
 				}
@@ -55,7 +55,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.broadcast == value)
+				if (__pb__this.__pbn__broadcast == value)
 				{
 					return;
 				}
@@ -78,7 +78,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.low_range == value)
+				if (__pb__this.__pbn__low_range == value)
 				{
 					return;
 				}
@@ -97,7 +97,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var __pb__this = this;
-				if (__pb__this.high_range == value)
+				if (__pb__this.__pbn__high_range == value)
 				{
 					return;
 				}

@@ -63,9 +63,8 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning 0 while unset returns early. So 0 is written only if it replaces an earlier
-        // non-zero value.
-        if (this.foldermodulos == value)
+        // Assigning 0 while unset stores it, so 0 is written.
+        if (this.__pbn__foldermodulos == value)
           return;
         this.__pbn__foldermodulos = new uint?(value);
         this.OnPropertyChanged("foldermodulos");

@@ -59,7 +59,7 @@ public class FamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             FamilyData source = this;
-            if (lastplayed_idx != value)
+            if (__pbn__lastplayed_idx != value)
             {
                 __pbn__lastplayed_idx = value;
                 source.OnPropertyChanged("lastplayed_idx");
@@ -87,7 +87,7 @@ public class FamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             FamilyData source = this;
-            if (lastplayed_simid != value)
+            if (__pbn__lastplayed_simid != value)
             {
                 __pbn__lastplayed_simid = value;
                 source.OnPropertyChanged("lastplayed_simid");
@@ -119,7 +119,7 @@ public class FamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             FamilyData source = this;
-            if (lastplayed_simtime != value)
+            if (__pbn__lastplayed_simtime != value)
             {
                 __pbn__lastplayed_simtime = value;
                 source.OnPropertyChanged("lastplayed_simtime");
@@ -147,7 +147,7 @@ public class FamilyData : BRADATOProtoBuf, IExtensible
         set
         {
             FamilyData source = this;
-            if (homezone_id != value)
+            if (__pbn__homezone_id != value)
             {
                 __pbn__homezone_id = value;
                 source.OnPropertyChanged("homezone_id");

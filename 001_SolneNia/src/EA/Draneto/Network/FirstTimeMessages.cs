@@ -24,10 +24,10 @@ namespace EA.Draneto.Network
       set
       {
         FirstTimeMessages self = this;
-        ulong? business_type = self.business_type;
+        ulong? business_type = self.__pbn__business_type;
         ulong num = value;
-        // The getter already turns an unset field into 0. Assigning 0 to an unset field returns
-        // here and leaves it unwritten.
+        // The getter turns an unset field into 0, but the check reads the backing field, so
+        // assigning 0 to an unset field stores it and it is written.
         if ((business_type.GetValueOrDefault() == num ? (business_type.HasValue ? 1 : 0) : 0) != 0)
           return;
         self.__pbn__business_type = new ulong?(value);

@@ -17,7 +17,7 @@ namespace EA.Draneto.Network
         public ulong lot_id
         {
             get { return __pbn__lot_id ?? default; }
-            set { if (lot_id != value) { __pbn__lot_id = value; OnPropertyChanged("lot_id"); } }
+            set { if (__pbn__lot_id != value) { __pbn__lot_id = value; OnPropertyChanged("lot_id"); } }
         }
         public bool ShouldSerializelot_id() => __pbn__lot_id != null;
         public void Resetlot_id() => __pbn__lot_id = null;
@@ -29,9 +29,8 @@ namespace EA.Draneto.Network
             // An unset lerp time reads as 1, matching DefaultValue, so a peer omitting it gets 1
             // too.
             get { return __pbn__lerp_time ?? 1f; }
-            // Assigning 1 to an unset field changes nothing and it stays unsent; any other value,
-            // including 0, is stored and sent.
-            set { if (lerp_time != value) { __pbn__lerp_time = value; OnPropertyChanged("lerp_time"); } }
+            // Assigning any value to an unset field, 1 and 0 included, stores it and it is sent.
+            set { if (__pbn__lerp_time != value) { __pbn__lerp_time = value; OnPropertyChanged("lerp_time"); } }
         }
         /// <summary>
         /// Reset restores the implicit 1 and drops the field from output.

@@ -63,7 +63,7 @@ public class GSI_Open : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensible
 		}
 		set
 		{
-			if (zone_id != value)
+			if (__pbn__zone_id != value)
 			{
 				__pbn__zone_id = value;
 				OnPropertyChanged("zone_id");
@@ -82,8 +82,8 @@ public class GSI_Open : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensible
 	}
 
 	/// <summary>
-	/// Null is the unset state and the getter shows it as "". Unlike the numeric fields, assigning
-	/// "" while unset does store it, so it is then written.
+	/// Null is the unset state and the getter shows it as "". Assigning "" while unset stores it,
+	/// so it is then written.
 	/// </summary>
 	[ProtoBuf.ProtoMember(4)]
 	[DefaultValue("")]

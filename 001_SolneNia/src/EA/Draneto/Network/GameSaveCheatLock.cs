@@ -27,9 +27,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				GameSaveCheatLock bradaToProtoBuf = this;
-				// Assigning 0 to an unset slot_id leaves it unset, so slot 0 cannot be sent from a
-				// fresh instance.
-				if (slot_id != value)
+				// Assigning 0 to an unset slot_id stores it, so slot 0 can be sent from a fresh
+				// instance.
+				if (__pbn__slot_id != value)
 				{
 					__pbn__slot_id = value;
 					bradaToProtoBuf.OnPropertyChanged("slot_id");

@@ -53,10 +53,10 @@ public class GameSaveComplete : BRADATOProtoBuf, IExtensible
 		set
 		{
 			GameSaveComplete gameSaveComplete = this;
-			// Float comparison: 0f and -0f count as equal, so either one leaves an unset cooldown
-			// unset. NaN never equals itself, so assigning NaN always stores it and notifies, even
-			// when repeated.
-			if (save_cooldown != value)
+			// Float comparison: 0f and -0f count as equal, so assigning one over the other is
+			// ignored. NaN never equals itself, so assigning NaN always stores it and notifies,
+			// even when repeated.
+			if (__pbn__save_cooldown != value)
 			{
 				__pbn__save_cooldown = value;
 				gameSaveComplete.OnPropertyChanged("save_cooldown");
@@ -93,8 +93,8 @@ public class GameSaveComplete : BRADATOProtoBuf, IExtensible
 	}
 
 	/// <summary>
-	/// Slot 0 cannot be sent unless a non-zero slot was assigned first. Use ShouldSerializeslot_id
-	/// to tell slot 0 from absent.
+	/// Slot 0 reads the same as an absent slot. Use ShouldSerializeslot_id to tell slot 0 from
+	/// absent.
 	/// </summary>
 	[ProtoMember(4)]
 	public uint slot_id
@@ -106,7 +106,7 @@ public class GameSaveComplete : BRADATOProtoBuf, IExtensible
 		set
 		{
 			GameSaveComplete gameSaveComplete = this;
-			if (slot_id != value)
+			if (__pbn__slot_id != value)
 			{
 				__pbn__slot_id = value;
 				gameSaveComplete.OnPropertyChanged("slot_id");

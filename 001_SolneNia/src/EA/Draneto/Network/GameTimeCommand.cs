@@ -112,8 +112,8 @@ public class GameTimeCommand : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
 	}
 
 	/// <summary>
-	/// DefaultValue(false) matches GetValueOrDefault, so assigning false while unset is a no-op and
-	/// the flag stays unwritten; it is written after true, or after false that follows a true.
+	/// DefaultValue(false) matches GetValueOrDefault. Assigning false while unset still stores it,
+	/// so the flag is written.
 	/// </summary>
 	[ProtoBuf.ProtoMember(6)]
 	[DefaultValue(false)]
@@ -125,7 +125,7 @@ public class GameTimeCommand : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
 		}
 		set
 		{
-			if (super_speed != value)
+			if (__pbn__super_speed != value)
 			{
 				__pbn__super_speed = value;
 				OnPropertyChanged("super_speed");
@@ -152,7 +152,7 @@ public class GameTimeCommand : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
 		}
 		set
 		{
-			if (serial_number != value)
+			if (__pbn__serial_number != value)
 			{
 				__pbn__serial_number = value;
 				OnPropertyChanged("serial_number");
@@ -161,7 +161,7 @@ public class GameTimeCommand : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
 	}
 
 	/// <summary>
-	/// A serial of 0 is written only if the field held a nonzero value first.
+	/// A serial of 0 is written once assigned, like any other value.
 	/// </summary>
 	public bool ShouldSerializeserial_number()
 	{

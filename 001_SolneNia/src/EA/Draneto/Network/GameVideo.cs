@@ -12,7 +12,7 @@ namespace EA.Draneto.Network;
 
         /// <summary>
         /// This is a playlist update. Version and final-loop flag are always sent, clip keys are
-        /// sent in list order, and the rest are sent only once assigned a non-default value.
+        /// sent in list order, and the rest are sent only once assigned.
         /// </summary>
         [ProtoContract]
         public class VideoSetPlaylist : BRADATOProtoBuf, IExtensible
@@ -85,10 +85,10 @@ namespace EA.Draneto.Network;
             get => this.__pbn__video_overlay.GetValueOrDefault();
             set
             {
-              // This compares against the getter, not the nullable field, so assigning false to an
-              // unset field returns early: the field stays absent and is not written. The same
-              // holds for every optional property here when it is given its fallback value.
-              if (this.video_overlay == value)
+              // This compares the nullable field, not the getter, so assigning false to an unset
+              // field stores it and it is written. The same holds for every optional property here
+              // when it is given its fallback value.
+              if (this.__pbn__video_overlay == value)
                 return;
               this.__pbn__video_overlay = new bool?(value);
               this.OnPropertyChanged("video_overlay");
@@ -113,7 +113,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__mute_speed.GetValueOrDefault();
             set
             {
-              if (this.mute_speed == value)
+              if (this.__pbn__mute_speed == value)
                 return;
               this.__pbn__mute_speed = new uint?(value);
               this.OnPropertyChanged("mute_speed");
@@ -130,7 +130,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__distortion_speed.GetValueOrDefault();
             set
             {
-              if (this.distortion_speed == value)
+              if (this.__pbn__distortion_speed == value)
                 return;
               this.__pbn__distortion_speed = new uint?(value);
               this.OnPropertyChanged("distortion_speed");
@@ -147,7 +147,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__speed_audio_clip_replacement.GetValueOrDefault();
             set
             {
-              if (this.speed_audio_clip_replacement == value)
+              if (this.__pbn__speed_audio_clip_replacement == value)
                 return;
               this.__pbn__speed_audio_clip_replacement = new ulong?(value);
               this.OnPropertyChanged("speed_audio_clip_replacement");
@@ -175,7 +175,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__append_clip.GetValueOrDefault();
             set
             {
-              if (this.append_clip == value)
+              if (this.__pbn__append_clip == value)
                 return;
               this.__pbn__append_clip = new bool?(value);
               this.OnPropertyChanged("append_clip");
@@ -236,7 +236,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__material_state_on.GetValueOrDefault();
             set
             {
-              if (this.material_state_on == value)
+              if (this.__pbn__material_state_on == value)
                 return;
               this.__pbn__material_state_on = new uint?(value);
               this.OnPropertyChanged("material_state_on");
@@ -253,7 +253,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__material_state_off.GetValueOrDefault();
             set
             {
-              if (this.material_state_off == value)
+              if (this.__pbn__material_state_off == value)
                 return;
               this.__pbn__material_state_off = new uint?(value);
               this.OnPropertyChanged("material_state_off");
@@ -457,7 +457,7 @@ namespace EA.Draneto.Network;
 
         /// <summary>
         /// money is unsigned, so it cannot carry a negative balance. reason and vfx_amount are sent
-        /// only once assigned a non-zero value.
+        /// only once assigned.
         /// </summary>
         [ProtoContract]
         public class SetMoney : BRADATOProtoBuf, IExtensible
@@ -492,7 +492,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__reason.GetValueOrDefault();
                 set
                 {
-                if (this.reason == value)
+                if (this.__pbn__reason == value)
                     return;
                 this.__pbn__reason = new uint?(value);
                 this.OnPropertyChanged(nameof(reason));
@@ -513,7 +513,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__vfx_amount.GetValueOrDefault();
                 set
                 {
-                if (this.vfx_amount == value)
+                if (this.__pbn__vfx_amount == value)
                     return;
                 this.__pbn__vfx_amount = new int?(value);
                 this.OnPropertyChanged(nameof(vfx_amount));
@@ -527,7 +527,7 @@ namespace EA.Draneto.Network;
 
         /// <summary>
         /// A painting update. The painting id and reveal level are always sent, and the texture ids
-        /// are sent only once set to something other than 0.
+        /// are sent only once set.
         /// </summary>
         [ProtoContract]
         public class SetPainting : BRADATOProtoBuf, IExtensible
@@ -583,7 +583,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__use_overlay.GetValueOrDefault();
                 set
                 {
-                if (this.use_overlay == value)
+                if (this.__pbn__use_overlay == value)
                     return;
                 this.__pbn__use_overlay = new bool?(value);
                 this.OnPropertyChanged(nameof(use_overlay));
@@ -607,10 +607,9 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__effect ?? uint.MaxValue;
                 set
                 {
-                // Assigning uint.MaxValue to an unset effect matches the fallback and returns
-                // early, so the field stays absent from the output; assigning 0 does store a
-                // value.
-                if (this.effect == value)
+                // Assigning uint.MaxValue or 0 to an unset effect stores it, so the field is
+                // written.
+                if (this.__pbn__effect == value)
                     return;
                 this.__pbn__effect = new uint?(value);
                 this.OnPropertyChanged(nameof(effect));
@@ -631,7 +630,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__stage_texture_id.GetValueOrDefault();
                 set
                 {
-                if (this.stage_texture_id == value)
+                if (this.__pbn__stage_texture_id == value)
                     return;
                 this.__pbn__stage_texture_id = new ulong?(value);
                 this.OnPropertyChanged(nameof(stage_texture_id));
@@ -648,7 +647,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__overlay_texture_id.GetValueOrDefault();
                 set
                 {
-                if (this.overlay_texture_id == value)
+                if (this.__pbn__overlay_texture_id == value)
                     return;
                 this.__pbn__overlay_texture_id = new ulong?(value);
                 this.OnPropertyChanged(nameof(overlay_texture_id));
@@ -665,7 +664,7 @@ namespace EA.Draneto.Network;
                 get => this.__pbn__reveal_texture_id.GetValueOrDefault();
                 set
                 {
-                if (this.reveal_texture_id == value)
+                if (this.__pbn__reveal_texture_id == value)
                     return;
                 this.__pbn__reveal_texture_id = new ulong?(value);
                 this.OnPropertyChanged(nameof(reveal_texture_id));
@@ -704,7 +703,7 @@ namespace EA.Draneto.Network;
             get => this.__pbn__participant_sim_id.GetValueOrDefault();
             set
             {
-              if (this.participant_sim_id == value)
+              if (this.__pbn__participant_sim_id == value)
                 return;
               this.__pbn__participant_sim_id = new ulong?(value);
               this.OnPropertyChanged("participant_sim_id");

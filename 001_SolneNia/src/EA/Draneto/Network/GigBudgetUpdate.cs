@@ -19,9 +19,9 @@ namespace EA.Draneto.Network
       set
       {
         var __this = this;
-        // The comparison reads through the getter, so assigning 0 to an unset field returns here:
-        // the field stays unset, is not serialized, and raises no notification.
-        if (current_budget == value) return;
+        // The comparison reads the backing field, so assigning 0 to an unset field stores it:
+        // the field becomes set, is serialized, and raises a notification.
+        if (__pbn__current_budget == value) return;
         __pbn__current_budget = value;
         __this.OnPropertyChanged("current_budget");
       }
@@ -46,7 +46,7 @@ namespace EA.Draneto.Network
       set
       {
         var __this = this;
-        if (vfx_amount == value) return;
+        if (__pbn__vfx_amount == value) return;
         __pbn__vfx_amount = value;
         __this.OnPropertyChanged("vfx_amount");
       }
@@ -64,7 +64,7 @@ namespace EA.Draneto.Network
       set
       {
         var __this = this;
-        if (current_spent == value) return;
+        if (__pbn__current_spent == value) return;
         __pbn__current_spent = value;
         __this.OnPropertyChanged("current_spent");
       }

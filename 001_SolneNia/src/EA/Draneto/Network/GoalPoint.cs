@@ -28,12 +28,12 @@ namespace EA.Draneto.Network
     [global::System.ComponentModel.DefaultValue(1.0F)]
     public float weight
     {
-      // Unset reads 1.0, matching DefaultValue, so change the two together. Setting 1.0 on an
-      // unset weight returns early, so nothing is written.
+      // Unset reads 1.0, matching DefaultValue, so change the two together. Setting 1.0 on an unset
+      // weight stores it, so it is written.
       get => __pbn__weight ?? 1.0F;
       set
       {
-        if (this.weight == value) return;
+        if (this.__pbn__weight == value) return;
         this.__pbn__weight = value;
         OnPropertyChanged(nameof(weight));
       }
@@ -55,7 +55,7 @@ namespace EA.Draneto.Network
       get => __pbn__radius ?? 0.123F;
       set
       {
-        if (this.radius == value) return;
+        if (this.__pbn__radius == value) return;
         this.__pbn__radius = value;
         OnPropertyChanged(nameof(radius));
       }

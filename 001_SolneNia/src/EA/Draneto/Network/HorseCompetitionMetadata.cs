@@ -100,9 +100,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__highest_placement ?? 0; }
 			set
 			{
-				// Compares through the getter, so assigning 0 to an unset field counts as no
-				// change and leaves it unset and unserialized.
-				if (highest_placement == value)
+				// Compares the backing field, so assigning 0 to an unset field stores it and it is
+				// serialized.
+				if (__pbn__highest_placement == value)
 				{
 					return;
 				}

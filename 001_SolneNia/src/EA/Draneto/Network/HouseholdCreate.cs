@@ -28,7 +28,7 @@ namespace EA.Draneto.Network {
       get => __pbn__money ?? 0u;
       set {
         var self = this;
-        if (this.money == value) return;
+        if (this.__pbn__money == value) return;
         __pbn__money = value;
         self.OnPropertyChanged("money");
       }

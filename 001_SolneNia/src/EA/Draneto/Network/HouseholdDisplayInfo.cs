@@ -31,7 +31,7 @@ public class HouseholdDisplayInfo : BRADATOProtoBuf, IExtensible
         get => __pbn__lot_id.GetValueOrDefault();
         set
         {
-            if (lot_id == value) return;
+            if (__pbn__lot_id == value) return;
             __pbn__lot_id = value;
             OnPropertyChanged("lot_id");
         }

@@ -27,9 +27,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				IncrementCommunityCollectableCount bradaToProtoBuf = this;
-				// Setting 0 on a fresh instance changes nothing, so a zero count is never sent
-				// unless another value was set first.
-				if (count != value)
+				// Setting 0 on a fresh instance stores it, so a zero count is sent.
+				if (__pbn__count != value)
 				{
 					__pbn__count = value;
 					bradaToProtoBuf.OnPropertyChanged("count");

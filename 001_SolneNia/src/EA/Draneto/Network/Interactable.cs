@@ -72,9 +72,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // Setting 0 while unset leaves the field unset and off the wire, as with the other
+                // Setting 0 while unset stores it, so it goes on the wire, as with the other
                 // optional fields.
-                if (interactable_flags == value) return;
+                if (__pbn__interactable_flags == value) return;
                 this.__pbn__interactable_flags = value;
                 OnPropertyChanged("interactable_flags");
             }

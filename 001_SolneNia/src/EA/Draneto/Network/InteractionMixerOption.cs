@@ -92,13 +92,12 @@ namespace EA.Draneto.Network
             set
             {
                 // The value parameter is never null, so HasValue is always true here and only the
-                // comparison with the getter decides. The getter reports 0 for an unset field, so
-                // assigning 0 while unset stores nothing. The field stays unset,
-                // ShouldSerializeinteraction_id stays false and no change is raised. An explicit 0
-                // is stored only after a non-zero value was set first.
+                // comparison with the backing field decides. An unset field never equals a value,
+                // so assigning 0 while unset stores it: ShouldSerializeinteraction_id turns true
+                // and a change is raised.
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == interaction_id) || !nullable.HasValue)
+                if (!(num == __pbn__interaction_id) || !nullable.HasValue)
                 {
                     __pbn__interaction_id = value;
                     OnPropertyChanged("interaction_id");
@@ -134,7 +133,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == autonomy_pick) || !nullable.HasValue)
+                if (!(num == __pbn__autonomy_pick) || !nullable.HasValue)
                 {
                     __pbn__autonomy_pick = value;
                     OnPropertyChanged("autonomy_pick");
@@ -162,7 +161,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == skill_id) || !nullable.HasValue)
+                if (!(num == __pbn__skill_id) || !nullable.HasValue)
                 {
                     __pbn__skill_id = value;
                     OnPropertyChanged("skill_id");
@@ -194,7 +193,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == mixer_target) || !nullable.HasValue)
+                if (!(num == __pbn__mixer_target) || !nullable.HasValue)
                 {
                     __pbn__mixer_target = value;
                     OnPropertyChanged("mixer_target");
@@ -221,11 +220,9 @@ namespace EA.Draneto.Network
             set
             {
                 bool? nullable = value;
-                // Same rule for a bool: assigning false while unset leaves the field unset and
-                // unwritten. False is stored and written only if the field held true before being
-                // set to false.
+                // Same rule for a bool: assigning false while unset stores it, so it is written.
                 bool num = nullable.GetValueOrDefault();
-                if (!(num == target_is_social_group) || !nullable.HasValue)
+                if (!(num == __pbn__target_is_social_group) || !nullable.HasValue)
                 {
                     __pbn__target_is_social_group = value;
                     OnPropertyChanged("target_is_social_group");
@@ -253,7 +250,7 @@ namespace EA.Draneto.Network
             {
                 uint? nullable = value;
                 uint num = nullable.GetValueOrDefault();
-                if (!(num == insert_after_id) || !nullable.HasValue)
+                if (!(num == __pbn__insert_after_id) || !nullable.HasValue)
                 {
                     __pbn__insert_after_id = value;
                     OnPropertyChanged("insert_after_id");
@@ -282,9 +279,9 @@ namespace EA.Draneto.Network
                 float? nullable = value;
                 // The comparison uses float ==, so NaN never equals the current value. Assigning
                 // NaN stores it and raises a change on every assignment, even a repeat. Assigning
-                // 0f while unset leaves the field unset, as with the integer fields.
+                // 0f while unset stores it, as with the integer fields.
                 float num = nullable.GetValueOrDefault();
-                if (!(num == success_chance) || !nullable.HasValue)
+                if (!(num == __pbn__success_chance) || !nullable.HasValue)
                 {
                     __pbn__success_chance = value;
                     OnPropertyChanged("success_chance");
@@ -312,7 +309,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == affordance_id) || !nullable.HasValue)
+                if (!(num == __pbn__affordance_id) || !nullable.HasValue)
                 {
                     __pbn__affordance_id = value;
                     OnPropertyChanged("affordance_id");
@@ -359,7 +356,7 @@ namespace EA.Draneto.Network
             {
                 bool? nullable = value;
                 bool num = nullable.GetValueOrDefault();
-                if (!(num == target_is_group) || !nullable.HasValue)
+                if (!(num == __pbn__target_is_group) || !nullable.HasValue)
                 {
                     __pbn__target_is_group = value;
                     OnPropertyChanged("target_is_group");
@@ -526,7 +523,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == interaction_id) || !nullable.HasValue)
+                if (!(num == __pbn__interaction_id) || !nullable.HasValue)
                 {
                     __pbn__interaction_id = value;
                     OnPropertyChanged("interaction_id");
@@ -554,7 +551,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == mixer_target) || !nullable.HasValue)
+                if (!(num == __pbn__mixer_target) || !nullable.HasValue)
                 {
                     __pbn__mixer_target = value;
                     OnPropertyChanged("mixer_target");
@@ -582,7 +579,7 @@ namespace EA.Draneto.Network
             {
                 bool? nullable = value;
                 bool num = nullable.GetValueOrDefault();
-                if (!(num == target_is_social_group) || !nullable.HasValue)
+                if (!(num == __pbn__target_is_social_group) || !nullable.HasValue)
                 {
                     __pbn__target_is_social_group = value;
                     OnPropertyChanged("target_is_social_group");
@@ -610,7 +607,7 @@ namespace EA.Draneto.Network
             {
                 float? nullable = value;
                 float num = nullable.GetValueOrDefault();
-                if (!(num == success_chance) || !nullable.HasValue)
+                if (!(num == __pbn__success_chance) || !nullable.HasValue)
                 {
                     __pbn__success_chance = value;
                     OnPropertyChanged("success_chance");
@@ -867,7 +864,7 @@ namespace EA.Draneto.Network
             {
                 ulong? nullable = value;
                 ulong num = nullable.GetValueOrDefault();
-                if (!(num == object_id) || !nullable.HasValue)
+                if (!(num == __pbn__object_id) || !nullable.HasValue)
                 {
                     __pbn__object_id = value;
                     OnPropertyChanged("object_id");
@@ -899,7 +896,7 @@ namespace EA.Draneto.Network
             {
                 uint? nullable = value;
                 uint num = nullable.GetValueOrDefault();
-                if (!(num == server_reference_id) || !nullable.HasValue)
+                if (!(num == __pbn__server_reference_id) || !nullable.HasValue)
                 {
                     __pbn__server_reference_id = value;
                     OnPropertyChanged("server_reference_id");

@@ -57,7 +57,7 @@ namespace EA.Draneto.Network
 			{
 				// Float equality means NaN never equals itself, so assigning NaN raises a change
 				// each time. 0 and -0 compare equal.
-				if (this.value == value)
+				if (this.__pbn__value == value)
 					return;
 				this.__pbn__value = new float?(value);
 				OnPropertyChanged();
@@ -76,7 +76,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__decay_rate ?? 0.0f;
 			set
 			{
-				if (this.decay_rate == value)
+				if (this.__pbn__decay_rate == value)
 					return;
 				this.__pbn__decay_rate = new float?(value);
 				OnPropertyChanged();

@@ -27,9 +27,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__id ?? 0; }
 			set
 			{
-				// Because the getter is compared, setting 0 on an unset id stays unset and is not
-				// sent.
-				if (id == value)
+				// Because the backing field is compared, setting 0 on an unset id stores it and it
+				// is sent.
+				if (__pbn__id == value)
 				{
 					return;
 				}
@@ -54,7 +54,7 @@ namespace EA.Draneto.Network
 			get { return __pbn__count ?? 0u; }
 			set
 			{
-				if (count == value)
+				if (__pbn__count == value)
 				{
 					return;
 				}

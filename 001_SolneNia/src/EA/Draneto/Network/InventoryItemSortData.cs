@@ -25,10 +25,10 @@ namespace EA.Draneto.Network
             get => __pbn__value ?? default;
             set
             {
-                // this.value names the property, because the setter's parameter shadows it. Unset
-                // reads as 0, so assigning 0 while unset leaves the field unwritten. NaN never
-                // compares equal, so it always stores and notifies.
-                if (this.value == value)
+                // Compares the backing field with the setter argument, so assigning 0 while unset
+                // stores it and it is written. NaN never compares equal, so it always stores and
+                // notifies.
+                if (this.__pbn__value == value)
                     return;
                 __pbn__value = value;
                 OnPropertyChanged(nameof(value));
@@ -44,9 +44,8 @@ namespace EA.Draneto.Network
             get => __pbn__type ?? default;
             set
             {
-                // Unset reads as 0, so assigning 0 to an unset type returns early, and the type
-                // stays absent from the output.
-                if (type == value)
+                // Unset reads as 0; assigning 0 to an unset type stores it, so the type is written.
+                if (__pbn__type == value)
                     return;
                 __pbn__type = value;
                 OnPropertyChanged(nameof(type));

@@ -18,9 +18,9 @@ public class LifeSkillDelete : BRADATOProtoBuf, IExtensible
     public ulong sim_id
     {
         get => __pbn__sim_id.GetValueOrDefault();
-        // Compares against the getter, so assigning 0 to an unset field returns early: it stays
-        // null, is not serialized and raises no change.
-        set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
+        // Compares the backing field, so assigning 0 to an unset field stores it, it is serialized
+        // and a change is raised.
+        set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
     }
     public bool ShouldSerializesim_id() => __pbn__sim_id != null;
     /// <summary>
@@ -33,7 +33,7 @@ public class LifeSkillDelete : BRADATOProtoBuf, IExtensible
     public ulong life_skill_id
     {
         get => __pbn__life_skill_id.GetValueOrDefault();
-        set { if (life_skill_id == value) return; __pbn__life_skill_id = value; OnPropertyChanged(nameof(life_skill_id)); }
+        set { if (__pbn__life_skill_id == value) return; __pbn__life_skill_id = value; OnPropertyChanged(nameof(life_skill_id)); }
     }
     public bool ShouldSerializelife_skill_id() => __pbn__life_skill_id != null;
     public void Resetlife_skill_id() => __pbn__life_skill_id = null;

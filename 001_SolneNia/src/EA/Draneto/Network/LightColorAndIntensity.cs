@@ -5,7 +5,7 @@ namespace EA.Draneto.Network;
 
 /// <summary>
 /// The colour channels are plain uints with no range check here. Each field stays absent until it
-/// is read from the wire or assigned a value that differs from what its getter reports.
+/// is read from the wire or assigned a value.
 /// </summary>
 [ProtoContract]
 public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
@@ -29,9 +29,8 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__red.GetValueOrDefault();
         set
         {
-            // Assigning 0 to an unset channel returns early and leaves it absent, so 0 is written
-            // only when the channel already holds a value.
-            if (red == value) return;
+            // Assigning 0 to an unset channel stores it, so 0 is written.
+            if (__pbn__red == value) return;
             __pbn__red = value;
             OnPropertyChanged("red");
         }
@@ -52,7 +51,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__green.GetValueOrDefault();
         set
         {
-            if (green == value) return;
+            if (__pbn__green == value) return;
             __pbn__green = value;
             OnPropertyChanged("green");
         }
@@ -73,7 +72,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__blue.GetValueOrDefault();
         set
         {
-            if (blue == value) return;
+            if (__pbn__blue == value) return;
             __pbn__blue = value;
             OnPropertyChanged("blue");
         }
@@ -96,7 +95,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         {
             // Float == is used here. NaN never equals itself, so assigning NaN always stores and
             // notifies. 0.0 and -0.0 compare equal, so switching between them is ignored.
-            if (intensity == value) return;
+            if (__pbn__intensity == value) return;
             __pbn__intensity = value;
             OnPropertyChanged("intensity");
         }
@@ -120,7 +119,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__target_id.GetValueOrDefault();
         set
         {
-            if (target_id == value) return;
+            if (__pbn__target_id == value) return;
             __pbn__target_id = value;
             OnPropertyChanged("target_id");
         }
@@ -141,7 +140,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__response_id.GetValueOrDefault();
         set
         {
-            if (response_id == value) return;
+            if (__pbn__response_id == value) return;
             __pbn__response_id = value;
             OnPropertyChanged("response_id");
         }
@@ -166,7 +165,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__checkbox_state.GetValueOrDefault();
         set
         {
-            if (checkbox_state == value) return;
+            if (__pbn__checkbox_state == value) return;
             __pbn__checkbox_state = value;
             OnPropertyChanged("checkbox_state");
         }
@@ -187,7 +186,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__palette.GetValueOrDefault();
         set
         {
-            if (palette == value) return;
+            if (__pbn__palette == value) return;
             __pbn__palette = value;
             OnPropertyChanged("palette");
         }
@@ -208,7 +207,7 @@ public class LightColorAndIntensity : BRADATOProtoBuf, IExtensible
         get => __pbn__style.GetValueOrDefault();
         set
         {
-            if (style == value) return;
+            if (__pbn__style == value) return;
             __pbn__style = value;
             OnPropertyChanged("style");
         }

@@ -20,9 +20,9 @@ namespace EA.Draneto.Network
         public ulong live_drag_object_id
         {
             get { return __pbn__live_drag_object_id ?? default; }
-            // The setter compares against the getter, so assigning 0 to an unset field is skipped
-            // and the field stays unsent; call Reset to clear it.
-            set { if (live_drag_object_id != value) { __pbn__live_drag_object_id = value; OnPropertyChanged("live_drag_object_id"); } }
+            // The setter compares the backing field, so assigning 0 to an unset field stores it and
+            // it is sent; call Reset to clear it.
+            set { if (__pbn__live_drag_object_id != value) { __pbn__live_drag_object_id = value; OnPropertyChanged("live_drag_object_id"); } }
         }
         /// <summary>
         /// protobuf-net calls this to decide whether to write the field; only explicitly set values
@@ -36,7 +36,7 @@ namespace EA.Draneto.Network
         public uint drag_start_system
         {
             get { return __pbn__drag_start_system ?? default; }
-            set { if (drag_start_system != value) { __pbn__drag_start_system = value; OnPropertyChanged("drag_start_system"); } }
+            set { if (__pbn__drag_start_system != value) { __pbn__drag_start_system = value; OnPropertyChanged("drag_start_system"); } }
         }
         public bool ShouldSerializedrag_start_system() => __pbn__drag_start_system != null;
         public void Resetdrag_start_system() => __pbn__drag_start_system = null;
@@ -46,7 +46,7 @@ namespace EA.Draneto.Network
         public uint drag_end_system
         {
             get { return __pbn__drag_end_system ?? default; }
-            set { if (drag_end_system != value) { __pbn__drag_end_system = value; OnPropertyChanged("drag_end_system"); } }
+            set { if (__pbn__drag_end_system != value) { __pbn__drag_end_system = value; OnPropertyChanged("drag_end_system"); } }
         }
         public bool ShouldSerializedrag_end_system() => __pbn__drag_end_system != null;
         public void Resetdrag_end_system() => __pbn__drag_end_system = null;

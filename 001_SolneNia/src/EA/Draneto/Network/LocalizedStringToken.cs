@@ -116,14 +116,14 @@ namespace EA.Draneto.Network
         [System.ComponentModel.DefaultValue(SocialRichDataType.RDL_PLAINTEXT)]
         public SocialRichDataType rdl_type
         {
-            // GetValueOrDefault yields the enum's zero value when unset. Because the setter
-            // compares through this getter, assigning that zero value to an unset field is dropped
-            // and the field is still not written.
+            // GetValueOrDefault yields the enum's zero value when unset. The setter compares the
+            // backing field, so assigning that zero value to an unset field stores it and it is
+            // written.
             get => this.__pbn__rdl_type.GetValueOrDefault();
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.rdl_type == value)
+                if (this.__pbn__rdl_type == value)
                     return;
                 this.__pbn__rdl_type = new SocialRichDataType?(value);
                 localizedStringToken.OnPropertyChanged(nameof(rdl_type));
@@ -154,11 +154,11 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                // Unlike the numeric setters, this compares the raw field rather than the getter.
-                // Assigning "" to an unset name therefore stores "", raises a change and makes
-                // ShouldSerializefirst_name return true, so an empty string goes on the wire.
-                // Assigning null stores null, which makes the field unset again while the getter
-                // still returns "". The other string setters in both classes behave the same way.
+                // This compares the raw field rather than the getter. Assigning "" to an unset name
+                // therefore stores "", raises a change and makes ShouldSerializefirst_name return
+                // true, so an empty string goes on the wire. Assigning null stores null, which
+                // makes the field unset again while the getter still returns "". The other string
+                // setters in both classes behave the same way.
                 if (string.Equals(this.__pbn__first_name, value, StringComparison.Ordinal))
                     return;
                 this.__pbn__first_name = value;
@@ -198,12 +198,11 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                // The comparison goes through the getter, which reports 0 for an unset field. On
-                // an unset field, assigning 0 therefore returns early: the field stays unset, no
-                // change is raised and nothing is written. Assigning 5 and then 0 does store 0,
-                // and that 0 is serialized. Every numeric, bool and enum setter in both classes
-                // follows this rule.
-                if (this.full_name_key == value)
+                // The comparison reads the backing field, not the getter that reports 0 for an
+                // unset field. On an unset field, assigning 0 therefore stores it, raises a change
+                // and 0 is serialized. Every numeric, bool and enum setter in both classes follows
+                // this rule.
+                if (this.__pbn__full_name_key == value)
                     return;
                 this.__pbn__full_name_key = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(full_name_key));
@@ -223,7 +222,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.is_female == value)
+                if (this.__pbn__is_female == value)
                     return;
                 this.__pbn__is_female = new bool?(value);
                 localizedStringToken.OnPropertyChanged(nameof(is_female));
@@ -245,14 +244,14 @@ namespace EA.Draneto.Network
         {
             get
             {
-                // GENDER_NEUTRAL is the enum's zero value, so assigning it to an unset field
-                // returns early and leaves the field unwritten.
+                // GENDER_NEUTRAL is the enum's zero value; assigning it to an unset field stores
+                // it, so the field is written.
                 return !this.__pbn__gender_flags.HasValue ? LocalizedStringToken.GenderFlags.GENDER_NEUTRAL : this.__pbn__gender_flags.Value;
             }
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.gender_flags == value)
+                if (this.__pbn__gender_flags == value)
                     return;
                 this.__pbn__gender_flags = new LocalizedStringToken.GenderFlags?(value);
                 localizedStringToken.OnPropertyChanged(nameof(gender_flags));
@@ -270,7 +269,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.age_flags == value)
+                if (this.__pbn__age_flags == value)
                     return;
                 this.__pbn__age_flags = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(age_flags));
@@ -288,7 +287,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.sim_id == value)
+                if (this.__pbn__sim_id == value)
                     return;
                 this.__pbn__sim_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(sim_id));
@@ -347,10 +346,9 @@ namespace EA.Draneto.Network
             {
                 LocalizedStringToken localizedStringToken = this;
                 // Float equality has two edge cases here. 0.0f and -0.0f compare equal, so -0
-                // assigned to an unset number is dropped and stays unwritten. NaN never equals
-                // itself, so every NaN assignment stores the value again and raises another
-                // change.
-                if (this.number == value)
+                // assigned over a stored 0 is ignored. NaN never equals itself, so every NaN
+                // assignment stores the value again and raises another change.
+                if (this.__pbn__number == value)
                     return;
                 this.__pbn__number = new float?(value);
                 localizedStringToken.OnPropertyChanged(nameof(number));
@@ -368,7 +366,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.persona_id == value)
+                if (this.__pbn__persona_id == value)
                     return;
                 this.__pbn__persona_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(persona_id));
@@ -386,7 +384,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.account_id == value)
+                if (this.__pbn__account_id == value)
                     return;
                 this.__pbn__account_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(account_id));
@@ -423,7 +421,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.zone_id == value)
+                if (this.__pbn__zone_id == value)
                     return;
                 this.__pbn__zone_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(zone_id));
@@ -441,7 +439,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.world_id == value)
+                if (this.__pbn__world_id == value)
                     return;
                 this.__pbn__world_id = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(world_id));
@@ -478,7 +476,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.event_id == value)
+                if (this.__pbn__event_id == value)
                     return;
                 this.__pbn__event_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(event_id));
@@ -496,7 +494,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.event_type_hash == value)
+                if (this.__pbn__event_type_hash == value)
                     return;
                 this.__pbn__event_type_hash = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(event_type_hash));
@@ -514,7 +512,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.skill_name_hash == value)
+                if (this.__pbn__skill_name_hash == value)
                     return;
                 this.__pbn__skill_name_hash = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(skill_name_hash));
@@ -532,7 +530,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.skill_level == value)
+                if (this.__pbn__skill_level == value)
                     return;
                 this.__pbn__skill_level = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(skill_level));
@@ -550,7 +548,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.skill_guid == value)
+                if (this.__pbn__skill_guid == value)
                     return;
                 this.__pbn__skill_guid = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(skill_guid));
@@ -568,7 +566,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.trait_name_hash == value)
+                if (this.__pbn__trait_name_hash == value)
                     return;
                 this.__pbn__trait_name_hash = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(trait_name_hash));
@@ -586,7 +584,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.trait_guid == value)
+                if (this.__pbn__trait_guid == value)
                     return;
                 this.__pbn__trait_guid = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(trait_guid));
@@ -604,7 +602,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.bit_name_hash == value)
+                if (this.__pbn__bit_name_hash == value)
                     return;
                 this.__pbn__bit_name_hash = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(bit_name_hash));
@@ -622,7 +620,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.bit_guid == value)
+                if (this.__pbn__bit_guid == value)
                     return;
                 this.__pbn__bit_guid = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(bit_guid));
@@ -640,7 +638,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.catalog_name_key == value)
+                if (this.__pbn__catalog_name_key == value)
                     return;
                 this.__pbn__catalog_name_key = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(catalog_name_key));
@@ -658,7 +656,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.catalog_description_key == value)
+                if (this.__pbn__catalog_description_key == value)
                     return;
                 this.__pbn__catalog_description_key = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(catalog_description_key));
@@ -714,7 +712,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.career_uid == value)
+                if (this.__pbn__career_uid == value)
                     return;
                 this.__pbn__career_uid = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(career_uid));
@@ -732,7 +730,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.memory_id == value)
+                if (this.__pbn__memory_id == value)
                     return;
                 this.__pbn__memory_id = new ulong?(value);
                 localizedStringToken.OnPropertyChanged(nameof(memory_id));
@@ -750,7 +748,7 @@ namespace EA.Draneto.Network
             set
             {
                 LocalizedStringToken localizedStringToken = this;
-                if (this.memory_string_hash == value)
+                if (this.__pbn__memory_string_hash == value)
                     return;
                 this.__pbn__memory_string_hash = new uint?(value);
                 localizedStringToken.OnPropertyChanged(nameof(memory_string_hash));
@@ -893,9 +891,8 @@ namespace EA.Draneto.Network
                 set
                 {
                     LocalizedStringToken.SubTokenData subTokenData = this;
-                    // Compares through the getter, so 0 on an unset key is dropped and stays
-                    // unwritten.
-                    if (this.full_name_key == value)
+                    // Compares the backing field, so 0 on an unset key is stored and written.
+                    if (this.__pbn__full_name_key == value)
                         return;
                     this.__pbn__full_name_key = new uint?(value);
                     subTokenData.OnPropertyChanged(nameof(full_name_key));
@@ -914,7 +911,7 @@ namespace EA.Draneto.Network
                 set
                 {
                     LocalizedStringToken.SubTokenData subTokenData = this;
-                    if (this.is_female == value)
+                    if (this.__pbn__is_female == value)
                         return;
                     this.__pbn__is_female = new bool?(value);
                     subTokenData.OnPropertyChanged(nameof(is_female));
@@ -936,7 +933,7 @@ namespace EA.Draneto.Network
                 set
                 {
                     LocalizedStringToken.SubTokenData subTokenData = this;
-                    if (this.gender_flags == value)
+                    if (this.__pbn__gender_flags == value)
                         return;
                     this.__pbn__gender_flags = new LocalizedStringToken.GenderFlags?(value);
                     subTokenData.OnPropertyChanged(nameof(gender_flags));
@@ -973,7 +970,7 @@ namespace EA.Draneto.Network
                 set
                 {
                     LocalizedStringToken.SubTokenData subTokenData = this;
-                    if (this.age_flags == value)
+                    if (this.__pbn__age_flags == value)
                         return;
                     this.__pbn__age_flags = new uint?(value);
                     subTokenData.OnPropertyChanged(nameof(age_flags));

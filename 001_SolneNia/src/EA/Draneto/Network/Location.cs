@@ -30,12 +30,12 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(2)]
     public int level
     {
-      // An unset level reads as 0. Setting 0 on an unset level hits the early return, so the field
-      // stays absent and ShouldSerializelevel stays false.
+      // An unset level reads as 0. Setting 0 on an unset level stores it, so ShouldSerializelevel
+      // turns true.
       get => __pbn__level ?? default;
       set
       {
-        if (this.level == value) return;
+        if (this.__pbn__level == value) return;
         this.__pbn__level = value;
         OnPropertyChanged(nameof(level));
       }
@@ -55,7 +55,7 @@ namespace EA.Draneto.Network
       get => __pbn__parent_id ?? default;
       set
       {
-        if (this.parent_id == value) return;
+        if (this.__pbn__parent_id == value) return;
         this.__pbn__parent_id = value;
         OnPropertyChanged(nameof(parent_id));
       }
@@ -72,7 +72,7 @@ namespace EA.Draneto.Network
       get => __pbn__joint_name_hash ?? default;
       set
       {
-        if (this.joint_name_hash == value) return;
+        if (this.__pbn__joint_name_hash == value) return;
         this.__pbn__joint_name_hash = value;
         OnPropertyChanged(nameof(joint_name_hash));
       }
@@ -89,7 +89,7 @@ namespace EA.Draneto.Network
       get => __pbn__slot_hash ?? default;
       set
       {
-        if (this.slot_hash == value) return;
+        if (this.__pbn__slot_hash == value) return;
         this.__pbn__slot_hash = value;
         OnPropertyChanged(nameof(slot_hash));
       }

@@ -241,9 +241,9 @@ public class LotDescription : BRADATOProtoBuf, IExtensible
         {
             int newValue = value;
             LotDescription lotDescription = this;
-            // Compares through the getter. Assigning 0 while unset changes nothing and the field
-            // stays absent on the wire.
-            if (lot_price != newValue)
+            // Compares the backing field. Assigning 0 while unset stores it, so the field goes on
+            // the wire.
+            if (__pbn__lot_price != newValue)
             {
                 __pbn__lot_price = newValue;
                 lotDescription.OnPropertyChanged("lot_price");
@@ -278,8 +278,8 @@ public class LotDescription : BRADATOProtoBuf, IExtensible
         {
             ulong newValue = value;
             LotDescription lotDescription = this;
-            // Same rule as lot_price: assigning 0 to an unset blueprint_id leaves it unset.
-            if (blueprint_id != newValue)
+            // Same rule as lot_price: assigning 0 to an unset blueprint_id stores it.
+            if (__pbn__blueprint_id != newValue)
             {
                 __pbn__blueprint_id = newValue;
                 lotDescription.OnPropertyChanged("blueprint_id");
@@ -311,8 +311,8 @@ public class LotDescription : BRADATOProtoBuf, IExtensible
         {
             uint newValue = value;
             LotDescription lotDescription = this;
-            // Assigning 0 while unset is ignored, so the field stays absent.
-            if (active_plex != newValue)
+            // Assigning 0 while unset stores it, so the field is present.
+            if (__pbn__active_plex != newValue)
             {
                 __pbn__active_plex = newValue;
                 lotDescription.OnPropertyChanged("active_plex");
@@ -344,8 +344,8 @@ public class LotDescription : BRADATOProtoBuf, IExtensible
         {
             uint newValue = value;
             LotDescription lotDescription = this;
-            // Assigning 0 while unset is ignored, so the field stays absent.
-            if (building_type != newValue)
+            // Assigning 0 while unset stores it, so the field is present.
+            if (__pbn__building_type != newValue)
             {
                 __pbn__building_type = newValue;
                 lotDescription.OnPropertyChanged("building_type");

@@ -52,9 +52,9 @@ public class LotId : BRADATOProtoBuf, IExtensible
         {
             ulong newValue = value;
             LotId lotId = this;
-            // Compares against the getter, which reads an unset value as 0. Assigning 0 to an
-            // unset household therefore leaves it unset and not serialized.
-            if (household != newValue)
+            // Compares the backing field, not the getter that reads an unset value as 0. Assigning
+            // 0 to an unset household therefore stores it, so it is serialized.
+            if (__pbn__household != newValue)
             {
                 __pbn__household = newValue;
                 lotId.OnPropertyChanged("household");

@@ -73,9 +73,9 @@ public class LotValueUpdate : BRADATOProtoBuf, IExtensible
         get => _updateCache.GetValueOrDefault();
         set
         {
-            // Compares the defaulted getter, so assigning false to an unset field neither records
-            // a value nor notifies, and the field stays unwritten.
-            if (update_cache == value)
+            // Compares the backing field, so assigning false to an unset field records the value,
+            // notifies and the field is written.
+            if (_updateCache == value)
             {
                 return;
             }

@@ -72,7 +72,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (filter_style == value) return;
+                if (__pbn__filter_style == value) return;
                 __pbn__filter_style = value;
                 self.OnPropertyChanged(nameof(filter_style));
             }
@@ -82,8 +82,7 @@ namespace EA.Draneto.Network
 
         private bool? __pbn__favorite;
         /// <summary>
-        /// Assigning false while unset leaves the field unset. Only true, or false after true,
-        /// marks it set.
+        /// Assigning any value, false included, marks the field set.
         /// </summary>
         [DefaultValue(false)]
         [global::ProtoBuf.ProtoMember(5)]
@@ -93,7 +92,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (favorite == value) return;
+                if (__pbn__favorite == value) return;
                 __pbn__favorite = value;
                 self.OnPropertyChanged(nameof(favorite));
             }

@@ -31,7 +31,7 @@ namespace EA.Draneto.Network
 		public uint curr_points
 		{
 			get => __pbn__curr_points.GetValueOrDefault();
-			set { var propGraphVar = this; if (curr_points == value) return; this.__pbn__curr_points = value;
+			set { var propGraphVar = this; if (__pbn__curr_points == value) return; this.__pbn__curr_points = value;
 			propGraphVar.OnPropertyChanged("curr_points"); }
 		}
 		public bool ShouldSerializecurr_points() => __pbn__curr_points != null;
@@ -49,7 +49,7 @@ namespace EA.Draneto.Network
 		public bool is_training
 		{
 			get => __pbn__is_training.GetValueOrDefault();
-			set { var propGraphVar = this; if (is_training == value) return; this.__pbn__is_training = value;
+			set { var propGraphVar = this; if (__pbn__is_training == value) return; this.__pbn__is_training = value;
 			propGraphVar.OnPropertyChanged("is_training"); }
 		}
 		public bool ShouldSerializeis_training() => __pbn__is_training != null;
@@ -57,13 +57,13 @@ namespace EA.Draneto.Network
 
 		/// <summary>
 		/// A missing flag reads as false and is not written. Assigning false to a missing flag
-		/// leaves it missing.
+		/// stores it.
 		/// </summary>
 		[global::ProtoBuf.ProtoMemberAttribute(5)]
 		public bool has_skilled_up
 		{
 			get => __pbn__has_skilled_up.GetValueOrDefault();
-			set { var propGraphVar = this; if (has_skilled_up == value) return; this.__pbn__has_skilled_up = value;
+			set { var propGraphVar = this; if (__pbn__has_skilled_up == value) return; this.__pbn__has_skilled_up = value;
 			propGraphVar.OnPropertyChanged("has_skilled_up"); }
 		}
 		public bool ShouldSerializehas_skilled_up() => __pbn__has_skilled_up != null;

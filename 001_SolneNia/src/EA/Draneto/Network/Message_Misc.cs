@@ -77,9 +77,9 @@ namespace EA.Draneto.Network
             get => death_type_ ?? 0;
             set
             {
-                // Compares through the getter, so an unset field reads as 0 and assigning 0 to it
-                // changes nothing: the field stays unset and is not serialized.
-                if (death_type == value)
+                // Compares the backing field; an unset field still reads as 0, but assigning 0 to
+                // it stores it, so it is serialized.
+                if (death_type_ == value)
                     return;
 
                 death_type_ = value;

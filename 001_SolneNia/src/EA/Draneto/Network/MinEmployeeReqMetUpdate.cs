@@ -27,9 +27,9 @@ namespace EA.Draneto.Network
       set
       {
         MinEmployeeReqMetUpdate self = this;
-        ulong? zoneId = self.zone_id;
+        ulong? zoneId = self.__pbn__zone_id;
         ulong num = value;
-        // Assigning 0 while the field is unset returns here, so it stays unset and is not written.
+        // Assigning 0 while the field is unset stores it, so it is written.
         if ((zoneId.GetValueOrDefault() == num ? (zoneId.HasValue ? 1 : 0) : 0) != 0)
           return;
         self.__pbn__zone_id = new ulong?(value);
@@ -48,10 +48,9 @@ namespace EA.Draneto.Network
       set
       {
         MinEmployeeReqMetUpdate self = this;
-        bool? requirementsMet = self.minimum_employee_requirements_met;
+        bool? requirementsMet = self.__pbn__minimum_employee_requirements_met;
         bool flag = value;
-        // The same holds for false, which matches the unset default, so the flag stays absent on
-        // the wire.
+        // The same holds for false, so the flag goes on the wire.
         if ((requirementsMet.GetValueOrDefault() == flag ? (requirementsMet.HasValue ? 1 : 0) : 0) != 0)
           return;
         self.__pbn__minimum_employee_requirements_met = new bool?(value);

@@ -30,7 +30,7 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// Optional and varint-encoded, unlike zone_id. Assigning 0 while unset leaves it unset.
+        /// Optional and varint-encoded, unlike zone_id. Assigning 0 while unset stores it.
         /// </summary>
         private ulong? __pbn__household_id;
         [global::ProtoBuf.ProtoMember(2)]
@@ -40,7 +40,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (household_id == value) return;
+                if (__pbn__household_id == value) return;
                 __pbn__household_id = value;
                 self.OnPropertyChanged(nameof(household_id));
             }
@@ -56,7 +56,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (num_household_sims == value) return;
+                if (__pbn__num_household_sims == value) return;
                 __pbn__num_household_sims = value;
                 self.OnPropertyChanged(nameof(num_household_sims));
             }

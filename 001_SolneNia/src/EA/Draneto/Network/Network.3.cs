@@ -50,12 +50,10 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            // The check goes through the getter, not the backing field. Assigning 0 to an unset
-            // field returns here and leaves it unset: nothing is written and no notification is
-            // raised. Assigning 7 stores 7 and tag 1 is written. Assigning 0 after that stores 0,
-            // and tag 1 is still written, now as 0. Every numeric, bool and enum setter in these
-            // messages follows this rule.
-            if (requestid == value) return;
+            // The check reads the backing field, not the getter. Assigning 0 to an unset field
+            // stores it: tag 1 is written and a notification is raised. Every numeric, bool and
+            // enum setter in these messages follows this rule.
+            if (__pbn__requestid == value) return;
             __pbn__requestid = value;
             // Raised after the store, so a handler that reads the property sees the new value. It
             // fires only on an actual change.
@@ -81,7 +79,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (reporter_nucleusid == value) return;
+            if (__pbn__reporter_nucleusid == value) return;
             __pbn__reporter_nucleusid = value;
             @field.OnPropertyChanged(nameof(reporter_nucleusid));
         }
@@ -96,7 +94,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (reported_nucleusid == value) return;
+            if (__pbn__reported_nucleusid == value) return;
             __pbn__reported_nucleusid = value;
             @field.OnPropertyChanged(nameof(reported_nucleusid));
         }
@@ -111,7 +109,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (offense_field == value) return;
+            if (__pbn__offense_field == value) return;
             __pbn__offense_field = value;
             @field.OnPropertyChanged(nameof(offense_field));
         }
@@ -164,7 +162,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (content_type == value) return;
+            if (__pbn__content_type == value) return;
             __pbn__content_type = value;
             @field.OnPropertyChanged(nameof(content_type));
         }
@@ -264,7 +262,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (bio_persona_id == value) return;
+            if (__pbn__bio_persona_id == value) return;
             __pbn__bio_persona_id = value;
             @field.OnPropertyChanged(nameof(bio_persona_id));
         }
@@ -296,7 +294,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (petition_category == value) return;
+            if (__pbn__petition_category == value) return;
             __pbn__petition_category = value;
             @field.OnPropertyChanged(nameof(petition_category));
         }
@@ -312,7 +310,7 @@ public class ExchangeWWCEMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (petition_content_type == value) return;
+            if (__pbn__petition_content_type == value) return;
             __pbn__petition_content_type = value;
             @field.OnPropertyChanged(nameof(petition_content_type));
         }
@@ -339,13 +337,13 @@ public class ExchangeWWCEHideMessage : BRADATOProtoBuf, IExtensible
     [ProtoMember(1)]
     public bool hide
     {
-        // An unset hide reads as false. Because the setter compares through this getter, assigning
-        // false to an unset field leaves it unset, and tag 1 is not written.
+        // An unset hide reads as false. The setter compares the backing field, so assigning false
+        // to an unset field stores it and tag 1 is written.
         get => __pbn__hide ?? default;
         set
         {
             var @field = this;
-            if (hide == value) return;
+            if (__pbn__hide == value) return;
             __pbn__hide = value;
             @field.OnPropertyChanged(nameof(hide));
         }
@@ -376,7 +374,7 @@ public class ExchangeWWCEHideMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (content_type == value) return;
+            if (__pbn__content_type == value) return;
             __pbn__content_type = value;
             @field.OnPropertyChanged(nameof(content_type));
         }
@@ -428,7 +426,7 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (op_result == value) return;
+            if (__pbn__op_result == value) return;
             __pbn__op_result = value;
             @field.OnPropertyChanged(nameof(op_result));
         }
@@ -459,7 +457,7 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (content_type == value) return;
+            if (__pbn__content_type == value) return;
             __pbn__content_type = value;
             @field.OnPropertyChanged(nameof(content_type));
         }
@@ -474,7 +472,7 @@ public class ExchangeWWCEResponse : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (petition_code == value) return;
+            if (__pbn__petition_code == value) return;
             __pbn__petition_code = value;
             @field.OnPropertyChanged(nameof(petition_code));
         }
@@ -506,7 +504,7 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (playerid == value) return;
+            if (__pbn__playerid == value) return;
             __pbn__playerid = value;
             @field.OnPropertyChanged(nameof(playerid));
         }
@@ -537,7 +535,7 @@ public class ExchangeFetchPlayerInfoMessage : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (platformplayerid == value) return;
+            if (__pbn__platformplayerid == value) return;
             __pbn__platformplayerid = value;
             @field.OnPropertyChanged(nameof(platformplayerid));
         }
@@ -601,7 +599,7 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (s4guid == value) return;
+            if (__pbn__s4guid == value) return;
             __pbn__s4guid = value;
             @field.OnPropertyChanged(nameof(s4guid));
         }
@@ -632,7 +630,7 @@ public class SocialId : BRADATOProtoBuf, IExtensible
         set
         {
             var @field = this;
-            if (nucleusId == value) return;
+            if (__pbn__nucleusId == value) return;
             __pbn__nucleusId = value;
             @field.OnPropertyChanged(nameof(nucleusId));
         }

@@ -39,10 +39,10 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            // The getter reports 0 for an unset field, so assigning 0 to an unset field changes
-            // nothing. It stays unset and is left out of the output. Casting both sides to int
+            // The getter reports 0 for an unset field, but the check reads the backing field, so
+            // assigning 0 to an unset field stores it and it is written. Casting both sides to int
             // keeps the equality exact.
-            if ((int)seconds != (int)value)
+            if ((int?)__pbn__seconds != (int)value)
             {
                 __pbn__seconds = new uint?(value);
                 // This fires only on a real change, so repeated assignments of the same value
@@ -62,7 +62,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)minutes != (int)value)
+            if ((int?)__pbn__minutes != (int)value)
             {
                 __pbn__minutes = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("minutes");
@@ -80,7 +80,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)hours != (int)value)
+            if ((int?)__pbn__hours != (int)value)
             {
                 __pbn__hours = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("hours");
@@ -98,7 +98,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)date != (int)value)
+            if ((int?)__pbn__date != (int)value)
             {
                 __pbn__date = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("date");
@@ -116,7 +116,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)month != (int)value)
+            if ((int?)__pbn__month != (int)value)
             {
                 __pbn__month = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("month");
@@ -134,7 +134,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)full_year != (int)value)
+            if ((int?)__pbn__full_year != (int)value)
             {
                 __pbn__full_year = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("full_year");
@@ -152,7 +152,7 @@ public class LocalizedDateAndTimeData : SolneNia.Shared.BRADATOProtoBuf, ProtoBu
         set
         {
             LocalizedDateAndTimeData localizedDateAndTimeData = this;
-            if ((int)date_and_time_format_hash != (int)value)
+            if ((int?)__pbn__date_and_time_format_hash != (int)value)
             {
                 __pbn__date_and_time_format_hash = new uint?(value);
                 localizedDateAndTimeData.OnPropertyChanged("date_and_time_format_hash");

@@ -23,9 +23,9 @@ namespace EA.Draneto.Network
             get => __pbn__simId ?? default;
             set
             {
-                // The check reads through the getter, so assigning 0 to an unset field returns
-                // early: it stays unset and is not serialized.
-                if (simId == value) return;
+                // The check reads the backing field, so assigning 0 to an unset field stores it and
+                // it is serialized.
+                if (__pbn__simId == value) return;
                 __pbn__simId = value;
                 OnPropertyChanged(nameof(simId));
             }
@@ -48,7 +48,7 @@ namespace EA.Draneto.Network
             get => __pbn__nucleusid ?? default;
             set
             {
-                if (nucleusid == value) return;
+                if (__pbn__nucleusid == value) return;
                 __pbn__nucleusid = value;
                 OnPropertyChanged(nameof(nucleusid));
             }
@@ -64,9 +64,8 @@ namespace EA.Draneto.Network
             get => __pbn__note ?? "";
             set
             {
-                // Unlike the numeric fields, this compares the raw backing value, so assigning ""
-                // to an unset note marks it set and it is written. Assigning null clears it and
-                // still notifies.
+                // This compares the raw backing value, so assigning "" to an unset note marks it
+                // set and it is written. Assigning null clears it and still notifies.
                 if (string.Equals(__pbn__note, value, global::System.StringComparison.Ordinal)) return;
                 __pbn__note = value;
                 OnPropertyChanged(nameof(note));
@@ -114,7 +113,7 @@ namespace EA.Draneto.Network
             get => __pbn__cheatForce ?? default;
             set
             {
-                if (cheatForce == value) return;
+                if (__pbn__cheatForce == value) return;
                 __pbn__cheatForce = value;
                 OnPropertyChanged(nameof(cheatForce));
             }
@@ -138,7 +137,7 @@ namespace EA.Draneto.Network
             get => __pbn__error ?? default;
             set
             {
-                if (error == value) return;
+                if (__pbn__error == value) return;
                 __pbn__error = value;
                 OnPropertyChanged(nameof(error));
             }
@@ -152,11 +151,11 @@ namespace EA.Draneto.Network
         public global::EA.Draneto.Network.SocialOpTypes msg_type
         {
             // When unset, this returns the enum's zero value, not the DefaultValue attribute.
-            // Assigning that zero value to an unset field leaves it unset.
+            // Assigning that zero value to an unset field stores it.
             get => __pbn__msg_type ?? default;
             set
             {
-                if (msg_type == value) return;
+                if (__pbn__msg_type == value) return;
                 __pbn__msg_type = value;
                 OnPropertyChanged(nameof(msg_type));
             }

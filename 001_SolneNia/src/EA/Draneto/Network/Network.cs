@@ -87,11 +87,11 @@ public class SendHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
     set
     {
       var __prev = this;
-      // The setter compares against the getter, not the nullable field. Assigning false to an
-      // unset flag therefore changes nothing: no notification is raised and the field stays out of
-      // the output. Only Resettime_off_for_work returns a set flag to unset. Every optional scalar
-      // below follows this rule.
-      if (this.time_off_for_work != value)
+      // The setter compares the nullable field, not the getter. Assigning false to an unset flag
+      // therefore stores it, raises a notification and puts the field in the output. Only
+      // Resettime_off_for_work returns a set flag to unset. Every optional scalar below follows
+      // this rule.
+      if (this.__pbn__time_off_for_work != value)
       {
         this.__pbn__time_off_for_work = value;
         __prev.OnPropertyChanged("time_off_for_work");
@@ -118,7 +118,7 @@ public class SendHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
     set
     {
       var __prev = this;
-      if (this.time_off_for_school != value)
+      if (this.__pbn__time_off_for_school != value)
       {
         this.__pbn__time_off_for_school = value;
         __prev.OnPropertyChanged("time_off_for_school");
@@ -168,7 +168,7 @@ public class SendHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
     set
     {
       var __prev = this;
-      if (this.max_traditions != value)
+      if (this.__pbn__max_traditions != value)
       {
         this.__pbn__max_traditions = value;
         __prev.OnPropertyChanged("max_traditions");
@@ -191,7 +191,7 @@ public class SendHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
     set
     {
       var __prev = this;
-      if (this.can_be_modified != value)
+      if (this.__pbn__can_be_modified != value)
       {
         this.__pbn__can_be_modified = value;
         __prev.OnPropertyChanged("can_be_modified");
@@ -214,7 +214,7 @@ public class SendHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtens
     set
     {
       var __prev = this;
-      if (this.lot_decoration_preset != value)
+      if (this.__pbn__lot_decoration_preset != value)
       {
         this.__pbn__lot_decoration_preset = value;
         __prev.OnPropertyChanged("lot_decoration_preset");
@@ -263,7 +263,7 @@ public class SendActiveHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.I
     set
     {
       var __prev = this;
-      if (this.update_type != value)
+      if (this.__pbn__update_type != value)
       {
         this.__pbn__update_type = value;
         __prev.OnPropertyChanged("update_type");
@@ -286,7 +286,7 @@ public class SendActiveHolidayInfo : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.I
     set
     {
       var __prev = this;
-      if (this.holiday_type != value)
+      if (this.__pbn__holiday_type != value)
       {
         this.__pbn__holiday_type = value;
         __prev.OnPropertyChanged("holiday_type");
@@ -362,7 +362,7 @@ public class SetLotDecorations : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExte
     set
     {
       var __prev = this;
-      if (this.holiday_id != value)
+      if (this.__pbn__holiday_id != value)
       {
         this.__pbn__holiday_id = value;
         __prev.OnPropertyChanged("holiday_id");
@@ -385,7 +385,7 @@ public class SetLotDecorations : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExte
     set
     {
       var __prev = this;
-      if (this.preset_id != value)
+      if (this.__pbn__preset_id != value)
       {
         this.__pbn__preset_id = value;
         __prev.OnPropertyChanged("preset_id");
@@ -409,8 +409,8 @@ public class SetLotDecorations : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExte
     {
       var __prev = this;
       // NaN never equals itself, so assigning NaN always stores it and notifies again. Assigning 0
-      // or -0.0 to an unset value leaves it unset.
-      if (this.fade_in_time != value)
+      // or -0.0 to an unset value stores it.
+      if (this.__pbn__fade_in_time != value)
       {
         this.__pbn__fade_in_time = value;
         __prev.OnPropertyChanged("fade_in_time");
@@ -433,7 +433,7 @@ public class SetLotDecorations : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExte
     set
     {
       var __prev = this;
-      if (this.fade_in_delay != value)
+      if (this.__pbn__fade_in_delay != value)
       {
         this.__pbn__fade_in_delay = value;
         __prev.OnPropertyChanged("fade_in_delay");
@@ -456,7 +456,7 @@ public class SetLotDecorations : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExte
     set
     {
       var __prev = this;
-      if (this.fade_in_delay_variation != value)
+      if (this.__pbn__fade_in_delay_variation != value)
       {
         this.__pbn__fade_in_delay_variation = value;
         __prev.OnPropertyChanged("fade_in_delay_variation");
@@ -489,7 +489,7 @@ public class SetAllowFame : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensibl
     set
     {
       var __prev = this;
-      if (this.allow_fame != value)
+      if (this.__pbn__allow_fame != value)
       {
         this.__pbn__allow_fame = value;
         __prev.OnPropertyChanged("allow_fame");
@@ -522,7 +522,7 @@ public class SetAllowReputation : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
     set
     {
       var __prev = this;
-      if (this.allow_reputation != value)
+      if (this.__pbn__allow_reputation != value)
       {
         this.__pbn__allow_reputation = value;
         __prev.OnPropertyChanged("allow_reputation");
@@ -653,7 +653,7 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      if (this.source_household_id != value)
+      if (this.__pbn__source_household_id != value)
       {
         this.__pbn__source_household_id = value;
         __prev.OnPropertyChanged("source_household_id");
@@ -677,7 +677,7 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      if (this.target_household_id != value)
+      if (this.__pbn__target_household_id != value)
       {
         this.__pbn__target_household_id = value;
         __prev.OnPropertyChanged("target_household_id");
@@ -705,10 +705,8 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      // An unset value reads as true. Assigning true to an unset field leaves it unset and
-      // unwritten, so a reader falls back to true as well. Only false, or true after false, is
-      // stored.
-      if (this.cancelable != value)
+      // An unset value reads as true. Assigning true to an unset field stores it, so it is written.
+      if (this.__pbn__cancelable != value)
       {
         this.__pbn__cancelable = value;
         __prev.OnPropertyChanged("cancelable");
@@ -733,7 +731,7 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      if (this.allow_sim_transfer != value)
+      if (this.__pbn__allow_sim_transfer != value)
       {
         this.__pbn__allow_sim_transfer = value;
         __prev.OnPropertyChanged("allow_sim_transfer");
@@ -775,15 +773,15 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
   {
     get
     {
-      // An unset value reads as 0 and is not written. Explicitly assigning a nonzero value and
-      // then 0 stores 0, which is written.
+      // An unset value reads as 0 and is not written. Explicitly assigning 0 stores 0, which is
+      // written.
       return this.__pbn__destination_zone_id == null ? default : this.__pbn__destination_zone_id.Value;
     }
 
     set
     {
       var __prev = this;
-      if (this.destination_zone_id != value)
+      if (this.__pbn__destination_zone_id != value)
       {
         this.__pbn__destination_zone_id = value;
         __prev.OnPropertyChanged("destination_zone_id");
@@ -809,9 +807,9 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      // Unlike the other setters, this compares the raw field, which may be null. Assigning "" to
-      // an unset name stores it, so ShouldSerialize turns true and an empty string is written.
-      // Assigning null clears it and raises a notification. The getter returns "" in both cases.
+      // This compares the raw field, which may be null. Assigning "" to an unset name stores it, so
+      // ShouldSerialize turns true and an empty string is written. Assigning null clears it and
+      // raises a notification. The getter returns "" in both cases.
       if (!string.Equals(this.__pbn__callback_command_name, value, global::System.StringComparison.Ordinal))
       {
         this.__pbn__callback_command_name = value;
@@ -837,7 +835,7 @@ public class SplitHouseholdDialog : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IE
     set
     {
       var __prev = this;
-      if (this.lock_preselected_sims != value)
+      if (this.__pbn__lock_preselected_sims != value)
       {
         this.__pbn__lock_preselected_sims = value;
         __prev.OnPropertyChanged("lock_preselected_sims");
@@ -896,15 +894,15 @@ public class OrganizationUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
   {
     get
     {
-      // An unset value reads as ADD, the enum's zero. Assigning ADD to an unset field leaves it
-      // unset, and a reader falls back to ADD.
+      // An unset value reads as ADD, the enum's zero. Assigning ADD to an unset field stores it, so
+      // it is written.
       return this.__pbn__update_type == null ? default : this.__pbn__update_type.Value;
     }
 
     set
     {
       var __prev = this;
-      if (this.update_type != value)
+      if (this.__pbn__update_type != value)
       {
         this.__pbn__update_type = value;
         __prev.OnPropertyChanged("update_type");
@@ -948,7 +946,7 @@ public class OrganizationUpdate : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
     set
     {
       var __prev = this;
-      if (this.is_enrolled != value)
+      if (this.__pbn__is_enrolled != value)
       {
         this.__pbn__is_enrolled = value;
         __prev.OnPropertyChanged("is_enrolled");

@@ -34,9 +34,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // The old value is read through the getter, so an unset field compares as 0;
-                // assigning 0 to an unset field changes nothing, and ShouldSerialize stays false.
-                var oldval = tutorial_id;
+                // The old value is read from the backing field, so an unset field compares as null;
+                // assigning 0 to an unset field stores it, and ShouldSerialize turns true.
+                var oldval = __pbn__tutorial_id;
                 if (oldval != value)
                 {
                     __pbn__tutorial_id = value;
@@ -125,7 +125,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = clan_id;
+                var oldval = __pbn__clan_id;
                 if (oldval != value)
                 {
                     __pbn__clan_id = value;
@@ -172,7 +172,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = update_type;
+                var oldval = __pbn__update_type;
                 if (oldval != value)
                 {
                     __pbn__update_type = value;
@@ -218,7 +218,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = clan_alliance_state;
+                var oldval = __pbn__clan_alliance_state;
                 if (oldval != value)
                 {
                     __pbn__clan_alliance_state = value;
@@ -311,7 +311,7 @@ namespace EA.Draneto.Network
             get { return __pbn__sim_id ?? default; }
             set
             {
-                var oldval = sim_id;
+                var oldval = __pbn__sim_id;
                 if (oldval != value)
                 {
                     __pbn__sim_id = value;
@@ -335,12 +335,12 @@ namespace EA.Draneto.Network
         [ProtoMember(2, IsRequired = false, Name = "value")]
         public float value
         {
-            // Reading through the property means a never-set value reads as 0, so setting 0 on a
-            // fresh message raises no notification and leaves the field unset and unserialized.
+            // A never-set value reads as 0 through the property; setting 0 on a fresh message still
+            // stores it, raises a notification and it is serialized.
             get { return __pbn__value ?? default; }
             set
             {
-                var oldval = this.value;
+                var oldval = this.__pbn__value;
                 // Float != treats NaN as unequal to itself, so assigning NaN again always
                 // notifies.
                 if (oldval != value)
@@ -380,7 +380,7 @@ namespace EA.Draneto.Network
             get { return __pbn__sim_id ?? default; }
             set
             {
-                var oldval = sim_id;
+                var oldval = __pbn__sim_id;
                 if (oldval != value)
                 {
                     __pbn__sim_id = value;
@@ -411,7 +411,7 @@ namespace EA.Draneto.Network
             get { return __pbn__reincarnation_count ?? default; }
             set
             {
-                var oldval = reincarnation_count;
+                var oldval = __pbn__reincarnation_count;
                 if (oldval != value)
                 {
                     __pbn__reincarnation_count = value;
@@ -452,7 +452,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = pivotal_moment_id;
+                var oldval = __pbn__pivotal_moment_id;
                 if (oldval != value)
                 {
                     __pbn__pivotal_moment_id = value;
@@ -478,13 +478,13 @@ namespace EA.Draneto.Network
         {
             get
             {
-                // An unset flag reads as false, so assigning false to a fresh message neither
-                // notifies nor marks the field present.
+                // An unset flag reads as false; assigning false to a fresh message notifies and
+                // marks the field present.
                 return __pbn__rewarded == null ? false : __pbn__rewarded.Value;
             }
             set
             {
-                var oldval = rewarded;
+                var oldval = __pbn__rewarded;
                 if (oldval != value)
                 {
                     __pbn__rewarded = value;
@@ -570,7 +570,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = day_trigger;
+                var oldval = __pbn__day_trigger;
                 if (oldval != value)
                 {
                     __pbn__day_trigger = value;
@@ -602,7 +602,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = disabled;
+                var oldval = __pbn__disabled;
                 if (oldval != value)
                 {
                     __pbn__disabled = value;
@@ -632,7 +632,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                var oldval = activation_trigger_id;
+                var oldval = __pbn__activation_trigger_id;
                 if (oldval != value)
                 {
                     __pbn__activation_trigger_id = value;

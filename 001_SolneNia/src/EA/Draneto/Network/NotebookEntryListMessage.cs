@@ -41,9 +41,9 @@ namespace EA.Draneto.Network
 			get => this.__pbn__item_count ?? 0U;
 			set
 			{
-				// The comparison is against the getter, so assigning 0 to an unset count leaves it
-				// unset and unwritten.
-				if (this.item_count == value)
+				// The comparison is against the backing field, so assigning 0 to an unset count
+				// stores it and it is written.
+				if (this.__pbn__item_count == value)
 					return;
 				this.__pbn__item_count = new uint?(value);
 				OnPropertyChanged();
@@ -62,7 +62,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__item_total ?? 0U;
 			set
 			{
-				if (this.item_total == value)
+				if (this.__pbn__item_total == value)
 					return;
 				this.__pbn__item_total = new uint?(value);
 				OnPropertyChanged();
@@ -111,7 +111,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__new_item ?? false;
 			set
 			{
-				if (this.new_item == value)
+				if (this.__pbn__new_item == value)
 					return;
 				this.__pbn__new_item = new bool?(value);
 				OnPropertyChanged();

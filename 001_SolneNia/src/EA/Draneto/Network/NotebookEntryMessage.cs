@@ -80,9 +80,8 @@ namespace EA.Draneto.Network
 			get => this.__pbn__new_entry ?? true;
 			set
 			{
-				// Assigning true to an unset field does nothing and it stays unwritten. Assigning
-				// false marks it set, so it gets written.
-				if (this.new_entry == value)
+				// Assigning true or false to an unset field stores it, so it gets written.
+				if (this.__pbn__new_entry == value)
 					return;
 				this.__pbn__new_entry = new bool?(value);
 				OnPropertyChanged();
@@ -131,7 +130,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__entry_id ?? 0U;
 			set
 			{
-				if (this.entry_id == value)
+				if (this.__pbn__entry_id == value)
 					return;
 				this.__pbn__entry_id = new uint?(value);
 				OnPropertyChanged();
@@ -154,7 +153,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__is_sortable ?? false;
 			set
 			{
-				if (this.is_sortable == value)
+				if (this.__pbn__is_sortable == value)
 					return;
 				this.__pbn__is_sortable = new bool?(value);
 				OnPropertyChanged();
@@ -173,7 +172,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__is_new_item_sortable ?? false;
 			set
 			{
-				if (this.is_new_item_sortable == value)
+				if (this.__pbn__is_new_item_sortable == value)
 					return;
 				this.__pbn__is_new_item_sortable = new bool?(value);
 				OnPropertyChanged();

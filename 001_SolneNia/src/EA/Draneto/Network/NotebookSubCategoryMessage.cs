@@ -73,9 +73,9 @@ namespace EA.Draneto.Network
 			get => this.__pbn__entry_type ?? NotebookSubCategoryMessage.NotebookEntryStyle.NOTEBOOK_EXPANDABLE;
 			set
 			{
-				// Setting NOTEBOOK_EXPANDABLE on an unset field changes nothing, so the field
-				// stays absent from the output.
-				if (this.entry_type == value)
+				// Setting NOTEBOOK_EXPANDABLE on an unset field stores it, so the field is in the
+				// output.
+				if (this.__pbn__entry_type == value)
 					return;
 				this.__pbn__entry_type = new NotebookSubCategoryMessage.NotebookEntryStyle?(value);
 				OnPropertyChanged();
@@ -94,8 +94,8 @@ namespace EA.Draneto.Network
 			get => this.__pbn__max_num_entries ?? 0U;
 			set
 			{
-				// An unset max_num_entries reads 0, and assigning 0 then leaves it unset.
-				if (this.max_num_entries == value)
+				// An unset max_num_entries reads 0; assigning 0 then stores it.
+				if (this.__pbn__max_num_entries == value)
 					return;
 				this.__pbn__max_num_entries = new uint?(value);
 				OnPropertyChanged();
@@ -120,7 +120,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__subcategory_id ?? 0U;
 			set
 			{
-				if (this.subcategory_id == value)
+				if (this.__pbn__subcategory_id == value)
 					return;
 				this.__pbn__subcategory_id = new uint?(value);
 				OnPropertyChanged();
@@ -139,7 +139,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__is_sortable ?? false;
 			set
 			{
-				if (this.is_sortable == value)
+				if (this.__pbn__is_sortable == value)
 					return;
 				this.__pbn__is_sortable = new bool?(value);
 				OnPropertyChanged();
@@ -158,7 +158,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__is_new_entry_sortable ?? false;
 			set
 			{
-				if (this.is_new_entry_sortable == value)
+				if (this.__pbn__is_new_entry_sortable == value)
 					return;
 				this.__pbn__is_new_entry_sortable = new bool?(value);
 				OnPropertyChanged();

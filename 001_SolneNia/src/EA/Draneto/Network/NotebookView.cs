@@ -29,7 +29,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__selected_category_index ?? 0U;
 			set
 			{
-				if (this.selected_category_index == value)
+				if (this.__pbn__selected_category_index == value)
 					return;
 				this.__pbn__selected_category_index = new uint?(value);
 				OnPropertyChanged();
@@ -48,7 +48,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__selected_subcategory_index ?? 0U;
 			set
 			{
-				if (this.selected_subcategory_index == value)
+				if (this.__pbn__selected_subcategory_index == value)
 					return;
 				this.__pbn__selected_subcategory_index = new uint?(value);
 				OnPropertyChanged();

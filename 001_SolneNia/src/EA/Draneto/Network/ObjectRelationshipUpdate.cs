@@ -21,11 +21,11 @@ namespace EA.Draneto.Network
 		public ObjectRelationshipUpdate.UpdateType type
 		{
 			// An unset type reads TYPE_UPDATE (1), not the enum's zero, TYPE_START. Assigning
-			// TYPE_UPDATE to an unset field leaves it unwritten.
+			// TYPE_UPDATE to an unset field stores it, so it is written.
 			get => this.__pbn__type ?? ObjectRelationshipUpdate.UpdateType.TYPE_UPDATE;
 			set
 			{
-				if (this.type == value)
+				if (this.__pbn__type == value)
 					return;
 				this.__pbn__type = new ObjectRelationshipUpdate.UpdateType?(value);
 				OnPropertyChanged();
@@ -44,7 +44,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__target_id ?? 0UL;
 			set
 			{
-				if (this.target_id == value)
+				if (this.__pbn__target_id == value)
 					return;
 				this.__pbn__target_id = new ulong?(value);
 				OnPropertyChanged();
@@ -63,7 +63,7 @@ namespace EA.Draneto.Network
 			get => this.__pbn__value ?? 0.0f;
 			set
 			{
-				if (this.value == value)
+				if (this.__pbn__value == value)
 					return;
 				this.__pbn__value = new float?(value);
 				OnPropertyChanged();

@@ -51,10 +51,9 @@ namespace EA.Draneto.Network
             get => _Style ?? BookDisplayStyle.DEFAULT;
             set
             {
-                // Compares through the getter, so assigning DEFAULT to an unset style returns
-                // here. The backing field stays null, no change is raised and the field stays
-                // absent; it becomes present only once a different value has been stored.
-                if (style == value)
+                // Compares the backing field, so assigning DEFAULT to an unset style stores it,
+                // raises a change and makes the field present.
+                if (_Style == value)
                 {
                     return;
                 }
@@ -87,11 +86,10 @@ namespace EA.Draneto.Network
             get { return _Context ?? ""; }
             set
             {
-                // Unlike the value-type setters, this compares the backing field rather than the
-                // getter. Assigning "" to an unset context stores it, raises a change and makes
-                // the field present. Assigning null to a set context clears presence and also
-                // notifies. Ordinal comparison is case-sensitive, so "Abc" to "abc" counts as a
-                // change.
+                // This compares the backing field rather than the getter. Assigning "" to an unset
+                // context stores it, raises a change and makes the field present. Assigning null to
+                // a set context clears presence and also notifies. Ordinal comparison is
+                // case-sensitive, so "Abc" to "abc" counts as a change.
                 if (string.Equals(_Context, value, global::System.StringComparison.Ordinal))
                 {
                     return;
@@ -157,9 +155,8 @@ namespace EA.Draneto.Network
             get => _First_Page_index ?? 0u;
             set
             {
-                // Assigning 0 to an unset index returns here, so it stays absent rather than
-                // becoming an explicit 0.
-                if (first_page_index == value)
+                // Assigning 0 to an unset index stores it, so it becomes an explicit 0.
+                if (_First_Page_index == value)
                 {
                     return;
                 }
@@ -246,7 +243,7 @@ namespace EA.Draneto.Network
             get => _Progress ?? 0u;
             set
             {
-                if (progress == value)
+                if (_Progress == value)
                 {
                     return;
                 }
@@ -352,7 +349,7 @@ namespace EA.Draneto.Network
             get => _Id ?? 0;
             set
             {
-                if (id == value)
+                if (_Id == value)
                 {
                     return;
                 }
@@ -484,12 +481,12 @@ namespace EA.Draneto.Network
         [DefaultValue(BookCategoryDisplayType.DEFAULT)]
         public BookCategoryDisplayType category_type
         {
-            // Reads as DEFAULT when unset; assigning DEFAULT then is a no-op and leaves the field
-            // absent.
+            // Reads as DEFAULT when unset; assigning DEFAULT then stores it and makes the field
+            // present.
             get => _Category_Type ?? BookCategoryDisplayType.DEFAULT;
             set
             {
-                if (category_type == value)
+                if (_Category_Type == value)
                 {
                     return;
                 }
@@ -513,11 +510,11 @@ namespace EA.Draneto.Network
         public uint status_flags
         {
             // Flags read as 0 when unset; as with the other value fields, writing 0 to an unset
-            // field does not make it present.
+            // field makes it present.
             get => _Status_Flags ?? 0u;
             set
             {
-                if (status_flags == value)
+                if (_Status_Flags == value)
                 {
                     return;
                 }
@@ -579,8 +576,8 @@ namespace EA.Draneto.Network
             get => _Type ?? BookPageType.BLANK;
             set
             {
-                // Assigning BLANK to an unset type returns here and keeps it absent.
-                if (type == value)
+                // Assigning BLANK to an unset type stores it, so it is present.
+                if (_Type == value)
                 {
                     return;
                 }
@@ -661,7 +658,7 @@ namespace EA.Draneto.Network
             get => _Category_Type ?? BookCategoryDisplayType.DEFAULT;
             set
             {
-                if (category_type == value)
+                if (_Category_Type == value)
                 {
                     return;
                 }
@@ -714,7 +711,7 @@ namespace EA.Draneto.Network
             get => _First_Page_index ?? 0u;
             set
             {
-                if (first_page_index == value)
+                if (_First_Page_index == value)
                 {
                     return;
                 }

@@ -76,11 +76,10 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      // The comparison is against the getter's value, not the backing field. Assigning the default
-      // to an unset field is therefore a no-op and leaves it unset. For example, on a fresh row
-      // `object_id = 0` stores nothing and raises nothing, while `object_id = 7` stores 7 and
-      // notifies.
-      if (this.object_id == value)
+      // The comparison is against the backing field, not the getter's value. Assigning the default
+      // to an unset field therefore stores it. For example, on a fresh row `object_id = 0` stores 0
+      // and notifies, as `object_id = 7` stores 7 and notifies.
+      if (this.__pbn__object_id == value)
         return;
       this.__pbn__object_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (object_id));
@@ -89,8 +88,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
 
   /// <summary>
   /// protobuf-net finds ShouldSerialize{member} by name and writes the field only when this returns
-  /// true. A field explicitly set to a non-default value is always written, even if it is later set
-  /// back to the default.
+  /// true. A field explicitly set to any value, the default included, is written.
   /// </summary>
   public bool ShouldSerializeobject_id() => this.__pbn__object_id.HasValue;
 
@@ -113,7 +111,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.def_id == value)
+      if (this.__pbn__def_id == value)
         return;
       this.__pbn__def_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (def_id));
@@ -137,7 +135,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.count == value)
+      if (this.__pbn__count == value)
         return;
       this.__pbn__count = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (count));
@@ -187,9 +185,9 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      // On a fresh row, assigning true is swallowed here because the getter already reads true.
-      // Only false gets stored, and afterwards true is stored explicitly.
-      if (this.use_catalog_product_thumbnails == value)
+      // On a fresh row, assigning true is stored, although the getter already reads true; it is
+      // then written explicitly.
+      if (this.__pbn__use_catalog_product_thumbnails == value)
         return;
       this.__pbn__use_catalog_product_thumbnails = new bool?(value);
       btsLocal.OnPropertyChanged(nameof (use_catalog_product_thumbnails));
@@ -254,7 +252,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.object_picker_style == value)
+      if (this.__pbn__object_picker_style == value)
         return;
       this.__pbn__object_picker_style = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (object_picker_style));
@@ -281,7 +279,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.cost == value)
+      if (this.__pbn__cost == value)
         return;
       this.__pbn__cost = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (cost));
@@ -305,7 +303,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.discounted_cost == value)
+      if (this.__pbn__discounted_cost == value)
         return;
       this.__pbn__discounted_cost = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (discounted_cost));
@@ -336,7 +334,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.use_cas_catalog_product_thumbnails == value)
+      if (this.__pbn__use_cas_catalog_product_thumbnails == value)
         return;
       this.__pbn__use_cas_catalog_product_thumbnails = new bool?(value);
       btsLocal.OnPropertyChanged(nameof (use_cas_catalog_product_thumbnails));
@@ -366,7 +364,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.cas_catalog_gender == value)
+      if (this.__pbn__cas_catalog_gender == value)
         return;
       this.__pbn__cas_catalog_gender = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (cas_catalog_gender));
@@ -398,7 +396,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.owner_sim_id == value)
+      if (this.__pbn__owner_sim_id == value)
         return;
       this.__pbn__owner_sim_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (owner_sim_id));
@@ -422,7 +420,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.is_new == value)
+      if (this.__pbn__is_new == value)
         return;
       this.__pbn__is_new = new bool?(value);
       btsLocal.OnPropertyChanged(nameof (is_new));
@@ -446,7 +444,7 @@ public class ObjectPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       ObjectPickerRowData btsLocal = this;
-      if (this.target_sim_id == value)
+      if (this.__pbn__target_sim_id == value)
         return;
       this.__pbn__target_sim_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (target_sim_id));
@@ -515,7 +513,7 @@ public class OutfitPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       OutfitPickerRowData btsLocal = this;
-      if (this.outfit_sim_id == value)
+      if (this.__pbn__outfit_sim_id == value)
         return;
       this.__pbn__outfit_sim_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (outfit_sim_id));
@@ -539,7 +537,7 @@ public class OutfitPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       OutfitPickerRowData btsLocal = this;
-      if (this.outfit_category == value)
+      if (this.__pbn__outfit_category == value)
         return;
       this.__pbn__outfit_category = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (outfit_category));
@@ -563,7 +561,7 @@ public class OutfitPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       OutfitPickerRowData btsLocal = this;
-      if (this.outfit_index == value)
+      if (this.__pbn__outfit_index == value)
         return;
       this.__pbn__outfit_index = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (outfit_index));
@@ -630,7 +628,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.def_id == value)
+      if (this.__pbn__def_id == value)
         return;
       this.__pbn__def_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (def_id));
@@ -654,7 +652,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.num_owned == value)
+      if (this.__pbn__num_owned == value)
         return;
       this.__pbn__num_owned = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (num_owned));
@@ -687,8 +685,8 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
   }
 
   /// <summary>
-  /// An unset field reads -1. For example, a fresh row reads -1, and assigning -1 leaves it unset
-  /// and unwritten. Assigning 5 stores 5, and Resetnum_available makes it read -1 again.
+  /// An unset field reads -1. For example, a fresh row reads -1; assigning -1 or 5 stores that
+  /// value, and Resetnum_available makes the field unset again, reading -1.
   /// </summary>
   [ProtoMember(5)]
   [DefaultValue(-1)]
@@ -702,7 +700,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.num_available == value)
+      if (this.__pbn__num_available == value)
         return;
       this.__pbn__num_available = new int?(value);
       btsLocal.OnPropertyChanged(nameof (num_available));
@@ -731,7 +729,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.object_id == value)
+      if (this.__pbn__object_id == value)
         return;
       this.__pbn__object_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (object_id));
@@ -761,7 +759,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.custom_price == value)
+      if (this.__pbn__custom_price == value)
         return;
       this.__pbn__custom_price = new int?(value);
       btsLocal.OnPropertyChanged(nameof (custom_price));
@@ -786,7 +784,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.is_discounted == value)
+      if (this.__pbn__is_discounted == value)
         return;
       this.__pbn__is_discounted = new bool?(value);
       btsLocal.OnPropertyChanged(nameof (is_discounted));
@@ -800,7 +798,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
 
   
   /// <summary>
-  /// An unset field reads -1. Assigning -1 to an unset field stores nothing.
+  /// An unset field reads -1. Assigning -1 to an unset field stores it.
   /// </summary>
   [ProtoMember(9)]
   [DefaultValue(-1)]
@@ -814,7 +812,7 @@ public class PurchasePickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       PurchasePickerRowData btsLocal = this;
-      if (this.prediscounted_price == value)
+      if (this.__pbn__prediscounted_price == value)
         return;
       this.__pbn__prediscounted_price = new int?(value);
       btsLocal.OnPropertyChanged(nameof (prediscounted_price));
@@ -953,7 +951,7 @@ public class OddJobPickerRowData : BRADATOProtoBuf, IExtensible
     set
     {
       OddJobPickerRowData btsLocal = this;
-      if (this.customer_id == value)
+      if (this.__pbn__customer_id == value)
         return;
       this.__pbn__customer_id = new ulong?(value);
       btsLocal.OnPropertyChanged(nameof (customer_id));
@@ -1113,7 +1111,7 @@ public class OddJobPickerData : BRADATOProtoBuf, IExtensible
     set
     {
       OddJobPickerData btsLocal = this;
-      if (this.star_ranking == value)
+      if (this.__pbn__star_ranking == value)
         return;
       this.__pbn__star_ranking = new uint?(value);
       btsLocal.OnPropertyChanged(nameof (star_ranking));
@@ -1144,8 +1142,8 @@ public class OddJobPickerData : BRADATOProtoBuf, IExtensible
   }
 
   /// <summary>
-  /// This property carries no DefaultValue attribute, but the getter still reads false when unset,
-  /// so assigning false to a fresh instance stores nothing.
+  /// This property carries no DefaultValue attribute, but the getter still reads false when unset;
+  /// assigning false to a fresh instance stores it.
   /// </summary>
   [ProtoMember(4)]
   public bool hide_star_rating
@@ -1158,7 +1156,7 @@ public class OddJobPickerData : BRADATOProtoBuf, IExtensible
     set
     {
       OddJobPickerData btsLocal = this;
-      if (this.hide_star_rating == value)
+      if (this.__pbn__hide_star_rating == value)
         return;
       this.__pbn__hide_star_rating = new bool?(value);
       btsLocal.OnPropertyChanged(nameof (hide_star_rating));

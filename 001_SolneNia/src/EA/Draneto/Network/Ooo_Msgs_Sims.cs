@@ -75,10 +75,10 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id ?? default(ulong);
             set
             {
-                // The check goes through the getter, which yields 0 while the field is unset. So
-                // assigning 0 to an unset sim_id returns here: the field stays unset, raises no
-                // notification and is not written.
-                if (sim_id == value)
+                // The check reads the backing field, not the getter that yields 0 while the field
+                // is unset. So assigning 0 to an unset sim_id stores it: a notification is raised
+                // and it is written.
+                if (__pbn__sim_id == value)
                     return;
                 __pbn__sim_id = value;
                 OnPropertyChanged(nameof(sim_id));
@@ -119,7 +119,7 @@ namespace EA.Draneto.Network
             get => __pbn__icon_sim_id ?? default(ulong);
             set
             {
-                if (icon_sim_id == value)
+                if (__pbn__icon_sim_id == value)
                     return;
                 __pbn__icon_sim_id = value;
                 OnPropertyChanged(nameof(icon_sim_id));
@@ -153,10 +153,9 @@ namespace EA.Draneto.Network
             get => __pbn__type ?? BalloonType.THOUGHT_TYPE;
             set
             {
-                // Because the getter falls back to THOUGHT_TYPE, assigning THOUGHT_TYPE to an
-                // unset field leaves it unset and unwritten. A reader then sees the same value
-                // through its own default.
-                if (type == value)
+                // The getter falls back to THOUGHT_TYPE; assigning THOUGHT_TYPE to an unset field
+                // stores it, so it is written.
+                if (__pbn__type == value)
                     return;
                 __pbn__type = value;
                 OnPropertyChanged(nameof(type));
@@ -172,7 +171,7 @@ namespace EA.Draneto.Network
             get => __pbn__priority ?? BalloonPriority.MOTIVE_FAILURE_PRIORITY;
             set
             {
-                if (priority == value)
+                if (__pbn__priority == value)
                     return;
                 __pbn__priority = value;
                 OnPropertyChanged(nameof(priority));
@@ -193,7 +192,7 @@ namespace EA.Draneto.Network
             {
                 // NaN never compares equal to itself. So assigning NaN always stores it and raises
                 // a notification, even when the field already holds NaN.
-                if (duration == value)
+                if (__pbn__duration == value)
                     return;
                 __pbn__duration = value;
                 OnPropertyChanged(nameof(duration));
@@ -277,7 +276,7 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id ?? default(ulong);
             set
             {
-                if (sim_id == value)
+                if (__pbn__sim_id == value)
                     return;
                 __pbn__sim_id = value;
                 OnPropertyChanged(nameof(sim_id));
@@ -293,7 +292,7 @@ namespace EA.Draneto.Network
             get => __pbn__obj_id ?? default(ulong);
             set
             {
-                if (obj_id == value)
+                if (__pbn__obj_id == value)
                     return;
                 __pbn__obj_id = value;
                 OnPropertyChanged(nameof(obj_id));
@@ -313,7 +312,7 @@ namespace EA.Draneto.Network
             get => __pbn__bone ?? default(uint);
             set
             {
-                if (bone == value)
+                if (__pbn__bone == value)
                     return;
                 __pbn__bone = value;
                 OnPropertyChanged(nameof(bone));
@@ -398,7 +397,7 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id ?? default(ulong);
             set
             {
-                if (sim_id == value)
+                if (__pbn__sim_id == value)
                     return;
                 __pbn__sim_id = value;
                 OnPropertyChanged(nameof(sim_id));
@@ -428,7 +427,7 @@ namespace EA.Draneto.Network
             get => __pbn__timeout ?? default(ulong);
             set
             {
-                if (timeout == value)
+                if (__pbn__timeout == value)
                     return;
                 __pbn__timeout = value;
                 OnPropertyChanged(nameof(timeout));
@@ -444,7 +443,7 @@ namespace EA.Draneto.Network
             get => __pbn__is_mood_buff ?? default(bool);
             set
             {
-                if (is_mood_buff == value)
+                if (__pbn__is_mood_buff == value)
                     return;
                 __pbn__is_mood_buff = value;
                 OnPropertyChanged(nameof(is_mood_buff));
@@ -460,7 +459,7 @@ namespace EA.Draneto.Network
             get => __pbn__buff_progress ?? BuffProgressArrow.BUFF_PROGRESS_NONE;
             set
             {
-                if (buff_progress == value)
+                if (__pbn__buff_progress == value)
                     return;
                 __pbn__buff_progress = value;
                 OnPropertyChanged(nameof(buff_progress));
@@ -480,7 +479,7 @@ namespace EA.Draneto.Network
             get => __pbn__commodity_guid ?? default(ulong);
             set
             {
-                if (commodity_guid == value)
+                if (__pbn__commodity_guid == value)
                     return;
                 __pbn__commodity_guid = value;
                 OnPropertyChanged(nameof(commodity_guid));
@@ -491,8 +490,8 @@ namespace EA.Draneto.Network
 
         private float? __pbn__rate_multiplier;
         /// <summary>
-        /// An unset multiplier reads as 1, not 0. Assigning 1f while unset therefore changes
-        /// nothing and writes nothing, whereas assigning 0f marks the field set and writes it.
+        /// An unset multiplier reads as 1, not 0. Assigning 1f or 0f while unset marks the field
+        /// set and writes it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"rate_multiplier", DataFormat = global::ProtoBuf.DataFormat.FixedSize), global::System.ComponentModel.DefaultValue(1f)]
         public float rate_multiplier
@@ -500,7 +499,7 @@ namespace EA.Draneto.Network
             get => __pbn__rate_multiplier ?? 1f;
             set
             {
-                if (rate_multiplier == value)
+                if (__pbn__rate_multiplier == value)
                     return;
                 __pbn__rate_multiplier = value;
                 OnPropertyChanged(nameof(rate_multiplier));
@@ -528,7 +527,7 @@ namespace EA.Draneto.Network
             get => __pbn__mood_type_override ?? default(ulong);
             set
             {
-                if (mood_type_override == value)
+                if (__pbn__mood_type_override == value)
                     return;
                 __pbn__mood_type_override = value;
                 OnPropertyChanged(nameof(mood_type_override));
@@ -544,7 +543,7 @@ namespace EA.Draneto.Network
             get => __pbn__transition_into_buff_id ?? default(ulong);
             set
             {
-                if (transition_into_buff_id == value)
+                if (__pbn__transition_into_buff_id == value)
                     return;
                 __pbn__transition_into_buff_id = value;
                 OnPropertyChanged(nameof(transition_into_buff_id));
@@ -560,7 +559,7 @@ namespace EA.Draneto.Network
             get => __pbn__update_type ?? default(uint);
             set
             {
-                if (update_type == value)
+                if (__pbn__update_type == value)
                     return;
                 __pbn__update_type = value;
                 OnPropertyChanged(nameof(update_type));
@@ -576,7 +575,7 @@ namespace EA.Draneto.Network
             get => __pbn__display_type ?? BuffDisplayType.DEFAULT;
             set
             {
-                if (display_type == value)
+                if (__pbn__display_type == value)
                     return;
                 __pbn__display_type = value;
                 OnPropertyChanged(nameof(display_type));
@@ -636,7 +635,7 @@ namespace EA.Draneto.Network
             get => __pbn__commodity_guid ?? default(ulong);
             set
             {
-                if (commodity_guid == value)
+                if (__pbn__commodity_guid == value)
                     return;
                 __pbn__commodity_guid = value;
                 OnPropertyChanged(nameof(commodity_guid));
@@ -783,7 +782,7 @@ namespace EA.Draneto.Network
             get => __pbn__timeout ?? default(ulong);
             set
             {
-                if (timeout == value)
+                if (__pbn__timeout == value)
                     return;
                 __pbn__timeout = value;
                 OnPropertyChanged(nameof(timeout));
@@ -799,7 +798,7 @@ namespace EA.Draneto.Network
             get => __pbn__memory_id ?? default(ulong);
             set
             {
-                if (memory_id == value)
+                if (__pbn__memory_id == value)
                     return;
                 __pbn__memory_id = value;
                 OnPropertyChanged(nameof(memory_id));
@@ -830,9 +829,8 @@ namespace EA.Draneto.Network
             get => __pbn__amount ?? default(int);
             set
             {
-                // Assigning 0 to an unset amount is ignored, so an explicit zero is only sent if
-                // the field was already set to some other value first.
-                if (amount == value)
+                // Assigning 0 to an unset amount stores it, so an explicit zero is sent.
+                if (__pbn__amount == value)
                     return;
                 __pbn__amount = value;
                 OnPropertyChanged(nameof(amount));

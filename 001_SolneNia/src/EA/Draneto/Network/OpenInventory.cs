@@ -36,7 +36,7 @@ public class OpenInventory : BRADATOProtoBuf, IExtensible
 		set
 		{
 			OpenInventory openInventory = this;
-			if (object_id != value)
+			if (__pbn__object_id != value)
 			{
 				__pbn__object_id = value;
 				openInventory.OnPropertyChanged("object_id");
@@ -56,7 +56,7 @@ public class OpenInventory : BRADATOProtoBuf, IExtensible
 
 	/// <summary>
 	/// The declared default matches the enum's 0, so the getter default agrees with it. Assigning
-	/// TYPE_OBJECT to an unset field leaves it unset.
+	/// TYPE_OBJECT to an unset field stores it.
 	/// </summary>
 	[ProtoMember(2)]
 	[DefaultValue(InventoryItemUpdate.InventoryType.TYPE_OBJECT)]
@@ -69,7 +69,7 @@ public class OpenInventory : BRADATOProtoBuf, IExtensible
 		set
 		{
 			OpenInventory openInventory = this;
-			if (inventory_type != value)
+			if (__pbn__inventory_type != value)
 			{
 				__pbn__inventory_type = value;
 				openInventory.OnPropertyChanged("inventory_type");
@@ -97,7 +97,7 @@ public class OpenInventory : BRADATOProtoBuf, IExtensible
 		set
 		{
 			OpenInventory openInventory = this;
-			if (inventory_id != value)
+			if (__pbn__inventory_id != value)
 			{
 				__pbn__inventory_id = value;
 				openInventory.OnPropertyChanged("inventory_id");
@@ -125,9 +125,8 @@ public class OpenInventory : BRADATOProtoBuf, IExtensible
 		set
 		{
 			OpenInventory openInventory = this;
-			// Assigning false first keeps the field absent. An explicit false is recorded only
-			// after a true has been assigned.
-			if (sim_only != value)
+			// Assigning false to an unset field stores it, so an explicit false is recorded.
+			if (__pbn__sim_only != value)
 			{
 				__pbn__sim_only = value;
 				openInventory.OnPropertyChanged("sim_only");

@@ -38,9 +38,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				OpenInventoryWithPreselectedFilters bradaToProtoBuf = this;
-				// An assignment equal to the current value neither marks the field as set nor
-				// raises a change event, so setting 0 on an unset field leaves it unsent.
-				if (object_id != value)
+				// An assignment equal to the stored value raises no change event; setting 0 on an
+				// unset field stores it, so it is sent.
+				if (__pbn__object_id != value)
 				{
 					__pbn__object_id = value;
 					bradaToProtoBuf.OnPropertyChanged("object_id");
@@ -76,7 +76,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				OpenInventoryWithPreselectedFilters bradaToProtoBuf = this;
-				if (inventory_type != value)
+				if (__pbn__inventory_type != value)
 				{
 					__pbn__inventory_type = value;
 					bradaToProtoBuf.OnPropertyChanged("inventory_type");
@@ -104,7 +104,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				OpenInventoryWithPreselectedFilters bradaToProtoBuf = this;
-				if (inventory_id != value)
+				if (__pbn__inventory_id != value)
 				{
 					__pbn__inventory_id = value;
 					bradaToProtoBuf.OnPropertyChanged("inventory_id");
@@ -132,7 +132,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				OpenInventoryWithPreselectedFilters bradaToProtoBuf = this;
-				if (filter_tag != value)
+				if (__pbn__filter_tag != value)
 				{
 					__pbn__filter_tag = value;
 					bradaToProtoBuf.OnPropertyChanged("filter_tag");

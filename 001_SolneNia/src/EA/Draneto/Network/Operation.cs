@@ -69,10 +69,9 @@ namespace EA.Draneto.Network
         public MessageTypes data_context {
             get => __pbn__data_context ?? default;
             set {
-                // The comparison goes through the getter. Assigning default(MessageTypes) while
-                // the field is unset returns early, so the backing stays null and the field is
-                // still left out of the output.
-                if (data_context == value)
+                // The comparison reads the backing field. Assigning default(MessageTypes) while the
+                // field is unset stores it, so the field is written.
+                if (__pbn__data_context == value)
                     return;
                 this.__pbn__data_context = value;
                 OnPropertyChanged(nameof(data_context));
@@ -94,10 +93,9 @@ namespace EA.Draneto.Network
         public uint primary_channel_mask_override {
             get => __pbn__primary_channel_mask_override ?? default;
             set {
-                // The comparison goes through the getter, so assigning 0 to an unset override
-                // leaves it null and nothing is written. Once any value is stored, assigning 0
-                // stores 0 and the field is written.
-                if (primary_channel_mask_override == value)
+                // The comparison reads the backing field, so assigning 0 to an unset override
+                // stores it and the field is written.
+                if (__pbn__primary_channel_mask_override == value)
                     return;
                 this.__pbn__primary_channel_mask_override = value;
                 OnPropertyChanged(nameof(primary_channel_mask_override));
@@ -625,10 +623,9 @@ namespace EA.Draneto.Network
             // true.
             get => __pbn__visible_to_automation ?? true;
             set {
-                // The getter reports true while unset, so assigning true at that point does
-                // nothing and the field stays absent. Assigning false stores it, and it is then
-                // written.
-                if (visible_to_automation == value)
+                // The getter reports true while unset; assigning true or false at that point stores
+                // it, and it is then written.
+                if (__pbn__visible_to_automation == value)
                     return;
                 this.__pbn__visible_to_automation = value;
                 OnPropertyChanged(nameof(visible_to_automation));
@@ -646,9 +643,8 @@ namespace EA.Draneto.Network
         public bool notify_on_load {
             get => __pbn__notify_on_load ?? default;
             set {
-                // Assigning false to an unset flag returns early, so the field stays absent from
-                // the output until true has been stored once.
-                if (notify_on_load == value)
+                // Assigning false to an unset flag stores it, so the field is written.
+                if (__pbn__notify_on_load == value)
                     return;
                 this.__pbn__notify_on_load = value;
                 OnPropertyChanged(nameof(notify_on_load));
@@ -660,8 +656,8 @@ namespace EA.Draneto.Network
 
     }
     /// <summary>
-    /// Carries a single optional replacement ID. It is left out of the output until a nonzero value
-    /// has been stored.
+    /// Carries a single optional replacement ID. It is left out of the output until a value has
+    /// been stored.
     /// </summary>
     [global::ProtoBuf.ProtoContract()]
     public class ObjectReplace : SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -678,7 +674,7 @@ namespace EA.Draneto.Network
         public ulong replacement_id {
             get => __pbn__replacement_id ?? default;
             set {
-                if (replacement_id == value)
+                if (__pbn__replacement_id == value)
                     return;
                 this.__pbn__replacement_id = value;
                 OnPropertyChanged(nameof(replacement_id));

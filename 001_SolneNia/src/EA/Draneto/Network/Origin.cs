@@ -107,9 +107,9 @@ namespace EA.Draneto.Network
         set
         {
           PlayerInfo pbn = this;
-          // Compares against the getter, not the raw field. Assigning the default to an unset
-          // value is therefore ignored, and the value stays unset and unserialized.
-          if (presence != value)
+          // Compares the raw field, not the getter. Assigning the default to an unset value
+          // therefore stores it, so it is serialized.
+          if (__pbn__presence != value)
           {
             __pbn__presence = value;
             pbn.OnPropertyChanged(nameof(presence));
@@ -149,9 +149,9 @@ namespace EA.Draneto.Network
         set
         {
           PlayerInfo pbn = this;
-          // For example, setting NucleusId to 0 on a new entry leaves it unset, so no tag 9 is
-          // written. Setting it to 5 and then 0 stores an explicit 0, which is written.
-          if (NucleusId != value)
+          // For example, setting NucleusId to 0 on a new entry stores an explicit 0, so tag 9 is
+          // written.
+          if (__pbn__NucleusId != value)
           {
             __pbn__NucleusId = value;
             pbn.OnPropertyChanged(nameof(NucleusId));
@@ -187,7 +187,7 @@ namespace EA.Draneto.Network
         set
         {
           PlayerInfo pbn = this;
-          if (exclude_reported != value)
+          if (__pbn__exclude_reported != value)
           {
             __pbn__exclude_reported = value;
             pbn.OnPropertyChanged(nameof(exclude_reported));
@@ -205,7 +205,7 @@ namespace EA.Draneto.Network
         set
         {
           PlayerInfo pbn = this;
-          if (IsUserBlocked != value)
+          if (__pbn__IsUserBlocked != value)
           {
             __pbn__IsUserBlocked = value;
             pbn.OnPropertyChanged(nameof(IsUserBlocked));
@@ -246,8 +246,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialInviteResponseMessage sim = this;
-        // Unlike the numeric setters, this compares the raw field, so an explicit "" still counts
-        // as set.
+        // This compares the raw field, so an explicit "" still counts as set.
         if (!string.Equals(__pbn__invitationid, value, StringComparison.Ordinal))
         {
           __pbn__invitationid = value;
@@ -266,7 +265,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialInviteResponseMessage sim = this;
-        if (invitationtype != value)
+        if (__pbn__invitationtype != value)
         {
           __pbn__invitationtype = value;
           sim.OnPropertyChanged(nameof(invitationtype));
@@ -284,7 +283,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialInviteResponseMessage sim = this;
-        if (inviternucleusid != value)
+        if (__pbn__inviternucleusid != value)
         {
           __pbn__inviternucleusid = value;
           sim.OnPropertyChanged(nameof(inviternucleusid));
@@ -302,7 +301,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialInviteResponseMessage sim = this;
-        if (accepternucleusid != value)
+        if (__pbn__accepternucleusid != value)
         {
           __pbn__accepternucleusid = value;
           sim.OnPropertyChanged(nameof(accepternucleusid));
@@ -324,7 +323,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialInviteResponseMessage sim = this;
-        if (actionSuccess != value)
+        if (__pbn__actionSuccess != value)
         {
           __pbn__actionSuccess = value;
           sim.OnPropertyChanged(nameof(actionSuccess));
@@ -344,8 +343,8 @@ namespace EA.Draneto.Network
   }
 
   /// <summary>
-  /// Friend-list request. Every id reads as 0 while unset, and assigning 0 to an unset id leaves it
-  /// unset, so a zero id is never written unless it replaced a non-zero value.
+  /// Friend-list request. Every id reads as 0 while unset; assigning 0 to an unset id stores it, so
+  /// a zero id is written.
   /// </summary>
   [ProtoContract]
   public class SocialFriendListRequestMessage : BRADATOProtoBuf, IExtensible
@@ -364,7 +363,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialFriendListRequestMessage flrm = this;
-        if (account_id != value)
+        if (__pbn__account_id != value)
         {
           __pbn__account_id = value;
           flrm.OnPropertyChanged(nameof(account_id));
@@ -382,7 +381,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialFriendListRequestMessage flrm = this;
-        if (friend_id != value)
+        if (__pbn__friend_id != value)
         {
           __pbn__friend_id = value;
           flrm.OnPropertyChanged(nameof(friend_id));
@@ -436,7 +435,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialFriendListRequestMessage flrm = this;
-        if (reply_proxy_id != value)
+        if (__pbn__reply_proxy_id != value)
         {
           __pbn__reply_proxy_id = value;
           flrm.OnPropertyChanged(nameof(reply_proxy_id));
@@ -474,7 +473,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialRequestNucleusIdFromPersona pbn = this;
-        if (requestid != value)
+        if (__pbn__requestid != value)
         {
           __pbn__requestid = value;
           pbn.OnPropertyChanged(nameof(requestid));
@@ -510,7 +509,7 @@ namespace EA.Draneto.Network
       set
       {
         SocialRequestNucleusIdFromPersona pbn = this;
-        if (message_id != value)
+        if (__pbn__message_id != value)
         {
           __pbn__message_id = value;
           pbn.OnPropertyChanged(nameof(message_id));

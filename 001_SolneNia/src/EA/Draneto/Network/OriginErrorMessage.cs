@@ -23,9 +23,9 @@ namespace EA.Draneto.Network
       set
       {
         OriginErrorMessage err = this;
-        // Compares against the getter, so assigning 0 to an unset code changes nothing and the
-        // code stays unserialized.
-        if ((err.errorcode == value)) return;
+        // Compares the backing field, so assigning 0 to an unset code stores it and the code is
+        // serialized.
+        if ((err.__pbn__errorcode == value)) return;
         err.__pbn__errorcode = value;
         err.OnPropertyChanged("errorcode");
       }

@@ -26,9 +26,9 @@ public class OwnedUniversityHousingLoad : BRADATOProtoBuf, IExtensible
         set
         {
             OwnedUniversityHousingLoad ownedUniversityHousingLoad;
-            // Compares against the getter, so an unset field reads as 0; assigning 0 while unset
-            // returns early and never marks the field as set.
-            if (zone_id == value)
+            // Compares the backing field; an unset field still reads as 0, but assigning 0 while
+            // unset stores it and marks the field as set.
+            if (__pbn__zone_id == value)
             {
                 return;
             }

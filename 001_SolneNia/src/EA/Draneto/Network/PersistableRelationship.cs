@@ -23,7 +23,7 @@ public class PersistableRelationship : BRADATOProtoBuf, IExtensible
     /// </summary>
     private ulong? _target_id;
     [ProtoMember(1, IsRequired = false)]
-    public ulong target_id { get => _target_id!.GetValueOrDefault(); set { if (target_id.Equals(value)) return; _target_id = value; OnPropertyChanged(nameof(target_id)); } }
+    public ulong target_id { get => _target_id!.GetValueOrDefault(); set { if (_target_id.Equals(value)) return; _target_id = value; OnPropertyChanged(nameof(target_id)); } }
     /// <summary>
     /// protobuf-net calls this to skip writing the field when it was never set.
     /// </summary>
@@ -41,7 +41,7 @@ public class PersistableRelationship : BRADATOProtoBuf, IExtensible
 
     private float? _value;
     [ProtoMember(2, IsRequired = false)]
-    public float value { get => _value!.GetValueOrDefault(); set { if (this.value == value) return; _value = value; OnPropertyChanged(nameof(value)); } }
+    public float value { get => _value!.GetValueOrDefault(); set { if (this._value == value) return; _value = value; OnPropertyChanged(nameof(value)); } }
     public bool ShouldSerializevalue()
     {
         return _value != null;

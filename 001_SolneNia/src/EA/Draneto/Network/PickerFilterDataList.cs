@@ -30,9 +30,9 @@ namespace EA.Draneto.Network
             get => __pbn__use_dropdown_filter ?? default;
             set
             {
-                // Compares the defaulted getter: assigning 0 to an unset field returns early, so
-                // the field stays unset and is not written.
-                if (use_dropdown_filter == value)
+                // Compares the backing field: assigning 0 to an unset field stores it, so it is
+                // written.
+                if (__pbn__use_dropdown_filter == value)
                     return;
                 __pbn__use_dropdown_filter = value;
                 OnPropertyChanged("use_dropdown_filter");
@@ -53,9 +53,8 @@ namespace EA.Draneto.Network
             get => __pbn__add_all_category ?? default;
             set
             {
-                // Assigning false to an unset flag does not mark it set, so the flag stays absent
-                // from the output.
-                if (add_all_category == value)
+                // Assigning false to an unset flag marks it set, so the flag is written.
+                if (__pbn__add_all_category == value)
                     return;
                 __pbn__add_all_category = value;
                 OnPropertyChanged("add_all_category");
@@ -72,7 +71,7 @@ namespace EA.Draneto.Network
             get => __pbn__sort_filter_categories ?? default;
             set
             {
-                if (sort_filter_categories == value)
+                if (__pbn__sort_filter_categories == value)
                     return;
                 __pbn__sort_filter_categories = value;
                 OnPropertyChanged("sort_filter_categories");
@@ -89,7 +88,7 @@ namespace EA.Draneto.Network
             get => __pbn__remove_empty_filter_categories ?? default;
             set
             {
-                if (remove_empty_filter_categories == value)
+                if (__pbn__remove_empty_filter_categories == value)
                     return;
                 __pbn__remove_empty_filter_categories = value;
                 OnPropertyChanged("remove_empty_filter_categories");
@@ -106,7 +105,7 @@ namespace EA.Draneto.Network
             get => __pbn__use_sim_inventory_filter_categories ?? default;
             set
             {
-                if (use_sim_inventory_filter_categories == value)
+                if (__pbn__use_sim_inventory_filter_categories == value)
                     return;
                 __pbn__use_sim_inventory_filter_categories = value;
                 OnPropertyChanged("use_sim_inventory_filter_categories");

@@ -36,11 +36,10 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				// The check compares against the getter, which already yields 0 when unset.
-				// Assigning 0 to an unset price therefore returns early and leaves the field
-				// absent from serialized output. Only a nonzero value, or a later change back to
-				// 0, marks it present.
-				if (price == value)
+				// The check compares the backing field, not the getter that yields 0 when unset.
+				// Assigning 0 to an unset price therefore stores it and marks it present in
+				// serialized output.
+				if (__pbn__price == value)
 					return;
 
 				__pbn__price = value;
@@ -60,7 +59,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (skill_level == value)
+				if (__pbn__skill_level == value)
 					return;
 
 				__pbn__skill_level = value;
@@ -117,13 +116,13 @@ namespace EA.Draneto.Network {
 		[global::ProtoBuf.ProtoMemberAttribute(6)]
 		[global::System.ComponentModel.DefaultValueAttribute(true)]
 		public bool visible_as_subrow {
-			// Unset reads as true. Assigning true to an unset field is skipped by the equality
-			// check and stays unserialized, while assigning false records it.
+			// Unset reads as true. Assigning true or false to an unset field records it, so it is
+			// serialized.
 			get { return __pbn__visible_as_subrow ?? true; }
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (visible_as_subrow == value)
+				if (__pbn__visible_as_subrow == value)
 					return;
 
 				__pbn__visible_as_subrow = value;
@@ -139,7 +138,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (price_with_ingredients == value)
+				if (__pbn__price_with_ingredients == value)
 					return;
 
 				__pbn__price_with_ingredients = value;
@@ -160,7 +159,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (mtx_id == value)
+				if (__pbn__mtx_id == value)
 					return;
 
 				__pbn__mtx_id = value;
@@ -194,7 +193,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (discounted_price == value)
+				if (__pbn__discounted_price == value)
 					return;
 
 				__pbn__discounted_price = value;
@@ -211,7 +210,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (is_discounted == value)
+				if (__pbn__is_discounted == value)
 					return;
 
 				__pbn__is_discounted = value;
@@ -228,7 +227,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (show_full_subrows == value)
+				if (__pbn__show_full_subrows == value)
 					return;
 
 				__pbn__show_full_subrows = value;
@@ -248,7 +247,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (subrow_sort_id == value)
+				if (__pbn__subrow_sort_id == value)
 					return;
 
 				__pbn__subrow_sort_id = value;
@@ -307,7 +306,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (enable_speed_up_background == value)
+				if (__pbn__enable_speed_up_background == value)
 					return;
 
 				__pbn__enable_speed_up_background = value;
@@ -364,7 +363,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (cooking_time_reduced == value)
+				if (__pbn__cooking_time_reduced == value)
 					return;
 
 				__pbn__cooking_time_reduced = value;
@@ -380,7 +379,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (price_with_only_prepped_ingredients == value)
+				if (__pbn__price_with_only_prepped_ingredients == value)
 					return;
 
 				__pbn__price_with_only_prepped_ingredients = value;
@@ -396,7 +395,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (price_with_both_fresh_prepped_ingredients == value)
+				if (__pbn__price_with_both_fresh_prepped_ingredients == value)
 					return;
 
 				__pbn__price_with_both_fresh_prepped_ingredients = value;
@@ -420,7 +419,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (recipe_id == value)
+				if (__pbn__recipe_id == value)
 					return;
 
 				__pbn__recipe_id = value;
@@ -436,7 +435,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				RecipePickerRowData thisInstance = this;
-				if (buff_id == value)
+				if (__pbn__buff_id == value)
 					return;
 
 				__pbn__buff_id = value;
@@ -476,7 +475,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				SimPickerRowData thisInstance = this;
-				if (sim_id == value)
+				if (__pbn__sim_id == value)
 					return;
 
 				__pbn__sim_id = value;
@@ -493,7 +492,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				SimPickerRowData thisInstance = this;
-				if (select_default == value)
+				if (__pbn__select_default == value)
 					return;
 
 				__pbn__select_default = value;
@@ -532,7 +531,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				SimPickerRowData thisInstance = this;
-				if (mood_id == value)
+				if (__pbn__mood_id == value)
 					return;
 
 				__pbn__mood_id = value;
@@ -551,10 +550,10 @@ namespace EA.Draneto.Network {
 			set
 			{
 				SimPickerRowData thisInstance = this;
-				// This compares the raw field, not the getter, unlike the numeric setters.
-				// Assigning "" to an unset location therefore stores "", marks it present and
-				// raises a notification even though the getter's result does not change. Assigning
-				// null clears presence and also notifies.
+				// This compares the raw field, not the getter. Assigning "" to an unset location
+				// therefore stores "", marks it present and raises a notification even though the
+				// getter's result does not change. Assigning null clears presence and also
+				// notifies.
 				if (global::System.String.Equals(__pbn__sim_location, value, global::System.StringComparison.Ordinal))
 					return;
 
@@ -575,7 +574,7 @@ namespace EA.Draneto.Network {
 			set
 			{
 				SimPickerRowData thisInstance = this;
-				if (household_id == value)
+				if (__pbn__household_id == value)
 					return;
 
 				__pbn__household_id = value;

@@ -74,7 +74,7 @@ namespace EA.Draneto.Network
       get => __pbn__id ?? default;
       set
       {
-        if (this.id == value) return;
+        if (this.__pbn__id == value) return;
         this.__pbn__id = value;
         OnPropertyChanged(nameof(id));
       }
@@ -125,7 +125,7 @@ namespace EA.Draneto.Network
       get => __pbn__duration ?? 0.0F;
       set
       {
-        if (this.duration == value) return;
+        if (this.__pbn__duration == value) return;
         this.__pbn__duration = value;
         OnPropertyChanged(nameof(duration));
       }
@@ -143,7 +143,7 @@ namespace EA.Draneto.Network
       get => __pbn__tag ?? default;
       set
       {
-        if (this.tag == value) return;
+        if (this.__pbn__tag == value) return;
         this.__pbn__tag = value;
         OnPropertyChanged(nameof(tag));
       }
@@ -158,12 +158,12 @@ namespace EA.Draneto.Network
     [global::System.ComponentModel.DefaultValue(true)]
     public bool skippable
     {
-      // An unset value reads true. Assigning true to an unset field returns early and leaves it
-      // absent. Assigning false stores it, and it is then written.
+      // An unset value reads true. Assigning true or false to an unset field stores it, and it is
+      // then written.
       get => __pbn__skippable ?? true;
       set
       {
-        if (this.skippable == value) return;
+        if (this.__pbn__skippable == value) return;
         this.__pbn__skippable = value;
         OnPropertyChanged(nameof(skippable));
       }
@@ -216,8 +216,8 @@ namespace EA.Draneto.Network
   }
 
   /// <summary>
-  /// Entry through a portal. entering_front reads true when absent, and setting true on an unset
-  /// field leaves it absent.
+  /// Entry through a portal. entering_front reads true when absent; setting true on an unset field
+  /// stores it.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
   public class PortalEnterEvent : SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -243,7 +243,7 @@ namespace EA.Draneto.Network
       get => __pbn__entering_front ?? true;
       set
       {
-        if (this.entering_front == value) return;
+        if (this.__pbn__entering_front == value) return;
         this.__pbn__entering_front = value;
         OnPropertyChanged(nameof(entering_front));
       }
@@ -374,7 +374,7 @@ namespace EA.Draneto.Network
       get => __pbn__data ?? default;
       set
       {
-        if (this.data == value) return;
+        if (this.__pbn__data == value) return;
         this.__pbn__data = value;
         OnPropertyChanged(nameof(data));
       }
@@ -402,7 +402,7 @@ namespace EA.Draneto.Network
       {
         // NaN never equals itself, so assigning NaN always stores and raises a notification, even
         // when data is already NaN.
-        if (this.data == value) return;
+        if (this.__pbn__data == value) return;
         this.__pbn__data = value;
         OnPropertyChanged(nameof(data));
       }
@@ -444,7 +444,7 @@ namespace EA.Draneto.Network
 
   /// <summary>
   /// All four fields are optional and read 0 when absent, so a missing value and an explicit 0 look
-  /// the same through the getters. Setting 0 on an unset field leaves it absent.
+  /// the same through the getters. Setting 0 on an unset field stores it.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
   public class NoiseParameters : SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -456,7 +456,7 @@ namespace EA.Draneto.Network
       get => __pbn__octave_count ?? default;
       set
       {
-        if (this.octave_count == value) return;
+        if (this.__pbn__octave_count == value) return;
         this.__pbn__octave_count = value;
         OnPropertyChanged(nameof(octave_count));
       }
@@ -476,7 +476,7 @@ namespace EA.Draneto.Network
       get => __pbn__frequency ?? default;
       set
       {
-        if (this.frequency == value) return;
+        if (this.__pbn__frequency == value) return;
         this.__pbn__frequency = value;
         OnPropertyChanged(nameof(frequency));
       }
@@ -493,7 +493,7 @@ namespace EA.Draneto.Network
       get => __pbn__max_x_distance ?? default;
       set
       {
-        if (this.max_x_distance == value) return;
+        if (this.__pbn__max_x_distance == value) return;
         this.__pbn__max_x_distance = value;
         OnPropertyChanged(nameof(max_x_distance));
       }
@@ -510,7 +510,7 @@ namespace EA.Draneto.Network
       get => __pbn__max_z_distance ?? default;
       set
       {
-        if (this.max_z_distance == value) return;
+        if (this.__pbn__max_z_distance == value) return;
         this.__pbn__max_z_distance = value;
         OnPropertyChanged(nameof(max_z_distance));
       }
@@ -526,8 +526,8 @@ namespace EA.Draneto.Network
   }
 
   /// <summary>
-  /// Spring settings. Each field reads 0 when absent, and setting 0 on an unset field keeps it
-  /// unwritten.
+  /// Spring settings. Each field reads 0 when absent; setting 0 on an unset field stores it, so it
+  /// is written.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
   public class SpringParameters : SolneNia.Shared.BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -540,7 +540,7 @@ namespace EA.Draneto.Network
       set
       {
         // Float comparison means a NaN tension is stored and notified on every assignment.
-        if (this.tension == value) return;
+        if (this.__pbn__tension == value) return;
         this.__pbn__tension = value;
         OnPropertyChanged(nameof(tension));
       }
@@ -557,7 +557,7 @@ namespace EA.Draneto.Network
       get => __pbn__damping ?? default;
       set
       {
-        if (this.damping == value) return;
+        if (this.__pbn__damping == value) return;
         this.__pbn__damping = value;
         OnPropertyChanged(nameof(damping));
       }
@@ -574,7 +574,7 @@ namespace EA.Draneto.Network
       get => __pbn__velocity_scale ?? default;
       set
       {
-        if (this.velocity_scale == value) return;
+        if (this.__pbn__velocity_scale == value) return;
         this.__pbn__velocity_scale = value;
         OnPropertyChanged(nameof(velocity_scale));
       }

@@ -28,9 +28,9 @@ public class PortalChangeOpacityEvent : BRADATOProtoBuf, IExtensible
 		set
         {
 			var source = this;
-			// The getter yields 0 when unset, so assigning 0 to an unset field returns early and
-			// leaves it unset and unwritten.
-			if (this.object_id == value)
+			// The getter yields 0 when unset, but assigning 0 to an unset field stores it, so it is
+			// written.
+			if (this.__pbn__object_id == value)
             {
 				return;
 			}
@@ -68,7 +68,7 @@ public class PortalChangeOpacityEvent : BRADATOProtoBuf, IExtensible
         {
 			var source = this;
 			// Float equality: NaN never equals itself, so assigning NaN always notifies.
-			if (this.opacity == value)
+			if (this.__pbn__opacity == value)
             {
 				return;
 			}
@@ -99,7 +99,7 @@ public class PortalChangeOpacityEvent : BRADATOProtoBuf, IExtensible
 		set
         {
 			var source = this;
-			if (this.duration == value)
+			if (this.__pbn__duration == value)
             {
 				return;
 			}

@@ -76,9 +76,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning false to an unset is_completed does nothing, so an incomplete task is normally
-        // written without this field and reads back as false.
-        if (this.is_completed == value)
+        // Assigning false to an unset is_completed stores it, so an incomplete task is written with
+        // this field as false.
+        if (this.__pbn__is_completed == value)
           return;
         this.__pbn__is_completed = new bool?(value);
         this.OnPropertyChanged(nameof (is_completed));
@@ -141,7 +141,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.sim_id == (long) value)
+        if ((long?) this.__pbn__sim_id == (long) value)
           return;
         this.__pbn__sim_id = new ulong?(value);
         this.OnPropertyChanged(nameof (sim_id));

@@ -36,9 +36,9 @@ namespace EA.Draneto.Network
             get => this.__pbn__control_id.GetValueOrDefault();
             set
             {
-                // The check goes through the getter, so assigning 0 while unset leaves the field
-                // absent. Readers see 0 either way.
-                if (control_id == value)
+                // The check reads the backing field, so assigning 0 while unset stores it. Readers
+                // see 0 either way.
+                if (__pbn__control_id == value)
                     return;
                 this.__pbn__control_id = new uint?(value);
                 OnPropertyChanged("control_id");
@@ -60,7 +60,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__control_type.GetValueOrDefault();
             set
             {
-                if (control_type == value)
+                if (__pbn__control_type == value)
                     return;
                 this.__pbn__control_type = new ProceduralControl.ProceduralControlType?(value);
                 OnPropertyChanged("control_type");
@@ -81,7 +81,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__joint_name_hash.GetValueOrDefault();
             set
             {
-                if (joint_name_hash == value)
+                if (__pbn__joint_name_hash == value)
                     return;
                 this.__pbn__joint_name_hash = new uint?(value);
                 OnPropertyChanged("joint_name_hash");
@@ -98,7 +98,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__reference_joint_name_hash.GetValueOrDefault();
             set
             {
-                if (reference_joint_name_hash == value)
+                if (__pbn__reference_joint_name_hash == value)
                     return;
                 this.__pbn__reference_joint_name_hash = new uint?(value);
                 OnPropertyChanged("reference_joint_name_hash");
@@ -115,9 +115,8 @@ namespace EA.Draneto.Network
             get => this.__pbn__enable_terrain_alignment.GetValueOrDefault();
             set
             {
-                // Assigning false while unset keeps the field absent. False is stored and
-                // serialized only after the field has held true, for example true then false.
-                if (enable_terrain_alignment == value)
+                // Assigning false while unset stores it, so false is serialized.
+                if (__pbn__enable_terrain_alignment == value)
                     return;
                 this.__pbn__enable_terrain_alignment = new bool?(value);
                 OnPropertyChanged("enable_terrain_alignment");
@@ -263,7 +262,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__vfx_joint_name_hash.GetValueOrDefault();
             set
             {
-                if (vfx_joint_name_hash == value)
+                if (__pbn__vfx_joint_name_hash == value)
                     return;
                 this.__pbn__vfx_joint_name_hash = new uint?(value);
                 OnPropertyChanged("vfx_joint_name_hash");
@@ -284,7 +283,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__effect_speed_threshold.GetValueOrDefault();
             set
             {
-                if (effect_speed_threshold == value)
+                if (__pbn__effect_speed_threshold == value)
                     return;
                 this.__pbn__effect_speed_threshold = new float?(value);
                 OnPropertyChanged("effect_speed_threshold");
@@ -296,7 +295,7 @@ namespace EA.Draneto.Network
         public void Reseteffect_speed_threshold() => this.__pbn__effect_speed_threshold = new float?();
 
         /// <summary>
-        /// An unset override reads as 0. Assigning 0 while unset keeps it absent.
+        /// An unset override reads as 0. Assigning 0 while unset stores it.
         /// </summary>
         [ProtoMember(15)]
         public uint jaw_flap_override
@@ -304,7 +303,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__jaw_flap_override.GetValueOrDefault();
             set
             {
-                if (jaw_flap_override == value)
+                if (__pbn__jaw_flap_override == value)
                     return;
                 this.__pbn__jaw_flap_override = new uint?(value);
                 OnPropertyChanged("jaw_flap_override");

@@ -32,9 +32,9 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		}
 		set
 		{
-			// Compares against the defaulted getter, so assigning 0 to an unset field does
-			// nothing: it stays unset and ShouldSerializecontrol_id keeps returning false.
-			if (control_id != value)
+			// Compares the backing field, so assigning 0 to an unset field stores it and
+			// ShouldSerializecontrol_id returns true.
+			if (__pbn__control_id != value)
 			{
 				__pbn__control_id = value;
 				OnPropertyChanged("control_id");
@@ -64,7 +64,7 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		}
 		set
 		{
-			if (joint_hash != value)
+			if (__pbn__joint_hash != value)
 			{
 				__pbn__joint_hash = value;
 				OnPropertyChanged("joint_hash");
@@ -94,7 +94,7 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		{
 			// NaN never equals itself, so every NaN assignment stores the value and notifies
 			// again.
-			if (duration != value)
+			if (__pbn__duration != value)
 			{
 				__pbn__duration = value;
 				OnPropertyChanged("duration");
@@ -121,7 +121,7 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		}
 		set
 		{
-			if (target_id != value)
+			if (__pbn__target_id != value)
 			{
 				__pbn__target_id = value;
 				OnPropertyChanged("target_id");
@@ -148,7 +148,7 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		}
 		set
 		{
-			if (target_joint_hash != value)
+			if (__pbn__target_joint_hash != value)
 			{
 				__pbn__target_joint_hash = value;
 				OnPropertyChanged("target_joint_hash");
@@ -196,7 +196,7 @@ public class ProceduralControlRotation : SolneNia.Shared.BRADATOProtoBuf, ProtoB
 		}
 		set
 		{
-			if (rotation_around_facing != value)
+			if (__pbn__rotation_around_facing != value)
 			{
 				__pbn__rotation_around_facing = value;
 				OnPropertyChanged("rotation_around_facing");

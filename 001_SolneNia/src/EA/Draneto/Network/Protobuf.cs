@@ -71,10 +71,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Compares against the getter rather than the backing field, so assigning 0 to an
-				// unset key does nothing. The field stays absent, no event fires, and the key is
-				// still left out of the output.
-				if (key != value)
+				// Compares the backing field rather than the getter, so assigning 0 to an unset key
+				// stores it, an event fires, and the key is written.
+				if (__pbn__key != value)
 				{
 					__pbn__key = value;
 					OnPropertyChanged("key");
@@ -157,7 +156,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (reason != value)
+				if (__pbn__reason != value)
 				{
 					__pbn__reason = value;
 					OnPropertyChanged("reason");
@@ -268,9 +267,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// This compares the raw backing field, unlike the numeric fields. Assigning "" to
-				// an unset name therefore marks it present and raises a change event, even though
-				// the getter already returned "".
+				// This compares the raw backing field. Assigning "" to an unset name therefore
+				// marks it present and raises a change event, even though the getter already
+				// returned "".
 				if (!string.Equals(__pbn__firstname, value, StringComparison.Ordinal))
 				{
 					__pbn__firstname = value;
@@ -326,7 +325,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (at_work != value)
+				if (__pbn__at_work != value)
 				{
 					__pbn__at_work = value;
 					OnPropertyChanged("at_work");
@@ -353,7 +352,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (is_selectable != value)
+				if (__pbn__is_selectable != value)
 				{
 					__pbn__is_selectable = value;
 					OnPropertyChanged("is_selectable");
@@ -384,7 +383,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (selector_visual_type != value)
+				if (__pbn__selector_visual_type != value)
 				{
 					__pbn__selector_visual_type = value;
 					OnPropertyChanged("selector_visual_type");
@@ -411,7 +410,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (career_category != value)
+				if (__pbn__career_category != value)
 				{
 					__pbn__career_category = value;
 					OnPropertyChanged("career_category");
@@ -438,7 +437,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (can_care_for_toddler_at_home != value)
+				if (__pbn__can_care_for_toddler_at_home != value)
 				{
 					__pbn__can_care_for_toddler_at_home = value;
 					OnPropertyChanged("can_care_for_toddler_at_home");
@@ -624,7 +623,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (is_pending != value)
+				if (__pbn__is_pending != value)
 				{
 					__pbn__is_pending = value;
 					OnPropertyChanged("is_pending");
@@ -651,7 +650,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (priority != value)
+				if (__pbn__priority != value)
 				{
 					__pbn__priority = value;
 					OnPropertyChanged("priority");
@@ -678,7 +677,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (is_guaranteed != value)
+				if (__pbn__is_guaranteed != value)
 				{
 					__pbn__is_guaranteed = value;
 					OnPropertyChanged("is_guaranteed");
@@ -705,7 +704,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (visible != value)
+				if (__pbn__visible != value)
 				{
 					__pbn__visible = value;
 					OnPropertyChanged("visible");
@@ -732,7 +731,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (super_id != value)
+				if (__pbn__super_id != value)
 				{
 					__pbn__super_id = value;
 					OnPropertyChanged("super_id");
@@ -764,7 +763,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (visual_type != value)
+				if (__pbn__visual_type != value)
 				{
 					__pbn__visual_type = value;
 					OnPropertyChanged("visual_type");
@@ -795,7 +794,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (initiating_id != value)
+				if (__pbn__initiating_id != value)
 				{
 					__pbn__initiating_id = value;
 					OnPropertyChanged("initiating_id");
@@ -845,7 +844,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (skill_id != value)
+				if (__pbn__skill_id != value)
 				{
 					__pbn__skill_id = value;
 					OnPropertyChanged("skill_id");
@@ -872,7 +871,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (is_primary != value)
+				if (__pbn__is_primary != value)
 				{
 					__pbn__is_primary = value;
 					OnPropertyChanged("is_primary");
@@ -904,7 +903,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (pipeline_progress != value)
+				if (__pbn__pipeline_progress != value)
 				{
 					__pbn__pipeline_progress = value;
 					OnPropertyChanged("pipeline_progress");
@@ -936,7 +935,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (queue_ui_state != value)
+				if (__pbn__queue_ui_state != value)
 				{
 					__pbn__queue_ui_state = value;
 					OnPropertyChanged("queue_ui_state");
@@ -980,7 +979,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (stc_bit_id != value)
+				if (__pbn__stc_bit_id != value)
 				{
 					__pbn__stc_bit_id = value;
 					OnPropertyChanged("stc_bit_id");

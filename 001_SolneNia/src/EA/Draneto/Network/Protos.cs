@@ -28,10 +28,10 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// The compare runs against the getter, which yields zero when the field is unset.
-				// Assigning zero to an unset field therefore changes nothing, raises no notice,
-				// and leaves the field out of the output.
-				if (this.id != value)
+				// The compare runs against the backing field, not the getter that yields zero when
+				// the field is unset. Assigning zero to an unset field therefore stores it, raises
+				// a notice, and puts the field in the output.
+				if (this.__pbn__id != value)
 				{
 					this.__pbn__id = new ulong?(value);
 					this.OnPropertyChanged("id");
@@ -86,7 +86,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.object_def_guid != value)
+				if (this.__pbn__object_def_guid != value)
 				{
 					this.__pbn__object_def_guid = new uint?(value);
 					this.OnPropertyChanged("object_def_guid");
@@ -112,7 +112,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.level != value)
+				if (this.__pbn__level != value)
 				{
 					this.__pbn__level = value;
 					this.OnPropertyChanged("level");
@@ -138,7 +138,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.parent_id != value)
+				if (this.__pbn__parent_id != value)
 				{
 					this.__pbn__parent_id = new ulong?(value);
 					this.OnPropertyChanged("parent_id");
@@ -164,7 +164,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.slot_hash != value)
+				if (this.__pbn__slot_hash != value)
 				{
 					this.__pbn__slot_hash = new uint?(value);
 					this.OnPropertyChanged("slot_hash");
@@ -190,7 +190,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.slot_index != value)
+				if (this.__pbn__slot_index != value)
 				{
 					this.__pbn__slot_index = new uint?(value);
 					this.OnPropertyChanged("slot_index");
@@ -216,7 +216,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.object_state_idx != value)
+				if (this.__pbn__object_state_idx != value)
 				{
 					this.__pbn__object_state_idx = new uint?(value);
 					this.OnPropertyChanged("object_state_idx");
@@ -242,7 +242,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.parent_type != value)
+				if (this.__pbn__parent_type != value)
 				{
 					this.__pbn__parent_type = new uint?(value);
 					this.OnPropertyChanged("parent_type");
@@ -268,7 +268,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.parent_location != value)
+				if (this.__pbn__parent_location != value)
 				{
 					this.__pbn__parent_location = new ulong?(value);
 					this.OnPropertyChanged("parent_location");
@@ -313,7 +313,7 @@ namespace EA.Draneto.Network
 			{
 				// Float compare: NaN never equals itself, so assigning NaN always raises a notice,
 				// even when the value is already NaN.
-				if (this.scale != value)
+				if (this.__pbn__scale != value)
 				{
 					this.__pbn__scale = new float?(value);
 					this.OnPropertyChanged("scale");
@@ -339,7 +339,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.light_dimmer_value != value)
+				if (this.__pbn__light_dimmer_value != value)
 				{
 					this.__pbn__light_dimmer_value = new float?(value);
 					this.OnPropertyChanged("light_dimmer_value");
@@ -369,7 +369,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.object_def_guid64 != value)
+				if (this.__pbn__object_def_guid64 != value)
 				{
 					this.__pbn__object_def_guid64 = new ulong?(value);
 					this.OnPropertyChanged("object_def_guid64");
@@ -395,7 +395,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.geo_state_id != value)
+				if (this.__pbn__geo_state_id != value)
 				{
 					this.__pbn__geo_state_id = new uint?(value);
 					this.OnPropertyChanged("geo_state_id");
@@ -438,7 +438,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.material_state_id != value)
+				if (this.__pbn__material_state_id != value)
 				{
 					this.__pbn__material_state_id = new uint?(value);
 					this.OnPropertyChanged("material_state_id");
@@ -464,7 +464,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.buildbuy_use_flags != value)
+				if (this.__pbn__buildbuy_use_flags != value)
 				{
 					this.__pbn__buildbuy_use_flags = new uint?(value);
 					this.OnPropertyChanged("buildbuy_use_flags");
@@ -494,7 +494,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.texture_id != value)
+				if (this.__pbn__texture_id != value)
 				{
 					this.__pbn__texture_id = new ulong?(value);
 					this.OnPropertyChanged("texture_id");
@@ -553,7 +553,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.material_variant != value)
+				if (this.__pbn__material_variant != value)
 				{
 					this.__pbn__material_variant = new uint?(value);
 					this.OnPropertyChanged("material_variant");
@@ -579,7 +579,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.texture_effect != value)
+				if (this.__pbn__texture_effect != value)
 				{
 					this.__pbn__texture_effect = new uint?(value);
 					this.OnPropertyChanged("texture_effect");
@@ -1089,7 +1089,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.simId != value)
+				if (this.__pbn__simId != value)
 				{
 					this.__pbn__simId = new ulong?(value);
 					this.OnPropertyChanged("simId");
@@ -1115,7 +1115,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.householdId != value)
+				if (this.__pbn__householdId != value)
 				{
 					this.__pbn__householdId = new ulong?(value);
 					this.OnPropertyChanged("householdId");
@@ -1133,8 +1133,8 @@ namespace EA.Draneto.Network
 		}
 
 		/// <summary>
-		/// The getter returns false while unset, and assigning false to an unset field leaves it
-		/// absent. This is the same rule as the other nullable members.
+		/// The getter returns false while unset; assigning false to an unset field stores it. This
+		/// is the same rule as the other nullable members.
 		/// </summary>
 		[ProtoMember(3)]
 		public bool isFavorites
@@ -1145,7 +1145,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.isFavorites != value)
+				if (this.__pbn__isFavorites != value)
 				{
 					this.__pbn__isFavorites = new bool?(value);
 					this.OnPropertyChanged("isFavorites");

@@ -92,9 +92,9 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                // Compares with the getter, so assigning false while unset does nothing: the field
-                // stays unset and is still left out.
-                if (this.show_continuously == value)
+                // Compares with the backing field, so assigning false while unset stores it and it
+                // is written.
+                if (this.__pbn__show_continuously == value)
                     return;
                 this.__pbn__show_continuously = new bool?(value);
                 i.OnPropertyChanged("show_continuously");

@@ -22,9 +22,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				// Assigning zero to an unset id returns early, so zero cannot be sent explicitly
-				// through the setter.
-				if (live_event_id == value) return;
+				// Assigning zero to an unset id stores it, so zero can be sent explicitly through
+				// the setter.
+				if (__pbn__live_event_id == value) return;
 				__pbn__live_event_id = value;
 				sd.OnPropertyChanged("live_event_id");
 			}
@@ -43,7 +43,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				if (quest_id == value) return;
+				if (__pbn__quest_id == value) return;
 				__pbn__quest_id = value;
 				sd.OnPropertyChanged("quest_id");
 			}
@@ -59,7 +59,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				if (situation_goal_id == value) return;
+				if (__pbn__situation_goal_id == value) return;
 				__pbn__situation_goal_id = value;
 				sd.OnPropertyChanged("situation_goal_id");
 			}

@@ -22,10 +22,9 @@ namespace EA.Draneto.Network
         public int star_rating
         {
             get { return __pbn__star_rating.GetValueOrDefault(); }
-            // Comparing through the getter means an unset value and an explicit zero look equal,
-            // so assigning 0 to an unset field neither stores it nor raises a change, and the
-            // field stays omitted on save.
-            set { var b = this; if (star_rating != (value)) { b.__pbn__star_rating = value; b.OnPropertyChanged(); } }
+            // Comparing the backing field keeps an unset value apart from an explicit zero, so
+            // assigning 0 to an unset field stores it, raises a change, and it is written on save.
+            set { var b = this; if (__pbn__star_rating != (value)) { b.__pbn__star_rating = value; b.OnPropertyChanged(); } }
         }
         /// <summary>
         /// protobuf-net calls this to decide whether to write field 1, so a value is written only
@@ -49,7 +48,7 @@ namespace EA.Draneto.Network
             get { return __pbn__rent_multiplier.GetValueOrDefault(); }
             // Float comparison uses !=, so setting NaN over NaN still counts as a change and
             // raises the notification again.
-            set { var b = this; if (rent_multiplier != (value)) { b.__pbn__rent_multiplier = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__rent_multiplier != (value)) { b.__pbn__rent_multiplier = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializerent_multiplier() => __pbn__rent_multiplier != null;
         public void Resetrent_multiplier() => __pbn__rent_multiplier = null;
@@ -71,7 +70,7 @@ namespace EA.Draneto.Network
         public int star_rating
         {
             get { return __pbn__star_rating.GetValueOrDefault(); }
-            set { var b = this; if (star_rating != (value)) { b.__pbn__star_rating = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__star_rating != (value)) { b.__pbn__star_rating = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializestar_rating() => __pbn__star_rating != null;
         public void Resetstar_rating() => __pbn__star_rating = null;
@@ -81,7 +80,7 @@ namespace EA.Draneto.Network
         public int num_households
         {
             get { return __pbn__num_households.GetValueOrDefault(); }
-            set { var b = this; if (num_households != (value)) { b.__pbn__num_households = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__num_households != (value)) { b.__pbn__num_households = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializenum_households() => __pbn__num_households != null;
         public void Resetnum_households() => __pbn__num_households = null;
@@ -103,7 +102,7 @@ namespace EA.Draneto.Network
         public uint occupant_age
         {
             get { return __pbn__occupant_age.GetValueOrDefault(); }
-            set { var b = this; if (occupant_age != (value)) { b.__pbn__occupant_age = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__occupant_age != (value)) { b.__pbn__occupant_age = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializeoccupant_age() => __pbn__occupant_age != null;
         public void Resetoccupant_age() => __pbn__occupant_age = null;
@@ -113,7 +112,7 @@ namespace EA.Draneto.Network
         public uint occupant_species
         {
             get { return __pbn__occupant_species.GetValueOrDefault(); }
-            set { var b = this; if (occupant_species != (value)) { b.__pbn__occupant_species = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__occupant_species != (value)) { b.__pbn__occupant_species = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializeoccupant_species() => __pbn__occupant_species != null;
         public void Resetoccupant_species() => __pbn__occupant_species = null;
@@ -140,7 +139,7 @@ namespace EA.Draneto.Network
             // explicit empty string, which is written.
             get { return __pbn__household_name ?? ""; }
             // Ordinal comparison against the raw field, not the getter, so setting "" on an unset
-            // name does store it and raise a change, unlike the numeric fields.
+            // name does store it and raise a change.
             set { var b = this; if (!string.Equals(__pbn__household_name, value, global::System.StringComparison.Ordinal)) { b.__pbn__household_name = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializehousehold_name() => __pbn__household_name != null;
@@ -151,7 +150,7 @@ namespace EA.Draneto.Network
         public int desired_beds
         {
             get { return __pbn__desired_beds.GetValueOrDefault(); }
-            set { var b = this; if (desired_beds != (value)) { b.__pbn__desired_beds = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__desired_beds != (value)) { b.__pbn__desired_beds = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializedesired_beds() => __pbn__desired_beds != null;
         public void Resetdesired_beds() => __pbn__desired_beds = null;
@@ -165,7 +164,7 @@ namespace EA.Draneto.Network
         public ulong household_id
         {
             get { return __pbn__household_id.GetValueOrDefault(); }
-            set { var b = this; if (household_id != (value)) { b.__pbn__household_id = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__household_id != (value)) { b.__pbn__household_id = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializehousehold_id() => __pbn__household_id != null;
         public void Resethousehold_id() => __pbn__household_id = null;
@@ -175,7 +174,7 @@ namespace EA.Draneto.Network
         public ulong zone_id
         {
             get { return __pbn__zone_id.GetValueOrDefault(); }
-            set { var b = this; if (zone_id != (value)) { b.__pbn__zone_id = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__zone_id != (value)) { b.__pbn__zone_id = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
         public void Resetzone_id() => __pbn__zone_id = null;
@@ -184,7 +183,7 @@ namespace EA.Draneto.Network
         public uint household_name_key
         {
             get { return __pbn__household_name_key.GetValueOrDefault(); }
-            set { var b = this; if (household_name_key != (value)) { b.__pbn__household_name_key = value; b.OnPropertyChanged(); } }
+            set { var b = this; if (__pbn__household_name_key != (value)) { b.__pbn__household_name_key = value; b.OnPropertyChanged(); } }
         }
         public bool ShouldSerializehousehold_name_key() => __pbn__household_name_key != null;
         public void Resethousehold_name_key() => __pbn__household_name_key = null;

@@ -22,9 +22,9 @@ namespace EA.Draneto.Network
 			set
             {
 				RecipeGroupOverrideData from = this;
-				// Compares against the getter, so with the field unset, assigning 0 returns early
-				// and leaves skill_level unset and unserialized.
-				uint num = from.skill_level;
+				// Compares the backing field, so with the field unset, assigning 0 stores
+				// skill_level and it is serialized.
+				uint? num = from.__pbn__skill_level;
 				if (num == value)
                 {
 					return;

@@ -46,9 +46,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				// Compares against the defaulted getter, so assigning 0 to an unset field keeps it
-				// unset, raises no notice and writes nothing.
-				if (overdue_rent != value)
+				// Compares the backing field, so assigning 0 to an unset field stores it, raises a
+				// notice and it is written.
+				if (__pbn__overdue_rent != value)
 				{
 					__pbn__overdue_rent = value;
 					rentalUnitSaveData.OnPropertyChanged("overdue_rent");
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (max_rent != value)
+				if (__pbn__max_rent != value)
 				{
 					__pbn__max_rent = value;
 					rentalUnitSaveData.OnPropertyChanged("max_rent");
@@ -112,7 +112,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (tenant_alert_visible != value)
+				if (__pbn__tenant_alert_visible != value)
 				{
 					__pbn__tenant_alert_visible = value;
 					rentalUnitSaveData.OnPropertyChanged("tenant_alert_visible");
@@ -143,7 +143,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (rent_overdue_time != value)
+				if (__pbn__rent_overdue_time != value)
 				{
 					__pbn__rent_overdue_time = value;
 					rentalUnitSaveData.OnPropertyChanged("rent_overdue_time");
@@ -170,7 +170,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (due_rent != value)
+				if (__pbn__due_rent != value)
 				{
 					__pbn__due_rent = value;
 					rentalUnitSaveData.OnPropertyChanged("due_rent");
@@ -198,7 +198,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (paid_rent_awaiting_transfer != value)
+				if (__pbn__paid_rent_awaiting_transfer != value)
 				{
 					__pbn__paid_rent_awaiting_transfer = value;
 					rentalUnitSaveData.OnPropertyChanged("paid_rent_awaiting_transfer");
@@ -225,7 +225,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (has_tenant_ever_paid_rent != value)
+				if (__pbn__has_tenant_ever_paid_rent != value)
 				{
 					__pbn__has_tenant_ever_paid_rent = value;
 					rentalUnitSaveData.OnPropertyChanged("has_tenant_ever_paid_rent");
@@ -243,8 +243,8 @@ namespace EA.Draneto.Network
 		}
 
 		/// <summary>
-		/// Like the other flags, false is the default, so assigning false to an unset flag leaves
-		/// it unset and it is not written.
+		/// Like the other flags, false is the default; assigning false to an unset flag still
+		/// stores it, so it is written.
 		/// </summary>
 		[ProtoMember(8)]
 		public bool has_tenant_ever_received_rent_bill
@@ -256,7 +256,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var rentalUnitSaveData = this;
-				if (has_tenant_ever_received_rent_bill != value)
+				if (__pbn__has_tenant_ever_received_rent_bill != value)
 				{
 					__pbn__has_tenant_ever_received_rent_bill = value;
 					rentalUnitSaveData.OnPropertyChanged("has_tenant_ever_received_rent_bill");

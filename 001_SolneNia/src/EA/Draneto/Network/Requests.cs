@@ -55,11 +55,11 @@ namespace EA.Draneto.Network
         public bool ShouldSerializetype() { return this.__pbn__type != null; }
         public void Resettype() { this.__pbn__type = null; }
         [ProtoMember(1)]
-        public uint type { get { return this.__pbn__type ?? default(uint); } set { if (type == value) return; this.__pbn__type = value; OnPropertyChanged(nameof(type)); } }
+        public uint type { get { return this.__pbn__type ?? default(uint); } set { if (__pbn__type == value) return; this.__pbn__type = value; OnPropertyChanged(nameof(type)); } }
         public bool ShouldSerializevalue() { return this.__pbn__value != null; }
         public void Resetvalue() { this.__pbn__value = null; }
         [ProtoMember(2)]
-        public uint value { get { return this.__pbn__value ?? default(uint); } set { if (this.value == value) return; this.__pbn__value = value; OnPropertyChanged(nameof(value)); } }
+        public uint value { get { return this.__pbn__value ?? default(uint); } set { if (this.__pbn__value == value) return; this.__pbn__value = value; OnPropertyChanged(nameof(value)); } }
     }
 
     [ProtoContract()]

@@ -23,10 +23,10 @@ namespace EA.Draneto.Network
       {
         ResourceKey resourceKey = this;
 
-                // This compares against the getter, which reads an unset field as 0. Assigning 0
-                // to an unset field therefore returns here and leaves it unset, so it stays out of
-                // serialization and raises no change notification.
-                if (this.type == value)
+                // This compares the backing field, not the getter that reads an unset field as 0.
+                // Assigning 0 to an unset field therefore stores it, so it is serialized and raises
+                // a change notification.
+                if (this.__pbn__type == value)
                 {
                     return;
                 }
@@ -54,7 +54,7 @@ namespace EA.Draneto.Network
       {
         ResourceKey resourceKey = this;
 
-                if (this.group == value)
+                if (this.__pbn__group == value)
                 {
                     return;
                 }
@@ -75,7 +75,7 @@ namespace EA.Draneto.Network
       {
         ResourceKey resourceKey = this;
 
-                if (this.instance == value)
+                if (this.__pbn__instance == value)
                 {
                     return;
                 }

@@ -85,10 +85,9 @@ public class RetailEmployeeRowData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // This compares through the getter, not the backing field. So assigning 0 to an unset
-            // pay leaves it null, raises nothing and keeps it off the wire. Assigning 7 and then 0
-            // does store 0, and that 0 is sent.
-            if (this.pay != value)
+            // This compares the backing field, not the getter. So assigning 0 to an unset pay
+            // stores it, raises a change and 0 is sent.
+            if (this.__pbn__pay != value)
             {
                 this.__pbn__pay = value;
                 self.OnPropertyChanged("pay");
@@ -127,7 +126,7 @@ public class RetailEmployeeRowData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.current_career_level != value)
+            if (this.__pbn__current_career_level != value)
             {
                 this.__pbn__current_career_level = value;
                 self.OnPropertyChanged("current_career_level");
@@ -155,7 +154,7 @@ public class RetailEmployeeRowData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.max_career_level != value)
+            if (this.__pbn__max_career_level != value)
             {
                 this.__pbn__max_career_level = value;
                 self.OnPropertyChanged("max_career_level");
@@ -216,7 +215,7 @@ public class RetailEmployeeSkillData : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// As with pay, assigning 0 to an unset value keeps it absent.
+    /// As with pay, assigning 0 to an unset value stores it.
     /// </summary>
     [ProtoMember(2)]
     public uint curr_points
@@ -228,7 +227,7 @@ public class RetailEmployeeSkillData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.curr_points != value)
+            if (this.__pbn__curr_points != value)
             {
                 this.__pbn__curr_points = value;
                 self.OnPropertyChanged("curr_points");
@@ -289,7 +288,7 @@ public class GameplayPerkList : BRADATOProtoBuf, IExtensible
 
 /// <summary>
 /// Perk entry. Each optional scalar tracks presence separately from its value, and a 0 or false
-/// assigned to an unset field is ignored. The ulong[] fields start null and are compared by
+/// assigned to an unset field is stored. The ulong[] fields start null and are compared by
 /// reference.
 /// </summary>
 [ProtoContract]
@@ -354,7 +353,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.type != value)
+            if (this.__pbn__type != value)
             {
                 this.__pbn__type = value;
                 self.OnPropertyChanged("type");
@@ -454,7 +453,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.cost != value)
+            if (this.__pbn__cost != value)
             {
                 this.__pbn__cost = value;
                 self.OnPropertyChanged("cost");
@@ -482,7 +481,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.affordable != value)
+            if (this.__pbn__affordable != value)
             {
                 this.__pbn__affordable = value;
                 self.OnPropertyChanged("affordable");
@@ -510,7 +509,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.purchased != value)
+            if (this.__pbn__purchased != value)
             {
                 this.__pbn__purchased = value;
                 self.OnPropertyChanged("purchased");
@@ -538,7 +537,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.category != value)
+            if (this.__pbn__category != value)
             {
                 this.__pbn__category = value;
                 self.OnPropertyChanged("category");
@@ -589,7 +588,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.locked != value)
+            if (this.__pbn__locked != value)
             {
                 this.__pbn__locked = value;
                 self.OnPropertyChanged("locked");
@@ -620,7 +619,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.next_perk_id != value)
+            if (this.__pbn__next_perk_id != value)
             {
                 this.__pbn__next_perk_id = value;
                 self.OnPropertyChanged("next_perk_id");
@@ -678,7 +677,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// false is also what an unset field reads as, so assigning false to it leaves it absent.
+    /// false is also what an unset field reads as; assigning false to it still makes it present.
     /// </summary>
     [ProtoMember(16)]
     [DefaultValue(false)]
@@ -691,7 +690,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.recently_locked != value)
+            if (this.__pbn__recently_locked != value)
             {
                 this.__pbn__recently_locked = value;
                 self.OnPropertyChanged("recently_locked");
@@ -723,7 +722,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.unlock_timestamp != value)
+            if (this.__pbn__unlock_timestamp != value)
             {
                 this.__pbn__unlock_timestamp = value;
                 self.OnPropertyChanged("unlock_timestamp");
@@ -751,7 +750,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.locked_from_tests != value)
+            if (this.__pbn__locked_from_tests != value)
             {
                 this.__pbn__locked_from_tests = value;
                 self.OnPropertyChanged("locked_from_tests");
@@ -770,7 +769,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// Sent as a plain varint. Assigning 0 to an unset value keeps it off the wire.
+    /// Sent as a plain varint. Assigning 0 to an unset value stores it, so it is sent.
     /// </summary>
     [ProtoMember(19)]
     public uint ui_display_flags
@@ -782,7 +781,7 @@ public class GameplayPerk : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.ui_display_flags != value)
+            if (this.__pbn__ui_display_flags != value)
             {
                 this.__pbn__ui_display_flags = value;
                 self.OnPropertyChanged("ui_display_flags");

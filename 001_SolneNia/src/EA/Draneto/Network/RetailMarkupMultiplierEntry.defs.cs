@@ -53,9 +53,9 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                // Compares with the getter, so assigning 0 while unset stores nothing. NaN never
+                // Compares with the backing field, so assigning 0 while unset stores it. NaN never
                 // equals itself, so assigning NaN always stores and notifies.
-                if ((double)this.multiplier == (double)value)
+                if ((double?)this.__pbn__multiplier == (double)value)
                     return;
                 this.__pbn__multiplier = new float?(value);
                 i.OnPropertyChanged("multiplier");
@@ -85,7 +85,7 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                if (this.is_selected == value)
+                if (this.__pbn__is_selected == value)
                     return;
                 this.__pbn__is_selected = new bool?(value);
                 i.OnPropertyChanged("is_selected");

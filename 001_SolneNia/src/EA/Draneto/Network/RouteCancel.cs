@@ -33,13 +33,13 @@ namespace EA.Draneto.Network
 
         private float? __pbn__time;
         /// <summary>
-        /// Unset time reads as 0 and is not written; assigning 0 while unset leaves it unset.
+        /// Unset time reads as 0 and is not written; assigning 0 while unset stores it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(3)]
         public float time
         {
             get { return __pbn__time ?? default; }
-            set { if (this.time == value) return; this.__pbn__time = value; this.OnPropertyChanged("time"); }
+            set { if (this.__pbn__time == value) return; this.__pbn__time = value; this.OnPropertyChanged("time"); }
         }
         public bool ShouldSerializetime() => __pbn__time != null;
         /// <summary>

@@ -54,9 +54,9 @@ public class RouteLadderData : BRADATOProtoBuf, IExtensible
     public LadderType ladder_type
     {
         get => __pbn__ladder_type ?? LadderType.LADDER_OCEAN;
-        // The setter compares with the getter's default, so assigning LADDER_OCEAN to an unset
-        // field leaves it unset. Cast integers outside the enum are still stored.
-        set { if (ladder_type != value) { __pbn__ladder_type = value; OnPropertyChanged(nameof(ladder_type)); } }
+        // The setter compares the backing field, so assigning LADDER_OCEAN to an unset field stores
+        // it. Cast integers outside the enum are stored too.
+        set { if (__pbn__ladder_type != value) { __pbn__ladder_type = value; OnPropertyChanged(nameof(ladder_type)); } }
     }
     public bool ShouldSerializeladder_type() => __pbn__ladder_type != null;
     public void Resetladder_type() => __pbn__ladder_type = default;
@@ -66,7 +66,7 @@ public class RouteLadderData : BRADATOProtoBuf, IExtensible
     public PortalAlignment portal_alignment
     {
         get => __pbn__portal_alignment ?? PortalAlignment.PA_FRONT;
-        set { if (portal_alignment != value) { __pbn__portal_alignment = value; OnPropertyChanged(nameof(portal_alignment)); } }
+        set { if (__pbn__portal_alignment != value) { __pbn__portal_alignment = value; OnPropertyChanged(nameof(portal_alignment)); } }
     }
     public bool ShouldSerializeportal_alignment() => __pbn__portal_alignment != null;
     public void Resetportal_alignment() => __pbn__portal_alignment = default;

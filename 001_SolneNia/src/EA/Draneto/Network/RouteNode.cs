@@ -39,7 +39,7 @@ public class RouteNode : BRADATOProtoBuf, IExtensible
     public uint action
     {
         get => __pbn__action ?? 0U;
-        set { if (action != value) { __pbn__action = value; OnPropertyChanged(nameof(action)); } }
+        set { if (__pbn__action != value) { __pbn__action = value; OnPropertyChanged(nameof(action)); } }
     }
     public bool ShouldSerializeaction() => __pbn__action != null;
     public void Resetaction() => __pbn__action = default;
@@ -49,7 +49,7 @@ public class RouteNode : BRADATOProtoBuf, IExtensible
     public uint walkstyle
     {
         get => __pbn__walkstyle ?? 0U;
-        set { if (walkstyle != value) { __pbn__walkstyle = value; OnPropertyChanged(nameof(walkstyle)); } }
+        set { if (__pbn__walkstyle != value) { __pbn__walkstyle = value; OnPropertyChanged(nameof(walkstyle)); } }
     }
     public bool ShouldSerializewalkstyle() => __pbn__walkstyle != null;
     public void Resetwalkstyle() => __pbn__walkstyle = default;
@@ -67,10 +67,10 @@ public class RouteNode : BRADATOProtoBuf, IExtensible
     [ProtoMember(6), DefaultValue(typeof(ulong), "0")]
     public ulong portal_object_id
     {
-        // Unset reads as 0; assigning 0 to an unset field is ignored, so
-        // ShouldSerializeportal_object_id stays false. The same holds for surface_object_id.
+        // Unset reads as 0; assigning 0 to an unset field stores it, so
+        // ShouldSerializeportal_object_id turns true. The same holds for surface_object_id.
         get => __pbn__portal_object_id ?? 0UL;
-        set { if (portal_object_id != value) { __pbn__portal_object_id = value; OnPropertyChanged(nameof(portal_object_id)); } }
+        set { if (__pbn__portal_object_id != value) { __pbn__portal_object_id = value; OnPropertyChanged(nameof(portal_object_id)); } }
     }
     public bool ShouldSerializeportal_object_id() => __pbn__portal_object_id != null;
     public void Resetportal_object_id() => __pbn__portal_object_id = default;
@@ -88,7 +88,7 @@ public class RouteNode : BRADATOProtoBuf, IExtensible
     public ulong surface_object_id
     {
         get => __pbn__surface_object_id ?? 0UL;
-        set { if (surface_object_id != value) { __pbn__surface_object_id = value; OnPropertyChanged(nameof(surface_object_id)); } }
+        set { if (__pbn__surface_object_id != value) { __pbn__surface_object_id = value; OnPropertyChanged(nameof(surface_object_id)); } }
     }
     public bool ShouldSerializesurface_object_id() => __pbn__surface_object_id != null;
     public void Resetsurface_object_id() => __pbn__surface_object_id = default;
@@ -98,7 +98,7 @@ public class RouteNode : BRADATOProtoBuf, IExtensible
     public bool is_procedural
     {
         get => __pbn__is_procedural ?? false;
-        set { if (is_procedural != value) { __pbn__is_procedural = value; OnPropertyChanged(nameof(is_procedural)); } }
+        set { if (__pbn__is_procedural != value) { __pbn__is_procedural = value; OnPropertyChanged(nameof(is_procedural)); } }
     }
     public bool ShouldSerializeis_procedural() => __pbn__is_procedural != null;
     /// <summary>

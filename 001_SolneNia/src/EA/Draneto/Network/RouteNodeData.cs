@@ -50,7 +50,7 @@ public class RouteNodeData : BRADATOProtoBuf, IExtensible
     public bool do_stop_transition
     {
         get => __pbn__do_stop_transition ?? false;
-        set { if (do_stop_transition != value) { __pbn__do_stop_transition = value; OnPropertyChanged(nameof(do_stop_transition)); } }
+        set { if (__pbn__do_stop_transition != value) { __pbn__do_stop_transition = value; OnPropertyChanged(nameof(do_stop_transition)); } }
     }
     public bool ShouldSerializedo_stop_transition() => __pbn__do_stop_transition != null;
     /// <summary>
@@ -63,7 +63,7 @@ public class RouteNodeData : BRADATOProtoBuf, IExtensible
     public bool do_start_transition
     {
         get => __pbn__do_start_transition ?? false;
-        set { if (do_start_transition != value) { __pbn__do_start_transition = value; OnPropertyChanged(nameof(do_start_transition)); } }
+        set { if (__pbn__do_start_transition != value) { __pbn__do_start_transition = value; OnPropertyChanged(nameof(do_start_transition)); } }
     }
     public bool ShouldSerializedo_start_transition() => __pbn__do_start_transition != null;
     public void Resetdo_start_transition() => __pbn__do_start_transition = default;

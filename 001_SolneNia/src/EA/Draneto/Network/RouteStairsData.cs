@@ -35,7 +35,7 @@ public class RouteStairsData : BRADATOProtoBuf, IExtensible
         // Unset reads as 0, the same as an explicit 0; only ShouldSerializewalkstyle tells them
         // apart.
         get => __pbn__walkstyle ?? 0U;
-        set { if (walkstyle != value) { __pbn__walkstyle = value; OnPropertyChanged(nameof(walkstyle)); } }
+        set { if (__pbn__walkstyle != value) { __pbn__walkstyle = value; OnPropertyChanged(nameof(walkstyle)); } }
     }
     public bool ShouldSerializewalkstyle() => __pbn__walkstyle != null;
     public void Resetwalkstyle() => __pbn__walkstyle = default;
@@ -43,10 +43,10 @@ public class RouteStairsData : BRADATOProtoBuf, IExtensible
     [ProtoMember(4), DefaultValue(1U)]
     public uint stairs_per_cycle
     {
-        // Unset reads as 1; because the setter compares with that, assigning 1 to an unset field
-        // leaves it unset and unwritten.
+        // Unset reads as 1; the setter compares the backing field, so assigning 1 to an unset field
+        // stores it and it is written.
         get => __pbn__stairs_per_cycle ?? 1U;
-        set { if (stairs_per_cycle != value) { __pbn__stairs_per_cycle = value; OnPropertyChanged(nameof(stairs_per_cycle)); } }
+        set { if (__pbn__stairs_per_cycle != value) { __pbn__stairs_per_cycle = value; OnPropertyChanged(nameof(stairs_per_cycle)); } }
     }
     public bool ShouldSerializestairs_per_cycle() => __pbn__stairs_per_cycle != null;
     public void Resetstairs_per_cycle() => __pbn__stairs_per_cycle = default;

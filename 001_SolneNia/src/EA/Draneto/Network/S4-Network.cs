@@ -61,15 +61,15 @@ namespace EA.Draneto.Network
         public int min_length
         {
             get { return __pbn__min_length ?? default(int); }
-            // The setter compares against the getter, not the backing field. Assigning the default
-            // to an unset field is therefore a no-op: min_length unset, set to 0, stays null,
-            // raises no notification and is not written.
-            set { if (min_length == value) return; __pbn__min_length = value; OnPropertyChanged(@"min_length"); }
+            // The setter compares the backing field, not the getter. Assigning the default to an
+            // unset field therefore stores it: min_length, unset and then set to 0, holds 0, raises
+            // a notification and is written.
+            set { if (__pbn__min_length == value) return; __pbn__min_length = value; OnPropertyChanged(@"min_length"); }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerialize&lt;name&gt; to decide whether to emit the field. Here
         /// that means only when a value has been assigned, not when it is non-zero: an explicit 0
-        /// stored over another value is still written.
+        /// is written.
         /// </summary>
         public bool ShouldSerializemin_length() => __pbn__min_length != null;
 
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
         public int max_length
         {
             get { return __pbn__max_length ?? default(int); }
-            set { if (max_length == value) return; __pbn__max_length = value; OnPropertyChanged(@"max_length"); }
+            set { if (__pbn__max_length == value) return; __pbn__max_length = value; OnPropertyChanged(@"max_length"); }
         }
         public bool ShouldSerializemax_length() => __pbn__max_length != null;
 
@@ -122,7 +122,7 @@ namespace EA.Draneto.Network
         public int max_value
         {
             get { return __pbn__max_value ?? default(int); }
-            set { if (max_value == value) return; __pbn__max_value = value; OnPropertyChanged(@"max_value"); }
+            set { if (__pbn__max_value == value) return; __pbn__max_value = value; OnPropertyChanged(@"max_value"); }
         }
         public bool ShouldSerializemax_value() => __pbn__max_value != null;
 
@@ -141,7 +141,7 @@ namespace EA.Draneto.Network
         public int min_value
         {
             get { return __pbn__min_value ?? default(int); }
-            set { if (min_value == value) return; __pbn__min_value = value; OnPropertyChanged(@"min_value"); }
+            set { if (__pbn__min_value == value) return; __pbn__min_value = value; OnPropertyChanged(@"min_value"); }
         }
         public bool ShouldSerializemin_value() => __pbn__min_value != null;
 
@@ -160,7 +160,7 @@ namespace EA.Draneto.Network
         public bool check_profanity
         {
             get { return __pbn__check_profanity ?? default(bool); }
-            set { if (check_profanity == value) return; __pbn__check_profanity = value; OnPropertyChanged(@"check_profanity"); }
+            set { if (__pbn__check_profanity == value) return; __pbn__check_profanity = value; OnPropertyChanged(@"check_profanity"); }
         }
         public bool ShouldSerializecheck_profanity() => __pbn__check_profanity != null;
 
@@ -171,7 +171,7 @@ namespace EA.Draneto.Network
         public int height
         {
             get { return __pbn__height ?? default(int); }
-            set { if (height == value) return; __pbn__height = value; OnPropertyChanged(@"height"); }
+            set { if (__pbn__height == value) return; __pbn__height = value; OnPropertyChanged(@"height"); }
         }
         public bool ShouldSerializeheight() => __pbn__height != null;
 
@@ -228,7 +228,7 @@ namespace EA.Draneto.Network
             get { return __pbn__timeout_duration ?? default(float); }
             // Float equality never holds for NaN, so assigning NaN always stores it and raises a
             // notification, even when the value is already NaN.
-            set { if (timeout_duration == value) return; __pbn__timeout_duration = value; OnPropertyChanged(@"timeout_duration"); }
+            set { if (__pbn__timeout_duration == value) return; __pbn__timeout_duration = value; OnPropertyChanged(@"timeout_duration"); }
         }
 
         public bool ShouldSerializetimeout_duration() => __pbn__timeout_duration != null;
@@ -240,7 +240,7 @@ namespace EA.Draneto.Network
         public ulong owner_id
         {
             get { return __pbn__owner_id ?? default(ulong); }
-            set { if (owner_id == value) return; __pbn__owner_id = value; OnPropertyChanged(@"owner_id"); }
+            set { if (__pbn__owner_id == value) return; __pbn__owner_id = value; OnPropertyChanged(@"owner_id"); }
         }
 
         public bool ShouldSerializeowner_id() => __pbn__owner_id != null;
@@ -252,7 +252,7 @@ namespace EA.Draneto.Network
         public ulong target_id
         {
             get { return __pbn__target_id ?? default(ulong); }
-            set { if (target_id == value) return; __pbn__target_id = value; OnPropertyChanged(@"target_id"); }
+            set { if (__pbn__target_id == value) return; __pbn__target_id = value; OnPropertyChanged(@"target_id"); }
         }
 
         public bool ShouldSerializetarget_id() => __pbn__target_id != null;
@@ -317,7 +317,7 @@ namespace EA.Draneto.Network
         public uint dialog_options
         {
             get { return __pbn__dialog_options ?? default(uint); }
-            set { if (dialog_options == value) return; __pbn__dialog_options = value; OnPropertyChanged(@"dialog_options"); }
+            set { if (__pbn__dialog_options == value) return; __pbn__dialog_options = value; OnPropertyChanged(@"dialog_options"); }
         }
         public bool ShouldSerializedialog_options() => __pbn__dialog_options != null;
 
@@ -355,7 +355,7 @@ namespace EA.Draneto.Network
         public ulong timestamp
         {
             get { return __pbn__timestamp ?? default(ulong); }
-            set { if (timestamp == value) return; __pbn__timestamp = value; OnPropertyChanged(@"timestamp"); }
+            set { if (__pbn__timestamp == value) return; __pbn__timestamp = value; OnPropertyChanged(@"timestamp"); }
         }
 
         public bool ShouldSerializetimestamp() => __pbn__timestamp != null;
@@ -387,7 +387,7 @@ namespace EA.Draneto.Network
         public uint dialog_style
         {
             get { return __pbn__dialog_style ?? default(uint); }
-            set { if (dialog_style == value) return; __pbn__dialog_style = value; OnPropertyChanged(@"dialog_style"); }
+            set { if (__pbn__dialog_style == value) return; __pbn__dialog_style = value; OnPropertyChanged(@"dialog_style"); }
         }
         public bool ShouldSerializedialog_style() => __pbn__dialog_style != null;
 
@@ -419,7 +419,7 @@ namespace EA.Draneto.Network
         public ulong override_sim_icon_id
         {
             get { return __pbn__override_sim_icon_id ?? default(ulong); }
-            set { if (override_sim_icon_id == value) return; __pbn__override_sim_icon_id = value; OnPropertyChanged(@"override_sim_icon_id"); }
+            set { if (__pbn__override_sim_icon_id == value) return; __pbn__override_sim_icon_id = value; OnPropertyChanged(@"override_sim_icon_id"); }
         }
         public bool ShouldSerializeoverride_sim_icon_id() => __pbn__override_sim_icon_id != null;
 
@@ -442,7 +442,7 @@ namespace EA.Draneto.Network
         public uint dialog_bg_style
         {
             get { return __pbn__dialog_bg_style ?? default(uint); }
-            set { if (dialog_bg_style == value) return; __pbn__dialog_bg_style = value; OnPropertyChanged(@"dialog_bg_style"); }
+            set { if (__pbn__dialog_bg_style == value) return; __pbn__dialog_bg_style = value; OnPropertyChanged(@"dialog_bg_style"); }
         }
         public bool ShouldSerializedialog_bg_style() => __pbn__dialog_bg_style != null;
 
@@ -476,7 +476,7 @@ namespace EA.Draneto.Network
         public bool is_special_dialog
         {
             get { return __pbn__is_special_dialog ?? default(bool); }
-            set { if (is_special_dialog == value) return; __pbn__is_special_dialog = value; OnPropertyChanged(@"is_special_dialog"); }
+            set { if (__pbn__is_special_dialog == value) return; __pbn__is_special_dialog = value; OnPropertyChanged(@"is_special_dialog"); }
         }
         public bool ShouldSerializeis_special_dialog() => __pbn__is_special_dialog != null;
 
@@ -501,7 +501,7 @@ namespace EA.Draneto.Network
         public bool anonymous_target_sim
         {
             get { return __pbn__anonymous_target_sim ?? default(bool); }
-            set { if (anonymous_target_sim == value) return; __pbn__anonymous_target_sim = value; OnPropertyChanged(@"anonymous_target_sim"); }
+            set { if (__pbn__anonymous_target_sim == value) return; __pbn__anonymous_target_sim = value; OnPropertyChanged(@"anonymous_target_sim"); }
         }
         public bool ShouldSerializeanonymous_target_sim() => __pbn__anonymous_target_sim != null;
 
@@ -515,9 +515,8 @@ namespace EA.Draneto.Network
             // Reading cannot tell unset from "": both return "", matching the DefaultValue
             // attribute.
             get { return __pbn__background_audio_event ?? ""; }
-            // Unlike the numeric fields, assigning "" to an unset field does store it, because
-            // String.Equals(null, "") is false. The field is then written as an empty string. Only
-            // null makes it unset again.
+            // Assigning "" to an unset field stores it, because String.Equals(null, "") is false.
+            // The field is then written as an empty string. Only null makes it unset again.
             set { if (System.String.Equals(__pbn__background_audio_event, value)) return; __pbn__background_audio_event = value; OnPropertyChanged(@"background_audio_event"); }
         }
         public bool ShouldSerializebackground_audio_event() => __pbn__background_audio_event != null;
@@ -537,7 +536,7 @@ namespace EA.Draneto.Network
         public uint footer_type
         {
             get { return __pbn__footer_type ?? default(uint); }
-            set { if (footer_type == value) return; __pbn__footer_type = value; OnPropertyChanged(@"footer_type"); }
+            set { if (__pbn__footer_type == value) return; __pbn__footer_type = value; OnPropertyChanged(@"footer_type"); }
         }
         public bool ShouldSerializefooter_type() => __pbn__footer_type != null;
 

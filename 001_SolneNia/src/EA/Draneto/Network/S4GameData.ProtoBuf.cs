@@ -138,10 +138,10 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            // The check goes through the getter, so on an unset field 0 already compares equal.
-            // Setting texture_id = 0 returns early, leaves it unset and it is not written. Call
-            // Resettexture_id to clear a value that was set.
-            if (texture_id == value)
+            // The check reads the backing field, so on an unset field 0 does not compare equal.
+            // Setting texture_id = 0 stores it and it is written. Call Resettexture_id to clear a
+            // value that was set.
+            if (__pbn__texture_id == value)
             {
                 return;
             }
@@ -152,7 +152,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// protobuf-net looks up ShouldSerialize&lt;name&gt; by convention. The field is written only
-    /// while it holds a value, including an explicit nonzero one.
+    /// while it holds a value, including an explicit 0.
     /// </summary>
     public bool ShouldSerializetexture_id()
         => __pbn__texture_id.HasValue;
@@ -171,7 +171,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (object_instance_id == value)
+            if (__pbn__object_instance_id == value)
             {
                 return;
             }
@@ -193,7 +193,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (texture_effect == value)
+            if (__pbn__texture_effect == value)
             {
                 return;
             }
@@ -215,7 +215,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (control_id == value)
+            if (__pbn__control_id == value)
             {
                 return;
             }
@@ -257,7 +257,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (canvas_state_type == value)
+            if (__pbn__canvas_state_type == value)
             {
                 return;
             }
@@ -315,7 +315,7 @@ public class IconInfo : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (parent_id == value)
+            if (__pbn__parent_id == value)
             {
                 return;
             }
@@ -427,9 +427,8 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            // this.value is needed here because the setter parameter named value hides the
-            // property of the same name.
-            if (this.value == value)
+            // The backing field is compared with the setter parameter named value.
+            if (this.__pbn__value == value)
             {
                 return;
             }
@@ -451,7 +450,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (locked == value)
+            if (__pbn__locked == value)
             {
                 return;
             }
@@ -473,7 +472,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (in_use == value)
+            if (__pbn__in_use == value)
             {
                 return;
             }
@@ -498,7 +497,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (crafting_quality == value)
+            if (__pbn__crafting_quality == value)
             {
                 return;
             }
@@ -520,9 +519,9 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            // For example, count unset and count = 0: the getter already returns 0, so nothing
-            // changes and the field stays unwritten. count = 3 sets it and it is then written.
-            if (count == value)
+            // For example, count unset and count = 0: the getter already returns 0, but the field
+            // is set and then written, as it is for count = 3.
+            if (__pbn__count == value)
             {
                 return;
             }
@@ -544,7 +543,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (new_object_id == value)
+            if (__pbn__new_object_id == value)
             {
                 return;
             }
@@ -566,7 +565,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (is_new == value)
+            if (__pbn__is_new == value)
             {
                 return;
             }
@@ -588,7 +587,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (sort_order == value)
+            if (__pbn__sort_order == value)
             {
                 return;
             }
@@ -629,9 +628,8 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            // Unlike the numeric fields, this compares the raw backing field. Setting "" on an
-            // unset field marks it set, and it is written as an empty string. Setting null clears
-            // it and raises a notification.
+            // This compares the raw backing field. Setting "" on an unset field marks it set, and
+            // it is written as an empty string. Setting null clears it and raises a notification.
             if (string.Equals(__pbn__custom_name, value, System.StringComparison.Ordinal))
             {
                 return;
@@ -673,7 +671,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (is_favorite == value)
+            if (__pbn__is_favorite == value)
             {
                 return;
             }
@@ -759,7 +757,7 @@ public class DynamicInventoryItemData : BRADATOProtoBuf, IExtensible
         set
         {
             var value2 = this;
-            if (is_sell_disabled_from_component == value)
+            if (__pbn__is_sell_disabled_from_component == value)
             {
                 return;
             }

@@ -123,11 +123,11 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                // The guard reads through the getter, so an unset field compares as
-                // HOVER_TIP_DISABLED. Assigning HOVER_TIP_DISABLED to an unset field returns here:
-                // the field stays null, no notification fires and nothing is written. Every
-                // numeric and bool setter in this file behaves the same way with its zero value.
-                if (hover_tip == value)
+                // The guard reads the backing field, so an unset field never compares equal.
+                // Assigning HOVER_TIP_DISABLED to an unset field stores it, a notification fires
+                // and it is written. Every numeric and bool setter in this file behaves the same
+                // way with its zero value.
+                if (__pbn__hover_tip == value)
                 {
                     return;
                 }
@@ -170,7 +170,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (debug_hover_tip == value)
+                if (__pbn__debug_hover_tip == value)
                 {
                     return;
                 }
@@ -202,11 +202,10 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                // This compares the raw field, not the getter, so strings behave differently from
-                // the numeric members. Assigning "" to an unset field stores "", raises a
-                // notification and makes ShouldSerializecustom_name true. Assigning null to a
-                // stored "" clears presence and also notifies, though the getter reads "" both
-                // times.
+                // This compares the raw field, not the getter. Assigning "" to an unset field
+                // stores "", raises a notification and makes ShouldSerializecustom_name true.
+                // Assigning null to a stored "" clears presence and also notifies, though the
+                // getter reads "" both times.
                 if (string.Equals(__pbn__custom_name, value, StringComparison.Ordinal))
                 {
                     return;
@@ -261,7 +260,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (crafter_sim_id == value)
+                if (__pbn__crafter_sim_id == value)
                 {
                     return;
                 }
@@ -321,7 +320,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (quality == value)
+                if (__pbn__quality == value)
                 {
                     return;
                 }
@@ -350,7 +349,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (servings == value)
+                if (__pbn__servings == value)
                 {
                     return;
                 }
@@ -383,7 +382,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (spoiled_time == value)
+                if (__pbn__spoiled_time == value)
                 {
                     return;
                 }
@@ -450,7 +449,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (simoleon_value == value)
+                if (__pbn__simoleon_value == value)
                 {
                     return;
                 }
@@ -527,7 +526,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (quality_color == value)
+                if (__pbn__quality_color == value)
                 {
                     return;
                 }
@@ -769,8 +768,8 @@ namespace EA.Draneto.Network
                 var that = this;
                 // float equality decides whether to store. NaN never equals itself, so each NaN
                 // assignment stores the value and notifies again. -0.0 equals 0.0, so assigning
-                // -0.0 to an unset field leaves it unset.
-                if (evolution_progress == value)
+                // -0.0 over a stored 0.0 is ignored.
+                if (__pbn__evolution_progress == value)
                 {
                     return;
                 }
@@ -837,7 +836,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (rel_override_id == value)
+                if (__pbn__rel_override_id == value)
                 {
                     return;
                 }
@@ -894,7 +893,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (creature_type == value)
+                if (__pbn__creature_type == value)
                 {
                     return;
                 }
@@ -961,7 +960,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (mark_up_value == value)
+                if (__pbn__mark_up_value == value)
                 {
                     return;
                 }
@@ -1023,7 +1022,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (heirloom_sim_id == value)
+                if (__pbn__heirloom_sim_id == value)
                 {
                     return;
                 }
@@ -1101,8 +1100,8 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// Nullable so that an explicitly stored non-zero value is written, while an unset value
-        /// reads 0 and is skipped.
+        /// Nullable so that an explicitly stored value, 0 included, is written, while an unset
+        /// value reads 0 and is skipped.
         /// </summary>
         private global::System.Nullable<int> __pbn__mark_up_value_tooltip;
 
@@ -1117,7 +1116,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (mark_up_value_tooltip == value)
+                if (__pbn__mark_up_value_tooltip == value)
                 {
                     return;
                 }
@@ -1139,8 +1138,8 @@ namespace EA.Draneto.Network
     }
 
     /// <summary>
-    /// Small message with two optional flags. Both read false when absent, and setting false on an
-    /// absent flag leaves it absent.
+    /// Small message with two optional flags. Both read false when absent; setting false on an
+    /// absent flag stores it.
     /// </summary>
     [global::ProtoBuf.ProtoContract()]
     public class HovertipCreated :
@@ -1162,10 +1161,8 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                // An unset flag reads false, so assigning false returns here without storing.
-                // Absent and false stay indistinguishable unless true was stored first; after
-                // that, false is stored and written.
-                if (is_from_ui == value)
+                // An unset flag reads false; assigning false stores it, so false is written.
+                if (__pbn__is_from_ui == value)
                 {
                     return;
                 }
@@ -1176,8 +1173,7 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// protobuf-net uses this to skip the field when no value has been stored, which includes
-        /// every time only false was assigned to an unset flag.
+        /// protobuf-net uses this to skip the field when no value has been stored.
         /// </summary>
         public bool ShouldSerializeis_from_ui()
         {
@@ -1198,7 +1194,7 @@ namespace EA.Draneto.Network
             set
             {
                 var that = this;
-                if (is_success == value)
+                if (__pbn__is_success == value)
                 {
                     return;
                 }

@@ -24,9 +24,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				// Setting zero on an absent id returns early, so the id stays absent and is not
-				// written.
-				if (scenario_id == value) return;
+				// Setting zero on an absent id stores it, so the id is written.
+				if (__pbn__scenario_id == value) return;
 				__pbn__scenario_id = value;
 				sd.OnPropertyChanged("scenario_id");
 			}
@@ -48,14 +47,14 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				if (completed_goal_id == value) return;
+				if (__pbn__completed_goal_id == value) return;
 				__pbn__completed_goal_id = value;
 				sd.OnPropertyChanged("completed_goal_id");
 			}
 		}
 
 		/// <summary>
-		/// completed_goal_id is written only when it has been set to a value other than zero.
+		/// completed_goal_id is written once it has been set, zero included.
 		/// </summary>
 		public bool ShouldSerializecompleted_goal_id() => __pbn__completed_goal_id != null;
 		public void Resetcompleted_goal_id() => __pbn__completed_goal_id = null;
@@ -67,7 +66,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				if (instance_id == value) return;
+				if (__pbn__instance_id == value) return;
 				__pbn__instance_id = value;
 				sd.OnPropertyChanged("instance_id");
 			}

@@ -126,9 +126,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				// Setting zero before any other value returns early and leaves the id unset and
-				// unwritten.
-				if (household_id == value) return;
+				// Setting zero stores the id, so it is written.
+				if (__pbn__household_id == value) return;
 				__pbn__household_id = value;
 				sd.OnPropertyChanged("household_id");
 			}

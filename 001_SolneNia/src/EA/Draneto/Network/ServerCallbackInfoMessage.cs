@@ -38,7 +38,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.callback_op != value)
+				if (this.__pbn__callback_op != value)
 				{
 					this.__pbn__callback_op = value;
 					this.OnPropertyChanged("callback_op");
@@ -65,7 +65,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.client_reply_proxy_id != value)
+				if (this.__pbn__client_reply_proxy_id != value)
 				{
 					this.__pbn__client_reply_proxy_id = value;
 					this.OnPropertyChanged("client_reply_proxy_id");
@@ -92,7 +92,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.transaction_id != value)
+				if (this.__pbn__transaction_id != value)
 				{
 					this.__pbn__transaction_id = value;
 					this.OnPropertyChanged("transaction_id");
@@ -124,9 +124,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning the value that the getter already returns for an unset field leaves
-				// the field unset, so that value is not written.
-				if (this.platform_type != value)
+				// Assigning the value that the getter already returns for an unset field stores it,
+				// so that value is written.
+				if (this.__pbn__platform_type != value)
 				{
 					this.__pbn__platform_type = value;
 					this.OnPropertyChanged("platform_type");

@@ -37,9 +37,8 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning 0 to an unset id is a no-op, so an explicit zero cannot be recorded
-				// through this setter.
-				if (this.playerid != value)
+				// Assigning 0 to an unset id stores it, so an explicit zero is recorded.
+				if (this.__pbn__playerid != value)
 				{
 					this.__pbn__playerid = value;
 					this.OnPropertyChanged("playerid");
@@ -68,8 +67,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// String fields differ from the ids: assigning "" marks persona as set, and an
-				// empty string is written.
+				// For strings, assigning "" marks persona as set, and an empty string is written.
 				if (!string.Equals(__pbn__persona, value, StringComparison.Ordinal))
 				{
 					this.__pbn__persona = value;
@@ -97,7 +95,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.platform_persona_id != value)
+				if (this.__pbn__platform_persona_id != value)
 				{
 					this.__pbn__platform_persona_id = value;
 					this.OnPropertyChanged("platform_persona_id");
@@ -152,7 +150,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.first_party_playerid != value)
+				if (this.__pbn__first_party_playerid != value)
 				{
 					this.__pbn__first_party_playerid = value;
 					this.OnPropertyChanged("first_party_playerid");

@@ -55,10 +55,9 @@ namespace EA.Draneto.Network
             get => __pbn__attended_work ?? false;
             set
             {
-                // Compares against the getter, not the backing field. Setting false on an unset
-                // field is therefore a no-op: the field stays absent and no change notification is
-                // raised.
-                if (attended_work == value)
+                // Compares the backing field, not the getter. Setting false on an unset field
+                // therefore stores it and raises a change notification.
+                if (__pbn__attended_work == value)
                     return;
                 __pbn__attended_work = new bool?(value);
                 OnPropertyChanged("attended_work");
@@ -82,7 +81,7 @@ namespace EA.Draneto.Network
             get => __pbn__left_work ?? false;
             set
             {
-                if (left_work == value)
+                if (__pbn__left_work == value)
                     return;
                 __pbn__left_work = new bool?(value);
                 OnPropertyChanged("left_work");
@@ -104,7 +103,7 @@ namespace EA.Draneto.Network
             get => __pbn__work_state ?? AtWorkState.WORKDAY_OVER;
             set
             {
-                if (work_state == value)
+                if (__pbn__work_state == value)
                     return;
                 __pbn__work_state = new AtWorkState?(value);
                 OnPropertyChanged("work_state");
@@ -151,7 +150,7 @@ namespace EA.Draneto.Network
             get => __pbn__end_time_override ?? 0U;
             set
             {
-                if (end_time_override == value)
+                if (__pbn__end_time_override == value)
                     return;
                 __pbn__end_time_override = new uint?(value);
                 OnPropertyChanged("end_time_override");
@@ -168,7 +167,7 @@ namespace EA.Draneto.Network
             get => __pbn__enable_go_to_work ?? false;
             set
             {
-                if (enable_go_to_work == value)
+                if (__pbn__enable_go_to_work == value)
                     return;
                 __pbn__enable_go_to_work = new bool?(value);
                 OnPropertyChanged("enable_go_to_work");
@@ -185,7 +184,7 @@ namespace EA.Draneto.Network
             get => __pbn__enable_go_to_work_early ?? false;
             set
             {
-                if (enable_go_to_work_early == value)
+                if (__pbn__enable_go_to_work_early == value)
                     return;
                 __pbn__enable_go_to_work_early = new bool?(value);
                 OnPropertyChanged("enable_go_to_work_early");

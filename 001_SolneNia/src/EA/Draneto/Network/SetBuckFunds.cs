@@ -29,7 +29,7 @@ namespace EA.Draneto.Network
         private uint? __pbn__available_funds;
         /// <summary>
         /// Unsigned, so it cannot carry a negative balance, unlike SetRetailFunds. Assigning 0
-        /// while unset leaves it unset.
+        /// while unset stores it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2)]
         public uint available_funds
@@ -38,7 +38,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (available_funds == value) return;
+                if (__pbn__available_funds == value) return;
                 __pbn__available_funds = value;
                 self.OnPropertyChanged(nameof(available_funds));
             }
@@ -48,8 +48,8 @@ namespace EA.Draneto.Network
 
         private ulong? __pbn__club_id;
         /// <summary>
-        /// club_id and sim_id are both optional and FixedSize. When unset they read as 0, and
-        /// assigning 0 to them while unset leaves them unset.
+        /// club_id and sim_id are both optional and FixedSize. When unset they read as 0; assigning
+        /// 0 to them while unset stores it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(3, DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public ulong club_id
@@ -58,7 +58,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (club_id == value) return;
+                if (__pbn__club_id == value) return;
                 __pbn__club_id = value;
                 self.OnPropertyChanged(nameof(club_id));
             }
@@ -74,7 +74,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (sim_id == value) return;
+                if (__pbn__sim_id == value) return;
                 __pbn__sim_id = value;
                 self.OnPropertyChanged(nameof(sim_id));
             }

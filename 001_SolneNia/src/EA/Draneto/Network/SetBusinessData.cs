@@ -67,10 +67,9 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // This compares through the getter, not the slot. On an unset message, assigning 0
-            // matches the default and returns early, so the field stays absent and no change is
-            // raised. This setter cannot send an explicit 0 until another value has been set.
-            if (zone_id == value)
+            // This compares the slot, not the getter. On an unset message, assigning 0 stores it,
+            // so the field is present and a change is raised.
+            if (__pbn__zone_id == value)
             {
                 return;
             }
@@ -103,9 +102,8 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Unlike the numeric setters, this compares the raw slot. Assigning an empty string to
-            // an unset name stores it, marks it present and raises a change. Assigning null clears
-            // presence again.
+            // This compares the raw slot. Assigning an empty string to an unset name stores it,
+            // marks it present and raises a change. Assigning null clears presence again.
             if (string.Equals(__pbn__name, value, StringComparison.Ordinal))
             {
                 return;
@@ -134,9 +132,8 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Setting false on an unset message is a no-op. False is only sent once the field has
-            // held true.
-            if (is_open == value)
+            // Setting false on an unset message stores it, so false is sent.
+            if (__pbn__is_open == value)
             {
                 return;
             }
@@ -164,7 +161,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (funds == value)
+            if (__pbn__funds == value)
             {
                 return;
             }
@@ -216,7 +213,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (net_profit == value)
+            if (__pbn__net_profit == value)
             {
                 return;
             }
@@ -267,7 +264,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
             // NaN never equals itself, so assigning NaN always stores and raises a change, even
             // when the field already holds NaN. Assigning -0.0 over 0.0 compares equal and is a
             // no-op.
-            if (markup_chosen == value)
+            if (__pbn__markup_chosen == value)
             {
                 return;
             }
@@ -295,7 +292,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (time_opened == value)
+            if (__pbn__time_opened == value)
             {
                 return;
             }
@@ -323,7 +320,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (daily_revenue == value)
+            if (__pbn__daily_revenue == value)
             {
                 return;
             }
@@ -351,7 +348,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (daily_items_sold == value)
+            if (__pbn__daily_items_sold == value)
             {
                 return;
             }
@@ -379,7 +376,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (daily_outgoing_costs == value)
+            if (__pbn__daily_outgoing_costs == value)
             {
                 return;
             }
@@ -407,7 +404,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (open_time == value)
+            if (__pbn__open_time == value)
             {
                 return;
             }
@@ -435,7 +432,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (daily_customers_served == value)
+            if (__pbn__daily_customers_served == value)
             {
                 return;
             }
@@ -463,7 +460,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (minimum_employee_requirements_met == value)
+            if (__pbn__minimum_employee_requirements_met == value)
             {
                 return;
             }
@@ -494,7 +491,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (sim_id == value)
+            if (__pbn__sim_id == value)
             {
                 return;
             }
@@ -529,9 +526,8 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Assigning -1 to an unset field returns early and leaves it absent. Assigning 0
-            // stores it and marks it present.
-            if (default_dynamic_area_type == value)
+            // Assigning -1 or 0 to an unset field stores it and marks it present.
+            if (__pbn__default_dynamic_area_type == value)
             {
                 return;
             }
@@ -562,7 +558,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (total_open_hours == value)
+            if (__pbn__total_open_hours == value)
             {
                 return;
             }
@@ -590,7 +586,7 @@ public class SetBusinessData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (total_customers_served == value)
+            if (__pbn__total_customers_served == value)
             {
                 return;
             }

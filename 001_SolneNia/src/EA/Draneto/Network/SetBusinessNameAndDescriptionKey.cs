@@ -23,9 +23,9 @@ namespace EA.Draneto.Network
       get => __pbn__sim_id ?? default;
       set
       {
-        // Compares through the getter, so assigning 0 to an unset field returns early and leaves
-        // it unset, and it is then not serialized.
-        if (sim_id == value) return;
+        // Compares the backing field, so assigning 0 to an unset field stores it and it is then
+        // serialized.
+        if (__pbn__sim_id == value) return;
         __pbn__sim_id = value;
         OnPropertyChanged();
       }
@@ -52,7 +52,7 @@ namespace EA.Draneto.Network
       get => __pbn__name_key ?? default;
       set
       {
-        if (name_key == value) return;
+        if (__pbn__name_key == value) return;
         __pbn__name_key = value;
         OnPropertyChanged();
       }
@@ -72,7 +72,7 @@ namespace EA.Draneto.Network
       get => __pbn__description_key ?? default;
       set
       {
-        if (description_key == value) return;
+        if (__pbn__description_key == value) return;
         __pbn__description_key = value;
         OnPropertyChanged();
       }

@@ -51,10 +51,10 @@ namespace EA.Draneto.Network
 		public int performance
 		{
 			get => __pbn__performance ?? default;
-			// The comparison goes through the getter, so assigning the default to an absent field
-			// does nothing. With performance absent, setting it to 0 stores nothing, raises no
-			// change and still writes nothing. Every optional scalar below behaves the same way.
-			set { if (performance == value) { return; } __pbn__performance = value; OnPropertyChanged(); }
+			// The comparison reads the backing field, so assigning the default to an absent field
+			// stores it. With performance absent, setting it to 0 stores 0, raises a change and
+			// writes it. Every optional scalar below behaves the same way.
+			set { if (__pbn__performance == value) { return; } __pbn__performance = value; OnPropertyChanged(); }
 		}
 		/// <summary>
 		/// protobuf-net finds the ShouldSerialize and Reset methods by the property name, so
@@ -83,7 +83,7 @@ namespace EA.Draneto.Network
 		public bool auto_work
 		{
 			get => __pbn__auto_work ?? default;
-			set { if (auto_work == value) { return; } __pbn__auto_work = value; OnPropertyChanged(); }
+			set { if (__pbn__auto_work == value) { return; } __pbn__auto_work = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeauto_work() => __pbn__auto_work != null;
 		public void Resetauto_work() => __pbn__auto_work = null;
@@ -93,7 +93,7 @@ namespace EA.Draneto.Network
 		public ulong career_track
 		{
 			get => __pbn__career_track ?? default;
-			set { if (career_track == value) { return; } __pbn__career_track = value; OnPropertyChanged(); }
+			set { if (__pbn__career_track == value) { return; } __pbn__career_track = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializecareer_track() => __pbn__career_track != null;
 		public void Resetcareer_track() => __pbn__career_track = null;
@@ -103,7 +103,7 @@ namespace EA.Draneto.Network
 		public uint user_career_level
 		{
 			get => __pbn__user_career_level ?? default;
-			set { if (user_career_level == value) { return; } __pbn__user_career_level = value; OnPropertyChanged(); }
+			set { if (__pbn__user_career_level == value) { return; } __pbn__user_career_level = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeuser_career_level() => __pbn__user_career_level != null;
 		public void Resetuser_career_level() => __pbn__user_career_level = null;
@@ -113,7 +113,7 @@ namespace EA.Draneto.Network
 		public bool performance_complete
 		{
 			get => __pbn__performance_complete ?? default;
-			set { if (performance_complete == value) { return; } __pbn__performance_complete = value; OnPropertyChanged(); }
+			set { if (__pbn__performance_complete == value) { return; } __pbn__performance_complete = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeperformance_complete() => __pbn__performance_complete != null;
 		public void Resetperformance_complete() => __pbn__performance_complete = null;
@@ -131,7 +131,7 @@ namespace EA.Draneto.Network
 		public bool skip_next_shift
 		{
 			get => __pbn__skip_next_shift ?? default;
-			set { if (skip_next_shift == value) { return; } __pbn__skip_next_shift = value; OnPropertyChanged(); }
+			set { if (__pbn__skip_next_shift == value) { return; } __pbn__skip_next_shift = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeskip_next_shift() => __pbn__skip_next_shift != null;
 		public void Resetskip_next_shift() => __pbn__skip_next_shift = null;
@@ -141,7 +141,7 @@ namespace EA.Draneto.Network
 		public bool is_retired
 		{
 			get => __pbn__is_retired ?? default;
-			set { if (is_retired == value) { return; } __pbn__is_retired = value; OnPropertyChanged(); }
+			set { if (__pbn__is_retired == value) { return; } __pbn__is_retired = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeis_retired() => __pbn__is_retired != null;
 		public void Resetis_retired() => __pbn__is_retired = null;
@@ -151,7 +151,7 @@ namespace EA.Draneto.Network
 		public uint paid_time_off_available
 		{
 			get => __pbn__paid_time_off_available ?? default;
-			set { if (paid_time_off_available == value) { return; } __pbn__paid_time_off_available = value; OnPropertyChanged(); }
+			set { if (__pbn__paid_time_off_available == value) { return; } __pbn__paid_time_off_available = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializepaid_time_off_available() => __pbn__paid_time_off_available != null;
 		public void Resetpaid_time_off_available() => __pbn__paid_time_off_available = null;
@@ -161,7 +161,7 @@ namespace EA.Draneto.Network
 		public uint pay
 		{
 			get => __pbn__pay ?? default;
-			set { if (pay == value) { return; } __pbn__pay = value; OnPropertyChanged(); }
+			set { if (__pbn__pay == value) { return; } __pbn__pay = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializepay() => __pbn__pay != null;
 		public void Resetpay() => __pbn__pay = null;
@@ -171,7 +171,7 @@ namespace EA.Draneto.Network
 		public uint pay_raise_count
 		{
 			get => __pbn__pay_raise_count ?? default;
-			set { if (pay_raise_count == value) { return; } __pbn__pay_raise_count = value; OnPropertyChanged(); }
+			set { if (__pbn__pay_raise_count == value) { return; } __pbn__pay_raise_count = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializepay_raise_count() => __pbn__pay_raise_count != null;
 		public void Resetpay_raise_count() => __pbn__pay_raise_count = null;
@@ -202,7 +202,7 @@ namespace EA.Draneto.Network
 		public bool paid_time_off_disabled
 		{
 			get => __pbn__paid_time_off_disabled ?? default;
-			set { if (paid_time_off_disabled == value) { return; } __pbn__paid_time_off_disabled = value; OnPropertyChanged(); }
+			set { if (__pbn__paid_time_off_disabled == value) { return; } __pbn__paid_time_off_disabled = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializepaid_time_off_disabled() => __pbn__paid_time_off_disabled != null;
 		public void Resetpaid_time_off_disabled() => __pbn__paid_time_off_disabled = null;
@@ -220,7 +220,7 @@ namespace EA.Draneto.Network
 		public uint schedule_shift_type
 		{
 			get => __pbn__schedule_shift_type ?? default;
-			set { if (schedule_shift_type == value) { return; } __pbn__schedule_shift_type = value; OnPropertyChanged(); }
+			set { if (__pbn__schedule_shift_type == value) { return; } __pbn__schedule_shift_type = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeschedule_shift_type() => __pbn__schedule_shift_type != null;
 		public void Resetschedule_shift_type() => __pbn__schedule_shift_type = null;
@@ -230,7 +230,7 @@ namespace EA.Draneto.Network
 		public uint days_to_enroll
 		{
 			get => __pbn__days_to_enroll ?? default;
-			set { if (days_to_enroll == value) { return; } __pbn__days_to_enroll = value; OnPropertyChanged(); }
+			set { if (__pbn__days_to_enroll == value) { return; } __pbn__days_to_enroll = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializedays_to_enroll() => __pbn__days_to_enroll != null;
 		public void Resetdays_to_enroll() => __pbn__days_to_enroll = null;
@@ -240,7 +240,7 @@ namespace EA.Draneto.Network
 		public uint enrollment_status
 		{
 			get => __pbn__enrollment_status ?? default;
-			set { if (enrollment_status == value) { return; } __pbn__enrollment_status = value; OnPropertyChanged(); }
+			set { if (__pbn__enrollment_status == value) { return; } __pbn__enrollment_status = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeenrollment_status() => __pbn__enrollment_status != null;
 		public void Resetenrollment_status() => __pbn__enrollment_status = null;
@@ -274,7 +274,7 @@ namespace EA.Draneto.Network
 		public ulong university_career_uid
 		{
 			get => __pbn__university_career_uid ?? default;
-			set { if (university_career_uid == value) { return; } __pbn__university_career_uid = value; OnPropertyChanged(); }
+			set { if (__pbn__university_career_uid == value) { return; } __pbn__university_career_uid = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeuniversity_career_uid() => __pbn__university_career_uid != null;
 		public void Resetuniversity_career_uid() => __pbn__university_career_uid = null;
@@ -284,7 +284,7 @@ namespace EA.Draneto.Network
 		public ulong university_uid
 		{
 			get => __pbn__university_uid ?? default;
-			set { if (university_uid == value) { return; } __pbn__university_uid = value; OnPropertyChanged(); }
+			set { if (__pbn__university_uid == value) { return; } __pbn__university_uid = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeuniversity_uid() => __pbn__university_uid != null;
 		public void Resetuniversity_uid() => __pbn__university_uid = null;
@@ -302,7 +302,7 @@ namespace EA.Draneto.Network
 		public ulong preferred_region
 		{
 			get => __pbn__preferred_region ?? default;
-			set { if (preferred_region == value) { return; } __pbn__preferred_region = value; OnPropertyChanged(); }
+			set { if (__pbn__preferred_region == value) { return; } __pbn__preferred_region = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializepreferred_region() => __pbn__preferred_region != null;
 		public void Resetpreferred_region() => __pbn__preferred_region = null;
@@ -316,7 +316,7 @@ namespace EA.Draneto.Network
 		public int reputation
 		{
 			get => __pbn__reputation ?? default;
-			set { if (reputation == value) { return; } __pbn__reputation = value; OnPropertyChanged(); }
+			set { if (__pbn__reputation == value) { return; } __pbn__reputation = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializereputation() => __pbn__reputation != null;
 		public void Resetreputation() => __pbn__reputation = null;
@@ -334,7 +334,7 @@ namespace EA.Draneto.Network
 		public bool follow_enabled
 		{
 			get => __pbn__follow_enabled ?? default;
-			set { if (follow_enabled == value) { return; } __pbn__follow_enabled = value; OnPropertyChanged(); }
+			set { if (__pbn__follow_enabled == value) { return; } __pbn__follow_enabled = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializefollow_enabled() => __pbn__follow_enabled != null;
 		public void Resetfollow_enabled() => __pbn__follow_enabled = null;
@@ -344,7 +344,7 @@ namespace EA.Draneto.Network
 		public bool is_active
 		{
 			get => __pbn__is_active ?? default;
-			set { if (is_active == value) { return; } __pbn__is_active = value; OnPropertyChanged(); }
+			set { if (__pbn__is_active == value) { return; } __pbn__is_active = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeis_active() => __pbn__is_active != null;
 		public void Resetis_active() => __pbn__is_active = null;
@@ -354,7 +354,7 @@ namespace EA.Draneto.Network
 		public ulong workplace_rival_id
 		{
 			get => __pbn__workplace_rival_id ?? default;
-			set { if (workplace_rival_id == value) { return; } __pbn__workplace_rival_id = value; OnPropertyChanged(); }
+			set { if (__pbn__workplace_rival_id == value) { return; } __pbn__workplace_rival_id = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeworkplace_rival_id() => __pbn__workplace_rival_id != null;
 		public void Resetworkplace_rival_id() => __pbn__workplace_rival_id = null;
@@ -364,7 +364,7 @@ namespace EA.Draneto.Network
 		public bool burnout
 		{
 			get => __pbn__burnout ?? default;
-			set { if (burnout == value) { return; } __pbn__burnout = value; OnPropertyChanged(); }
+			set { if (__pbn__burnout == value) { return; } __pbn__burnout = value; OnPropertyChanged(); }
 		}
 		public bool ShouldSerializeburnout() => __pbn__burnout != null;
 		public void Resetburnout() => __pbn__burnout = null;

@@ -96,9 +96,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__effect ?? ((uint)4294967295); }
 			set
 			{
-				// Compares against the getter, not the field, so setting 4294967295 on an unset
-				// effect is a no-op: the field stays null and nothing is serialized or notified.
-				if (effect == value)
+				// Compares the backing field, not the getter, so setting 4294967295 on an unset
+				// effect stores it: it is serialized and notified.
+				if (__pbn__effect == value)
 					return;
 
 				__pbn__effect = value;
@@ -122,9 +122,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__overlay_texture_id ?? default(ulong); }
 			set
 			{
-				// Same getter comparison: assigning 0 while unset leaves the field null, so the
-				// value is not written; call Reset or set another value first to change presence.
-				if (overlay_texture_id == value)
+				// Same comparison with the backing field: assigning 0 while unset stores it, so the
+				// value is written; call Reset to clear presence.
+				if (__pbn__overlay_texture_id == value)
 					return;
 
 				__pbn__overlay_texture_id = value;
@@ -141,7 +141,7 @@ namespace EA.Draneto.Network
 			get { return __pbn__reveal_texture_id_A ?? default(ulong); }
 			set
 			{
-				if (reveal_texture_id_A == value)
+				if (__pbn__reveal_texture_id_A == value)
 					return;
 
 				__pbn__reveal_texture_id_A = value;
@@ -158,7 +158,7 @@ namespace EA.Draneto.Network
 			get { return __pbn__reveal_texture_id_B ?? default(ulong); }
 			set
 			{
-				if (reveal_texture_id_B == value)
+				if (__pbn__reveal_texture_id_B == value)
 					return;
 
 				__pbn__reveal_texture_id_B = value;

@@ -59,9 +59,9 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				// The check goes through the getter, which yields 0 when unset, so assigning 0 to
-				// an unset level returns early and the field stays absent.
-				if (this.level == value)
+				// The check reads the backing field, so assigning 0 to an unset level stores it and
+				// the field is present.
+				if (this.__pbn__level == value)
 				{
 					return;
 				}
@@ -88,7 +88,7 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				if (this.parent_id == value)
+				if (this.__pbn__parent_id == value)
 				{
 					return;
 				}
@@ -112,7 +112,7 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				if (this.joint_name_hash == value)
+				if (this.__pbn__joint_name_hash == value)
 				{
 					return;
 				}
@@ -136,7 +136,7 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				if (this.slot_hash == value)
+				if (this.__pbn__slot_hash == value)
 				{
 					return;
 				}
@@ -182,7 +182,7 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				if (this.surface_object_id == value)
+				if (this.__pbn__surface_object_id == value)
 				{
 					return;
 				}

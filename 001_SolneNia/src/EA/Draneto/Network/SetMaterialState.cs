@@ -30,9 +30,8 @@ namespace EA.Draneto.Network
         public float opacity
         {
             get { return __pbn__opacity ?? default; }
-            // Assigning 0 while unset returns early and leaves the field unset, so nothing is
-            // written.
-            set { if (this.opacity == value) return; this.__pbn__opacity = value; this.OnPropertyChanged("opacity"); }
+            // Assigning 0 while unset stores it, so it is written.
+            set { if (this.__pbn__opacity == value) return; this.__pbn__opacity = value; this.OnPropertyChanged("opacity"); }
         }
         public bool ShouldSerializeopacity() => __pbn__opacity != null;
         public void Resetopacity() => __pbn__opacity = null;
@@ -42,7 +41,7 @@ namespace EA.Draneto.Network
         public float transition
         {
             get { return __pbn__transition ?? default; }
-            set { if (this.transition == value) return; this.__pbn__transition = value; this.OnPropertyChanged("transition"); }
+            set { if (this.__pbn__transition == value) return; this.__pbn__transition = value; this.OnPropertyChanged("transition"); }
         }
         public bool ShouldSerializetransition() => __pbn__transition != null;
         /// <summary>

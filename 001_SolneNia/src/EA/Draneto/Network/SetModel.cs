@@ -47,9 +47,8 @@ namespace EA.Draneto.Network
 
 			set
 			{
-				// Comparing through the getter means assigning 0 to an unset variant_id returns
-				// early and leaves it absent.
-				if (this.variant_id == value)
+				// Comparing the backing field means assigning 0 to an unset variant_id stores it.
+				if (this.__pbn__variant_id == value)
 				{
 					return;
 				}

@@ -26,9 +26,8 @@ namespace EA.Draneto.Network
         public float transition_speed
         {
             get { return __pbn__transition_speed ?? default; }
-            // Assigning 0 while unset leaves transition_speed unset and unwritten; after a nonzero
-            // value, 0 is stored and written.
-            set { if (this.transition_speed == value) return; this.__pbn__transition_speed = value; this.OnPropertyChanged("transition_speed"); }
+            // Assigning 0 while unset stores transition_speed, so it is written.
+            set { if (this.__pbn__transition_speed == value) return; this.__pbn__transition_speed = value; this.OnPropertyChanged("transition_speed"); }
         }
         public bool ShouldSerializetransition_speed() => __pbn__transition_speed != null;
         public void Resettransition_speed() => __pbn__transition_speed = null;

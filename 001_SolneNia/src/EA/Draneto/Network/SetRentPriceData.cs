@@ -28,9 +28,9 @@ public class SetRentPriceData : BRADATOProtoBuf, IExtensible
         get => _zoneId.GetValueOrDefault();
         set
         {
-            // The defaulted getter is used for the check, so assigning zero to an unset id is
-            // ignored and leaves it unset and unwritten.
-            if (zone_id == value)
+            // The backing field is used for the check, so assigning zero to an unset id stores it
+            // and it is written.
+            if (_zoneId == value)
             {
                 return;
             }
@@ -53,7 +53,7 @@ public class SetRentPriceData : BRADATOProtoBuf, IExtensible
         get => _houseDescriptionId.GetValueOrDefault();
         set
         {
-            if (house_description_id == value)
+            if (_houseDescriptionId == value)
             {
                 return;
             }
@@ -76,7 +76,7 @@ public class SetRentPriceData : BRADATOProtoBuf, IExtensible
         get => _rentPrice.GetValueOrDefault();
         set
         {
-            if (rent_price == value)
+            if (_rentPrice == value)
             {
                 return;
             }

@@ -29,7 +29,7 @@ namespace EA.Draneto.Network
 
         private int? __pbn__vfx_amount;
         /// <summary>
-        /// Optional. Assigning 0 while unset leaves it unset and unwritten.
+        /// Optional. Assigning 0 while unset stores it, so it is written.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2)]
         public int vfx_amount
@@ -38,7 +38,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (vfx_amount == value) return;
+                if (__pbn__vfx_amount == value) return;
                 __pbn__vfx_amount = value;
                 self.OnPropertyChanged(nameof(vfx_amount));
             }

@@ -25,9 +25,9 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                // This compares against the getter, so assigning 0 to an unset field returns here.
-                // The field then stays unset and is not written.
-                if (current_day == value) return;
+                // This compares the backing field, so assigning 0 to an unset field stores it and
+                // it is written.
+                if (__pbn__current_day == value) return;
                 __pbn__current_day = value;
                 self.OnPropertyChanged(nameof(current_day));
             }
@@ -46,7 +46,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (ready_to_age_day == value) return;
+                if (__pbn__ready_to_age_day == value) return;
                 __pbn__ready_to_age_day = value;
                 self.OnPropertyChanged(nameof(ready_to_age_day));
             }
@@ -62,7 +62,7 @@ namespace EA.Draneto.Network
             set
             {
                 var self = this;
-                if (days_alive == value) return;
+                if (__pbn__days_alive == value) return;
                 __pbn__days_alive = value;
                 self.OnPropertyChanged(nameof(days_alive));
             }

@@ -40,7 +40,7 @@ namespace EA.Draneto.Network
 			get => _attach_option ?? SetSimAttachment.AttachOption.ATTACH;
             set
 			{
-                if (attach_option == value) return;
+                if (_attach_option == value) return;
                 _attach_option = value;
                 OnPropertyChanged();
             }
@@ -64,7 +64,7 @@ namespace EA.Draneto.Network
 			get => _infant_id ?? default;
             set
 			{
-                if (infant_id == value) return;
+                if (_infant_id == value) return;
                 _infant_id = value;
                 OnPropertyChanged();
             }

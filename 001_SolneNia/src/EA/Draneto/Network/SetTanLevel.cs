@@ -12,14 +12,14 @@ namespace EA.Draneto.Network
 
         private uint? __pbn__tan_level;
         /// <summary>
-        /// tan_level is optional: unset reads 0 and is not written, and assigning 0 while unset
-        /// leaves it unset.
+        /// tan_level is optional: unset reads 0 and is not written; assigning 0 while unset stores
+        /// it.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1)]
         public uint tan_level
         {
             get { return __pbn__tan_level ?? default; }
-            set { if (this.tan_level == value) return; this.__pbn__tan_level = value; this.OnPropertyChanged("tan_level"); }
+            set { if (this.__pbn__tan_level == value) return; this.__pbn__tan_level = value; this.OnPropertyChanged("tan_level"); }
         }
         public bool ShouldSerializetan_level() => __pbn__tan_level != null;
         /// <summary>
@@ -43,7 +43,7 @@ namespace EA.Draneto.Network
         public bool force_update
         {
             get { return __pbn__force_update ?? default; }
-            set { if (this.force_update == value) return; this.__pbn__force_update = value; this.OnPropertyChanged("force_update"); }
+            set { if (this.__pbn__force_update == value) return; this.__pbn__force_update = value; this.OnPropertyChanged("force_update"); }
         }
         public bool ShouldSerializeforce_update() => __pbn__force_update != null;
         public void Resetforce_update() => __pbn__force_update = null;

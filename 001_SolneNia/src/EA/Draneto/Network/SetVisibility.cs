@@ -12,7 +12,7 @@ namespace EA.Draneto.Network
         private bool _visibility;
         /// <summary>
         /// visibility is always written; the two optional flags are omitted while unset, and
-        /// assigning false while unset leaves them unset.
+        /// assigning false while unset stores them.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
         public bool visibility
@@ -29,7 +29,7 @@ namespace EA.Draneto.Network
         public bool inherits
         {
             get { return __pbn__inherits ?? default; }
-            set { if (this.inherits == value) return; this.__pbn__inherits = value; this.OnPropertyChanged("inherits"); }
+            set { if (this.__pbn__inherits == value) return; this.__pbn__inherits = value; this.OnPropertyChanged("inherits"); }
         }
         /// <summary>
         /// Getters return false when unset, so use ShouldSerializeinherits to tell unset from
@@ -43,7 +43,7 @@ namespace EA.Draneto.Network
         public bool enable_drop_shadow
         {
             get { return __pbn__enable_drop_shadow ?? default; }
-            set { if (this.enable_drop_shadow == value) return; this.__pbn__enable_drop_shadow = value; this.OnPropertyChanged("enable_drop_shadow"); }
+            set { if (this.__pbn__enable_drop_shadow == value) return; this.__pbn__enable_drop_shadow = value; this.OnPropertyChanged("enable_drop_shadow"); }
         }
         public bool ShouldSerializeenable_drop_shadow() => __pbn__enable_drop_shadow != null;
         /// <summary>

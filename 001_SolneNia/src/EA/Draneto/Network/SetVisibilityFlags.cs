@@ -11,14 +11,14 @@ namespace EA.Draneto.Network
 
         private uint? __pbn__visibility_flags;
         /// <summary>
-        /// Optional: unset reads as 0 and is not written. Assigning 0 while unset changes nothing,
-        /// so 0 is written only after a nonzero value was set.
+        /// Optional: unset reads as 0 and is not written. Assigning 0 while unset stores it, so it
+        /// is written.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1)]
         public uint visibility_flags
         {
             get { return __pbn__visibility_flags ?? default; }
-            set { if (this.visibility_flags == value) return; this.__pbn__visibility_flags = value; this.OnPropertyChanged("visibility_flags"); }
+            set { if (this.__pbn__visibility_flags == value) return; this.__pbn__visibility_flags = value; this.OnPropertyChanged("visibility_flags"); }
         }
         public bool ShouldSerializevisibility_flags() => __pbn__visibility_flags != null;
         public void Resetvisibility_flags() => __pbn__visibility_flags = null;

@@ -16,9 +16,9 @@ namespace EA.Draneto.Network
 			get => __pbn__whim_guid64 ?? 0uL;
 			set
 			{
-				// Compares through the getter, so assigning 0 while unset leaves the field absent
-				// and raises no notification.
-				if (whim_guid64 != value)
+				// Compares the backing field, so assigning 0 while unset stores it and raises a
+				// notification.
+				if (__pbn__whim_guid64 != value)
 				{
 					__pbn__whim_guid64 = value;
 					OnPropertyChanged(nameof(whim_guid64));
@@ -27,7 +27,7 @@ namespace EA.Draneto.Network
 		}
 
 		/// <summary>
-		/// Written whenever explicitly set, even to 0, after an earlier nonzero value.
+		/// Written whenever explicitly set, even to 0.
 		/// </summary>
 		public bool ShouldSerializewhim_guid64() => __pbn__whim_guid64.HasValue;
 

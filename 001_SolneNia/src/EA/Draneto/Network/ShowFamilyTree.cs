@@ -42,7 +42,7 @@ namespace EA.Draneto.Network
 
             private ulong? __pbn__sim_id;
             /// <summary>
-            /// FixedSize, so always 8 bytes. Assigning 0 while unset leaves it unset.
+            /// FixedSize, so always 8 bytes. Assigning 0 while unset stores it.
             /// </summary>
             [global::ProtoBuf.ProtoMember(1, DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
             public ulong sim_id
@@ -51,7 +51,7 @@ namespace EA.Draneto.Network
                 set
                 {
                     var self = this;
-                    if (sim_id == value) return;
+                    if (__pbn__sim_id == value) return;
                     __pbn__sim_id = value;
                     self.OnPropertyChanged(nameof(sim_id));
                 }

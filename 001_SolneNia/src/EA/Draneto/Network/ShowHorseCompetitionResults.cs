@@ -118,9 +118,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__unlocked_competition_id ?? 0; }
 			set
 			{
-				// Compares through the getter, so setting 0 on an unset field leaves it unset and
-				// omitted from the output.
-				if (unlocked_competition_id == value)
+				// Compares the backing field, so setting 0 on an unset field stores it and it is in
+				// the output.
+				if (__pbn__unlocked_competition_id == value)
 				{
 					return;
 				}

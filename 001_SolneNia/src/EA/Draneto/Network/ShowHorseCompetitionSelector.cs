@@ -19,9 +19,8 @@ namespace EA.Draneto.Network
             get => this.__pbn__is_update.GetValueOrDefault(false);
             set
             {
-                // Assigning false to an unset flag keeps it unset, so it is left off the wire.
-                // Assigning true marks it as set.
-                if (is_update == value) return;
+                // Assigning false or true to an unset flag marks it as set, so it goes on the wire.
+                if (__pbn__is_update == value) return;
                 __pbn__is_update = value;
                 this.OnPropertyChanged("is_update");}
         }

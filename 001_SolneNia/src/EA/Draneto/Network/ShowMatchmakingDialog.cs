@@ -112,7 +112,7 @@ namespace EA.Draneto.Network
         {
             get => this.__pbn__is_update.GetValueOrDefault(false);
             set {
-                if (is_update == value) return;
+                if (__pbn__is_update == value) return;
                 __pbn__is_update = value;
                 this.OnPropertyChanged("is_update");}
         }
@@ -173,7 +173,7 @@ namespace EA.Draneto.Network
         {
             get => this.__pbn__is_exploring.GetValueOrDefault(false);
             set {
-                if (is_exploring == value) return;
+                if (__pbn__is_exploring == value) return;
                 __pbn__is_exploring = value;
                 this.OnPropertyChanged("is_exploring");}
         }
@@ -265,7 +265,7 @@ namespace EA.Draneto.Network
         {
             get => this.__pbn__gallery_sims_enabled.GetValueOrDefault(false);
             set {
-                if (gallery_sims_enabled == value) return;
+                if (__pbn__gallery_sims_enabled == value) return;
                 __pbn__gallery_sims_enabled = value;
                 this.OnPropertyChanged("gallery_sims_enabled");}
         }
@@ -296,7 +296,7 @@ namespace EA.Draneto.Network
         {
             get => this.__pbn__gallery_sims_favorites_only_enabled.GetValueOrDefault(false);
             set {
-                if (gallery_sims_favorites_only_enabled == value) return;
+                if (__pbn__gallery_sims_favorites_only_enabled == value) return;
                 __pbn__gallery_sims_favorites_only_enabled = value;
                 this.OnPropertyChanged("gallery_sims_favorites_only_enabled");}
         }
@@ -307,14 +307,14 @@ namespace EA.Draneto.Network
         }
         
         /// <summary>
-        /// An optional flag. It stays off the wire until a setter stores a value other than false.
+        /// An optional flag. It stays off the wire until a setter stores a value, false included.
         /// </summary>
         [ProtoMember(22), DefaultValue(false)]
         public bool is_traits_display_update
         {
             get => this.__pbn__is_traits_display_update.GetValueOrDefault(false);
             set {
-                if (is_traits_display_update == value) return;
+                if (__pbn__is_traits_display_update == value) return;
                 __pbn__is_traits_display_update = value;
                 this.OnPropertyChanged("is_traits_display_update");}
         }

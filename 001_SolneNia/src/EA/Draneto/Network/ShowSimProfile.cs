@@ -31,9 +31,9 @@ namespace EA.Draneto.Network
 			get { return __pbn__sim_id ?? 0; }
 			set
 			{
-				// Compares through the getter, so assigning 0 to an unset id keeps it unset and
-				// unsent.
-				if (sim_id == value)
+				// Compares the backing field, so assigning 0 to an unset id stores it and it is
+				// sent.
+				if (__pbn__sim_id == value)
 				{
 					return;
 				}
@@ -64,7 +64,7 @@ namespace EA.Draneto.Network
 			get { return __pbn__actor_sim_id ?? 0; }
 			set
 			{
-				if (actor_sim_id == value)
+				if (__pbn__actor_sim_id == value)
 				{
 					return;
 				}
@@ -89,7 +89,7 @@ namespace EA.Draneto.Network
 			get { return __pbn__target_sim_id ?? 0; }
 			set
 			{
-				if (target_sim_id == value)
+				if (__pbn__target_sim_id == value)
 				{
 					return;
 				}

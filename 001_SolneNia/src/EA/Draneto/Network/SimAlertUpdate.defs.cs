@@ -64,8 +64,8 @@ namespace EA.Draneto.Network
             set
             {
                 var i = this;
-                // Assigning NONE while unset leaves the field unset, so it stays omitted.
-                if ((int)this.alert_type == (int)value)
+                // Assigning NONE while unset stores it, so it is written.
+                if ((int?)this.__pbn__alert_type == (int)value)
                     return;
                 this.__pbn__alert_type = new SimAlertUpdate.AlertType?(value);
                 i.OnPropertyChanged("alert_type");

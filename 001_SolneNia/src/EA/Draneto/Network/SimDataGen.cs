@@ -35,9 +35,9 @@ public class SetSimGameplayFilterFx : BRADATOProtoBuf, IExtensible
         set
         {
             SetSimGameplayFilterFx source = this;
-            // The comparison goes through the getter. On an unset field, assigning 0 counts as no
-            // change: nothing is stored, no notification fires, and the field stays off the wire.
-            if (sim_filter_fx != value)
+            // The comparison reads the backing field. On an unset field, assigning 0 stores it, a
+            // notification fires, and the field goes on the wire.
+            if (__pbn__sim_filter_fx != value)
             {
                 __pbn__sim_filter_fx = value;
                 // This literal has to match the property name, or listeners bound to the property
@@ -98,7 +98,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_guid64 != value)
+            if (__pbn__whim_guid64 != value)
             {
                 __pbn__whim_guid64 = value;
                 source.OnPropertyChanged("whim_guid64");
@@ -141,7 +141,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_score != value)
+            if (__pbn__whim_score != value)
             {
                 __pbn__whim_score = value;
                 source.OnPropertyChanged("whim_score");
@@ -166,7 +166,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_noncancel != value)
+            if (__pbn__whim_noncancel != value)
             {
                 __pbn__whim_noncancel = value;
                 source.OnPropertyChanged("whim_noncancel");
@@ -210,7 +210,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_goal_count != value)
+            if (__pbn__whim_goal_count != value)
             {
                 __pbn__whim_goal_count = value;
                 source.OnPropertyChanged("whim_goal_count");
@@ -235,7 +235,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_current_count != value)
+            if (__pbn__whim_current_count != value)
             {
                 __pbn__whim_current_count = value;
                 source.OnPropertyChanged("whim_current_count");
@@ -264,7 +264,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_target_sim != value)
+            if (__pbn__whim_target_sim != value)
             {
                 __pbn__whim_target_sim = value;
                 source.OnPropertyChanged("whim_target_sim");
@@ -304,7 +304,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_emotional != value)
+            if (__pbn__whim_emotional != value)
             {
                 __pbn__whim_emotional = value;
                 source.OnPropertyChanged("whim_emotional");
@@ -344,7 +344,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_locked != value)
+            if (__pbn__whim_locked != value)
             {
                 __pbn__whim_locked = value;
                 source.OnPropertyChanged("whim_locked");
@@ -364,7 +364,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// UNDEFINED is the zero member, so an unset whim_type reads as UNDEFINED. Assigning UNDEFINED
-    /// to an unset field stores nothing.
+    /// to an unset field stores it.
     /// </summary>
     [ProtoMember(13), DefaultValue(WhimType.UNDEFINED)]
     public WhimType whim_type
@@ -373,7 +373,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_type != value)
+            if (__pbn__whim_type != value)
             {
                 __pbn__whim_type = value;
                 source.OnPropertyChanged("whim_type");
@@ -398,7 +398,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (slot_whim_type != value)
+            if (__pbn__slot_whim_type != value)
             {
                 __pbn__slot_whim_type = value;
                 source.OnPropertyChanged("slot_whim_type");
@@ -438,7 +438,7 @@ public class WhimGoal : BRADATOProtoBuf, IExtensible
         set
         {
             WhimGoal source = this;
-            if (whim_can_lock != value)
+            if (__pbn__whim_can_lock != value)
             {
                 __pbn__whim_can_lock = value;
                 source.OnPropertyChanged("whim_can_lock");
@@ -506,7 +506,7 @@ public class SetWhimBucks : BRADATOProtoBuf, IExtensible
         set
         {
             SetWhimBucks source = this;
-            if (whim_bucks != value)
+            if (__pbn__whim_bucks != value)
             {
                 __pbn__whim_bucks = value;
                 source.OnPropertyChanged("whim_bucks");
@@ -526,7 +526,7 @@ public class SetWhimBucks : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// LOAD is the zero member, so a message without a reason reads as LOAD. Assigning LOAD to an
-    /// unset reason leaves it unsent.
+    /// unset reason stores it, so it is sent.
     /// </summary>
     [ProtoMember(2), DefaultValue(WhimBuckReason.LOAD)]
     public WhimBuckReason reason
@@ -535,7 +535,7 @@ public class SetWhimBucks : BRADATOProtoBuf, IExtensible
         set
         {
             SetWhimBucks source = this;
-            if (reason != value)
+            if (__pbn__reason != value)
             {
                 __pbn__reason = value;
                 source.OnPropertyChanged(nameof(reason));

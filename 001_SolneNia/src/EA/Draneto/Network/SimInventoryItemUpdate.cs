@@ -149,9 +149,9 @@ public class SimInventoryItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimInventoryItemUpdate simInventoryItemUpdate = this;
-			// Compares against the defaulted getter, so assigning 0 to an unset field keeps it
-			// unset and unwritten, with no notification.
-			if (object_inventory_type != value)
+			// Compares the backing field, so assigning 0 to an unset field stores it, it is written
+			// and a notification fires.
+			if (__pbn__object_inventory_type != value)
 			{
 				__pbn__object_inventory_type = value;
 				simInventoryItemUpdate.OnPropertyChanged("object_inventory_type");
@@ -182,7 +182,7 @@ public class SimInventoryItemUpdate : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SimInventoryItemUpdate simInventoryItemUpdate = this;
-			if (stack_id != value)
+			if (__pbn__stack_id != value)
 			{
 				__pbn__stack_id = value;
 				simInventoryItemUpdate.OnPropertyChanged("stack_id");

@@ -39,9 +39,9 @@ public class SimPickerItem : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            // Compares with the effective value, so assigning true while unset keeps the field
-            // null, raises no notification and leaves it out of the output.
-            bool flag = this.enabled == value;
+            // Compares the backing field, so assigning true while unset stores it, raises a
+            // notification and puts it in the output.
+            bool flag = this.__pbn__enabled == value;
             if (!flag)
             {
                 this.__pbn__enabled = value;

@@ -41,10 +41,9 @@ namespace EA.Draneto.Network
             get => __pbn__current_points ?? default;
             set
             {
-                // Comparing through the getter means an unset value equals 0, so assigning 0 to an
-                // unset field does nothing: it stays unset, is not serialized and raises no change
-                // notification.
-                if (current_points == value) return;
+                // Comparing the backing field keeps an unset value apart from 0, so assigning 0 to
+                // an unset field stores it, is serialized and raises a change notification.
+                if (__pbn__current_points == value) return;
 
                 __pbn__current_points = value;
                 OnPropertyChanged(nameof(current_points));

@@ -25,7 +25,7 @@ public class SimRelativeLotLocation : BRADATOProtoBuf, IExtensible
         get => __pbn__sim_id.GetValueOrDefault();
         set
         {
-            if (sim_id == value) return;
+            if (__pbn__sim_id == value) return;
             __pbn__sim_id = value;
             OnPropertyChanged("sim_id");
         }
@@ -46,9 +46,8 @@ public class SimRelativeLotLocation : BRADATOProtoBuf, IExtensible
         get => __pbn__on_active_lot.GetValueOrDefault();
         set
         {
-            // The check uses the getter, so setting false on an unset flag returns early and
-            // leaves it absent. False is only stored if the flag already holds a value.
-            if (on_active_lot == value) return;
+            // The check uses the backing field, so setting false on an unset flag stores it.
+            if (__pbn__on_active_lot == value) return;
             __pbn__on_active_lot = value;
             OnPropertyChanged("on_active_lot");
         }
@@ -69,7 +68,7 @@ public class SimRelativeLotLocation : BRADATOProtoBuf, IExtensible
         get => __pbn__home_zone_active.GetValueOrDefault();
         set
         {
-            if (home_zone_active == value) return;
+            if (__pbn__home_zone_active == value) return;
             __pbn__home_zone_active = value;
             OnPropertyChanged("home_zone_active");
         }
@@ -90,7 +89,7 @@ public class SimRelativeLotLocation : BRADATOProtoBuf, IExtensible
         get => __pbn__is_on_vacation.GetValueOrDefault();
         set
         {
-            if (is_on_vacation == value) return;
+            if (__pbn__is_on_vacation == value) return;
             __pbn__is_on_vacation = value;
             OnPropertyChanged("is_on_vacation");
         }

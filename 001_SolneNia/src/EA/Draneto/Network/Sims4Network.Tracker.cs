@@ -228,9 +228,9 @@ namespace EA.Draneto.Network
             get => __pbn__result_enum.GetValueOrDefault();
             set
             {
-                // Compares against the getter, so setting 0 on an unset value returns early and
-                // leaves the field unset and unwritten.
-                if (result_enum == value) return;
+                // Compares the backing field, so setting 0 on an unset value stores it and it is
+                // written.
+                if (__pbn__result_enum == value) return;
                 __pbn__result_enum = value;
                 OnPropertyChanged();
             }
@@ -258,7 +258,7 @@ namespace EA.Draneto.Network
             get => __pbn__tag_enum.GetValueOrDefault();
             set
             {
-                if (tag_enum == value) return;
+                if (__pbn__tag_enum == value) return;
                 __pbn__tag_enum = value;
                 OnPropertyChanged();
             }
@@ -286,10 +286,9 @@ namespace EA.Draneto.Network
             get => __pbn__relationship_id.GetValueOrDefault();
             set
             {
-                // As with the other numeric setters, assigning 0 to an unset id is a no-op, so 0
-                // cannot be stored explicitly through this setter; the value is 0 either way when
-                // read.
-                if (relationship_id == value) return;
+                // As with the other numeric setters, assigning 0 to an unset id stores it; the
+                // value is 0 either way when read.
+                if (__pbn__relationship_id == value) return;
                 __pbn__relationship_id = value;
                 OnPropertyChanged();
             }
@@ -332,7 +331,7 @@ namespace EA.Draneto.Network
             get => __pbn__time.GetValueOrDefault();
             set
             {
-                if (time == value) return;
+                if (__pbn__time == value) return;
                 __pbn__time = value;
                 OnPropertyChanged();
             }
@@ -347,7 +346,7 @@ namespace EA.Draneto.Network
             get => __pbn__money.GetValueOrDefault();
             set
             {
-                if (money == value) return;
+                if (__pbn__money == value) return;
                 __pbn__money = value;
                 OnPropertyChanged();
             }
@@ -404,7 +403,7 @@ namespace EA.Draneto.Network
             get => __pbn__enum.GetValueOrDefault();
             set
             {
-                if (@enum == value) return;
+                if (__pbn__enum == value) return;
                 __pbn__enum = value;
                 OnPropertyChanged();
             }
@@ -423,7 +422,7 @@ namespace EA.Draneto.Network
             get => __pbn__amount.GetValueOrDefault();
             set
             {
-                if (amount == value) return;
+                if (__pbn__amount == value) return;
                 __pbn__amount = value;
                 OnPropertyChanged();
             }
@@ -508,7 +507,7 @@ namespace EA.Draneto.Network
             get => __pbn__sim_id.GetValueOrDefault();
             set
             {
-                if (sim_id == value) return;
+                if (__pbn__sim_id == value) return;
                 __pbn__sim_id = value;
                 OnPropertyChanged();
             }
@@ -567,7 +566,7 @@ namespace EA.Draneto.Network
             get => __pbn__seed.GetValueOrDefault();
             set
             {
-                if (seed == value) return;
+                if (__pbn__seed == value) return;
                 __pbn__seed = value;
                 OnPropertyChanged();
             }

@@ -44,9 +44,9 @@ namespace EA.Draneto.Network {
       get { return __pbn__opcode.GetValueOrDefault(); }
       set {
         var notifier = this;
-        // The comparison goes through the getter. So assigning the zero enum value to an unset
-        // opcode returns early and leaves the field unset.
-        if (opcode == value) return;
+        // The comparison reads the backing field. So assigning the zero enum value to an unset
+        // opcode stores it.
+        if (__pbn__opcode == value) return;
         __pbn__opcode = value;
         notifier.OnPropertyChanged("opcode");
       }
@@ -74,9 +74,8 @@ namespace EA.Draneto.Network {
       get { return __pbn__requestid ?? default(ulong); }
       set {
         var notifier = this;
-        // Setting 0 on an unset field returns early, so an explicit 0 is never marked present or
-        // written.
-        if (requestid == value) return;
+        // Setting 0 on an unset field stores it, so an explicit 0 is marked present and written.
+        if (__pbn__requestid == value) return;
         __pbn__requestid = value;
         notifier.OnPropertyChanged("requestid");
       }
@@ -88,7 +87,7 @@ namespace EA.Draneto.Network {
       get { return __pbn__nucleusid ?? default(ulong); }
       set {
         var notifier = this;
-        if (nucleusid == value) return;
+        if (__pbn__nucleusid == value) return;
         __pbn__nucleusid = value;
         notifier.OnPropertyChanged("nucleusid");
       }
@@ -100,7 +99,7 @@ namespace EA.Draneto.Network {
       get { return __pbn__message_id ?? default(uint); }
       set {
         var notifier = this;
-        if (message_id == value) return;
+        if (__pbn__message_id == value) return;
         __pbn__message_id = value;
         notifier.OnPropertyChanged("message_id");
       }

@@ -37,11 +37,11 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // The comparison is against the getter, which yields 0 while the field is unset.
-                // Assigning 0 to an unset field therefore returns early: the field stays unset and
-                // ShouldSerializeactor_sim_id keeps returning false. A 0 read from the wire
-                // through this setter does not mark the field present either.
-                if ((this.actor_sim_id == value))
+                // The comparison is against the backing field, not the getter that yields 0 while
+                // the field is unset. Assigning 0 to an unset field therefore stores it and
+                // ShouldSerializeactor_sim_id returns true. A 0 read from the wire through this
+                // setter marks the field present too.
+                if ((this.__pbn__actor_sim_id == value))
                 {
                     return;
                 }
@@ -106,7 +106,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.dialog_id == value))
+                if ((this.__pbn__dialog_id == value))
                 {
                     return;
                 }
@@ -154,7 +154,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.is_vacation == value))
+                if ((this.__pbn__is_vacation == value))
                 {
                     return;
                 }
@@ -175,8 +175,8 @@ namespace EA.Draneto.Network
         
         /// <summary>
         /// TRAVEL is 0, the same value the getter returns when the field is unset, so the attribute
-        /// and GetValueOrDefault agree. Assigning TRAVEL to an unset mode is ignored, and nothing
-        /// is written for it.
+        /// and GetValueOrDefault agree. Assigning TRAVEL to an unset mode stores it, so it is
+        /// written.
         /// </summary>
         [ProtoMember(6)]
         [global::System.ComponentModel.DefaultValueAttribute(MapViewMode.TRAVEL)]
@@ -188,7 +188,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.mode == value))
+                if ((this.__pbn__mode == value))
                 {
                     return;
                 }
@@ -216,7 +216,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.purchase_venue_type == value))
+                if ((this.__pbn__purchase_venue_type == value))
                 {
                     return;
                 }
@@ -265,7 +265,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.target_sim_id == value))
+                if ((this.__pbn__target_sim_id == value))
                 {
                     return;
                 }
@@ -340,7 +340,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.actor_sim_id == value))
+                if ((this.__pbn__actor_sim_id == value))
                 {
                     return;
                 }
@@ -385,7 +385,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.dialog_id == value))
+                if ((this.__pbn__dialog_id == value))
                 {
                     return;
                 }
@@ -452,7 +452,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.sim_id == value))
+                if ((this.__pbn__sim_id == value))
                 {
                     return;
                 }
@@ -480,7 +480,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.is_active_household == value))
+                if ((this.__pbn__is_active_household == value))
                 {
                     return;
                 }
@@ -508,7 +508,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.household_id == value))
+                if ((this.__pbn__household_id == value))
                 {
                     return;
                 }
@@ -536,7 +536,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.is_at_work == value))
+                if ((this.__pbn__is_at_work == value))
                 {
                     return;
                 }
@@ -564,7 +564,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.zone_id == value))
+                if ((this.__pbn__zone_id == value))
                 {
                     return;
                 }
@@ -595,7 +595,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.age == value))
+                if ((this.__pbn__age == value))
                 {
                     return;
                 }
@@ -623,7 +623,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.selected_by_default == value))
+                if ((this.__pbn__selected_by_default == value))
                 {
                     return;
                 }
@@ -674,7 +674,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.actor_sim_id == value))
+                if ((this.__pbn__actor_sim_id == value))
                 {
                     return;
                 }
@@ -750,7 +750,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.travel_group_id == value))
+                if ((this.__pbn__travel_group_id == value))
                 {
                     return;
                 }
@@ -778,7 +778,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.zone_id == value))
+                if ((this.__pbn__zone_id == value))
                 {
                     return;
                 }
@@ -827,9 +827,9 @@ namespace EA.Draneto.Network
             set
             {
                 // Float equality governs this check. NaN never equals itself, so assigning NaN
-                // stores it and raises a change every time. -0.0 equals 0.0, so assigning -0.0 to
-                // an unset field is ignored, the same as 0.
-                if ((this.days_remaining == value))
+                // stores it and raises a change every time. -0.0 equals 0.0, so assigning one over
+                // the other is ignored.
+                if ((this.__pbn__days_remaining == value))
                 {
                     return;
                 }
@@ -857,7 +857,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.household_description_id == value))
+                if ((this.__pbn__household_description_id == value))
                 {
                     return;
                 }
@@ -888,9 +888,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // Unlike the numeric setters, this compares the backing field. Assigning "" to an
-                // unset name marks it present, and an empty string is then written. Assigning null
-                // clears presence and still raises a change.
+                // This compares the backing field. Assigning "" to an unset name marks it present,
+                // and an empty string is then written. Assigning null clears presence and still
+                // raises a change.
                 if (string.Equals(this.__pbn__lot_name, value))
                 {
                     return;
@@ -927,7 +927,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.lot_daily_cost == value))
+                if ((this.__pbn__lot_daily_cost == value))
                 {
                     return;
                 }
@@ -974,7 +974,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.sim_id == value))
+                if ((this.__pbn__sim_id == value))
                 {
                     return;
                 }
@@ -1002,7 +1002,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.age == value))
+                if ((this.__pbn__age == value))
                 {
                     return;
                 }
@@ -1030,7 +1030,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.is_at_home == value))
+                if ((this.__pbn__is_at_home == value))
                 {
                     return;
                 }
@@ -1058,7 +1058,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.zone_id == value))
+                if ((this.__pbn__zone_id == value))
                 {
                     return;
                 }
@@ -1106,7 +1106,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.household_id == value))
+                if ((this.__pbn__household_id == value))
                 {
                     return;
                 }
@@ -1167,7 +1167,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.home_zone_id == value))
+                if ((this.__pbn__home_zone_id == value))
                 {
                     return;
                 }
@@ -1212,7 +1212,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if ((this.is_played == value))
+                if ((this.__pbn__is_played == value))
                 {
                     return;
                 }

@@ -25,7 +25,7 @@ namespace EA.Draneto.Network
       set
       {
         SingleRevenueRecord self = this;
-        uint? revenueType = self.revenue_type;
+        uint? revenueType = self.__pbn__revenue_type;
         uint num = value;
         if ((revenueType.GetValueOrDefault() == num ? (revenueType.HasValue ? 1 : 0) : 0) != 0)
           return;
@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
       set
       {
         SingleRevenueRecord self = this;
-        uint? count = self.count;
+        uint? count = self.__pbn__count;
         uint num = value;
         if ((count.GetValueOrDefault() == num ? (count.HasValue ? 1 : 0) : 0) != 0)
           return;
@@ -69,10 +69,9 @@ namespace EA.Draneto.Network
       set
       {
         SingleRevenueRecord self = this;
-        int? profit = self.profit;
+        int? profit = self.__pbn__profit;
         int num = value;
-        // An unset field stays unset when 0 is assigned, so no change event fires and nothing is
-        // written.
+        // Assigning 0 to an unset field stores it, so a change event fires and it is written.
         if ((profit.GetValueOrDefault() == num ? (profit.HasValue ? 1 : 0) : 0) != 0)
           return;
         self.__pbn__profit = new int?(value);

@@ -125,9 +125,9 @@ namespace EA.Draneto.Network
 			get => __pbn__minimum_activities ?? default;
 			set
 			{
-				// Because the comparison uses the read value, assigning 0 while unset leaves the
-				// field absent. Setting 3 and then 0 keeps it present, and 0 is written.
-				if (minimum_activities != value)
+				// Because the comparison uses the backing field, assigning 0 while unset stores it,
+				// so 0 is written.
+				if (__pbn__minimum_activities != value)
 				{
 					__pbn__minimum_activities = value;
 					this.OnPropertyChanged("minimum_activities");
@@ -163,11 +163,11 @@ namespace EA.Draneto.Network
 		public bool activity_goal_situation
 		{
 			// Same pattern as minimum_activities: false while unset, and assigning false to an
-			// unset field leaves it unwritten.
+			// unset field stores it.
 			get => __pbn__activity_goal_situation ?? default;
 			set
 			{
-				if (activity_goal_situation != value)
+				if (__pbn__activity_goal_situation != value)
 				{
 					__pbn__activity_goal_situation = value;
 					this.OnPropertyChanged("activity_goal_situation");
@@ -196,12 +196,12 @@ namespace EA.Draneto.Network
 		[global::ProtoBuf.ProtoMember(14)]
 		public uint num_randomized
 		{
-			// Unset reads 0. A field explicitly set to 0 after another value is still written as
-			// 0, which differs on the wire from an absent one.
+			// Unset reads 0. A field explicitly set to 0 is written as 0, which differs on the wire
+			// from an absent one.
 			get => __pbn__num_randomized ?? default;
 			set
 			{
-				if (num_randomized != value)
+				if (__pbn__num_randomized != value)
 				{
 					__pbn__num_randomized = value;
 					this.OnPropertyChanged("num_randomized");
@@ -233,7 +233,7 @@ namespace EA.Draneto.Network
 			get => __pbn__jobs_per_row ?? default;
 			set
 			{
-				if (jobs_per_row != value)
+				if (__pbn__jobs_per_row != value)
 				{
 					__pbn__jobs_per_row = value;
 					this.OnPropertyChanged("jobs_per_row");
@@ -281,7 +281,7 @@ namespace EA.Draneto.Network
 			get => __pbn__sim_filter_requesting_sim_override ?? default;
 			set
 			{
-				if (sim_filter_requesting_sim_override != value)
+				if (__pbn__sim_filter_requesting_sim_override != value)
 				{
 					__pbn__sim_filter_requesting_sim_override = value;
 					this.OnPropertyChanged("sim_filter_requesting_sim_override");

@@ -107,9 +107,9 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // This compares with the defaulted getter, not the nullable field. Assigning 0 to an
-            // unset field returns here, leaves it unset, and it is still not written.
-            bool flag = this.max_iterations == value;
+            // This compares the nullable field, not the defaulted getter. Assigning 0 to an unset
+            // field stores it, so it is written.
+            bool flag = this.__pbn__max_iterations == value;
             if (flag)
             {
                 return;
@@ -140,7 +140,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         {
             var self = this;
             // Same presence rules as max_iterations.
-            bool flag = this.current_iterations == value;
+            bool flag = this.__pbn__current_iterations == value;
             if (flag)
             {
                 return;
@@ -197,7 +197,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.display_type == value;
+            bool flag = this.__pbn__display_type == value;
             if (flag)
             {
                 return;
@@ -218,9 +218,8 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Assigning false to an unset value returns here, so the field stays unset and
-            // unwritten.
-            bool flag = this.highlight_goal == value;
+            // Assigning false to an unset value stores it, so the field is written.
+            bool flag = this.__pbn__highlight_goal == value;
             if (flag)
             {
                 return;
@@ -241,7 +240,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.goal_preference == value;
+            bool flag = this.__pbn__goal_preference == value;
             if (flag)
             {
                 return;
@@ -300,7 +299,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.tutorial_tip_group_guid == value;
+            bool flag = this.__pbn__tutorial_tip_group_guid == value;
             if (flag)
             {
                 return;
@@ -323,7 +322,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
             var self = this;
             // When unset this reads as false, the same as an explicit false. Use
             // ShouldSerializeis_complete to tell them apart.
-            bool flag = this.is_complete == value;
+            bool flag = this.__pbn__is_complete == value;
             if (flag)
             {
                 return;
@@ -344,7 +343,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.is_mandatory == value;
+            bool flag = this.__pbn__is_mandatory == value;
             if (flag)
             {
                 return;
@@ -365,7 +364,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.expiration_time == value;
+            bool flag = this.__pbn__expiration_time == value;
             if (flag)
             {
                 return;
@@ -386,7 +385,7 @@ public class SituationGoal : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.ui_element == value;
+            bool flag = this.__pbn__ui_element == value;
             if (flag)
             {
                 return;

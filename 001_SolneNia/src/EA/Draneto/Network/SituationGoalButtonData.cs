@@ -42,9 +42,8 @@ public class SituationGoalButtonData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Reads false when unset. Assigning false before any other value leaves it unset and
-            // unwritten.
-            bool flag = this.is_enabled == value;
+            // Reads false when unset. Assigning false stores it, so it is written.
+            bool flag = this.__pbn__is_enabled == value;
             if (flag)
             {
                 return;

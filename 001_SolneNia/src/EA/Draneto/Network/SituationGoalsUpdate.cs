@@ -33,7 +33,7 @@ public class SituationGoalsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.situation_id == value;
+            bool flag = this.__pbn__situation_id == value;
             if (flag)
             {
                 return;
@@ -54,7 +54,7 @@ public class SituationGoalsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.completed_goal_id == value;
+            bool flag = this.__pbn__completed_goal_id == value;
             if (flag)
             {
                 return;
@@ -97,7 +97,7 @@ public class SituationGoalsUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.goal_status == value;
+            bool flag = this.__pbn__goal_status == value;
             if (flag)
             {
                 return;

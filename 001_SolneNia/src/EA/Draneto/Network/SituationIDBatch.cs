@@ -113,9 +113,9 @@ namespace EA.Draneto.Network
 			get => __pbn__scoring_enabled ?? default;
 			set
 			{
-				// The setter compares against the read value, so assigning false to an unset field
-				// does nothing: the field stays unset and is not written.
-				if (scoring_enabled != value)
+				// The setter compares the backing field, so assigning false to an unset field
+				// stores it and it is written.
+				if (__pbn__scoring_enabled != value)
 				{
 					__pbn__scoring_enabled = value;
 					this.OnPropertyChanged("scoring_enabled");

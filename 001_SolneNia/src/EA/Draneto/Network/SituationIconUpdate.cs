@@ -24,7 +24,7 @@ public class SituationIconUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.situation_id == value;
+            bool flag = this.__pbn__situation_id == value;
             if (flag)
             {
                 return;

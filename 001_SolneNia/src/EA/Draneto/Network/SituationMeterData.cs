@@ -51,7 +51,7 @@ public class SituationMeterData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.minimum_value == value;
+            bool flag = this.__pbn__minimum_value == value;
             if (flag)
             {
                 return;
@@ -76,7 +76,7 @@ public class SituationMeterData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.maximum_value == value;
+            bool flag = this.__pbn__maximum_value == value;
             if (flag)
             {
                 return;

@@ -41,9 +41,8 @@ public class SituationMeterThreshold : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            // Reads 0 when unset. Assigning 0 before any other value leaves it unset and
-            // unwritten.
-            bool flag = this.color == value;
+            // Reads 0 when unset. Assigning 0 stores it, so it is written.
+            bool flag = this.__pbn__color == value;
             if (flag)
             {
                 return;

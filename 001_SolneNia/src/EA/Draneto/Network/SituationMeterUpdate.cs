@@ -5,7 +5,7 @@ namespace EA.Draneto.Network;
 
 /// <summary>
 /// New value for one meter. meter_id is required and always written. situation_id and update_value
-/// are written only after a value different from the current one has been stored.
+/// are written only after a value has been stored.
 /// </summary>
 [ProtoContract]
 public class SituationMeterUpdate : BRADATOProtoBuf, IExtensible
@@ -25,7 +25,7 @@ public class SituationMeterUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.situation_id == value;
+            bool flag = this.__pbn__situation_id == value;
             if (flag)
             {
                 return;
@@ -62,7 +62,7 @@ public class SituationMeterUpdate : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// Uses fixed32 like the meter bounds, so its encoding must stay in step with them. Assigning 0
-    /// before any other value leaves it unset and unwritten.
+    /// while unset stores it, so it is written.
     /// </summary>
     [ProtoMember(3, DataFormat = DataFormat.FixedSize)]
     public uint update_value
@@ -71,7 +71,7 @@ public class SituationMeterUpdate : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            bool flag = this.update_value == value;
+            bool flag = this.__pbn__update_value == value;
             if (flag)
             {
                 return;

@@ -127,9 +127,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				var sd = this;
-				// Compares through the getter, so setting zero on an unset field returns early and
-				// leaves the field unset.
-				if (situation_display_style == value) return;
+				// Compares the backing field, so setting zero on an unset field stores it.
+				if (__pbn__situation_display_style == value) return;
 				__pbn__situation_display_style = value;
 				sd.OnPropertyChanged("situation_display_style");
 			}

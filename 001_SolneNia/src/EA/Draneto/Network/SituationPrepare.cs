@@ -42,8 +42,8 @@ public class SituationPrepare : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            // Setting false while unset does nothing: the field stays null and is not written.
-            bool flag = this.is_targeted == value;
+            // Setting false while unset stores it, so the field is written.
+            bool flag = this.__pbn__is_targeted == value;
             if (!flag)
             {
                 this.__pbn__is_targeted = value;
@@ -79,7 +79,7 @@ public class SituationPrepare : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            bool flag = this.target_id == value;
+            bool flag = this.__pbn__target_id == value;
             if (!flag)
             {
                 this.__pbn__target_id = value;
@@ -108,7 +108,7 @@ public class SituationPrepare : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            bool flag = this.sim_id == value;
+            bool flag = this.__pbn__sim_id == value;
             if (!flag)
             {
                 this.__pbn__sim_id = value;
@@ -161,7 +161,7 @@ public class SituationPrepare : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            bool flag = this.creation_time == value;
+            bool flag = this.__pbn__creation_time == value;
             if (!flag)
             {
                 this.__pbn__creation_time = value;
@@ -209,7 +209,7 @@ public class SituationPrepare : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            bool flag = this.situation_category == value;
+            bool flag = this.__pbn__situation_category == value;
             if (!flag)
             {
                 this.__pbn__situation_category = value;

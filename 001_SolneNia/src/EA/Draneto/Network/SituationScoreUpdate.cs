@@ -37,7 +37,7 @@ public class SituationScoreUpdate : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (situation_id != value)
+            if (__pbn__situation_id != value)
             {
                 __pbn__situation_id = value;
                 OnPropertyChanged("situation_id");
@@ -76,7 +76,7 @@ public class SituationScoreUpdate : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// Written as fixed64, matching how sim ids are encoded in the other messages. Assigning 0
-    /// while the field is unset keeps it absent.
+    /// while the field is unset stores it.
     /// </summary>
     [ProtoMember(4, DataFormat = DataFormat.FixedSize)]
     public ulong sim_id
@@ -91,7 +91,7 @@ public class SituationScoreUpdate : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (sim_id != value)
+            if (__pbn__sim_id != value)
             {
                 __pbn__sim_id = value;
                 OnPropertyChanged("sim_id");

@@ -22,7 +22,7 @@ public class SituationSimJoined : BRADATOProtoBuf, IExtensible
 
     /// <summary>
     /// Written as fixed64, which takes 8 bytes whenever present. Assigning 0 while the field is
-    /// unset leaves it absent and raises no notification.
+    /// unset stores it and raises a notification.
     /// </summary>
     [ProtoMember(1, DataFormat = DataFormat.FixedSize)]
     public ulong sim_id
@@ -37,7 +37,7 @@ public class SituationSimJoined : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (sim_id != value)
+            if (__pbn__sim_id != value)
             {
                 __pbn__sim_id = value;
                 OnPropertyChanged("sim_id");

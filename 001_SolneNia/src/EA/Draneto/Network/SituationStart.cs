@@ -125,11 +125,10 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            // The setter compares against the getter, not the backing field. While unset the
-            // getter reads 0, so assigning 0 leaves the field absent and raises nothing. Example:
-            // on an unset field, set 0 and it is still omitted; set 5 and then 0, and it is
+            // The setter compares the backing field, not the getter that reads 0 while unset.
+            // Assigning 0 to an unset field therefore stores it, raises a notification and it is
             // written as 0.
-            if (end_time != value)
+            if (__pbn__end_time != value)
             {
                 __pbn__end_time = value;
                 OnPropertyChanged("end_time");
@@ -165,7 +164,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (situation_id != value)
+            if (__pbn__situation_id != value)
             {
                 __pbn__situation_id = value;
                 OnPropertyChanged("situation_id");
@@ -241,7 +240,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (start_time != value)
+            if (__pbn__start_time != value)
             {
                 __pbn__start_time = value;
                 OnPropertyChanged("start_time");
@@ -275,8 +274,8 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
     }
 
     /// <summary>
-    /// Booleans follow the same presence rule. Assigning false while the field is unset keeps it
-    /// absent from the output.
+    /// Booleans follow the same presence rule. Assigning false while the field is unset stores it,
+    /// so it is written.
     /// </summary>
     [ProtoMember(13)]
     public bool scoring_enabled
@@ -291,7 +290,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (scoring_enabled != value)
+            if (__pbn__scoring_enabled != value)
             {
                 __pbn__scoring_enabled = value;
                 OnPropertyChanged("scoring_enabled");
@@ -319,7 +318,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (is_active_career != value)
+            if (__pbn__is_active_career != value)
             {
                 __pbn__is_active_career = value;
                 OnPropertyChanged("is_active_career");
@@ -347,7 +346,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (has_stayed_late != value)
+            if (__pbn__has_stayed_late != value)
             {
                 __pbn__has_stayed_late = value;
                 OnPropertyChanged("has_stayed_late");
@@ -375,7 +374,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (display_type != value)
+            if (__pbn__display_type != value)
             {
                 __pbn__display_type = value;
                 OnPropertyChanged("display_type");
@@ -406,7 +405,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (linked_sim_id != value)
+            if (__pbn__linked_sim_id != value)
             {
                 __pbn__linked_sim_id = value;
                 OnPropertyChanged("linked_sim_id");
@@ -434,7 +433,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (force_goals_enabled != value)
+            if (__pbn__force_goals_enabled != value)
             {
                 __pbn__force_goals_enabled = value;
                 OnPropertyChanged("force_goals_enabled");
@@ -462,7 +461,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (user_facing_type != value)
+            if (__pbn__user_facing_type != value)
             {
                 __pbn__user_facing_type = value;
                 OnPropertyChanged("user_facing_type");
@@ -490,7 +489,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (allow_non_prestige_events != value)
+            if (__pbn__allow_non_prestige_events != value)
             {
                 __pbn__allow_non_prestige_events = value;
                 OnPropertyChanged("allow_non_prestige_events");
@@ -518,7 +517,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (display_priority != value)
+            if (__pbn__display_priority != value)
             {
                 __pbn__display_priority = value;
                 OnPropertyChanged("display_priority");
@@ -546,7 +545,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (display_delay != value)
+            if (__pbn__display_delay != value)
             {
                 __pbn__display_delay = value;
                 OnPropertyChanged("display_delay");
@@ -574,7 +573,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (from_load != value)
+            if (__pbn__from_load != value)
             {
                 __pbn__from_load = value;
                 OnPropertyChanged("from_load");
@@ -602,7 +601,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (situation_guid != value)
+            if (__pbn__situation_guid != value)
             {
                 __pbn__situation_guid = value;
                 OnPropertyChanged("situation_guid");
@@ -648,7 +647,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (situation_display_flags != value)
+            if (__pbn__situation_display_flags != value)
             {
                 __pbn__situation_display_flags = value;
                 OnPropertyChanged("situation_display_flags");
@@ -676,7 +675,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (situation_display_style != value)
+            if (__pbn__situation_display_style != value)
             {
                 __pbn__situation_display_style = value;
                 OnPropertyChanged("situation_display_style");
@@ -739,7 +738,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (live_event_id != value)
+            if (__pbn__live_event_id != value)
             {
                 __pbn__live_event_id = value;
                 OnPropertyChanged("live_event_id");
@@ -767,7 +766,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (pivotal_moment_background_style != value)
+            if (__pbn__pivotal_moment_background_style != value)
             {
                 __pbn__pivotal_moment_background_style = value;
                 OnPropertyChanged("pivotal_moment_background_style");
@@ -812,7 +811,7 @@ public class SituationStart : BRADATOProtoBuf, IExtensible
         }
         set
         {
-            if (tutorial_id != value)
+            if (__pbn__tutorial_id != value)
             {
                 __pbn__tutorial_id = value;
                 OnPropertyChanged("tutorial_id");

@@ -28,10 +28,9 @@ namespace EA.Draneto.Network
 		public ulong color_tag
 		{
 			get { return __pbn__color_tag ?? 0uL; }
-			// Comparing through the getter treats an unset field as 0, so assigning 0 to an unset
-			// tag neither stores it nor raises a notification, and the field stays absent from the
-			// wire.
-			set { if ((color_tag != value)) { var @this = this; @this.__pbn__color_tag = value; @this.OnPropertyChanged(nameof(color_tag)); } }
+			// Comparing the backing field keeps an unset field apart from 0, so assigning 0 to an
+			// unset tag stores it, raises a notification and puts it on the wire.
+			set { if ((__pbn__color_tag != value)) { var @this = this; @this.__pbn__color_tag = value; @this.OnPropertyChanged(nameof(color_tag)); } }
 		}
 
 		/// <summary>
@@ -66,8 +65,7 @@ namespace EA.Draneto.Network
 		{
 			get { return __pbn__color_value ?? ""; }
 			// Ordinal comparison against the raw field means assigning "" to an unset value does
-			// store it and notify, unlike the numeric properties; after that the empty string is
-			// serialized.
+			// store it and notify; after that the empty string is serialized.
 			set { if ((!string.Equals(__pbn__color_value, value, System.StringComparison.Ordinal))) { var @this = this; @this.__pbn__color_value = value; @this.OnPropertyChanged(nameof(color_value)); } }
 		}
 
@@ -97,7 +95,7 @@ namespace EA.Draneto.Network
 		public ulong style_tag
 		{
 			get { return __pbn__style_tag ?? 0uL; }
-			set { if ((style_tag != value)) { var @this = this; @this.__pbn__style_tag = value; @this.OnPropertyChanged(nameof(style_tag)); } }
+			set { if ((__pbn__style_tag != value)) { var @this = this; @this.__pbn__style_tag = value; @this.OnPropertyChanged(nameof(style_tag)); } }
 		}
 
 		public bool ShouldSerializestyle_tag()
@@ -177,7 +175,7 @@ namespace EA.Draneto.Network
 		public ulong cas_edit_job_id
 		{
 			get { return __pbn__cas_edit_job_id ?? 0uL; }
-			set { if ((cas_edit_job_id != value)) { var @this = this; @this.__pbn__cas_edit_job_id = value; @this.OnPropertyChanged(nameof(cas_edit_job_id)); } }
+			set { if ((__pbn__cas_edit_job_id != value)) { var @this = this; @this.__pbn__cas_edit_job_id = value; @this.OnPropertyChanged(nameof(cas_edit_job_id)); } }
 		}
 
 		public bool ShouldSerializecas_edit_job_id()
@@ -190,7 +188,7 @@ namespace EA.Draneto.Network
 		public uint cas_edit_outfit_category
 		{
 			get { return __pbn__cas_edit_outfit_category ?? 0u; }
-			set { if ((cas_edit_outfit_category != value)) { var @this = this; @this.__pbn__cas_edit_outfit_category = value; @this.OnPropertyChanged(nameof(cas_edit_outfit_category)); } }
+			set { if ((__pbn__cas_edit_outfit_category != value)) { var @this = this; @this.__pbn__cas_edit_outfit_category = value; @this.OnPropertyChanged(nameof(cas_edit_outfit_category)); } }
 		}
 
 		public bool ShouldSerializecas_edit_outfit_category()
@@ -209,10 +207,10 @@ namespace EA.Draneto.Network
 		[ProtoMember(9)]
 		public bool visible_on_role_page
 		{
-			// An unset flag reads as false; setting false on an unset flag is ignored, so only
-			// true or an earlier stored value reaches the wire.
+			// An unset flag reads as false; setting false on an unset flag stores it, so any stored
+			// value reaches the wire.
 			get { return __pbn__visible_on_role_page ?? false; }
-			set { if ((visible_on_role_page != value)) { var @this = this; @this.__pbn__visible_on_role_page = value; @this.OnPropertyChanged(nameof(visible_on_role_page)); } }
+			set { if ((__pbn__visible_on_role_page != value)) { var @this = this; @this.__pbn__visible_on_role_page = value; @this.OnPropertyChanged(nameof(visible_on_role_page)); } }
 		}
 
 		public bool ShouldSerializevisible_on_role_page()

@@ -31,9 +31,9 @@ namespace EA.Draneto.Network
 			get => __pbn__max_selectable ?? default;
 			set
 			{
-				// Compares against the getter, so an unset field treated as 0 and a set value of 0
-				// both skip.
-				if (max_selectable == value)
+				// Compares the backing field, so an unset field and a stored 0 differ: assigning 0
+				// to an unset field stores it.
+				if (__pbn__max_selectable == value)
 					return;
 				__pbn__max_selectable = value;
 				OnPropertyChanged("max_selectable");

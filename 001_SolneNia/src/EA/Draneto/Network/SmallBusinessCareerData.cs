@@ -83,9 +83,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				SmallBusinessCareerData smallBusinessCareerData = this;
-				// Compares through the getter, so an unset id counts as 0: assigning 0 to an unset
-				// id raises no change and leaves it unset, so nothing is serialized.
-				if (owner_id != value)
+				// Compares the backing field, so assigning 0 to an unset id raises a change and
+				// stores it, and it is serialized.
+				if (__pbn__owner_id != value)
 				{
 					__pbn__owner_id = value;
 					smallBusinessCareerData.OnPropertyChanged("owner_id");

@@ -49,7 +49,7 @@ namespace EA.Draneto.Network
             // Stored as a raw uint, so any value passes through unchecked; 0 is returned when
             // absent.
             get => __pbn__attendance_sale_mode_enum.GetValueOrDefault();
-            set { if (attendance_sale_mode_enum == value) return; __pbn__attendance_sale_mode_enum = value; OnPropertyChanged("attendance_sale_mode_enum"); }
+            set { if (__pbn__attendance_sale_mode_enum == value) return; __pbn__attendance_sale_mode_enum = value; OnPropertyChanged("attendance_sale_mode_enum"); }
         }
         public bool ShouldSerializeattendance_sale_mode_enum() => __pbn__attendance_sale_mode_enum != null;
         public void Resetattendance_sale_mode_enum() => __pbn__attendance_sale_mode_enum = null;
@@ -63,14 +63,14 @@ namespace EA.Draneto.Network
         public bool is_light_retail_enabled
         {
             get => __pbn__is_light_retail_enabled.GetValueOrDefault();
-            set { if (is_light_retail_enabled == value) return; __pbn__is_light_retail_enabled = value; OnPropertyChanged("is_light_retail_enabled"); }
+            set { if (__pbn__is_light_retail_enabled == value) return; __pbn__is_light_retail_enabled = value; OnPropertyChanged("is_light_retail_enabled"); }
         }
         public bool ShouldSerializeis_light_retail_enabled() => __pbn__is_light_retail_enabled != null;
         public void Resetis_light_retail_enabled() => __pbn__is_light_retail_enabled = null;
     }
 
     /// <summary>
-    /// Counters default to 0 when absent. Setting 0 on an unset counter changes nothing and is not
+    /// Counters default to 0 when absent. Setting 0 on an unset counter stores it, so it is
     /// serialized.
     /// </summary>
     [ProtoContract()]
@@ -87,7 +87,7 @@ namespace EA.Draneto.Network
         public uint customers_visited
         {
             get => __pbn__customers_visited.GetValueOrDefault();
-            set { if (customers_visited == value) return; __pbn__customers_visited = value; OnPropertyChanged("customers_visited"); }
+            set { if (__pbn__customers_visited == value) return; __pbn__customers_visited = value; OnPropertyChanged("customers_visited"); }
         }
         public bool ShouldSerializecustomers_visited() => __pbn__customers_visited != null;
         public void Resetcustomers_visited() => __pbn__customers_visited = null;
@@ -96,7 +96,7 @@ namespace EA.Draneto.Network
         public uint aggregate_customers_hours
         {
             get => __pbn__aggregate_customers_hours.GetValueOrDefault();
-            set { if (aggregate_customers_hours == value) return; __pbn__aggregate_customers_hours = value; OnPropertyChanged("aggregate_customers_hours"); }
+            set { if (__pbn__aggregate_customers_hours == value) return; __pbn__aggregate_customers_hours = value; OnPropertyChanged("aggregate_customers_hours"); }
         }
         public bool ShouldSerializeaggregate_customers_hours() => __pbn__aggregate_customers_hours != null;
         public void Resetaggregate_customers_hours() => __pbn__aggregate_customers_hours = null;
@@ -122,7 +122,7 @@ namespace EA.Draneto.Network
         public ulong employee_id
         {
             get => __pbn__employee_id.GetValueOrDefault();
-            set { if (employee_id == value) return; __pbn__employee_id = value; OnPropertyChanged("employee_id"); }
+            set { if (__pbn__employee_id == value) return; __pbn__employee_id = value; OnPropertyChanged("employee_id"); }
         }
         public bool ShouldSerializeemployee_id() => __pbn__employee_id != null;
         public void Resetemployee_id() => __pbn__employee_id = null;
@@ -161,7 +161,7 @@ namespace EA.Draneto.Network
         public uint pay
         {
             get => __pbn__pay.GetValueOrDefault();
-            set { if (pay == value) return; __pbn__pay = value; OnPropertyChanged("pay"); }
+            set { if (__pbn__pay == value) return; __pbn__pay = value; OnPropertyChanged("pay"); }
         }
         public bool ShouldSerializepay() => __pbn__pay != null;
         public void Resetpay() => __pbn__pay = null;
@@ -174,7 +174,7 @@ namespace EA.Draneto.Network
         public bool is_fake_payment_enabled
         {
             get => __pbn__is_fake_payment_enabled.GetValueOrDefault();
-            set { if (is_fake_payment_enabled == value) return; __pbn__is_fake_payment_enabled = value; OnPropertyChanged("is_fake_payment_enabled"); }
+            set { if (__pbn__is_fake_payment_enabled == value) return; __pbn__is_fake_payment_enabled = value; OnPropertyChanged("is_fake_payment_enabled"); }
         }
         public bool ShouldSerializeis_fake_payment_enabled() => __pbn__is_fake_payment_enabled != null;
         public void Resetis_fake_payment_enabled() => __pbn__is_fake_payment_enabled = null;
@@ -220,7 +220,7 @@ namespace EA.Draneto.Network
         public bool has_no_potential_employees
         {
             get => __pbn__has_no_potential_employees.GetValueOrDefault();
-            set { if (has_no_potential_employees == value) return; __pbn__has_no_potential_employees = value; OnPropertyChanged("has_no_potential_employees"); }
+            set { if (__pbn__has_no_potential_employees == value) return; __pbn__has_no_potential_employees = value; OnPropertyChanged("has_no_potential_employees"); }
         }
         public bool ShouldSerializehas_no_potential_employees() => __pbn__has_no_potential_employees != null;
         public void Resethas_no_potential_employees() => __pbn__has_no_potential_employees = null;

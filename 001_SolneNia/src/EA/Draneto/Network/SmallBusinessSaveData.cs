@@ -184,7 +184,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (business_xp_on_open != value)
+				if (__pbn__business_xp_on_open != value)
 				{
 					__pbn__business_xp_on_open = value;
 					smallBusinessSaveData.OnPropertyChanged("business_xp_on_open");
@@ -212,7 +212,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (had_ticket_machine_once != value)
+				if (__pbn__had_ticket_machine_once != value)
 				{
 					__pbn__had_ticket_machine_once = value;
 					smallBusinessSaveData.OnPropertyChanged("had_ticket_machine_once");
@@ -240,7 +240,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (had_employee_once != value)
+				if (__pbn__had_employee_once != value)
 				{
 					__pbn__had_employee_once = value;
 					smallBusinessSaveData.OnPropertyChanged("had_employee_once");
@@ -268,7 +268,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (had_light_retail_surface_once != value)
+				if (__pbn__had_light_retail_surface_once != value)
 				{
 					__pbn__had_light_retail_surface_once = value;
 					smallBusinessSaveData.OnPropertyChanged("had_light_retail_surface_once");
@@ -296,7 +296,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (business_has_been_autocreated != value)
+				if (__pbn__business_has_been_autocreated != value)
 				{
 					__pbn__business_has_been_autocreated = value;
 					smallBusinessSaveData.OnPropertyChanged("business_has_been_autocreated");
@@ -388,7 +388,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				var smallBusinessSaveData = this;
-				if (transferred_sim_id != value)
+				if (__pbn__transferred_sim_id != value)
 				{
 					__pbn__transferred_sim_id = value;
 					smallBusinessSaveData.OnPropertyChanged("transferred_sim_id");

@@ -92,9 +92,8 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning false to an unset flag leaves it unset. Only true, or false after an
-				// earlier true, marks it present.
-				if (this.was_reported != value)
+				// Assigning false to an unset flag stores it; any assigned value marks it present.
+				if (this.__pbn__was_reported != value)
 				{
 					this.__pbn__was_reported = value;
 					this.OnPropertyChanged("was_reported");
@@ -176,7 +175,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.last_requested_epoch_sec != value)
+				if (this.__pbn__last_requested_epoch_sec != value)
 				{
 					this.__pbn__last_requested_epoch_sec = value;
 					this.OnPropertyChanged("last_requested_epoch_sec");
@@ -203,7 +202,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.candidate_last_views != value)
+				if (this.__pbn__candidate_last_views != value)
 				{
 					this.__pbn__candidate_last_views = value;
 					this.OnPropertyChanged("candidate_last_views");
@@ -260,7 +259,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.remove_candidate_category != value)
+				if (this.__pbn__remove_candidate_category != value)
 				{
 					this.__pbn__remove_candidate_category = value;
 					this.OnPropertyChanged("remove_candidate_category");
@@ -336,9 +335,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning 0 to an unset start leaves it unset. A start of 0 and a missing start
-				// both read as 0, and only ShouldSerialize separates them.
-				if (this.start_epoch_utc_sec != value)
+				// Assigning 0 to an unset start stores it. A start of 0 and a missing start both
+				// read as 0, and only ShouldSerialize separates them.
+				if (this.__pbn__start_epoch_utc_sec != value)
 				{
 					this.__pbn__start_epoch_utc_sec = value;
 					this.OnPropertyChanged("start_epoch_utc_sec");
@@ -365,7 +364,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.end_epoch_utc_sec != value)
+				if (this.__pbn__end_epoch_utc_sec != value)
 				{
 					this.__pbn__end_epoch_utc_sec = value;
 					this.OnPropertyChanged("end_epoch_utc_sec");

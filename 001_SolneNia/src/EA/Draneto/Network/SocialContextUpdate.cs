@@ -18,8 +18,8 @@ namespace EA.Draneto.Network
       set
       {
         var __this = this;
-        // Assigning 0 while unset leaves the id unset and unserialized.
-        if (bit_id == value) return;
+        // Assigning 0 while unset stores the id, so it is serialized.
+        if (__pbn__bit_id == value) return;
         __pbn__bit_id = value;
         __this.OnPropertyChanged("bit_id");
       }

@@ -33,10 +33,9 @@ namespace EA.Draneto.Network
             // An unset field reads as 0. Callers that must tell an absent value from 0 have to ask
             // ShouldSerializeplayer_nucleus_id.
             get { return __pbn__player_nucleus_id ?? default(ulong); }
-            // The guard compares through the getter, so assigning 0 to an unset field returns
-            // early. The field stays unset, is not written, and no change is raised. This setter
-            // therefore cannot make an unset field hold a written 0.
-            set { if (player_nucleus_id == value) return; __pbn__player_nucleus_id = value; OnPropertyChanged("player_nucleus_id"); }
+            // The guard compares the backing field, so assigning 0 to an unset field stores it: it
+            // is written and a change is raised.
+            set { if (__pbn__player_nucleus_id == value) return; __pbn__player_nucleus_id = value; OnPropertyChanged("player_nucleus_id"); }
         }
         /// <summary>
         /// protobuf-net finds this method by its name and calls it to decide whether to write tag
@@ -72,7 +71,7 @@ namespace EA.Draneto.Network
             public ulong nucleus_id
             {
                 get { return __pbn__nucleus_id ?? default(ulong); }
-                set { if (nucleus_id == value) return; __pbn__nucleus_id = value; OnPropertyChanged("nucleus_id"); }
+                set { if (__pbn__nucleus_id == value) return; __pbn__nucleus_id = value; OnPropertyChanged("nucleus_id"); }
             }
             public bool ShouldSerializenucleus_id() => __pbn__nucleus_id != null;
             public void Resetnucleus_id() => __pbn__nucleus_id = null;
@@ -84,9 +83,9 @@ namespace EA.Draneto.Network
             {
                 // An unset field reads as an empty string, never null.
                 get { return __pbn__origin_persona ?? ""; }
-                // Unlike the numeric setters, this compares the raw backing field. Assigning "" to
-                // an unset field therefore marks it set: it is then written as an empty string and
-                // a change is raised. Assigning null unsets it again and also raises a change.
+                // This compares the raw backing field. Assigning "" to an unset field therefore
+                // marks it set: it is then written as an empty string and a change is raised.
+                // Assigning null unsets it again and also raises a change.
                 set { if (string.Equals(__pbn__origin_persona, value, global::System.StringComparison.Ordinal)) return; __pbn__origin_persona = value; OnPropertyChanged("origin_persona"); }
             }
             public bool ShouldSerializeorigin_persona() => __pbn__origin_persona != null;
@@ -122,7 +121,7 @@ namespace EA.Draneto.Network
         public ulong nucleusid
         {
             get { return __pbn__nucleusid ?? default(ulong); }
-            set { if (nucleusid == value) return; __pbn__nucleusid = value; OnPropertyChanged("nucleusid"); }
+            set { if (__pbn__nucleusid == value) return; __pbn__nucleusid = value; OnPropertyChanged("nucleusid"); }
         }
         public bool ShouldSerializenucleusid() => __pbn__nucleusid != null;
         public void Resetnucleusid() => __pbn__nucleusid = null;
@@ -157,8 +156,8 @@ namespace EA.Draneto.Network
 
 
     /// <summary>
-    /// Petition against a bio. Both ids use the unset-versus-zero scheme, so neither can be made to
-    /// carry a written 0 by assignment from the unset state.
+    /// Petition against a bio. Both ids use the unset-versus-zero scheme; assigning 0 to an unset
+    /// id stores it, so it is written.
     /// </summary>
     [global::ProtoBuf.ProtoContract()]
     public class SocialBioPetitionMessage : BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -172,7 +171,7 @@ namespace EA.Draneto.Network
         public ulong nucleusid
         {
             get { return __pbn__nucleusid ?? default(ulong); }
-            set { if (nucleusid == value) return; __pbn__nucleusid = value; OnPropertyChanged("nucleusid"); }
+            set { if (__pbn__nucleusid == value) return; __pbn__nucleusid = value; OnPropertyChanged("nucleusid"); }
         }
         public bool ShouldSerializenucleusid() => __pbn__nucleusid != null;
         public void Resetnucleusid() => __pbn__nucleusid = null;
@@ -182,7 +181,7 @@ namespace EA.Draneto.Network
         public ulong bio_nucleusid
         {
             get { return __pbn__bio_nucleusid ?? default(ulong); }
-            set { if (bio_nucleusid == value) return; __pbn__bio_nucleusid = value; OnPropertyChanged("bio_nucleusid"); }
+            set { if (__pbn__bio_nucleusid == value) return; __pbn__bio_nucleusid = value; OnPropertyChanged("bio_nucleusid"); }
         }
         public bool ShouldSerializebio_nucleusid() => __pbn__bio_nucleusid != null;
         public void Resetbio_nucleusid() => __pbn__bio_nucleusid = null;
@@ -245,9 +244,9 @@ namespace EA.Draneto.Network
             // An unset field reads as SOP_PUBLIC_MIN, matching the DefaultValue above, rather than
             // the enum's zero value.
             get { return __pbn__subop ?? SocialOpTypes.SOP_PUBLIC_MIN; }
-            // Because the guard goes through the getter, assigning SOP_PUBLIC_MIN to an unset
-            // field leaves it unset and unwritten.
-            set { if (subop == value) return; __pbn__subop = value; OnPropertyChanged("subop"); }
+            // Because the guard reads the backing field, assigning SOP_PUBLIC_MIN to an unset field
+            // stores it, so it is written.
+            set { if (__pbn__subop == value) return; __pbn__subop = value; OnPropertyChanged("subop"); }
         }
         public bool ShouldSerializesubop() => __pbn__subop != null;
         public void Resetsubop() => __pbn__subop = null;
@@ -256,9 +255,9 @@ namespace EA.Draneto.Network
         [global::ProtoBuf.ProtoMember(3)]
         public ulong transactionId
         {
-            // An unset field reads as 0, and assigning 0 to an unset field keeps it unset.
+            // An unset field reads as 0; assigning 0 to an unset field stores it.
             get { return __pbn__transactionId ?? default(ulong); }
-            set { if (transactionId == value) return; __pbn__transactionId = value; OnPropertyChanged("transactionId"); }
+            set { if (__pbn__transactionId == value) return; __pbn__transactionId = value; OnPropertyChanged("transactionId"); }
         }
         public bool ShouldSerializetransactionId() => __pbn__transactionId != null;
         public void ResettransactionId() => __pbn__transactionId = null;
@@ -405,11 +404,10 @@ namespace EA.Draneto.Network
         [global::ProtoBuf.ProtoMember(100)]
         public uint result
         {
-            // An unset field reads as 0, and assigning 0 to an unset field leaves it unwritten. A
-            // sender that must report a 0 result explicitly cannot do so through this setter from
-            // the unset state.
+            // An unset field reads as 0; assigning 0 to an unset field stores it, so a 0 result can
+            // be reported explicitly.
             get { return __pbn__result ?? default(uint); }
-            set { if (result == value) return; __pbn__result = value; OnPropertyChanged("result"); }
+            set { if (__pbn__result == value) return; __pbn__result = value; OnPropertyChanged("result"); }
         }
         public bool ShouldSerializeresult() => __pbn__result != null;
         public void Resetresult() => __pbn__result = null;

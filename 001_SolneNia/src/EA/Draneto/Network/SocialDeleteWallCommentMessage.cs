@@ -13,9 +13,9 @@ namespace EA.Draneto.Network
 			get => __pbn__nucleusid ?? default;
 			set
 			{
-				// Compares against the getter, which reports 0 when unset, so assigning 0 to an
-				// unset field returns early and leaves it unset and unserialized.
-				if (nucleusid == value) return;
+				// Compares the backing field, not the getter that reports 0 when unset, so
+				// assigning 0 to an unset field stores it and it is serialized.
+				if (__pbn__nucleusid == value) return;
 				__pbn__nucleusid = value;
 				OnPropertyChanged(nameof(nucleusid));
 			}

@@ -61,9 +61,9 @@ namespace EA.Draneto.Network
       get => this.__pbn__feed_type ?? SocialFeedItemType.SFI_ITEM_DOWNLOADED;
       set
       {
-        // The comparison uses the getter. Assigning SFI_ITEM_DOWNLOADED to an unset field returns
-        // early, so the field stays unset and is not written.
-        var oldValue = feed_type;
+        // The comparison uses the backing field. Assigning SFI_ITEM_DOWNLOADED to an unset field
+        // stores it, so it is written.
+        var oldValue = __pbn__feed_type;
         if (oldValue == value)
           return;
         this.__pbn__feed_type = new SocialFeedItemType?(value);
@@ -103,9 +103,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__nucleusid ?? 0UL;
       set
       {
-        // Setting 0 on an unset field returns early and leaves it unset. Setting 0 after 5 stores
-        // 0, and 0 is then written.
-        var oldValue = nucleusid;
+        // Setting 0 on an unset field stores it, so 0 is written.
+        var oldValue = __pbn__nucleusid;
         if (oldValue == value)
           return;
         this.__pbn__nucleusid = new ulong?(value);
@@ -125,8 +124,8 @@ namespace EA.Draneto.Network
       set
       {
         // Strings are compared against the backing field, not the getter. Assigning "" to an unset
-        // field stores it, so an explicit empty string is written, unlike 0 on the numeric fields.
-        // Assigning null clears the field like Resetpersona, but also raises a notification.
+        // field stores it, so an explicit empty string is written. Assigning null clears the field
+        // like Resetpersona, but also raises a notification.
         if (string.Equals(this.__pbn__persona, value, StringComparison.Ordinal))
           return;
         this.__pbn__persona = value;
@@ -144,7 +143,7 @@ namespace EA.Draneto.Network
       get => this.__pbn__quantity ?? 0UL;
       set
       {
-        var oldValue = quantity;
+        var oldValue = __pbn__quantity;
         if (oldValue == value)
           return;
         this.__pbn__quantity = new ulong?(value);
@@ -162,7 +161,7 @@ namespace EA.Draneto.Network
       get => this.__pbn__follower_nucleusid ?? 0UL;
       set
       {
-        var oldValue = follower_nucleusid;
+        var oldValue = __pbn__follower_nucleusid;
         if (oldValue == value)
           return;
         this.__pbn__follower_nucleusid = new ulong?(value);
@@ -216,9 +215,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__is_maxis_curated ?? false;
       set
       {
-        // Setting false on an unset field leaves it unset, so false is only written after true was
-        // set.
-        var oldValue = is_maxis_curated;
+        // Setting false on an unset field stores it, so false is written.
+        var oldValue = __pbn__is_maxis_curated;
         if (oldValue == value)
           return;
         this.__pbn__is_maxis_curated = new bool?(value);

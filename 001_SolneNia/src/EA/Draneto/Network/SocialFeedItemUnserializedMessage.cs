@@ -63,9 +63,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__count_override ?? 0UL;
       set
       {
-        // Setting 0 on an unset field leaves it unset, and ShouldSerializecount_override stays
-        // false.
-        var oldValue = count_override;
+        // Setting 0 on an unset field stores it, and ShouldSerializecount_override turns true.
+        var oldValue = __pbn__count_override;
         if (oldValue == value)
           return;
         this.__pbn__count_override = new ulong?(value);

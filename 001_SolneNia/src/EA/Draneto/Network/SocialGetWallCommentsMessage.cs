@@ -30,7 +30,7 @@ namespace EA.Draneto.Network
       get => this.__pbn__nucleusid ?? 0UL;
       set
       {
-        var oldValue = nucleusid;
+        var oldValue = __pbn__nucleusid;
         if (oldValue == value)
           return;
         this.__pbn__nucleusid = new ulong?(value);
@@ -84,9 +84,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__num_results ?? 0U;
       set
       {
-        // Unset reads as 0. Setting 0 on an unset field does nothing, so an explicit 0 is only
-        // written after some other value was stored.
-        var oldValue = num_results;
+        // Unset reads as 0. Setting 0 on an unset field stores it, so an explicit 0 is written.
+        var oldValue = __pbn__num_results;
         if (oldValue == value)
           return;
         this.__pbn__num_results = new uint?(value);
@@ -108,9 +107,9 @@ namespace EA.Draneto.Network
       get => this.__pbn__hidden ?? false;
       set
       {
-        // Setting false on an unset field leaves it unset. false is only written after true was
-        // stored; the same applies to exclude_reported.
-        var oldValue = hidden;
+        // Setting false on an unset field stores it, so false is written; the same applies to
+        // exclude_reported.
+        var oldValue = __pbn__hidden;
         if (oldValue == value)
           return;
         this.__pbn__hidden = new bool?(value);
@@ -128,7 +127,7 @@ namespace EA.Draneto.Network
       get => this.__pbn__exclude_reported ?? false;
       set
       {
-        var oldValue = exclude_reported;
+        var oldValue = __pbn__exclude_reported;
         if (oldValue == value)
           return;
         this.__pbn__exclude_reported = new bool?(value);

@@ -26,9 +26,9 @@ public class SocialGroupTargetUpdate : BRADATOProtoBuf, IExtensible
         get { return __pbn__sim_id ?? default(ulong); }
         set
         {
-            // The comparison reads the getter, which yields 0 when unset, so assigning 0 to an
-            // unset field returns early and leaves it unset and unserialized.
-            if (sim_id == value)
+            // The comparison reads the backing field, so assigning 0 to an unset field stores it
+            // and it is serialized.
+            if (__pbn__sim_id == value)
                 return;
 
             __pbn__sim_id = value;
@@ -48,7 +48,7 @@ public class SocialGroupTargetUpdate : BRADATOProtoBuf, IExtensible
         get { return __pbn__target_id ?? default(ulong); }
         set
         {
-            if (target_id == value)
+            if (__pbn__target_id == value)
                 return;
 
             __pbn__target_id = value;
@@ -89,8 +89,8 @@ public class SetOwnerID : BRADATOProtoBuf, IExtensible
         get { return __pbn__household_id ?? default(ulong); }
         set
         {
-            // As with sim_id, assigning 0 while unset does not mark the field as set.
-            if (household_id == value)
+            // As with sim_id, assigning 0 while unset marks the field as set.
+            if (__pbn__household_id == value)
                 return;
             
             __pbn__household_id = value;

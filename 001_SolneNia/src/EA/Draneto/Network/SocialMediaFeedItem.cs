@@ -28,9 +28,9 @@ namespace EA.Draneto.Network
             get => this.__pbn__post_id.GetValueOrDefault(0UL);
             set
             {
-                // This compares against the defaulted value. Setting 0 on an unset field returns
-                // here and leaves it unset, so it is still not serialized.
-                if (post_id == value) return;
+                // This compares the backing field. Setting 0 on an unset field stores it, so it is
+                // serialized.
+                if (__pbn__post_id == value) return;
                 __pbn__post_id = value;
                 this.OnPropertyChanged("post_id");}
         }
@@ -57,7 +57,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__author_sim_id.GetValueOrDefault(0UL);
             set
             {
-                if (author_sim_id == value) return;
+                if (__pbn__author_sim_id == value) return;
                 __pbn__author_sim_id = value;
                 this.OnPropertyChanged("author_sim_id");}
         }
@@ -73,7 +73,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__target_sim_id.GetValueOrDefault(0UL);
             set
             {
-                if (target_sim_id == value) return;
+                if (__pbn__target_sim_id == value) return;
                 __pbn__target_sim_id = value;
                 this.OnPropertyChanged("target_sim_id");}
         }
@@ -88,7 +88,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__post_type.GetValueOrDefault(0U);
             set
             {
-                if (post_type == value) return;
+                if (__pbn__post_type == value) return;
                 __pbn__post_type = value;
                 this.OnPropertyChanged("post_type");}
         }
@@ -103,7 +103,7 @@ namespace EA.Draneto.Network
         {
             get => this.__pbn__post_time.GetValueOrDefault(0UL);
             set {
-                if (post_time == value) return;
+                if (__pbn__post_time == value) return;
                 __pbn__post_time = value;
                 this.OnPropertyChanged("post_time");}
         }
@@ -127,15 +127,15 @@ namespace EA.Draneto.Network
         }
 
         /// <summary>
-        /// DefaultValue(false) matches the getter's fallback. Setting false on an unset field stays
-        /// unset, like the 0 case above.
+        /// DefaultValue(false) matches the getter's fallback. Setting false on an unset field
+        /// stores it, like the 0 case above.
         /// </summary>
         [ProtoMember(8), DefaultValue(false)]
         public bool has_author_reacted
         {
             get => this.__pbn__has_author_reacted.GetValueOrDefault(false);
             set {
-                if (has_author_reacted == value) return;
+                if (__pbn__has_author_reacted == value) return;
                 __pbn__has_author_reacted = value;
                 this.OnPropertyChanged("has_author_reacted");}
         }

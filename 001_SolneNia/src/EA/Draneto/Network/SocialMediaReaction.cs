@@ -19,7 +19,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__narrative_type.GetValueOrDefault(0U);
             set
             {
-                if (narrative_type == value) return;
+                if (__pbn__narrative_type == value) return;
                 __pbn__narrative_type = value;
                 this.OnPropertyChanged("narrative_type");}
         }
@@ -35,7 +35,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__polarity_type.GetValueOrDefault(0U);
             set
             {
-                if (polarity_type == value) return;
+                if (__pbn__polarity_type == value) return;
                 __pbn__polarity_type = value;
                 this.OnPropertyChanged("polarity_type");}
         }
@@ -54,7 +54,7 @@ namespace EA.Draneto.Network
             get => this.__pbn__count.GetValueOrDefault(0U);
             set
             {
-                if (count == value) return;
+                if (__pbn__count == value) return;
                 __pbn__count = value;
                 this.OnPropertyChanged("count");}
         }

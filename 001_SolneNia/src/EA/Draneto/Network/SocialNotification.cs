@@ -2,7 +2,7 @@ namespace EA.Draneto.Network;
 
 /// <summary>
 /// type and localized_string are required; account_id, sim_id and event_uid are omitted until a
-/// nonzero value is assigned.
+/// value is assigned.
 /// </summary>
 [ProtoBuf.ProtoContract]
 public class SocialNotification : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExtensible
@@ -64,7 +64,7 @@ public class SocialNotification : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
 		}
 		set
 		{
-			if (account_id != value)
+			if (__pbn__account_id != value)
 			{
 				__pbn__account_id = value;
 				OnPropertyChanged("account_id");
@@ -91,7 +91,7 @@ public class SocialNotification : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
 		}
 		set
 		{
-			if (sim_id != value)
+			if (__pbn__sim_id != value)
 			{
 				__pbn__sim_id = value;
 				OnPropertyChanged("sim_id");
@@ -122,7 +122,7 @@ public class SocialNotification : SolneNia.Shared.BRADATOProtoBuf, ProtoBuf.IExt
 		}
 		set
 		{
-			if (event_uid != value)
+			if (__pbn__event_uid != value)
 			{
 				__pbn__event_uid = value;
 				OnPropertyChanged("event_uid");

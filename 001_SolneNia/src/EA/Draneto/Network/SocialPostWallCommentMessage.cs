@@ -24,7 +24,7 @@ namespace EA.Draneto.Network
       get => this.__pbn__nucleusid ?? 0UL;
       set
       {
-        var oldValue = nucleusid;
+        var oldValue = __pbn__nucleusid;
         if (oldValue == value)
           return;
         this.__pbn__nucleusid = new ulong?(value);

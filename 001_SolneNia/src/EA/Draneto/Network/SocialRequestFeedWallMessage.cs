@@ -53,8 +53,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__num_items ?? 0U;
       set
       {
-        // Setting 0 on an unset field leaves it unset, so 0 is not written.
-        var oldValue = num_items;
+        // Setting 0 on an unset field stores it, so 0 is written.
+        var oldValue = __pbn__num_items;
         if (oldValue == value)
           return;
         this.__pbn__num_items = new uint?(value);

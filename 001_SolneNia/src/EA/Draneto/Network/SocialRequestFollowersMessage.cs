@@ -27,8 +27,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__playerid ?? 0UL;
       set
       {
-        // Assigning 0 while unset does nothing, and the field stays out of the output.
-        var oldValue = playerid;
+        // Assigning 0 while unset stores it, so the field is in the output.
+        var oldValue = __pbn__playerid;
         if (oldValue == value)
           return;
         this.__pbn__playerid = new ulong?(value);
@@ -85,9 +85,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__num_request ?? 0U;
       set
       {
-        // Setting 0 on an unset field leaves it unset. 0 is only written after another value was
-        // stored.
-        var oldValue = num_request;
+        // Setting 0 on an unset field stores it, so 0 is written.
+        var oldValue = __pbn__num_request;
         if (oldValue == value)
           return;
         this.__pbn__num_request = new uint?(value);

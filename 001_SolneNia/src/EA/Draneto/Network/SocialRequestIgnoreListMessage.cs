@@ -21,9 +21,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__player_nucleus_id ?? 0UL;
       set
       {
-        // Setting 0 on an unset field returns early. An id of 0 is only written after a non-zero
-        // id was stored.
-        var oldValue = player_nucleus_id;
+        // Setting 0 on an unset field stores it, so an id of 0 is written.
+        var oldValue = __pbn__player_nucleus_id;
         if (oldValue == value)
           return;
         this.__pbn__player_nucleus_id = new ulong?(value);

@@ -39,10 +39,10 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// The comparison uses the getter, which returns 0 when the field is unset.
-				// Assigning 0 to an unset field therefore changes nothing: it stays unset and is
-				// not serialized.
-				if (this.nucleusid != value)
+				// The comparison uses the backing field, not the getter that returns 0 when the
+				// field is unset. Assigning 0 to an unset field therefore stores it and it is
+				// serialized.
+				if (this.__pbn__nucleusid != value)
 				{
 					this.__pbn__nucleusid = value;
 					this.OnPropertyChanged("nucleusid");
@@ -82,7 +82,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.index != value)
+				if (this.__pbn__index != value)
 				{
 					this.__pbn__index = value;
 					this.OnPropertyChanged("index");
@@ -109,7 +109,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (this.total_follower_count != value)
+				if (this.__pbn__total_follower_count != value)
 				{
 					this.__pbn__total_follower_count = value;
 					this.OnPropertyChanged("total_follower_count");
@@ -159,7 +159,7 @@ namespace EA.Draneto.Network
 				}
 				set
 				{
-					if (this.follower_id != value)
+					if (this.__pbn__follower_id != value)
 					{
 						this.__pbn__follower_id = value;
 						this.OnPropertyChanged("follower_id");
@@ -218,9 +218,8 @@ namespace EA.Draneto.Network
 				}
 				set
 				{
-					// Unlike numeric fields, this compares against the backing field. Assigning ""
-					// to an unset string marks it set, and it is written as an empty string.
-					// Assigning null clears it.
+					// This compares against the backing field. Assigning "" to an unset string
+					// marks it set, and it is written as an empty string. Assigning null clears it.
 					if (!string.Equals(__pbn__follower_persona, value, StringComparison.Ordinal))
 					{
 						this.__pbn__follower_persona = value;
@@ -248,7 +247,7 @@ namespace EA.Draneto.Network
 				}
 				set
 				{
-					if (this.num_followers != value)
+					if (this.__pbn__num_followers != value)
 					{
 						this.__pbn__num_followers = value;
 						this.OnPropertyChanged("num_followers");
@@ -361,7 +360,7 @@ namespace EA.Draneto.Network
 				}
 				set
 				{
-					if (this.hidden != value)
+					if (this.__pbn__hidden != value)
 					{
 						this.__pbn__hidden = value;
 						this.OnPropertyChanged("hidden");

@@ -7,8 +7,8 @@ using EA.Draneto.Network;
 namespace EA.Draneto.Network
 {
   /// <summary>
-  /// One wall comment. The numeric fields keep the rule that assigning 0 to an unset field does
-  /// nothing, while the string fields store an explicit "".
+  /// One wall comment. Assigning 0 to an unset numeric field stores it, and the string fields store
+  /// an explicit "".
   /// </summary>
   [ProtoContract]
   public class SocialWallCommentMessage : BRADATOProtoBuf, IExtensible
@@ -48,8 +48,8 @@ namespace EA.Draneto.Network
       get => this.__pbn__author_id ?? 0UL;
       set
       {
-        // Assigning 0 while unset keeps the field unset, so it is not written.
-        var oldValue = author_id;
+        // Assigning 0 while unset stores it, so it is written.
+        var oldValue = __pbn__author_id;
         if (oldValue == value)
           return;
         this.__pbn__author_id = new ulong?(value);
@@ -106,9 +106,9 @@ namespace EA.Draneto.Network
       get => this.__pbn__created_timestamp ?? 0UL;
       set
       {
-        // Both unset and an ignored 0 read back as 0. Only ShouldSerializecreated_timestamp tells
-        // the two apart from a real value.
-        var oldValue = created_timestamp;
+        // Both unset and a stored 0 read back as 0. Only ShouldSerializecreated_timestamp tells
+        // them apart.
+        var oldValue = __pbn__created_timestamp;
         if (oldValue == value)
           return;
         this.__pbn__created_timestamp = new ulong?(value);

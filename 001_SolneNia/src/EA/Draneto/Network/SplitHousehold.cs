@@ -46,7 +46,7 @@ namespace EA.Draneto.Network
             get => _SourceHouseholdId ?? 0u;
             set
             {
-                if (source_household_id == value)
+                if (_SourceHouseholdId == value)
                 {
                     return;
                 }
@@ -72,7 +72,7 @@ namespace EA.Draneto.Network
             get => _TargetHouseholdId ?? 0u;
             set
             {
-                if (target_household_id == value)
+                if (_TargetHouseholdId == value)
                 {
                     return;
                 }
@@ -136,9 +136,8 @@ namespace EA.Draneto.Network
             get => _SourceFundsDifference ?? 0L;
             set
             {
-                // Compares through the getter, so assigning 0 to an unset difference returns here
-                // and leaves it absent.
-                if (source_funds_difference == value)
+                // Compares the backing field, so assigning 0 to an unset difference stores it.
+                if (_SourceFundsDifference == value)
                 {
                     return;
                 }
@@ -164,7 +163,7 @@ namespace EA.Draneto.Network
             get => _TargetFundsDifference ?? 0L;
             set
             {
-                if (target_funds_difference == value)
+                if (_TargetFundsDifference == value)
                 {
                     return;
                 }
@@ -191,7 +190,7 @@ namespace EA.Draneto.Network
             get => _DestZoneId ?? 0u;
             set
             {
-                if (destination_zone_id == value)
+                if (_DestZoneId == value)
                 {
                     return;
                 }
@@ -219,7 +218,7 @@ namespace EA.Draneto.Network
             get => _Funds ?? 0L;
             set
             {
-                if (funds == value)
+                if (_Funds == value)
                 {
                     return;
                 }
@@ -245,9 +244,8 @@ namespace EA.Draneto.Network
             get => _SellFurniture ?? false;
             set
             {
-                // Assigning false to an unset flag returns here, so false becomes present only
-                // after a true was stored and then replaced.
-                if (bSellFurniture == value)
+                // Assigning false to an unset flag stores it, so false is present.
+                if (_SellFurniture == value)
                 {
                     return;
                 }

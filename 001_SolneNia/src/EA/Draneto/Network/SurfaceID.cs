@@ -24,9 +24,9 @@ public class SurfaceId : BRADATOProtoBuf, IExtensible
     public ulong primary_id
     {
         get => __pbn__primary_id ?? 0UL;
-        // Compares against the getter, so assigning 0 to an unset field does nothing and it stays
-        // unserialized.
-        set { if (primary_id != value) { __pbn__primary_id = value; OnPropertyChanged(nameof(primary_id)); } }
+        // Compares the backing field, so assigning 0 to an unset field stores it and it is
+        // serialized.
+        set { if (__pbn__primary_id != value) { __pbn__primary_id = value; OnPropertyChanged(nameof(primary_id)); } }
     }
     public bool ShouldSerializeprimary_id() => __pbn__primary_id != null;
     public void Resetprimary_id() => __pbn__primary_id = default;
@@ -35,7 +35,7 @@ public class SurfaceId : BRADATOProtoBuf, IExtensible
     public int secondary_id
     {
         get => __pbn__secondary_id ?? 0;
-        set { if (secondary_id != value) { __pbn__secondary_id = value; OnPropertyChanged(nameof(secondary_id)); } }
+        set { if (__pbn__secondary_id != value) { __pbn__secondary_id = value; OnPropertyChanged(nameof(secondary_id)); } }
     }
     public bool ShouldSerializesecondary_id() => __pbn__secondary_id != null;
     public void Resetsecondary_id() => __pbn__secondary_id = default;
@@ -46,7 +46,7 @@ public class SurfaceId : BRADATOProtoBuf, IExtensible
         // Unset reads as 1, not 0; Resettype brings the value back to 1 without raising a change
         // notification.
         get => __pbn__type ?? 1U;
-        set { if (type != value) { __pbn__type = value; OnPropertyChanged(nameof(type)); } }
+        set { if (__pbn__type != value) { __pbn__type = value; OnPropertyChanged(nameof(type)); } }
     }
     public bool ShouldSerializetype() => __pbn__type != null;
     public void Resettype() => __pbn__type = default;

@@ -4,8 +4,7 @@ using SolneNia.Shared;
 namespace EA.Draneto.Network
 {
     /// <summary>
-    /// All ids are optional. Each reads as 0 when absent and is written only once set to a value
-    /// different from what the getter returned.
+    /// All ids are optional. Each reads as 0 when absent and is written once set.
     /// </summary>
     [ProtoContract]
     public class TravelBringToZone : BRADATOProtoBuf, IExtensible
@@ -27,10 +26,10 @@ namespace EA.Draneto.Network
             get => __pbn__sim_to_bring_id ?? 0UL;
             set
             {
-                if (sim_to_bring_id == value)
+                if (__pbn__sim_to_bring_id == value)
                     return;
-                // Storing the value records presence. A later set back to 0 therefore still writes
-                // 0 rather than dropping the field.
+                // Storing the value records presence, so 0 is written too rather than dropping the
+                // field.
                 __pbn__sim_to_bring_id = value;
                 OnPropertyChanged("sim_to_bring_id");
             }
@@ -46,7 +45,7 @@ namespace EA.Draneto.Network
             get => __pbn__household_id ?? 0UL;
             set
             {
-                if (household_id == value)
+                if (__pbn__household_id == value)
                     return;
                 __pbn__household_id = value;
                 OnPropertyChanged("household_id");
@@ -66,7 +65,7 @@ namespace EA.Draneto.Network
             get => __pbn__zone_id ?? 0UL;
             set
             {
-                if (zone_id == value)
+                if (__pbn__zone_id == value)
                     return;
                 __pbn__zone_id = value;
                 OnPropertyChanged("zone_id");
@@ -86,7 +85,7 @@ namespace EA.Draneto.Network
             get => __pbn__world_id ?? 0U;
             set
             {
-                if (world_id == value)
+                if (__pbn__world_id == value)
                     return;
                 __pbn__world_id = value;
                 OnPropertyChanged("world_id");

@@ -33,7 +33,7 @@ namespace EA.Draneto.Network {
       get => __pbn__zone_id ?? 0u;
       set {
         var self = this;
-        if (this.zone_id == value) return;
+        if (this.__pbn__zone_id == value) return;
         __pbn__zone_id = value;
         self.OnPropertyChanged("zone_id");
       }
@@ -46,9 +46,9 @@ namespace EA.Draneto.Network {
       get => __pbn__group_type ?? 0u;
       set {
         var self = this;
-        // As with every optional member here, assigning 0 to an unset field keeps it unset, so it
-        // is not sent.
-        if (this.group_type == value) return;
+        // As with every optional member here, assigning 0 to an unset field stores it, so it is
+        // sent.
+        if (this.__pbn__group_type == value) return;
         __pbn__group_type = value;
         self.OnPropertyChanged("group_type");
       }

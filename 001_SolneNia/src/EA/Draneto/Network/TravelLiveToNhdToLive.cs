@@ -24,8 +24,8 @@ namespace EA.Draneto.Network
             get => __pbn__sim_to_control_id ?? 0UL;
             set
             {
-                // Setting 0 on an unset field is a no-op and raises no notification.
-                if (sim_to_control_id == value)
+                // Setting 0 on an unset field stores it and raises a notification.
+                if (__pbn__sim_to_control_id == value)
                     return;
                 __pbn__sim_to_control_id = value;
                 OnPropertyChanged("sim_to_control_id");
@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
             get => __pbn__household_to_control_id ?? 0UL;
             set
             {
-                if (household_to_control_id == value)
+                if (__pbn__household_to_control_id == value)
                     return;
                 __pbn__household_to_control_id = value;
                 OnPropertyChanged("household_to_control_id");

@@ -101,9 +101,9 @@ namespace EA.Draneto.Network
             get { return __pbn__moving_family_id.GetValueOrDefault(); }
             set
             {
-                // Compares against the defaulted value, so assigning 0 to a field that was never
-                // set returns early and the field stays absent from the wire.
-                if (moving_family_id == value) return;
+                // Compares the backing field, so assigning 0 to a field that was never set stores
+                // it and the field goes on the wire.
+                if (__pbn__moving_family_id == value) return;
                 __pbn__moving_family_id = value;
                 OnPropertyChanged("moving_family_id");
             }
@@ -125,7 +125,7 @@ namespace EA.Draneto.Network
             get { return __pbn__is_in_game_evict.GetValueOrDefault(); }
             set
             {
-                if (is_in_game_evict == value) return;
+                if (__pbn__is_in_game_evict == value) return;
                 __pbn__is_in_game_evict = value;
                 OnPropertyChanged("is_in_game_evict");
             }
@@ -139,7 +139,7 @@ namespace EA.Draneto.Network
             get { return __pbn__source_zone_id.GetValueOrDefault(); }
             set
             {
-                if (source_zone_id == value) return;
+                if (__pbn__source_zone_id == value) return;
                 __pbn__source_zone_id = value;
                 OnPropertyChanged("source_zone_id");
             }
@@ -188,7 +188,7 @@ namespace EA.Draneto.Network
             get { return __pbn__zone_id.GetValueOrDefault(); }
             set
             {
-                if (zone_id == value) return;
+                if (__pbn__zone_id == value) return;
                 __pbn__zone_id = value;
                 OnPropertyChanged("zone_id");
             }
@@ -216,7 +216,7 @@ namespace EA.Draneto.Network
             get { return __pbn__active_sim_id.GetValueOrDefault(); }
             set
             {
-                if (active_sim_id == value) return;
+                if (__pbn__active_sim_id == value) return;
                 __pbn__active_sim_id = value;
                 OnPropertyChanged("active_sim_id");
             }

@@ -27,10 +27,10 @@ namespace EA.Draneto.Network
             get => __pbn__sim_to_visit_id ?? 0UL;
             set
             {
-                if (sim_to_visit_id == value)
+                if (__pbn__sim_to_visit_id == value)
                     return;
-                // A value equal to the current one returns early. This includes 0 on an unset
-                // field, which leaves the field absent.
+                // A value equal to the stored one returns early. 0 on an unset field is stored, so
+                // the field becomes present.
                 __pbn__sim_to_visit_id = value;
                 OnPropertyChanged("sim_to_visit_id");
             }
@@ -46,7 +46,7 @@ namespace EA.Draneto.Network
             get => __pbn__household_to_control_id ?? 0UL;
             set
             {
-                if (household_to_control_id == value)
+                if (__pbn__household_to_control_id == value)
                     return;
                 __pbn__household_to_control_id = value;
                 OnPropertyChanged("household_to_control_id");
@@ -63,7 +63,7 @@ namespace EA.Draneto.Network
             get => __pbn__zone_id ?? 0UL;
             set
             {
-                if (zone_id == value)
+                if (__pbn__zone_id == value)
                     return;
                 __pbn__zone_id = value;
                 OnPropertyChanged("zone_id");
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
             get => __pbn__world_id ?? 0U;
             set
             {
-                if (world_id == value)
+                if (__pbn__world_id == value)
                     return;
                 __pbn__world_id = value;
                 OnPropertyChanged("world_id");

@@ -18,10 +18,10 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public ulong venue_type
     {
         get => __pbn__venue_type.GetValueOrDefault();
-        // The setter compares against the getter, which reports 0 when the field is unset. So
-        // assigning 0 to an unset field is a no-op: it stays null, is not written, and raises no
-        // notification. Every scalar property below behaves the same way.
-        set { var t = this; if (venue_type == value) return; __pbn__venue_type = value; t.OnPropertyChanged("venue_type"); }
+        // The setter compares the backing field, not the getter that reports 0 when the field is
+        // unset. So assigning 0 to an unset field stores it, it is written and a notification is
+        // raised. Every scalar property below behaves the same way.
+        set { var t = this; if (__pbn__venue_type == value) return; __pbn__venue_type = value; t.OnPropertyChanged("venue_type"); }
     }
     public bool ShouldSerializevenue_type() => __pbn__venue_type != null;
     /// <summary>
@@ -35,7 +35,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint size_x
     {
         get => __pbn__size_x.GetValueOrDefault();
-        set { var t = this; if (size_x == value) return; __pbn__size_x = value; t.OnPropertyChanged("size_x"); }
+        set { var t = this; if (__pbn__size_x == value) return; __pbn__size_x = value; t.OnPropertyChanged("size_x"); }
     }
     public bool ShouldSerializesize_x() => __pbn__size_x != null;
     public void Resetsize_x() => __pbn__size_x = null;
@@ -45,7 +45,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint size_z
     {
         get => __pbn__size_z.GetValueOrDefault();
-        set { var t = this; if (size_z == value) return; __pbn__size_z = value; t.OnPropertyChanged("size_z"); }
+        set { var t = this; if (__pbn__size_z == value) return; __pbn__size_z = value; t.OnPropertyChanged("size_z"); }
     }
     public bool ShouldSerializesize_z() => __pbn__size_z != null;
     public void Resetsize_z() => __pbn__size_z = null;
@@ -55,7 +55,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint price_level
     {
         get => __pbn__price_level.GetValueOrDefault();
-        set { var t = this; if (price_level == value) return; __pbn__price_level = value; t.OnPropertyChanged("price_level"); }
+        set { var t = this; if (__pbn__price_level == value) return; __pbn__price_level = value; t.OnPropertyChanged("price_level"); }
     }
     public bool ShouldSerializeprice_level() => __pbn__price_level != null;
     public void Resetprice_level() => __pbn__price_level = null;
@@ -65,7 +65,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint price_value
     {
         get => __pbn__price_value.GetValueOrDefault();
-        set { var t = this; if (price_value == value) return; __pbn__price_value = value; t.OnPropertyChanged("price_value"); }
+        set { var t = this; if (__pbn__price_value == value) return; __pbn__price_value = value; t.OnPropertyChanged("price_value"); }
     }
     public bool ShouldSerializeprice_value() => __pbn__price_value != null;
     public void Resetprice_value() => __pbn__price_value = null;
@@ -75,7 +75,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint num_bedrooms
     {
         get => __pbn__num_bedrooms.GetValueOrDefault();
-        set { var t = this; if (num_bedrooms == value) return; __pbn__num_bedrooms = value; t.OnPropertyChanged("num_bedrooms"); }
+        set { var t = this; if (__pbn__num_bedrooms == value) return; __pbn__num_bedrooms = value; t.OnPropertyChanged("num_bedrooms"); }
     }
     public bool ShouldSerializenum_bedrooms() => __pbn__num_bedrooms != null;
     public void Resetnum_bedrooms() => __pbn__num_bedrooms = null;
@@ -85,7 +85,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint num_bathrooms
     {
         get => __pbn__num_bathrooms.GetValueOrDefault();
-        set { var t = this; if (num_bathrooms == value) return; __pbn__num_bathrooms = value; t.OnPropertyChanged("num_bathrooms"); }
+        set { var t = this; if (__pbn__num_bathrooms == value) return; __pbn__num_bathrooms = value; t.OnPropertyChanged("num_bathrooms"); }
     }
     public bool ShouldSerializenum_bathrooms() => __pbn__num_bathrooms != null;
     public void Resetnum_bathrooms() => __pbn__num_bathrooms = null;
@@ -95,7 +95,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint architecture_value
     {
         get => __pbn__architecture_value.GetValueOrDefault();
-        set { var t = this; if (architecture_value == value) return; __pbn__architecture_value = value; t.OnPropertyChanged("architecture_value"); }
+        set { var t = this; if (__pbn__architecture_value == value) return; __pbn__architecture_value = value; t.OnPropertyChanged("architecture_value"); }
     }
     public bool ShouldSerializearchitecture_value() => __pbn__architecture_value != null;
     public void Resetarchitecture_value() => __pbn__architecture_value = null;
@@ -106,9 +106,9 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint num_thumbnails
     {
         // When unset, this reads as 1 and matches the declared default. Assigning 1 to an unset
-        // field therefore leaves it unset and unwritten.
+        // field still stores it, so it is written.
         get => __pbn__num_thumbnails ?? 1;
-        set { var t = this; if (num_thumbnails == value) return; __pbn__num_thumbnails = value; t.OnPropertyChanged("num_thumbnails"); }
+        set { var t = this; if (__pbn__num_thumbnails == value) return; __pbn__num_thumbnails = value; t.OnPropertyChanged("num_thumbnails"); }
     }
     public bool ShouldSerializenum_thumbnails() => __pbn__num_thumbnails != null;
     public void Resetnum_thumbnails() => __pbn__num_thumbnails = null;
@@ -119,7 +119,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint front_side
     {
         get => __pbn__front_side.GetValueOrDefault();
-        set { var t = this; if (front_side == value) return; __pbn__front_side = value; t.OnPropertyChanged("front_side"); }
+        set { var t = this; if (__pbn__front_side == value) return; __pbn__front_side = value; t.OnPropertyChanged("front_side"); }
     }
     public bool ShouldSerializefront_side() => __pbn__front_side != null;
     public void Resetfront_side() => __pbn__front_side = null;
@@ -129,7 +129,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint venue_type_stringkey
     {
         get => __pbn__venue_type_stringkey.GetValueOrDefault();
-        set { var t = this; if (venue_type_stringkey == value) return; __pbn__venue_type_stringkey = value; t.OnPropertyChanged("venue_type_stringkey"); }
+        set { var t = this; if (__pbn__venue_type_stringkey == value) return; __pbn__venue_type_stringkey = value; t.OnPropertyChanged("venue_type_stringkey"); }
     }
     public bool ShouldSerializevenue_type_stringkey() => __pbn__venue_type_stringkey != null;
     public void Resetvenue_type_stringkey() => __pbn__venue_type_stringkey = null;
@@ -139,10 +139,10 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     [DefaultValue(2u)]
     public uint ground_floor_index
     {
-        // When unset, this reads as 2, not 0. Assigning 2 to an unset field is a no-op, so the
-        // field stays absent from the output.
+        // When unset, this reads as 2, not 0. Assigning 2 to an unset field stores it, so the field
+        // is in the output.
         get => __pbn__ground_floor_index ?? 2;
-        set { var t = this; if (ground_floor_index == value) return; __pbn__ground_floor_index = value; t.OnPropertyChanged("ground_floor_index"); }
+        set { var t = this; if (__pbn__ground_floor_index == value) return; __pbn__ground_floor_index = value; t.OnPropertyChanged("ground_floor_index"); }
     }
     public bool ShouldSerializeground_floor_index() => __pbn__ground_floor_index != null;
     public void Resetground_floor_index() => __pbn__ground_floor_index = null;
@@ -176,7 +176,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint building_type
     {
         get => __pbn__building_type.GetValueOrDefault();
-        set { var t = this; if (building_type == value) return; __pbn__building_type = value; t.OnPropertyChanged("building_type"); }
+        set { var t = this; if (__pbn__building_type == value) return; __pbn__building_type = value; t.OnPropertyChanged("building_type"); }
     }
     public bool ShouldSerializebuilding_type() => __pbn__building_type != null;
     public void Resetbuilding_type() => __pbn__building_type = null;
@@ -186,7 +186,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public ulong lot_template_id
     {
         get => __pbn__lot_template_id.GetValueOrDefault();
-        set { var t = this; if (lot_template_id == value) return; __pbn__lot_template_id = value; t.OnPropertyChanged("lot_template_id"); }
+        set { var t = this; if (__pbn__lot_template_id == value) return; __pbn__lot_template_id = value; t.OnPropertyChanged("lot_template_id"); }
     }
     public bool ShouldSerializelot_template_id() => __pbn__lot_template_id != null;
     public void Resetlot_template_id() => __pbn__lot_template_id = null;
@@ -207,7 +207,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint tile_count
     {
         get => __pbn__tile_count.GetValueOrDefault();
-        set { var t = this; if (tile_count == value) return; __pbn__tile_count = value; t.OnPropertyChanged("tile_count"); }
+        set { var t = this; if (__pbn__tile_count == value) return; __pbn__tile_count = value; t.OnPropertyChanged("tile_count"); }
     }
     public bool ShouldSerializetile_count() => __pbn__tile_count != null;
     public void Resettile_count() => __pbn__tile_count = null;
@@ -217,7 +217,7 @@ public class TrayBlueprintMetadata : BRADATOProtoBuf, IExtensible
     public uint unit_count
     {
         get => __pbn__unit_count.GetValueOrDefault();
-        set { var t = this; if (unit_count == value) return; __pbn__unit_count = value; t.OnPropertyChanged("unit_count"); }
+        set { var t = this; if (__pbn__unit_count == value) return; __pbn__unit_count = value; t.OnPropertyChanged("unit_count"); }
     }
     public bool ShouldSerializeunit_count() => __pbn__unit_count != null;
     public void Resetunit_count() => __pbn__unit_count = null;

@@ -25,9 +25,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // Compared through the getter, so assigning 0 to an unset field leaves it null: no
-                // event fires and it stays unserialized.
-                if (family_size != value)
+                // Compared with the backing field, so assigning 0 to an unset field stores it: an
+                // event fires and it is serialized.
+                if (__pbn__family_size != value)
                 {
                     __pbn__family_size = value;
                     OnPropertyChanged(nameof(family_size));
@@ -60,7 +60,7 @@ namespace EA.Draneto.Network
             }
             set
             {
-                if (pending_babies != value)
+                if (__pbn__pending_babies != value)
                 {
                     __pbn__pending_babies = value;
                     OnPropertyChanged(nameof(pending_babies));

@@ -37,11 +37,10 @@ namespace EA.Draneto.Network
             // Reads 0 both when the field is unset and when it was set to 0. Call
             // ShouldSerializeid to tell the two apart.
             get => __pbn__id.GetValueOrDefault();
-            // The comparison is against the getter, which reads 0 when unset. Assigning 0 to an
-            // unset field therefore returns early: the field stays unset, is not serialized, and
-            // raises no notification. Any other value, or 0 over a non-zero value, stores it and
-            // notifies.
-            set { var newValue = value; var oldValue = id; if(newValue == oldValue) return; __pbn__id = newValue; OnPropertyChanged("id"); }
+            // The comparison is against the backing field, not the getter that reads 0 when unset.
+            // Assigning 0 to an unset field therefore stores it, it is serialized and raises a
+            // notification, as any other value does.
+            set { var newValue = value; var oldValue = __pbn__id; if(newValue == oldValue) return; __pbn__id = newValue; OnPropertyChanged("id"); }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerialize&lt;name&gt; to decide whether to write the member.
@@ -63,7 +62,7 @@ namespace EA.Draneto.Network
         public ExchangeItemTypes type
         {
             get => __pbn__type.GetValueOrDefault();
-            set { var newValue = value; var oldValue = type; if(newValue == oldValue) return; __pbn__type = newValue; OnPropertyChanged("type"); }
+            set { var newValue = value; var oldValue = __pbn__type; if(newValue == oldValue) return; __pbn__type = newValue; OnPropertyChanged("type"); }
         }
         public bool ShouldSerializetype() => __pbn__type != null;
         public void Resettype() => __pbn__type = null;
@@ -87,10 +86,9 @@ namespace EA.Draneto.Network
         {
             // An unset string reads as "", never null, so callers need no null check.
             get => __pbn__name ?? "";
-            // Unlike the numeric setters, this compares against the backing field, not the getter.
-            // Assigning "" to an unset name stores "" and notifies, and ShouldSerializename then
-            // returns true, so an empty string is written. Assigning null over a value clears
-            // presence and still notifies.
+            // This compares against the backing field, not the getter. Assigning "" to an unset
+            // name stores "" and notifies, and ShouldSerializename then returns true, so an empty
+            // string is written. Assigning null over a value clears presence and still notifies.
             set { var newValue = value; var oldValue = __pbn__name; if(string.Equals(newValue, oldValue, StringComparison.Ordinal)) return; __pbn__name = newValue; OnPropertyChanged("name"); }
         }
         /// <summary>
@@ -115,7 +113,7 @@ namespace EA.Draneto.Network
         public ulong creator_id
         {
             get => __pbn__creator_id.GetValueOrDefault();
-            set { var newValue = value; var oldValue = creator_id; if(newValue == oldValue) return; __pbn__creator_id = newValue; OnPropertyChanged("creator_id"); }
+            set { var newValue = value; var oldValue = __pbn__creator_id; if(newValue == oldValue) return; __pbn__creator_id = newValue; OnPropertyChanged("creator_id"); }
         }
         public bool ShouldSerializecreator_id() => __pbn__creator_id != null;
         public void Resetcreator_id() => __pbn__creator_id = null;
@@ -135,7 +133,7 @@ namespace EA.Draneto.Network
         public ulong favorites
         {
             get => __pbn__favorites.GetValueOrDefault();
-            set { var newValue = value; var oldValue = favorites; if(newValue == oldValue) return; __pbn__favorites = newValue; OnPropertyChanged("favorites"); }
+            set { var newValue = value; var oldValue = __pbn__favorites; if(newValue == oldValue) return; __pbn__favorites = newValue; OnPropertyChanged("favorites"); }
         }
         public bool ShouldSerializefavorites() => __pbn__favorites != null;
         public void Resetfavorites() => __pbn__favorites = null;
@@ -145,7 +143,7 @@ namespace EA.Draneto.Network
         public ulong downloads
         {
             get => __pbn__downloads.GetValueOrDefault();
-            set { var newValue = value; var oldValue = downloads; if(newValue == oldValue) return; __pbn__downloads = newValue; OnPropertyChanged("downloads"); }
+            set { var newValue = value; var oldValue = __pbn__downloads; if(newValue == oldValue) return; __pbn__downloads = newValue; OnPropertyChanged("downloads"); }
         }
         public bool ShouldSerializedownloads() => __pbn__downloads != null;
         public void Resetdownloads() => __pbn__downloads = null;
@@ -174,7 +172,7 @@ namespace EA.Draneto.Network
         public ulong item_timestamp
         {
             get => __pbn__item_timestamp.GetValueOrDefault();
-            set { var newValue = value; var oldValue = item_timestamp; if(newValue == oldValue) return; __pbn__item_timestamp = newValue; OnPropertyChanged("item_timestamp"); }
+            set { var newValue = value; var oldValue = __pbn__item_timestamp; if(newValue == oldValue) return; __pbn__item_timestamp = newValue; OnPropertyChanged("item_timestamp"); }
         }
         public bool ShouldSerializeitem_timestamp() => __pbn__item_timestamp != null;
         public void Resetitem_timestamp() => __pbn__item_timestamp = null;
@@ -202,7 +200,7 @@ namespace EA.Draneto.Network
         public ulong modifier_id
         {
             get => __pbn__modifier_id.GetValueOrDefault();
-            set { var newValue = value; var oldValue = modifier_id; if(newValue == oldValue) return; __pbn__modifier_id = newValue; OnPropertyChanged("modifier_id"); }
+            set { var newValue = value; var oldValue = __pbn__modifier_id; if(newValue == oldValue) return; __pbn__modifier_id = newValue; OnPropertyChanged("modifier_id"); }
         }
         public bool ShouldSerializemodifier_id() => __pbn__modifier_id != null;
         public void Resetmodifier_id() => __pbn__modifier_id = null;
@@ -233,7 +231,7 @@ namespace EA.Draneto.Network
         public int verify_code
         {
             get => __pbn__verify_code.GetValueOrDefault();
-            set { var newValue = value; var oldValue = verify_code; if(newValue == oldValue) return; __pbn__verify_code = newValue; OnPropertyChanged("verify_code"); }
+            set { var newValue = value; var oldValue = __pbn__verify_code; if(newValue == oldValue) return; __pbn__verify_code = newValue; OnPropertyChanged("verify_code"); }
         }
         public bool ShouldSerializeverify_code() => __pbn__verify_code != null;
         public void Resetverify_code() => __pbn__verify_code = null;
@@ -247,7 +245,7 @@ namespace EA.Draneto.Network
         public uint custom_image_count
         {
             get => __pbn__custom_image_count.GetValueOrDefault();
-            set { var newValue = value; var oldValue = custom_image_count; if(newValue == oldValue) return; __pbn__custom_image_count = newValue; OnPropertyChanged("custom_image_count"); }
+            set { var newValue = value; var oldValue = __pbn__custom_image_count; if(newValue == oldValue) return; __pbn__custom_image_count = newValue; OnPropertyChanged("custom_image_count"); }
         }
         public bool ShouldSerializecustom_image_count() => __pbn__custom_image_count != null;
         public void Resetcustom_image_count() => __pbn__custom_image_count = null;
@@ -257,7 +255,7 @@ namespace EA.Draneto.Network
         public uint mannequin_count
         {
             get => __pbn__mannequin_count.GetValueOrDefault();
-            set { var newValue = value; var oldValue = mannequin_count; if(newValue == oldValue) return; __pbn__mannequin_count = newValue; OnPropertyChanged("mannequin_count"); }
+            set { var newValue = value; var oldValue = __pbn__mannequin_count; if(newValue == oldValue) return; __pbn__mannequin_count = newValue; OnPropertyChanged("mannequin_count"); }
         }
         public bool ShouldSerializemannequin_count() => __pbn__mannequin_count != null;
         public void Resetmannequin_count() => __pbn__mannequin_count = null;
@@ -271,7 +269,7 @@ namespace EA.Draneto.Network
         public ulong indexed_counter
         {
             get => __pbn__indexed_counter.GetValueOrDefault();
-            set { var newValue = value; var oldValue = indexed_counter; if(newValue == oldValue) return; __pbn__indexed_counter = newValue; OnPropertyChanged("indexed_counter"); }
+            set { var newValue = value; var oldValue = __pbn__indexed_counter; if(newValue == oldValue) return; __pbn__indexed_counter = newValue; OnPropertyChanged("indexed_counter"); }
         }
         public bool ShouldSerializeindexed_counter() => __pbn__indexed_counter != null;
         public void Resetindexed_counter() => __pbn__indexed_counter = null;
@@ -286,7 +284,7 @@ namespace EA.Draneto.Network
         public ExchangeItemPlatform creator_platform
         {
             get => __pbn__creator_platform.GetValueOrDefault();
-            set { var newValue = value; var oldValue = creator_platform; if(newValue == oldValue) return; __pbn__creator_platform = newValue; OnPropertyChanged("creator_platform"); }
+            set { var newValue = value; var oldValue = __pbn__creator_platform; if(newValue == oldValue) return; __pbn__creator_platform = newValue; OnPropertyChanged("creator_platform"); }
         }
         public bool ShouldSerializecreator_platform() => __pbn__creator_platform != null;
         public void Resetcreator_platform() => __pbn__creator_platform = null;
@@ -296,7 +294,7 @@ namespace EA.Draneto.Network
         public ExchangeItemPlatform modifier_platform
         {
             get => __pbn__modifier_platform.GetValueOrDefault();
-            set { var newValue = value; var oldValue = modifier_platform; if(newValue == oldValue) return; __pbn__modifier_platform = newValue; OnPropertyChanged("modifier_platform"); }
+            set { var newValue = value; var oldValue = __pbn__modifier_platform; if(newValue == oldValue) return; __pbn__modifier_platform = newValue; OnPropertyChanged("modifier_platform"); }
         }
         public bool ShouldSerializemodifier_platform() => __pbn__modifier_platform != null;
         public void Resetmodifier_platform() => __pbn__modifier_platform = null;
@@ -306,7 +304,7 @@ namespace EA.Draneto.Network
         public ulong creator_platform_id
         {
             get => __pbn__creator_platform_id.GetValueOrDefault();
-            set { var newValue = value; var oldValue = creator_platform_id; if(newValue == oldValue) return; __pbn__creator_platform_id = newValue; OnPropertyChanged("creator_platform_id"); }
+            set { var newValue = value; var oldValue = __pbn__creator_platform_id; if(newValue == oldValue) return; __pbn__creator_platform_id = newValue; OnPropertyChanged("creator_platform_id"); }
         }
         public bool ShouldSerializecreator_platform_id() => __pbn__creator_platform_id != null;
         public void Resetcreator_platform_id() => __pbn__creator_platform_id = null;
@@ -326,7 +324,7 @@ namespace EA.Draneto.Network
         public ulong modifier_platform_id
         {
             get => __pbn__modifier_platform_id.GetValueOrDefault();
-            set { var newValue = value; var oldValue = modifier_platform_id; if(newValue == oldValue) return; __pbn__modifier_platform_id = newValue; OnPropertyChanged("modifier_platform_id"); }
+            set { var newValue = value; var oldValue = __pbn__modifier_platform_id; if(newValue == oldValue) return; __pbn__modifier_platform_id = newValue; OnPropertyChanged("modifier_platform_id"); }
         }
         public bool ShouldSerializemodifier_platform_id() => __pbn__modifier_platform_id != null;
         public void Resetmodifier_platform_id() => __pbn__modifier_platform_id = null;
@@ -349,7 +347,7 @@ namespace EA.Draneto.Network
         public BaseUri.BaseUriType image_uri_type
         {
             get => __pbn__image_uri_type.GetValueOrDefault();
-            set { var newValue = value; var oldValue = image_uri_type; if(newValue == oldValue) return; __pbn__image_uri_type = newValue; OnPropertyChanged("image_uri_type"); }
+            set { var newValue = value; var oldValue = __pbn__image_uri_type; if(newValue == oldValue) return; __pbn__image_uri_type = newValue; OnPropertyChanged("image_uri_type"); }
         }
         public bool ShouldSerializeimage_uri_type() => __pbn__image_uri_type != null;
         public void Resetimage_uri_type() => __pbn__image_uri_type = null;
@@ -359,7 +357,7 @@ namespace EA.Draneto.Network
         public ulong shared_timestamp
         {
             get => __pbn__shared_timestamp.GetValueOrDefault();
-            set { var newValue = value; var oldValue = shared_timestamp; if(newValue == oldValue) return; __pbn__shared_timestamp = newValue; OnPropertyChanged("shared_timestamp"); }
+            set { var newValue = value; var oldValue = __pbn__shared_timestamp; if(newValue == oldValue) return; __pbn__shared_timestamp = newValue; OnPropertyChanged("shared_timestamp"); }
         }
         public bool ShouldSerializeshared_timestamp() => __pbn__shared_timestamp != null;
         public void Resetshared_timestamp() => __pbn__shared_timestamp = null;
@@ -373,12 +371,11 @@ namespace EA.Draneto.Network
         public bool liked
         {
             get => __pbn__liked.GetValueOrDefault();
-            set { var newValue = value; var oldValue = liked; if(newValue == oldValue) return; __pbn__liked = newValue; OnPropertyChanged("liked"); }
+            set { var newValue = value; var oldValue = __pbn__liked; if(newValue == oldValue) return; __pbn__liked = newValue; OnPropertyChanged("liked"); }
         }
         /// <summary>
-        /// Assigning false to an unset flag is a no-op (see the numeric setter rule), so
-        /// "explicitly not liked" cannot be recorded that way. Presence only appears once true has
-        /// been stored, or once a value is read from the wire.
+        /// Assigning false to an unset flag stores it (see the numeric setter rule), so "explicitly
+        /// not liked" is recorded and written.
         /// </summary>
         public bool ShouldSerializeliked() => __pbn__liked != null;
         public void Resetliked() => __pbn__liked = null;
@@ -455,15 +452,14 @@ namespace EA.Draneto.Network
             private TrayPartMetadata __pbn__part_metadata;
 
             /// <summary>
-            /// Like every bool here, this reads false when unset. An explicit false can only become
-            /// present by being read from the wire, because the setter returns early on false over
-            /// unset.
+            /// Like every bool here, this reads false when unset. Assigning false to an unset field
+            /// stores it, so an explicit false becomes present.
             /// </summary>
             [ProtoMember(3)]
             public bool is_hidden
             {
                 get => __pbn__is_hidden.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_hidden; if(newValue == oldValue) return; __pbn__is_hidden = newValue; OnPropertyChanged("is_hidden"); }
+                set { var newValue = value; var oldValue = __pbn__is_hidden; if(newValue == oldValue) return; __pbn__is_hidden = newValue; OnPropertyChanged("is_hidden"); }
             }
             public bool ShouldSerializeis_hidden() => __pbn__is_hidden != null;
             public void Resetis_hidden() => __pbn__is_hidden = null;
@@ -473,7 +469,7 @@ namespace EA.Draneto.Network
             public bool is_downloadtemp
             {
                 get => __pbn__is_downloadtemp.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_downloadtemp; if(newValue == oldValue) return; __pbn__is_downloadtemp = newValue; OnPropertyChanged("is_downloadtemp"); }
+                set { var newValue = value; var oldValue = __pbn__is_downloadtemp; if(newValue == oldValue) return; __pbn__is_downloadtemp = newValue; OnPropertyChanged("is_downloadtemp"); }
             }
             public bool ShouldSerializeis_downloadtemp() => __pbn__is_downloadtemp != null;
             public void Resetis_downloadtemp() => __pbn__is_downloadtemp = null;
@@ -483,7 +479,7 @@ namespace EA.Draneto.Network
             public bool is_modded_content
             {
                 get => __pbn__is_modded_content.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_modded_content; if(newValue == oldValue) return; __pbn__is_modded_content = newValue; OnPropertyChanged("is_modded_content"); }
+                set { var newValue = value; var oldValue = __pbn__is_modded_content; if(newValue == oldValue) return; __pbn__is_modded_content = newValue; OnPropertyChanged("is_modded_content"); }
             }
             public bool ShouldSerializeis_modded_content() => __pbn__is_modded_content != null;
             public void Resetis_modded_content() => __pbn__is_modded_content = null;
@@ -515,7 +511,7 @@ namespace EA.Draneto.Network
             public ulong language_id
             {
                 get => __pbn__language_id.GetValueOrDefault();
-                set { var newValue = value; var oldValue = language_id; if(newValue == oldValue) return; __pbn__language_id = newValue; OnPropertyChanged("language_id"); }
+                set { var newValue = value; var oldValue = __pbn__language_id; if(newValue == oldValue) return; __pbn__language_id = newValue; OnPropertyChanged("language_id"); }
             }
             public bool ShouldSerializelanguage_id() => __pbn__language_id != null;
             public void Resetlanguage_id() => __pbn__language_id = null;
@@ -525,7 +521,7 @@ namespace EA.Draneto.Network
             public ulong sku_id
             {
                 get => __pbn__sku_id.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sku_id; if(newValue == oldValue) return; __pbn__sku_id = newValue; OnPropertyChanged("sku_id"); }
+                set { var newValue = value; var oldValue = __pbn__sku_id; if(newValue == oldValue) return; __pbn__sku_id = newValue; OnPropertyChanged("sku_id"); }
             }
             public bool ShouldSerializesku_id() => __pbn__sku_id != null;
             public void Resetsku_id() => __pbn__sku_id = null;
@@ -535,7 +531,7 @@ namespace EA.Draneto.Network
             public bool is_maxis_content
             {
                 get => __pbn__is_maxis_content.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_maxis_content; if(newValue == oldValue) return; __pbn__is_maxis_content = newValue; OnPropertyChanged("is_maxis_content"); }
+                set { var newValue = value; var oldValue = __pbn__is_maxis_content; if(newValue == oldValue) return; __pbn__is_maxis_content = newValue; OnPropertyChanged("is_maxis_content"); }
             }
             public bool ShouldSerializeis_maxis_content() => __pbn__is_maxis_content != null;
             public void Resetis_maxis_content() => __pbn__is_maxis_content = null;
@@ -545,7 +541,7 @@ namespace EA.Draneto.Network
             public uint payloadsize
             {
                 get => __pbn__payloadsize.GetValueOrDefault();
-                set { var newValue = value; var oldValue = payloadsize; if(newValue == oldValue) return; __pbn__payloadsize = newValue; OnPropertyChanged("payloadsize"); }
+                set { var newValue = value; var oldValue = __pbn__payloadsize; if(newValue == oldValue) return; __pbn__payloadsize = newValue; OnPropertyChanged("payloadsize"); }
             }
             public bool ShouldSerializepayloadsize() => __pbn__payloadsize != null;
             public void Resetpayloadsize() => __pbn__payloadsize = null;
@@ -555,7 +551,7 @@ namespace EA.Draneto.Network
             public bool was_reported
             {
                 get => __pbn__was_reported.GetValueOrDefault();
-                set { var newValue = value; var oldValue = was_reported; if(newValue == oldValue) return; __pbn__was_reported = newValue; OnPropertyChanged("was_reported"); }
+                set { var newValue = value; var oldValue = __pbn__was_reported; if(newValue == oldValue) return; __pbn__was_reported = newValue; OnPropertyChanged("was_reported"); }
             }
             public bool ShouldSerializewas_reported() => __pbn__was_reported != null;
             public void Resetwas_reported() => __pbn__was_reported = null;
@@ -565,7 +561,7 @@ namespace EA.Draneto.Network
             public bool was_reviewed_and_cleared
             {
                 get => __pbn__was_reviewed_and_cleared.GetValueOrDefault();
-                set { var newValue = value; var oldValue = was_reviewed_and_cleared; if(newValue == oldValue) return; __pbn__was_reviewed_and_cleared = newValue; OnPropertyChanged("was_reviewed_and_cleared"); }
+                set { var newValue = value; var oldValue = __pbn__was_reviewed_and_cleared; if(newValue == oldValue) return; __pbn__was_reviewed_and_cleared = newValue; OnPropertyChanged("was_reviewed_and_cleared"); }
             }
             public bool ShouldSerializewas_reviewed_and_cleared() => __pbn__was_reviewed_and_cleared != null;
             public void Resetwas_reviewed_and_cleared() => __pbn__was_reviewed_and_cleared = null;
@@ -575,7 +571,7 @@ namespace EA.Draneto.Network
             public bool is_image_modded_content
             {
                 get => __pbn__is_image_modded_content.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_image_modded_content; if(newValue == oldValue) return; __pbn__is_image_modded_content = newValue; OnPropertyChanged("is_image_modded_content"); }
+                set { var newValue = value; var oldValue = __pbn__is_image_modded_content; if(newValue == oldValue) return; __pbn__is_image_modded_content = newValue; OnPropertyChanged("is_image_modded_content"); }
             }
             public bool ShouldSerializeis_image_modded_content() => __pbn__is_image_modded_content != null;
             public void Resetis_image_modded_content() => __pbn__is_image_modded_content = null;
@@ -585,7 +581,7 @@ namespace EA.Draneto.Network
             public ExchangeItemPlatform sd_creator_platform
             {
                 get => __pbn__sd_creator_platform.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sd_creator_platform; if(newValue == oldValue) return; __pbn__sd_creator_platform = newValue; OnPropertyChanged("sd_creator_platform"); }
+                set { var newValue = value; var oldValue = __pbn__sd_creator_platform; if(newValue == oldValue) return; __pbn__sd_creator_platform = newValue; OnPropertyChanged("sd_creator_platform"); }
             }
             public bool ShouldSerializesd_creator_platform() => __pbn__sd_creator_platform != null;
             public void Resetsd_creator_platform() => __pbn__sd_creator_platform = null;
@@ -595,7 +591,7 @@ namespace EA.Draneto.Network
             public ExchangeItemPlatform sd_modifier_platform
             {
                 get => __pbn__sd_modifier_platform.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sd_modifier_platform; if(newValue == oldValue) return; __pbn__sd_modifier_platform = newValue; OnPropertyChanged("sd_modifier_platform"); }
+                set { var newValue = value; var oldValue = __pbn__sd_modifier_platform; if(newValue == oldValue) return; __pbn__sd_modifier_platform = newValue; OnPropertyChanged("sd_modifier_platform"); }
             }
             public bool ShouldSerializesd_modifier_platform() => __pbn__sd_modifier_platform != null;
             public void Resetsd_modifier_platform() => __pbn__sd_modifier_platform = null;
@@ -609,7 +605,7 @@ namespace EA.Draneto.Network
             public ulong sd_creator_platform_persona_id
             {
                 get => __pbn__sd_creator_platform_persona_id.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sd_creator_platform_persona_id; if(newValue == oldValue) return; __pbn__sd_creator_platform_persona_id = newValue; OnPropertyChanged("sd_creator_platform_persona_id"); }
+                set { var newValue = value; var oldValue = __pbn__sd_creator_platform_persona_id; if(newValue == oldValue) return; __pbn__sd_creator_platform_persona_id = newValue; OnPropertyChanged("sd_creator_platform_persona_id"); }
             }
             public bool ShouldSerializesd_creator_platform_persona_id() => __pbn__sd_creator_platform_persona_id != null;
             public void Resetsd_creator_platform_persona_id() => __pbn__sd_creator_platform_persona_id = null;
@@ -619,7 +615,7 @@ namespace EA.Draneto.Network
             public ulong sd_modifier_platform_persona_id
             {
                 get => __pbn__sd_modifier_platform_persona_id.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sd_modifier_platform_persona_id; if(newValue == oldValue) return; __pbn__sd_modifier_platform_persona_id = newValue; OnPropertyChanged("sd_modifier_platform_persona_id"); }
+                set { var newValue = value; var oldValue = __pbn__sd_modifier_platform_persona_id; if(newValue == oldValue) return; __pbn__sd_modifier_platform_persona_id = newValue; OnPropertyChanged("sd_modifier_platform_persona_id"); }
             }
             public bool ShouldSerializesd_modifier_platform_persona_id() => __pbn__sd_modifier_platform_persona_id != null;
             public void Resetsd_modifier_platform_persona_id() => __pbn__sd_modifier_platform_persona_id = null;
@@ -629,7 +625,7 @@ namespace EA.Draneto.Network
             public bool is_cg_item
             {
                 get => __pbn__is_cg_item.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_cg_item; if(newValue == oldValue) return; __pbn__is_cg_item = newValue; OnPropertyChanged("is_cg_item"); }
+                set { var newValue = value; var oldValue = __pbn__is_cg_item; if(newValue == oldValue) return; __pbn__is_cg_item = newValue; OnPropertyChanged("is_cg_item"); }
             }
             public bool ShouldSerializeis_cg_item() => __pbn__is_cg_item != null;
             public void Resetis_cg_item() => __pbn__is_cg_item = null;
@@ -639,7 +635,7 @@ namespace EA.Draneto.Network
             public bool is_cg_interested
             {
                 get => __pbn__is_cg_interested.GetValueOrDefault();
-                set { var newValue = value; var oldValue = is_cg_interested; if(newValue == oldValue) return; __pbn__is_cg_interested = newValue; OnPropertyChanged("is_cg_interested"); }
+                set { var newValue = value; var oldValue = __pbn__is_cg_interested; if(newValue == oldValue) return; __pbn__is_cg_interested = newValue; OnPropertyChanged("is_cg_interested"); }
             }
             public bool ShouldSerializeis_cg_interested() => __pbn__is_cg_interested != null;
             public void Resetis_cg_interested() => __pbn__is_cg_interested = null;
@@ -659,7 +655,7 @@ namespace EA.Draneto.Network
             public ulong sku2_id
             {
                 get => __pbn__sku2_id.GetValueOrDefault();
-                set { var newValue = value; var oldValue = sku2_id; if(newValue == oldValue) return; __pbn__sku2_id = newValue; OnPropertyChanged("sku2_id"); }
+                set { var newValue = value; var oldValue = __pbn__sku2_id; if(newValue == oldValue) return; __pbn__sku2_id = newValue; OnPropertyChanged("sku2_id"); }
             }
             public bool ShouldSerializesku2_id() => __pbn__sku2_id != null;
             public void Resetsku2_id() => __pbn__sku2_id = null;
@@ -673,7 +669,7 @@ namespace EA.Draneto.Network
             public bool cds_content_patch_mounted
             {
                 get => __pbn__cds_content_patch_mounted.GetValueOrDefault();
-                set { var newValue = value; var oldValue = cds_content_patch_mounted; if(newValue == oldValue) return; __pbn__cds_content_patch_mounted = newValue; OnPropertyChanged("cds_content_patch_mounted"); }
+                set { var newValue = value; var oldValue = __pbn__cds_content_patch_mounted; if(newValue == oldValue) return; __pbn__cds_content_patch_mounted = newValue; OnPropertyChanged("cds_content_patch_mounted"); }
             }
             public bool ShouldSerializecds_content_patch_mounted() => __pbn__cds_content_patch_mounted != null;
             public void Resetcds_content_patch_mounted() => __pbn__cds_content_patch_mounted = null;
@@ -688,7 +684,7 @@ namespace EA.Draneto.Network
             public TrayMetadataVersion version_OBSOLETE
             {
                 get => __pbn__version_OBSOLETE.GetValueOrDefault();
-                set { var newValue = value; var oldValue = version_OBSOLETE; if(newValue == oldValue) return; __pbn__version_OBSOLETE = newValue; OnPropertyChanged("version_OBSOLETE"); }
+                set { var newValue = value; var oldValue = __pbn__version_OBSOLETE; if(newValue == oldValue) return; __pbn__version_OBSOLETE = newValue; OnPropertyChanged("version_OBSOLETE"); }
             }
             public bool ShouldSerializeversion_OBSOLETE() => __pbn__version_OBSOLETE != null;
             public void Resetversion_OBSOLETE() => __pbn__version_OBSOLETE = null;
@@ -702,7 +698,7 @@ namespace EA.Draneto.Network
             public uint version
             {
                 get => __pbn__version.GetValueOrDefault();
-                set { var newValue = value; var oldValue = version; if(newValue == oldValue) return; __pbn__version = newValue; OnPropertyChanged("version"); }
+                set { var newValue = value; var oldValue = __pbn__version; if(newValue == oldValue) return; __pbn__version = newValue; OnPropertyChanged("version"); }
             }
             public bool ShouldSerializeversion() => __pbn__version != null;
             public void Resetversion() => __pbn__version = null;

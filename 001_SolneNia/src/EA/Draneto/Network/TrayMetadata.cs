@@ -33,11 +33,10 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// The check compares against the getter, which reports 0 when unset. Assigning 0
-				// to an unset field therefore returns early and leaves it null, so it is still not
-				// written. Example: unset, then 0, gives nothing on the wire; 5 then 0 stores 0
-				// and writes an explicit zero.
-				if (room_type == value) return;
+				// The check compares the backing field, not the getter that reports 0 when unset.
+				// Assigning 0 to an unset field therefore stores it, so it is written. Example:
+				// unset, then 0, writes an explicit zero.
+				if (__pbn__room_type == value) return;
 				__pbn__room_type = value;
 				OnPropertyChanged();
 			}
@@ -63,7 +62,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (size_x == value) return;
+				if (__pbn__size_x == value) return;
 				__pbn__size_x = value;
 				OnPropertyChanged();
 			}
@@ -81,7 +80,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (size_z == value) return;
+				if (__pbn__size_z == value) return;
 				__pbn__size_z = value;
 				OnPropertyChanged();
 			}
@@ -99,7 +98,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (price_value == value) return;
+				if (__pbn__price_value == value) return;
 				__pbn__price_value = value;
 				OnPropertyChanged();
 			}
@@ -117,7 +116,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (height == value) return;
+				if (__pbn__height == value) return;
 				__pbn__height = value;
 				OnPropertyChanged();
 			}
@@ -135,7 +134,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (price_level == value) return;
+				if (__pbn__price_level == value) return;
 				__pbn__price_level = value;
 				OnPropertyChanged();
 			}
@@ -153,7 +152,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (room_type_stringkey == value) return;
+				if (__pbn__room_type_stringkey == value) return;
 				__pbn__room_type_stringkey = value;
 				OnPropertyChanged();
 			}
@@ -182,7 +181,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (name_hash == value) return;
+				if (__pbn__name_hash == value) return;
 				__pbn__name_hash = value;
 				OnPropertyChanged();
 			}
@@ -201,11 +200,10 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Unlike the numeric setters, this compares the backing field, not the getter.
-				// Assigning "" to an unset field stores "", so ShouldSerialize turns true and the
-				// empty string is written. A change is also raised even though the getter returns
-				// "" both before and after. Assigning null clears a stored value and raises a
-				// change.
+				// This compares the backing field, not the getter. Assigning "" to an unset field
+				// stores "", so ShouldSerialize turns true and the empty string is written. A
+				// change is also raised even though the getter returns "" both before and after.
+				// Assigning null clears a stored value and raises a change.
 				if (string.Equals(__pbn__name_string, value, StringComparison.Ordinal)) return;
 				__pbn__name_string = value;
 				OnPropertyChanged();
@@ -224,7 +222,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (description_hash == value) return;
+				if (__pbn__description_hash == value) return;
 				__pbn__description_hash = value;
 				OnPropertyChanged();
 			}
@@ -281,7 +279,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (trait_type == value) return;
+				if (__pbn__trait_type == value) return;
 				__pbn__trait_type = value;
 				OnPropertyChanged();
 			}
@@ -299,7 +297,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (description_origin_hash == value) return;
+				if (__pbn__description_origin_hash == value) return;
 				__pbn__description_origin_hash = value;
 				OnPropertyChanged();
 			}
@@ -362,7 +360,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (display_hash == value) return;
+				if (__pbn__display_hash == value) return;
 				__pbn__display_hash = value;
 				OnPropertyChanged();
 			}
@@ -399,7 +397,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (description_hash == value) return;
+				if (__pbn__description_hash == value) return;
 				__pbn__description_hash = value;
 				OnPropertyChanged();
 			}
@@ -569,7 +567,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (id == value) return;
+				if (__pbn__id == value) return;
 				__pbn__id = value;
 				OnPropertyChanged();
 			}
@@ -587,7 +585,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (gender == value) return;
+				if (__pbn__gender == value) return;
 				__pbn__gender = value;
 				OnPropertyChanged();
 			}
@@ -605,7 +603,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (aspirationId == value) return;
+				if (__pbn__aspirationId == value) return;
 				__pbn__aspirationId = value;
 				OnPropertyChanged();
 			}
@@ -626,7 +624,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (age == value) return;
+				if (__pbn__age == value) return;
 				__pbn__age = value;
 				OnPropertyChanged();
 			}
@@ -663,7 +661,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (species == value) return;
+				if (__pbn__species == value) return;
 				__pbn__species = value;
 				OnPropertyChanged();
 			}
@@ -677,13 +675,13 @@ namespace EA.Draneto.Network
 		{
 			get
 			{
-				// Unset reads as false. Assigning false to an unset field leaves it unset and
-				// unwritten.
+				// Unset reads as false. Assigning false to an unset field stores it, so it is
+				// written.
 				return (bool)(__pbn__is_custom_gender ?? false);
 			}
 			set
 			{
-				if (is_custom_gender == value) return;
+				if (__pbn__is_custom_gender == value) return;
 				__pbn__is_custom_gender = value;
 				OnPropertyChanged();
 			}
@@ -701,7 +699,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (occult_types == value) return;
+				if (__pbn__occult_types == value) return;
 				__pbn__occult_types = value;
 				OnPropertyChanged();
 			}
@@ -738,7 +736,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (breed_name_key == value) return;
+				if (__pbn__breed_name_key == value) return;
 				__pbn__breed_name_key = value;
 				OnPropertyChanged();
 			}
@@ -829,7 +827,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (death_trait == value) return;
+				if (__pbn__death_trait == value) return;
 				__pbn__death_trait = value;
 				OnPropertyChanged();
 			}
@@ -870,8 +868,7 @@ namespace EA.Draneto.Network
 		private ulong _id;
 
 		/// <summary>
-		/// Unset reads as 0f. Assigning -0f to an unset value also returns early, because -0f ==
-		/// 0f.
+		/// Unset reads as 0f. Assigning -0f over a stored 0f returns early, because -0f == 0f.
 		/// </summary>
 		[ProtoMember(2)]
 		public float value
@@ -882,11 +879,10 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// "this.value" is the property and the bare "value" is the setter argument.
-				// Because NaN never equals itself, assigning NaN always stores and notifies. As
-				// with the other numeric setters, assigning 0 to an unset value leaves it unset
-				// and unwritten.
-				if (this.value == value) return;
+				// The backing field is compared with the setter argument value. Because NaN never
+				// equals itself, assigning NaN always stores and notifies. As with the other
+				// numeric setters, assigning 0 to an unset value stores it, so it is written.
+				if (this.__pbn__value == value) return;
 				__pbn__value = value;
 				OnPropertyChanged();
 			}

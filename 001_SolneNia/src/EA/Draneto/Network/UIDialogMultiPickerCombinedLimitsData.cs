@@ -41,9 +41,9 @@ namespace EA.Draneto.Network
             get => this.__pbn__max_selectable.GetValueOrDefault();
             set
             {
-                // Compares against the getter, so setting 0 on an unset value returns early and
-                // leaves the field unset; it then stays out of the serialized output.
-                if (this.max_selectable == value)
+                // Compares the backing field, so setting 0 on an unset value stores it; it is then
+                // serialized.
+                if (this.__pbn__max_selectable == value)
                     return;
                 this.__pbn__max_selectable = new uint?(value);
                 this.OnPropertyChanged(nameof (max_selectable));
@@ -68,8 +68,8 @@ namespace EA.Draneto.Network
             get => this.__pbn__min_selectable.GetValueOrDefault();
             set
             {
-                // As with max_selectable, setting 0 on an unset value leaves it unset and omitted.
-                if (this.min_selectable == value)
+                // As with max_selectable, setting 0 on an unset value stores it.
+                if (this.__pbn__min_selectable == value)
                     return;
                 this.__pbn__min_selectable = new uint?(value);
                 this.OnPropertyChanged(nameof (min_selectable));

@@ -37,7 +37,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (event_type != value)
+				if (__pbn__event_type != value)
 				{
 					__pbn__event_type = value;
                     OnPropertyChanged("event_type");
@@ -85,7 +85,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (start_time != value)
+				if (__pbn__start_time != value)
 				{
 					__pbn__start_time = value;
                     OnPropertyChanged("start_time");
@@ -112,7 +112,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (lot_id != value)
+				if (__pbn__lot_id != value)
 				{
 					__pbn__lot_id = value;
                     OnPropertyChanged("lot_id");
@@ -178,7 +178,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (zone_id != value)
+				if (__pbn__zone_id != value)
 				{
 					__pbn__zone_id = value;
                     OnPropertyChanged("zone_id");
@@ -229,9 +229,8 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning false while the field is unset leaves it unset, so nothing is written
-				// for it.
-				if (show_go_to_button != value)
+				// Assigning false while the field is unset stores it, so it is written.
+				if (__pbn__show_go_to_button != value)
 				{
 					__pbn__show_go_to_button = value;
                     OnPropertyChanged("show_go_to_button");
@@ -258,7 +257,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (drama_node_guid != value)
+				if (__pbn__drama_node_guid != value)
 				{
 					__pbn__drama_node_guid = value;
                     OnPropertyChanged("drama_node_guid");

@@ -46,10 +46,9 @@ namespace EA.Draneto.Network
       get { return this.__pbn__id ?? default; }
       set
       {
-        // Unset reads as 0, and this check compares through the getter. Assigning 0 to an unset id
-        // therefore returns early: the field stays unset, no change event fires, and nothing is
-        // written.
-        if (this.id == value)
+        // Unset reads as 0, but this check compares the backing field. Assigning 0 to an unset id
+        // therefore stores it: a change event fires and it is written.
+        if (this.__pbn__id == value)
           return;
         this.__pbn__id = value;
         this.OnPropertyChanged(nameof(id));

@@ -49,9 +49,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// The check compares against the getter. On an unset field, assigning DEFAULT
-				// therefore counts as no change: the field stays null and is not written.
-				if (multi_picker_style != value)
+				// The check compares the backing field. On an unset field, assigning DEFAULT
+				// therefore stores it, so it is written.
+				if (__pbn__multi_picker_style != value)
                 {
 					__pbn__multi_picker_style = value;
                     OnPropertyChanged("multi_picker_style");
@@ -84,7 +84,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (multi_picker_selection_equality != value)
+				if (__pbn__multi_picker_selection_equality != value)
 				{
 					__pbn__multi_picker_selection_equality = value;
                     OnPropertyChanged("multi_picker_selection_equality");
@@ -130,7 +130,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (multipicker_filter_type != value)
+				if (__pbn__multipicker_filter_type != value)
 				{
 					__pbn__multipicker_filter_type = value;
                     OnPropertyChanged("multipicker_filter_type");
@@ -159,7 +159,7 @@ namespace EA.Draneto.Network
 			{
 				// NaN never equals itself. Assigning NaN therefore stores the value and notifies
 				// on every call, even when the field already holds NaN.
-				if (multi_picker_items_height != value)
+				if (__pbn__multi_picker_items_height != value)
 				{
 					__pbn__multi_picker_items_height = value;
                     OnPropertyChanged("multi_picker_items_height");

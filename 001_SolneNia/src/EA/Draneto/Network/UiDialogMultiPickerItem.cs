@@ -56,9 +56,8 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning 0 to an unset picker_id leaves it unset. Zero is written only after
-				// the field has first held another value.
-				if (picker_id != value)
+				// Assigning 0 to an unset picker_id stores it, so zero is written.
+				if (__pbn__picker_id != value)
 				{
 					__pbn__picker_id = value;
                     
@@ -122,7 +121,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (show_header != value)
+				if (__pbn__show_header != value)
 				{
 					__pbn__show_header = value;
                     OnPropertyChanged("show_header");

@@ -93,9 +93,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning USER_SETTING while the field is unset leaves it unset. To write 0
-				// explicitly, the field must first hold another value.
-				if (expand_behavior != value)
+				// Assigning USER_SETTING while the field is unset stores it, so 0 is written
+				// explicitly.
+				if (__pbn__expand_behavior != value)
 				{
 					__pbn__expand_behavior = value;
                     OnPropertyChanged("expand_behavior");
@@ -123,7 +123,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (criticality != value)
+				if (__pbn__criticality != value)
 				{
 					__pbn__criticality = value;
                     OnPropertyChanged("criticality");
@@ -151,7 +151,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (information_level != value)
+				if (__pbn__information_level != value)
 				{
 					__pbn__information_level = value;
                     OnPropertyChanged("information_level");
@@ -179,7 +179,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (visual_type != value)
+				if (__pbn__visual_type != value)
 				{
 					__pbn__visual_type = value;
                     OnPropertyChanged("visual_type");
@@ -244,7 +244,7 @@ namespace EA.Draneto.Network
 			{
 				// Through the getter, a save_uid of 0 looks the same as an unset one.
 				// ShouldSerializesave_uid can tell them apart.
-				if (save_uid != value)
+				if (__pbn__save_uid != value)
 				{
 					__pbn__save_uid = value;
                     OnPropertyChanged("save_uid");
@@ -276,9 +276,9 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning true to an unset field leaves it unset and unwritten. Reading the
-				// message back here still gives true.
-				if (does_persist != value)
+				// Assigning true to an unset field stores it, so it is written. Reading the message
+				// back here still gives true.
+				if (__pbn__does_persist != value)
 				{
 					__pbn__does_persist = value;
                     OnPropertyChanged("does_persist");
@@ -326,7 +326,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (auto_delete_reason != value)
+				if (__pbn__auto_delete_reason != value)
 				{
 					__pbn__auto_delete_reason = value;
                     OnPropertyChanged("auto_delete_reason");

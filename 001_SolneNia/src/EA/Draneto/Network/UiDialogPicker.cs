@@ -132,10 +132,9 @@ namespace EA.Draneto.Network
       get { return this.__pbn__owner_sim_id ?? default; }
       set
       {
-        // Comparing through the getter makes assigning 0 to an unset field a no-op: it stays
-        // unset, is not serialized, and no event fires. Setting 5 and then 0 does store 0, because
-        // the getter then returns 5.
-        if (this.owner_sim_id == value)
+        // Comparing the backing field means assigning 0 to an unset field stores it: it is
+        // serialized and an event fires.
+        if (this.__pbn__owner_sim_id == value)
           return;
         this.__pbn__owner_sim_id = value;
         this.OnPropertyChanged(nameof(owner_sim_id));
@@ -154,7 +153,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__target_sim_id ?? default; }
       set
       {
-        if (this.target_sim_id == value)
+        if (this.__pbn__target_sim_id == value)
           return;
         this.__pbn__target_sim_id = value;
         this.OnPropertyChanged(nameof(target_sim_id));
@@ -225,7 +224,7 @@ namespace EA.Draneto.Network
       {
         // Any uint is accepted. It is not checked against min_selectable, so either one may be the
         // larger.
-        if (this.max_selectable == value)
+        if (this.__pbn__max_selectable == value)
           return;
         this.__pbn__max_selectable = value;
         this.OnPropertyChanged(nameof(max_selectable));
@@ -263,12 +262,12 @@ namespace EA.Draneto.Network
     [global::ProtoBuf.ProtoMember(14)]
     public bool is_sortable
     {
-      // Unset and explicit false both read false. Assigning false to an unset field leaves it
-      // unset and unwritten.
+      // Unset and explicit false both read false. Assigning false to an unset field stores it, so
+      // it is written.
       get { return this.__pbn__is_sortable ?? default; }
       set
       {
-        if (this.is_sortable == value)
+        if (this.__pbn__is_sortable == value)
           return;
         this.__pbn__is_sortable = value;
         this.OnPropertyChanged(nameof(is_sortable));
@@ -284,7 +283,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__hide_row_description ?? default; }
       set
       {
-        if (this.hide_row_description == value)
+        if (this.__pbn__hide_row_description == value)
           return;
         this.__pbn__hide_row_description = value;
         this.OnPropertyChanged(nameof(hide_row_description));
@@ -299,7 +298,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__use_dropdown_filter ?? default; }
       set
       {
-        if (this.use_dropdown_filter == value)
+        if (this.__pbn__use_dropdown_filter == value)
           return;
         this.__pbn__use_dropdown_filter = value;
         this.OnPropertyChanged(nameof(use_dropdown_filter));
@@ -314,7 +313,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__min_selectable ?? default; }
       set
       {
-        if (this.min_selectable == value)
+        if (this.__pbn__min_selectable == value)
           return;
         this.__pbn__min_selectable = value;
         this.OnPropertyChanged(nameof(min_selectable));
@@ -358,9 +357,9 @@ namespace EA.Draneto.Network
       get { return this.__pbn__description_display ?? UiDialogPicker.DescriptionDisplay.DEFAULT; }
       set
       {
-        // Assigning DEFAULT to an unset field returns early, so it stays unset and is not written,
-        // while reads still yield DEFAULT.
-        if (this.description_display == value)
+        // Assigning DEFAULT to an unset field stores it, so it is written; reads yield DEFAULT
+        // either way.
+        if (this.__pbn__description_display == value)
           return;
         // Any cast value is stored, including numbers with no named member.
         this.__pbn__description_display = value;
@@ -389,7 +388,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__control_id_type ?? default; }
       set
       {
-        if (this.control_id_type == value)
+        if (this.__pbn__control_id_type == value)
           return;
         this.__pbn__control_id_type = value;
         this.OnPropertyChanged(nameof(control_id_type));
@@ -404,7 +403,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__current_selected ?? default; }
       set
       {
-        if (this.current_selected == value)
+        if (this.__pbn__current_selected == value)
           return;
         this.__pbn__current_selected = value;
         this.OnPropertyChanged(nameof(current_selected));
@@ -445,7 +444,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__bubble_up_selected ?? default; }
       set
       {
-        if (this.bubble_up_selected == value)
+        if (this.__pbn__bubble_up_selected == value)
           return;
         this.__pbn__bubble_up_selected = value;
         this.OnPropertyChanged(nameof(bubble_up_selected));
@@ -473,7 +472,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__force_done_button ?? default; }
       set
       {
-        if (this.force_done_button == value)
+        if (this.__pbn__force_done_button == value)
           return;
         this.__pbn__force_done_button = value;
         this.OnPropertyChanged(nameof(force_done_button));
@@ -488,7 +487,7 @@ namespace EA.Draneto.Network
       get { return this.__pbn__disable_non_selectable_items ?? default; }
       set
       {
-        if (this.disable_non_selectable_items == value)
+        if (this.__pbn__disable_non_selectable_items == value)
           return;
         this.__pbn__disable_non_selectable_items = value;
         this.OnPropertyChanged(nameof(disable_non_selectable_items));

@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				if (phone_ring_type != value)
+				if (__pbn__phone_ring_type != value)
 				{
 					__pbn__phone_ring_type = value;
                     OnPropertyChanged("phone_ring_type");
@@ -89,8 +89,8 @@ namespace EA.Draneto.Network
 			}
 			set
 			{
-				// Assigning 0 to an unset caller_id leaves it unset and unwritten.
-				if (caller_id != value)
+				// Assigning 0 to an unset caller_id stores it, so it is written.
+				if (__pbn__caller_id != value)
 				{
 					__pbn__caller_id = value;
                     OnPropertyChanged("caller_id");

@@ -27,9 +27,10 @@ public class UiScreenSlam : BRADATOProtoBuf, IExtensible
         get => __pbn__type.GetValueOrDefault();
         set
         {
-            // This compares against the getter, which reports 0 while unset, so assigning 0 to an
-            // unset field returns early. The field stays absent and no notification fires.
-            if (type == value) return;
+            // This compares the backing field, not the getter that reports 0 while unset, so
+            // assigning 0 to an unset field stores it. The field becomes present and a notification
+            // fires.
+            if (__pbn__type == value) return;
             __pbn__type = value;
             OnPropertyChanged("type");
         }
@@ -88,7 +89,7 @@ public class UiScreenSlam : BRADATOProtoBuf, IExtensible
         get => __pbn__size.GetValueOrDefault();
         set
         {
-            if (size == value) return;
+            if (__pbn__size == value) return;
             __pbn__size = value;
             OnPropertyChanged("size");
         }
@@ -126,7 +127,7 @@ public class UiScreenSlam : BRADATOProtoBuf, IExtensible
         get => __pbn__sim_id.GetValueOrDefault();
         set
         {
-            if (sim_id == value) return;
+            if (__pbn__sim_id == value) return;
             __pbn__sim_id = value;
             OnPropertyChanged("sim_id");
         }
@@ -148,8 +149,8 @@ public class UiScreenSlam : BRADATOProtoBuf, IExtensible
         get => __pbn__ui_key ?? "";
         set
         {
-            // Unlike the numeric fields, this compares the backing field, so assigning "" to an
-            // unset key stores it, notifies, and gets it written.
+            // This compares the backing field, so assigning "" to an unset key stores it, notifies,
+            // and gets it written.
             if (string.Equals(__pbn__ui_key, value, System.StringComparison.Ordinal)) return;
             __pbn__ui_key = value;
             OnPropertyChanged("ui_key");

@@ -40,9 +40,8 @@ namespace EA.Draneto.Network
             set
             {
                 var newValue = this;
-                // Setting SEND_UI_MESSAGE on an unset field returns here, so it stays unset and is
-                // not written.
-                if (this.action == value)
+                // Setting SEND_UI_MESSAGE on an unset field stores it, so it is written.
+                if (this.__pbn__action == value)
                     return;
                 this.__pbn__action = value;
                 newValue.OnPropertyChanged(nameof(action));

@@ -22,9 +22,9 @@ namespace EA.Draneto.Network
             set
             {
                 var newValue = this;
-                // Comparing through the getter means assigning 0 to an unset field returns early,
-                // leaving it unset and unsent.
-                if (this.category_tag == value)
+                // Comparing the backing field means assigning 0 to an unset field stores it, so
+                // it is sent.
+                if (this.__pbn__category_tag == value)
                     return;
                 this.__pbn__category_tag = new uint?(value);
                 newValue.OnPropertyChanged(nameof(category_tag));
@@ -56,7 +56,7 @@ namespace EA.Draneto.Network
             set
             {
                 var newValue = this;
-                if (this.pack_id == value)
+                if (this.__pbn__pack_id == value)
                     return;
                 this.__pbn__pack_id = new uint?(value);
                 newValue.OnPropertyChanged(nameof(pack_id));

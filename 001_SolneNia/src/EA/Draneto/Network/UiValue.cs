@@ -28,10 +28,10 @@ namespace EA.Draneto.Network
 		[global::ProtoBuf.ProtoMemberAttribute(1)]
 		    public int raw_int
 		{
-			// When unset, this reads as 0. Setting it to 0 from unset raises no change event, and
-			// the field stays unset, so it is not serialized.
+			// When unset, this reads as 0. Setting it to 0 from unset stores it and raises a change
+			// event, so it is serialized.
 			get => __pbn__raw_int ?? default;
-			set { var self = this; if (this.raw_int != value) {self.__pbn__raw_int = value;self.OnPropertyChanged(nameof(raw_int)); } }
+			set { var self = this; if (this.__pbn__raw_int != value) {self.__pbn__raw_int = value;self.OnPropertyChanged(nameof(raw_int)); } }
 		}
 		///<summary>Returns false if member is unset (has default value)</summary>
 		    public bool ShouldSerializeraw_int() => __pbn__raw_int != null;
@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
 			get => __pbn__raw_float ?? default;
 			// Float != is used as the test, so assigning NaN always counts as a change and raises
 			// the event again each time.
-			set { var self = this; if (this.raw_float != value) {self.__pbn__raw_float = value;self.OnPropertyChanged(nameof(raw_float)); } }
+			set { var self = this; if (this.__pbn__raw_float != value) {self.__pbn__raw_float = value;self.OnPropertyChanged(nameof(raw_float)); } }
 		}
 		///<summary>Returns false if member is unset (has default value)</summary>
 		    public bool ShouldSerializeraw_float() => __pbn__raw_float != null;
@@ -73,7 +73,7 @@ namespace EA.Draneto.Network
 		    public bool raw_bool
 		{
 			get => __pbn__raw_bool ?? default;
-			set { var self = this; if (this.raw_bool != value) {self.__pbn__raw_bool = value;self.OnPropertyChanged(nameof(raw_bool)); } }
+			set { var self = this; if (this.__pbn__raw_bool != value) {self.__pbn__raw_bool = value;self.OnPropertyChanged(nameof(raw_bool)); } }
 		}
 		///<summary>Returns false if member is unset (has default value)</summary>
 		    public bool ShouldSerializeraw_bool() => __pbn__raw_bool != null;

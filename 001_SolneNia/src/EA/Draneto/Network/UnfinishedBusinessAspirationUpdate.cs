@@ -36,9 +36,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // Compares through the getter, so setting 0 on an unset id raises no change and
-                // leaves the field unset.
-                if (sim_id != value)
+                // Compares the backing field, so setting 0 on an unset id raises a change and
+                // stores it.
+                if (__pbn__sim_id != value)
                 {
                     __pbn__sim_id = value;
                     OnPropertyChanged("sim_id");

@@ -45,7 +45,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.major_id == (long) value)
+        if ((long?) this.__pbn__major_id == (long) value)
           return;
         this.__pbn__major_id = new ulong?(value);
         this.OnPropertyChanged(nameof (major_id));
@@ -95,7 +95,7 @@ namespace EA.Draneto.Network
       {
         // The uint-to-int casts keep the bit pattern, so a class_remaining of 4294967295 compares
         // as -1 on both sides and equality is unchanged.
-        if ((int) this.class_remaining == (int) value)
+        if ((int?) this.__pbn__class_remaining == (int) value)
           return;
         this.__pbn__class_remaining = new uint?(value);
         this.OnPropertyChanged(nameof (class_remaining));
@@ -114,7 +114,7 @@ namespace EA.Draneto.Network
 
     /// <summary>
     /// An unset status reads as NOT_ACCEPTED (wire value 0). Assigning NOT_ACCEPTED to an unset
-    /// field does nothing, so that status is normally omitted on the wire.
+    /// field stores it, so that status is then written.
     /// </summary>
     [DefaultValue(UniversityMajorData.UniversityMajorStatus.NOT_ACCEPTED)]
     [ProtoMember(4)]
@@ -129,7 +129,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if (this.status == value)
+        if (this.__pbn__status == value)
           return;
         this.__pbn__status = new UniversityMajorData.UniversityMajorStatus?(value);
         this.OnPropertyChanged(nameof (status));
@@ -183,7 +183,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.university_id == (long) value)
+        if ((long?) this.__pbn__university_id == (long) value)
           return;
         this.__pbn__university_id = new ulong?(value);
         this.OnPropertyChanged(nameof (university_id));
@@ -299,7 +299,7 @@ namespace EA.Draneto.Network
       }
       set
       {
-        if ((long) this.household_id == (long) value)
+        if ((long?) this.__pbn__household_id == (long) value)
           return;
         this.__pbn__household_id = new ulong?(value);
         this.OnPropertyChanged(nameof (household_id));
@@ -331,9 +331,9 @@ namespace EA.Draneto.Network
       }
       set
       {
-        // Assigning false to an unset is_pregnant does nothing, so the field stays absent and
-        // reads back as false.
-        if (this.is_pregnant == value)
+        // Assigning false to an unset is_pregnant stores it, so the field is present; it reads back
+        // as false.
+        if (this.__pbn__is_pregnant == value)
           return;
         this.__pbn__is_pregnant = new bool?(value);
         this.OnPropertyChanged(nameof (is_pregnant));

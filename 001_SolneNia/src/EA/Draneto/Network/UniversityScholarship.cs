@@ -16,10 +16,9 @@ namespace EA.Draneto.Network
             }
             set
             {
-                // The comparison goes through the getter, which reports 0 when unset, so assigning
-                // 0 to an unset ID is ignored: it stays unset and ShouldSerialize keeps returning
-                // false.
-                if (scholarship_id == value)
+                // The comparison reads the backing field, so assigning 0 to an unset ID stores it
+                // and ShouldSerialize returns true.
+                if (__pbn__scholarship_id == value)
                     return;
                 __pbn__scholarship_id = value;
                 OnPropertyChanged();
@@ -40,9 +39,9 @@ namespace EA.Draneto.Network
             set
             {
 
-                // Same rule as the ID: assigning 0 to an unset amount leaves it unset and
-                // unserialized.
-                if (this.value == value)
+                // Same rule as the ID: assigning 0 to an unset amount stores it, so it is
+                // serialized.
+                if (this.__pbn__value == value)
                     return;
                 this.__pbn__value = value;
                 OnPropertyChanged();

@@ -24,8 +24,8 @@ namespace EA.Draneto.Network
             get => __pbn__enable ?? false;
             set
             {
-                // Setting false on an unset field changes nothing, so the field stays unwritten.
-                if (enable == value)
+                // Setting false on an unset field stores it, so the field is written.
+                if (__pbn__enable == value)
                     return;
                 __pbn__enable = new bool?(value);
                 OnPropertyChanged("enable");

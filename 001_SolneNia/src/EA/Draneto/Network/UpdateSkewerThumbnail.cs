@@ -20,9 +20,9 @@ namespace EA.Draneto.Network
       get => __pbn__sim_id ?? default;
       set
       {
-        // The getter maps unset to 0, so setting 0 on a fresh message is skipped, and the id stays
-        // unserialized.
-        if (sim_id == value) return;
+        // The getter maps unset to 0, but setting 0 on a fresh message stores it, so the id is
+        // serialized.
+        if (__pbn__sim_id == value) return;
         __pbn__sim_id = value;
         OnPropertyChanged();
       }

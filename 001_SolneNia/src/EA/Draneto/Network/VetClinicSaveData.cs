@@ -21,9 +21,9 @@ namespace EA.Draneto.Network
         public uint advertising_type
         {
             get { return __pbn__advertising_type.GetValueOrDefault(); }
-            // The early return compares against the defaulted getter, so assigning 0 to an unset
-            // value leaves it unset, raises no change event and keeps it out of the output.
-            set { if (advertising_type == value) return; __pbn__advertising_type = value; base.OnPropertyChanged(nameof(advertising_type)); }
+            // The early return compares the backing field, so assigning 0 to an unset value stores
+            // it, raises a change event and puts it in the output.
+            set { if (__pbn__advertising_type == value) return; __pbn__advertising_type = value; base.OnPropertyChanged(nameof(advertising_type)); }
         }
         /// <summary>
         /// protobuf-net writes field 1 only while a value is held; Reset returns it to that
@@ -37,7 +37,7 @@ namespace EA.Draneto.Network
         public uint quality_type
         {
             get { return __pbn__quality_type.GetValueOrDefault(); }
-            set { if (quality_type == value) return; __pbn__quality_type = value; base.OnPropertyChanged(nameof(quality_type)); }
+            set { if (__pbn__quality_type == value) return; __pbn__quality_type = value; base.OnPropertyChanged(nameof(quality_type)); }
         }
         public bool ShouldSerializequality_type() => __pbn__quality_type != null;
         public void Resetquality_type() => __pbn__quality_type = null;
@@ -57,7 +57,7 @@ namespace EA.Draneto.Network
         public uint exam_table_count
         {
             get { return __pbn__exam_table_count.GetValueOrDefault(); }
-            set { if (exam_table_count == value) return; __pbn__exam_table_count = value; base.OnPropertyChanged(nameof(exam_table_count)); }
+            set { if (__pbn__exam_table_count == value) return; __pbn__exam_table_count = value; base.OnPropertyChanged(nameof(exam_table_count)); }
         }
         public bool ShouldSerializeexam_table_count() => __pbn__exam_table_count != null;
         public void Resetexam_table_count() => __pbn__exam_table_count = null;

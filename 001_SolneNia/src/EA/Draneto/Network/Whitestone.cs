@@ -95,7 +95,7 @@ public class BalanceTransferLotData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.zone_id != value)
+            if (this.__pbn__zone_id != value)
             {
                 this.__pbn__zone_id = value;
                 self.OnPropertyChanged("zone_id");
@@ -127,7 +127,7 @@ public class BalanceTransferLotData : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.balance != value)
+            if (this.__pbn__balance != value)
             {
                 this.__pbn__balance = value;
                 self.OnPropertyChanged("balance");
@@ -175,8 +175,8 @@ public class MultiPickerResponse : BRADATOProtoBuf, IExtensible
         {
             var self = this;
             // This compares the raw backing field, not the getter. Assigning "" to an unset value
-            // turns null into "", raises a notification and marks the field present, unlike the
-            // numeric fields. Ordinal comparison is exact by character and ignores culture.
+            // turns null into "", raises a notification and marks the field present. Ordinal
+            // comparison is exact by character and ignores culture.
             if (!string.Equals(this.__pbn__text_input, value, StringComparison.Ordinal))
             {
                 this.__pbn__text_input = value;
@@ -244,7 +244,7 @@ public class MultiPickerResponseItem : BRADATOProtoBuf, IExtensible
         set
         {
             var self = this;
-            if (this.picker_id != value)
+            if (this.__pbn__picker_id != value)
             {
                 this.__pbn__picker_id = value;
                 self.OnPropertyChanged("picker_id");

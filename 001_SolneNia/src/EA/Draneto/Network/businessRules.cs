@@ -45,9 +45,9 @@ namespace EA.Draneto.Network
         public ulong rule_id
         {
             get { return __pbn__rule_id ?? default; }
-            // The comparison goes through the getter, so setting 0 on an unset field counts as no
-            // change: nothing is stored, no event fires, and the field stays unwritten.
-            set { if (rule_id == value) return; __pbn__rule_id = value; OnPropertyChanged("rule_id"); }
+            // The comparison reads the backing field, so setting 0 on an unset field stores it, an
+            // event fires, and the field is written.
+            set { if (__pbn__rule_id == value) return; __pbn__rule_id = value; OnPropertyChanged("rule_id"); }
         }
         public bool ShouldSerializerule_id() => __pbn__rule_id != null;
         public void Resetrule_id() => __pbn__rule_id = null;
@@ -55,14 +55,13 @@ namespace EA.Draneto.Network
         private BusinessRule.BusinessRuleState? __pbn__state;
         /// <summary>
         /// An unset state reads as ENABLED, not as the enum's zero value DISABLED. Explicitly
-        /// setting ENABLED on an unset field is ignored by the setter, so it is still omitted on
-        /// save.
+        /// setting ENABLED on an unset field stores it, so it is written on save.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2), global::System.ComponentModel.DefaultValue(BusinessRule.BusinessRuleState.ENABLED)]
         public BusinessRule.BusinessRuleState state
         {
             get { return __pbn__state ?? BusinessRule.BusinessRuleState.ENABLED; }
-            set { if (state == value) return; __pbn__state = value; OnPropertyChanged("state"); }
+            set { if (__pbn__state == value) return; __pbn__state = value; OnPropertyChanged("state"); }
         }
         /// <summary>
         /// Serialization is driven by whether the backing field is set, not by the value, so an
@@ -80,7 +79,7 @@ namespace EA.Draneto.Network
         public uint state_change_cooldown_time
         {
             get { return __pbn__state_change_cooldown_time ?? default; }
-            set { if (state_change_cooldown_time == value) return; __pbn__state_change_cooldown_time = value; OnPropertyChanged("state_change_cooldown_time"); }
+            set { if (__pbn__state_change_cooldown_time == value) return; __pbn__state_change_cooldown_time = value; OnPropertyChanged("state_change_cooldown_time"); }
         }
         public bool ShouldSerializestate_change_cooldown_time() => __pbn__state_change_cooldown_time != null;
         public void Resetstate_change_cooldown_time() => __pbn__state_change_cooldown_time = null;
@@ -101,7 +100,7 @@ namespace EA.Draneto.Network
         public ulong zone_id
         {
             get { return __pbn__zone_id ?? default; }
-            set { if (zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
+            set { if (__pbn__zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
         }
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
         public void Resetzone_id() => __pbn__zone_id = null;
@@ -124,7 +123,7 @@ namespace EA.Draneto.Network
         public ulong zone_id
         {
             get { return __pbn__zone_id ?? default; }
-            set { if (zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
+            set { if (__pbn__zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged("zone_id"); }
         }
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
         public void Resetzone_id() => __pbn__zone_id = null;
@@ -134,7 +133,7 @@ namespace EA.Draneto.Network
         public uint overdue_rent
         {
             get { return __pbn__overdue_rent ?? default; }
-            set { if (overdue_rent == value) return; __pbn__overdue_rent = value; OnPropertyChanged("overdue_rent"); }
+            set { if (__pbn__overdue_rent == value) return; __pbn__overdue_rent = value; OnPropertyChanged("overdue_rent"); }
         }
         public bool ShouldSerializeoverdue_rent() => __pbn__overdue_rent != null;
         public void Resetoverdue_rent() => __pbn__overdue_rent = null;
@@ -144,7 +143,7 @@ namespace EA.Draneto.Network
         public uint max_rent
         {
             get { return __pbn__max_rent ?? default; }
-            set { if (max_rent == value) return; __pbn__max_rent = value; OnPropertyChanged("max_rent"); }
+            set { if (__pbn__max_rent == value) return; __pbn__max_rent = value; OnPropertyChanged("max_rent"); }
         }
         public bool ShouldSerializemax_rent() => __pbn__max_rent != null;
         public void Resetmax_rent() => __pbn__max_rent = null;
@@ -153,10 +152,10 @@ namespace EA.Draneto.Network
         [global::ProtoBuf.ProtoMember(4)]
         public bool tenant_alert_visible
         {
-            // An unset flag reads as false, and setting false on an unset flag is ignored, so a
-            // save can only record an explicit true once the field has been set some other way.
+            // An unset flag reads as false; setting false on an unset flag stores it, so a save
+            // records an explicit false.
             get { return __pbn__tenant_alert_visible ?? default; }
-            set { if (tenant_alert_visible == value) return; __pbn__tenant_alert_visible = value; OnPropertyChanged("tenant_alert_visible"); }
+            set { if (__pbn__tenant_alert_visible == value) return; __pbn__tenant_alert_visible = value; OnPropertyChanged("tenant_alert_visible"); }
         }
         public bool ShouldSerializetenant_alert_visible() => __pbn__tenant_alert_visible != null;
         public void Resettenant_alert_visible() => __pbn__tenant_alert_visible = null;
@@ -166,7 +165,7 @@ namespace EA.Draneto.Network
         public bool is_grace_period
         {
             get { return __pbn__is_grace_period ?? default; }
-            set { if (is_grace_period == value) return; __pbn__is_grace_period = value; OnPropertyChanged("is_grace_period"); }
+            set { if (__pbn__is_grace_period == value) return; __pbn__is_grace_period = value; OnPropertyChanged("is_grace_period"); }
         }
         public bool ShouldSerializeis_grace_period() => __pbn__is_grace_period != null;
         public void Resetis_grace_period() => __pbn__is_grace_period = null;
@@ -179,7 +178,7 @@ namespace EA.Draneto.Network
         public int unit_rating_alert_state
         {
             get { return __pbn__unit_rating_alert_state ?? default; }
-            set { if (unit_rating_alert_state == value) return; __pbn__unit_rating_alert_state = value; OnPropertyChanged("unit_rating_alert_state"); }
+            set { if (__pbn__unit_rating_alert_state == value) return; __pbn__unit_rating_alert_state = value; OnPropertyChanged("unit_rating_alert_state"); }
         }
         public bool ShouldSerializeunit_rating_alert_state() => __pbn__unit_rating_alert_state != null;
         public void Resetunit_rating_alert_state() => __pbn__unit_rating_alert_state = null;
@@ -189,7 +188,7 @@ namespace EA.Draneto.Network
         public ulong house_description_id
         {
             get { return __pbn__house_description_id ?? default; }
-            set { if (house_description_id == value) return; __pbn__house_description_id = value; OnPropertyChanged("house_description_id"); }
+            set { if (__pbn__house_description_id == value) return; __pbn__house_description_id = value; OnPropertyChanged("house_description_id"); }
         }
         public bool ShouldSerializehouse_description_id() => __pbn__house_description_id != null;
         public void Resethouse_description_id() => __pbn__house_description_id = null;
@@ -212,7 +211,7 @@ namespace EA.Draneto.Network
         public ulong sim_id
         {
             get { return __pbn__sim_id ?? default; }
-            set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
+            set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = null;
@@ -248,7 +247,7 @@ namespace EA.Draneto.Network
         public uint attendance_sale_mode
         {
             get { return __pbn__attendance_sale_mode ?? default; }
-            set { if (attendance_sale_mode == value) return; __pbn__attendance_sale_mode = value; OnPropertyChanged("attendance_sale_mode"); }
+            set { if (__pbn__attendance_sale_mode == value) return; __pbn__attendance_sale_mode = value; OnPropertyChanged("attendance_sale_mode"); }
         }
         public bool ShouldSerializeattendance_sale_mode() => __pbn__attendance_sale_mode != null;
         public void Resetattendance_sale_mode() => __pbn__attendance_sale_mode = null;

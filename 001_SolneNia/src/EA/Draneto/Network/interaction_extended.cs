@@ -197,10 +197,10 @@ namespace EA.Draneto.Network
         public ulong skill_id
         {
             get => __pbn__skill_id ?? default(ulong);
-            // The comparison goes through the getter, so assigning 0 to an unset field returns
-            // early and leaves it absent and unwritten. Any other value marks it present. The same
-            // holds for every nullable-backed field below.
-            set { if (skill_id == value) return; __pbn__skill_id = value; OnPropertyChanged(nameof(skill_id)); }
+            // The comparison reads the backing field, so assigning 0 to an unset field stores it
+            // and marks it present, as any other value does. The same holds for every
+            // nullable-backed field below.
+            set { if (__pbn__skill_id == value) return; __pbn__skill_id = value; OnPropertyChanged(nameof(skill_id)); }
         }
         public bool ShouldSerializeskill_id() => __pbn__skill_id != null;
         /// <summary>
@@ -216,7 +216,7 @@ namespace EA.Draneto.Network
         public uint skill_points
         {
             get => __pbn__skill_points ?? default(uint);
-            set { if (skill_points == value) return; __pbn__skill_points = value; OnPropertyChanged(nameof(skill_points)); }
+            set { if (__pbn__skill_points == value) return; __pbn__skill_points = value; OnPropertyChanged(nameof(skill_points)); }
         }
         public bool ShouldSerializeskill_points() => __pbn__skill_points != null;
         public void Resetskill_points() => __pbn__skill_points = default(uint?);
@@ -242,7 +242,7 @@ namespace EA.Draneto.Network
         public int crafting_quality
         {
             get => __pbn__crafting_quality ?? default(int);
-            set { if (crafting_quality == value) return; __pbn__crafting_quality = value; OnPropertyChanged(nameof(crafting_quality)); }
+            set { if (__pbn__crafting_quality == value) return; __pbn__crafting_quality = value; OnPropertyChanged(nameof(crafting_quality)); }
         }
         public bool ShouldSerializecrafting_quality() => __pbn__crafting_quality != null;
         public void Resetcrafting_quality() => __pbn__crafting_quality = default(int?);
@@ -251,7 +251,7 @@ namespace EA.Draneto.Network
 
     /// <summary>
     /// Crafting progress. It wraps a required InteractionLiabilityUpdate as core_data and adds
-    /// phase and turn counters. Each counter stays absent until assigned a nonzero value.
+    /// phase and turn counters. Each counter stays absent until assigned a value.
     /// </summary>
     [ProtoContract]
     public class CraftingLiabilityUpdate : BRADATOProtoBuf, IExtensible
@@ -289,7 +289,7 @@ namespace EA.Draneto.Network
         public uint crafting_quality
         {
             get => __pbn__crafting_quality ?? default(uint);
-            set { if (crafting_quality == value) return; __pbn__crafting_quality = value; OnPropertyChanged(nameof(crafting_quality)); }
+            set { if (__pbn__crafting_quality == value) return; __pbn__crafting_quality = value; OnPropertyChanged(nameof(crafting_quality)); }
         }
         public bool ShouldSerializecrafting_quality() => __pbn__crafting_quality != null;
         public void Resetcrafting_quality() => __pbn__crafting_quality = default(uint?);
@@ -313,7 +313,7 @@ namespace EA.Draneto.Network
             // Reads as 0 both when absent and when explicitly set to 0. Use
             // ShouldSerializephase_index to tell the two apart.
             get => __pbn__phase_index ?? default(uint);
-            set { if (phase_index == value) return; __pbn__phase_index = value; OnPropertyChanged(nameof(phase_index)); }
+            set { if (__pbn__phase_index == value) return; __pbn__phase_index = value; OnPropertyChanged(nameof(phase_index)); }
         }
         public bool ShouldSerializephase_index() => __pbn__phase_index != null;
         public void Resetphase_index() => __pbn__phase_index = default(uint?);
@@ -325,7 +325,7 @@ namespace EA.Draneto.Network
         public uint total_phases
         {
             get => __pbn__total_phases ?? default(uint);
-            set { if (total_phases == value) return; __pbn__total_phases = value; OnPropertyChanged(nameof(total_phases)); }
+            set { if (__pbn__total_phases == value) return; __pbn__total_phases = value; OnPropertyChanged(nameof(total_phases)); }
         }
         public bool ShouldSerializetotal_phases() => __pbn__total_phases != null;
         public void Resettotal_phases() => __pbn__total_phases = default(uint?);
@@ -337,7 +337,7 @@ namespace EA.Draneto.Network
         public uint turn_index
         {
             get => __pbn__turn_index ?? default(uint);
-            set { if (turn_index == value) return; __pbn__turn_index = value; OnPropertyChanged(nameof(turn_index)); }
+            set { if (__pbn__turn_index == value) return; __pbn__turn_index = value; OnPropertyChanged(nameof(turn_index)); }
         }
         public bool ShouldSerializeturn_index() => __pbn__turn_index != null;
         public void Resetturn_index() => __pbn__turn_index = default(uint?);
@@ -349,7 +349,7 @@ namespace EA.Draneto.Network
         public uint total_turns
         {
             get => __pbn__total_turns ?? default(uint);
-            set { if (total_turns == value) return; __pbn__total_turns = value; OnPropertyChanged(nameof(total_turns)); }
+            set { if (__pbn__total_turns == value) return; __pbn__total_turns = value; OnPropertyChanged(nameof(total_turns)); }
         }
         public bool ShouldSerializetotal_turns() => __pbn__total_turns != null;
         public void Resettotal_turns() => __pbn__total_turns = default(uint?);
@@ -365,7 +365,7 @@ namespace EA.Draneto.Network
         public int quality_statistic_value
         {
             get => __pbn__quality_statistic_value ?? default(int);
-            set { if (quality_statistic_value == value) return; __pbn__quality_statistic_value = value; OnPropertyChanged(nameof(quality_statistic_value)); }
+            set { if (__pbn__quality_statistic_value == value) return; __pbn__quality_statistic_value = value; OnPropertyChanged(nameof(quality_statistic_value)); }
         }
         public bool ShouldSerializequality_statistic_value() => __pbn__quality_statistic_value != null;
         public void Resetquality_statistic_value() => __pbn__quality_statistic_value = default(int?);

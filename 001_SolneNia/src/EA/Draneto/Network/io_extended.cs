@@ -55,9 +55,9 @@ namespace EA.Draneto.Network
         public ulong id
         {
             get => __pbn__id ?? default(ulong);
-            // An unset id reads as 0. Check ShouldSerializeid to tell an absent id from an
-            // explicit 0, since assigning 0 while unset leaves it absent.
-            set { if (id == value) return; __pbn__id = value; OnPropertyChanged(nameof(id)); }
+            // An unset id reads as 0. Check ShouldSerializeid to tell an absent id from an explicit
+            // 0; assigning 0 while unset stores it.
+            set { if (__pbn__id == value) return; __pbn__id = value; OnPropertyChanged(nameof(id)); }
         }
         public bool ShouldSerializeid() => __pbn__id != null;
         public void Resetid() => __pbn__id = default(ulong?);
@@ -78,9 +78,9 @@ namespace EA.Draneto.Network
         [ProtoMember(3)]
         public bool follow_mode
         {
-            // Unset reads as false, and assigning false to an unset field leaves it unwritten.
+            // Unset reads as false; assigning false to an unset field stores it, so it is written.
             get => __pbn__follow_mode ?? default(bool);
-            set { if (follow_mode == value) return; __pbn__follow_mode = value; OnPropertyChanged(nameof(follow_mode)); }
+            set { if (__pbn__follow_mode == value) return; __pbn__follow_mode = value; OnPropertyChanged(nameof(follow_mode)); }
         }
         public bool ShouldSerializefollow_mode() => __pbn__follow_mode != null;
         public void Resetfollow_mode() => __pbn__follow_mode = default(bool?);
@@ -114,7 +114,7 @@ namespace EA.Draneto.Network
         public ulong sim_id
         {
             get => __pbn__sim_id ?? default(ulong);
-            set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
+            set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = default(ulong?);
@@ -126,7 +126,7 @@ namespace EA.Draneto.Network
         public ulong si_id
         {
             get => __pbn__si_id ?? default(ulong);
-            set { if (si_id == value) return; __pbn__si_id = value; OnPropertyChanged(nameof(si_id)); }
+            set { if (__pbn__si_id == value) return; __pbn__si_id = value; OnPropertyChanged(nameof(si_id)); }
         }
         public bool ShouldSerializesi_id() => __pbn__si_id != null;
         public void Resetsi_id() => __pbn__si_id = default(ulong?);
@@ -159,7 +159,7 @@ namespace EA.Draneto.Network
         public ulong sim_id
         {
             get => __pbn__sim_id ?? default(ulong);
-            set { if (sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
+            set { if (__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged(nameof(sim_id)); }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = default(ulong?);
@@ -171,7 +171,7 @@ namespace EA.Draneto.Network
         public ulong group_id
         {
             get => __pbn__group_id ?? default(ulong);
-            set { if (group_id == value) return; __pbn__group_id = value; OnPropertyChanged(nameof(group_id)); }
+            set { if (__pbn__group_id == value) return; __pbn__group_id = value; OnPropertyChanged(nameof(group_id)); }
         }
         public bool ShouldSerializegroup_id() => __pbn__group_id != null;
         public void Resetgroup_id() => __pbn__group_id = default(ulong?);
@@ -183,10 +183,9 @@ namespace EA.Draneto.Network
         public bool canceled
         {
             get => __pbn__canceled ?? default(bool);
-            // For example, on a fresh message canceled = false returns early and field 3 is not
-            // written. canceled = true followed by false stores false, so field 3 goes out as
+            // For example, on a fresh message canceled = false stores false, so field 3 goes out as
             // false.
-            set { if (canceled == value) return; __pbn__canceled = value; OnPropertyChanged(nameof(canceled)); }
+            set { if (__pbn__canceled == value) return; __pbn__canceled = value; OnPropertyChanged(nameof(canceled)); }
         }
         public bool ShouldSerializecanceled() => __pbn__canceled != null;
         public void Resetcanceled() => __pbn__canceled = default(bool?);

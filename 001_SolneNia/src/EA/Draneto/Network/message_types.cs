@@ -26,9 +26,9 @@ namespace EA.Draneto.Network
       get { return __pbn__source_household_id.GetValueOrDefault(); }
       set
       {
-        // The getter reports 0 while unset, so assigning 0 to an unset field returns here: the
-        // field stays unset, is not serialized and raises no notification.
-        if (source_household_id == value)
+        // The getter reports 0 while unset, but assigning 0 to an unset field stores it: it is
+        // serialized and raises a notification.
+        if (__pbn__source_household_id == value)
           return;
         __pbn__source_household_id = value;
         OnPropertyChanged("source_household_id");
@@ -37,7 +37,7 @@ namespace EA.Draneto.Network
 
     /// <summary>
     /// protobuf-net calls this to decide whether to write the field, so only values that were
-    /// assigned are sent, including an explicit 0 assigned after a nonzero value.
+    /// assigned are sent, including an explicit 0.
     /// </summary>
     public bool ShouldSerializesource_household_id()
     {
@@ -58,7 +58,7 @@ namespace EA.Draneto.Network
       get { return __pbn__target_household_id.GetValueOrDefault(); }
       set
       {
-        if (target_household_id == value)
+        if (__pbn__target_household_id == value)
           return;
         __pbn__target_household_id = value;
         OnPropertyChanged("target_household_id");
@@ -81,7 +81,7 @@ namespace EA.Draneto.Network
       get { return __pbn__active_sim_id.GetValueOrDefault(); }
       set
       {
-        if (active_sim_id == value)
+        if (__pbn__active_sim_id == value)
           return;
         __pbn__active_sim_id = value;
         OnPropertyChanged("active_sim_id");

@@ -25,9 +25,9 @@ namespace EA.Draneto.Network
       // An unset value reads as 2, matching the DefaultValue attribute; only an explicit
       // assignment makes the field go on the wire.
       get => __pbn__num_thumbnails ?? 2u;
-      // Comparing against the getter, not the field, means assigning 2 to an unset field is a
-      // no-op: the field stays null, so it is still not serialized and no change is raised.
-      set { if (num_thumbnails == value) return; __pbn__num_thumbnails = value; OnPropertyChanged("num_thumbnails"); }
+      // Comparing against the field, not the getter, means assigning 2 to an unset field stores it,
+      // so it is serialized and a change is raised.
+      set { if (__pbn__num_thumbnails == value) return; __pbn__num_thumbnails = value; OnPropertyChanged("num_thumbnails"); }
     }
     /// <summary>
     /// protobuf-net calls this to decide whether the field is written, so an explicit value is sent
@@ -83,8 +83,8 @@ namespace EA.Draneto.Network
     public BaseUri.BaseUriType type
     {
       get => __pbn__type ?? BaseUri.BaseUriType.UNKNOWN;
-      // Assigning UNKNOWN while the field is unset leaves it null, so it stays off the wire.
-      set { if (type == value) return; __pbn__type = value; OnPropertyChanged("type"); }
+      // Assigning UNKNOWN while the field is unset stores it, so it goes on the wire.
+      set { if (__pbn__type == value) return; __pbn__type = value; OnPropertyChanged("type"); }
     }
     public bool ShouldSerializetype() => __pbn__type != null;
     public void Resettype() => __pbn__type = null;
@@ -144,7 +144,7 @@ namespace EA.Draneto.Network
     public ExchangeItemTypes type
     {
       get => __pbn__type ?? ExchangeItemTypes.EXCHANGE_INVALIDTYPE;
-      set { if (type == value) return; __pbn__type = value; OnPropertyChanged("type"); }
+      set { if (__pbn__type == value) return; __pbn__type = value; OnPropertyChanged("type"); }
     }
     public bool ShouldSerializetype() => __pbn__type != null;
     public void Resettype() => __pbn__type = null;
@@ -156,7 +156,7 @@ namespace EA.Draneto.Network
       // An unset max_results reads as 0 and is not written, so the receiver cannot tell it from an
       // explicit 0 unless ShouldSerialize is checked.
       get => __pbn__max_results ?? default(uint);
-      set { if (max_results == value) return; __pbn__max_results = value; OnPropertyChanged("max_results"); }
+      set { if (__pbn__max_results == value) return; __pbn__max_results = value; OnPropertyChanged("max_results"); }
     }
     public bool ShouldSerializemax_results() => __pbn__max_results != null;
     public void Resetmax_results() => __pbn__max_results = null;

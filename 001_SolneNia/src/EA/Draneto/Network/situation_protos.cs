@@ -138,11 +138,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobData situationJobData = this;
-				// Compares against the getter, which turns unset into 0. Assigning 0 to an unset
-				// hire_cost therefore returns here, the field stays unset, and it is not written.
-				// Once any other value is assigned the field is present, so a later 0 is stored
-				// and serialized as an explicit 0.
-				if (situationJobData.hire_cost == value)
+				// Compares the backing field, not the getter that turns unset into 0. Assigning 0
+				// to an unset hire_cost therefore stores it, so it is serialized as an explicit 0.
+				if (situationJobData.__pbn__hire_cost == value)
 				{
 					return;
 				}
@@ -204,7 +202,7 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobData situationJobData = this;
-				if (situationJobData.is_guest == value)
+				if (situationJobData.__pbn__is_guest == value)
 				{
 					return;
 				}
@@ -395,7 +393,7 @@ namespace EA.Draneto.Network
 
 	/// <summary>
 	/// account_id, career_id, career_track_id and cell_disabled follow the same rule as hire_cost:
-	/// assigning the default to an unset field leaves it unset.
+	/// assigning the default to an unset field stores it.
 	/// </summary>
 	[global::ProtoBuf.ProtoContract]
 	public class SituationJobSim : SolneNia.Shared.BRADATOProtoBuf, IExtensible
@@ -442,9 +440,9 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobSim situationJobSim = this;
-				// Same rule as hire_cost: setting 0 while unset changes nothing and raises no
+				// Same rule as hire_cost: setting 0 while unset stores it and raises a
 				// notification.
-				if (situationJobSim.account_id == value)
+				if (situationJobSim.__pbn__account_id == value)
 				{
 					return;
 				}
@@ -473,8 +471,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobSim situationJobSim = this;
-				// Setting 0 while unset leaves career_id unset and unwritten.
-				if (situationJobSim.career_id == value)
+				// Setting 0 while unset stores career_id, so it is written.
+				if (situationJobSim.__pbn__career_id == value)
 				{
 					return;
 				}
@@ -503,8 +501,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobSim situationJobSim = this;
-				// Setting 0 while unset leaves career_track_id unset and unwritten.
-				if (situationJobSim.career_track_id == value)
+				// Setting 0 while unset stores career_track_id, so it is written.
+				if (situationJobSim.__pbn__career_track_id == value)
 				{
 					return;
 				}
@@ -533,8 +531,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobSim situationJobSim = this;
-				// Setting false while unset leaves cell_disabled unset and unwritten.
-				if (situationJobSim.cell_disabled == value)
+				// Setting false while unset stores cell_disabled, so it is written.
+				if (situationJobSim.__pbn__cell_disabled == value)
 				{
 					return;
 				}
@@ -666,8 +664,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationJobSims situationJobSims = this;
-				// Setting false while unset leaves lock_selection unset and unwritten.
-				if (situationJobSims.lock_selection == value)
+				// Setting false while unset stores lock_selection, so it is written.
+				if (situationJobSims.__pbn__lock_selection == value)
 				{
 					return;
 				}
@@ -727,7 +725,7 @@ namespace EA.Draneto.Network
 
 	/// <summary>
 	/// sim_id and score are required and always written. job_icon_info is written only when
-	/// non-null, and version_id only after a value other than 0 has been assigned.
+	/// non-null, and version_id only after a value has been assigned.
 	/// </summary>
 	[global::ProtoBuf.ProtoContract]
 	public class SituationSimScore : SolneNia.Shared.BRADATOProtoBuf, IExtensible
@@ -806,9 +804,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationSimScore situationSimScore = this;
-				// Unset reads as 0, so assigning 0 to an unset version_id is a no-op and it stays
-				// unwritten.
-				if (situationSimScore.version_id == value)
+				// Unset reads as 0; assigning 0 to an unset version_id stores it, so it is written.
+				if (situationSimScore.__pbn__version_id == value)
 				{
 					return;
 				}
@@ -916,9 +913,8 @@ namespace EA.Draneto.Network
 			set
 			{
 				SituationLevelUpdate situationLevelUpdate = this;
-				// Assigning 0 while unset leaves score_lower_bound unset, so it is omitted from
-				// the output.
-				if (situationLevelUpdate.score_lower_bound == value)
+				// Assigning 0 while unset stores score_lower_bound, so it is in the output.
+				if (situationLevelUpdate.__pbn__score_lower_bound == value)
 				{
 					return;
 				}

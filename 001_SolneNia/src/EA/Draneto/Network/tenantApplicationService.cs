@@ -21,7 +21,7 @@ namespace EA.Draneto.Network
         public uint template_guid
         {
             get { return __pbn__template_guid ?? default; }
-            set { if (template_guid == value) return; __pbn__template_guid = value; OnPropertyChanged("template_guid"); }
+            set { if (__pbn__template_guid == value) return; __pbn__template_guid = value; OnPropertyChanged("template_guid"); }
         }
         public bool ShouldSerializetemplate_guid() => __pbn__template_guid != null;
         public void Resettemplate_guid() => __pbn__template_guid = null;
@@ -31,9 +31,9 @@ namespace EA.Draneto.Network
         public bool household_selected
         {
             get { return __pbn__household_selected ?? default; }
-            // Setting false on an unset flag is ignored, so the flag stays unwritten and still
-            // reads false.
-            set { if (household_selected == value) return; __pbn__household_selected = value; OnPropertyChanged("household_selected"); }
+            // Setting false on an unset flag stores it, so the flag is written; it still reads
+            // false.
+            set { if (__pbn__household_selected == value) return; __pbn__household_selected = value; OnPropertyChanged("household_selected"); }
         }
         public bool ShouldSerializehousehold_selected() => __pbn__household_selected != null;
         public void Resethousehold_selected() => __pbn__household_selected = null;

@@ -69,9 +69,9 @@ namespace EA.Draneto.Network
             get { return __pbn__geo_state_hash.GetValueOrDefault(); }
             set
             {
-                // The comparison goes through the getter, so assigning 0 while the field is unset
-                // returns early. The field stays null and is still left out of the output.
-                if (geo_state_hash == value) return;
+                // The comparison reads the backing field, so assigning 0 while the field is unset
+                // stores it and the field is written.
+                if (__pbn__geo_state_hash == value) return;
                 __pbn__geo_state_hash = value;
                 OnPropertyChanged("geo_state_hash");
             }
@@ -94,7 +94,7 @@ namespace EA.Draneto.Network
             get { return __pbn__material_hash.GetValueOrDefault(); }
             set
             {
-                if (material_hash == value) return;
+                if (__pbn__material_hash == value) return;
                 __pbn__material_hash = value;
                 OnPropertyChanged("material_hash");
             }
@@ -138,10 +138,9 @@ namespace EA.Draneto.Network
             get { return __pbn__mask ?? uint.MaxValue; }
             set
             {
-                // The getter reports uint.MaxValue while unset, so assigning uint.MaxValue to a
-                // fresh instance changes nothing and raises no notification. The mask stays
-                // unwritten and reads back as all bits set.
-                if (mask == value) return;
+                // The getter reports uint.MaxValue while unset; assigning uint.MaxValue to a fresh
+                // instance still stores it and raises a notification, so the mask is written.
+                if (__pbn__mask == value) return;
                 __pbn__mask = value;
                 OnPropertyChanged("mask");
             }

@@ -21,7 +21,7 @@ public class AcceptedDegrees : BRADATOProtoBuf, IExtensible
     public ulong university_id
     {
         get => __pbn__university_id ?? 0;
-        set { if (university_id == value) return; __pbn__university_id = value; OnPropertyChanged(nameof(university_id)); }
+        set { if (__pbn__university_id == value) return; __pbn__university_id = value; OnPropertyChanged(nameof(university_id)); }
     }
     public bool ShouldSerializeuniversity_id() => __pbn__university_id != null;
     public void Resetuniversity_id() => __pbn__university_id = null;

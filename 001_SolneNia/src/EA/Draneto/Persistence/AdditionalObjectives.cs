@@ -27,7 +27,7 @@ namespace EA.Draneto.Persistence
       set
       {
         AdditionalObjectives additionalObjectives = this;
-        if (milestone_guid == value)
+        if (__pbn__milestone_guid == value)
           return;
         this.__pbn__milestone_guid = new ulong?(value);
         additionalObjectives.OnPropertyChanged(nameof (milestone_guid));

@@ -26,9 +26,9 @@ namespace EA.Draneto.Persistence
       get => __pbn__texture_id ?? default;
       set
       {
-          // The comparison goes through the getter, so assigning 0 while the field is unset
-          // returns early. The field stays unset, is not written, and no change is raised.
-          if (this.texture_id == value) return;
+          // The comparison reads the backing field, so assigning 0 while the field is unset stores
+          // it: it is written and a change is raised.
+          if (this.__pbn__texture_id == value) return;
           this.__pbn__texture_id = value;
           OnPropertyChanged();
       }
@@ -51,7 +51,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__reveal_level ?? default;
       set
       {
-          if (this.reveal_level == value) return;
+          if (this.__pbn__reveal_level == value) return;
           this.__pbn__reveal_level = value;
           OnPropertyChanged();
       }
@@ -68,12 +68,12 @@ namespace EA.Draneto.Persistence
     public uint effect
     {
       // An unset effect reads as uint.MaxValue, not 0. Assigning uint.MaxValue to an unset effect
-      // is a no-op, so the value stays unset and is left out of the output. The DefaultValue
-      // attribute above must keep matching this fallback.
+      // stores it, so it is written. The DefaultValue attribute above must keep matching this
+      // fallback.
       get => __pbn__effect ?? uint.MaxValue;
       set
       {
-          if (this.effect == value) return;
+          if (this.__pbn__effect == value) return;
           this.__pbn__effect = value;
           OnPropertyChanged();
       }
@@ -88,9 +88,9 @@ namespace EA.Draneto.Persistence
       get => __pbn__time_stamp ?? "";
       set
       {
-          // Unlike the numeric setters, this compares the backing field, not the getter. Assigning
-          // "" to an unset field therefore stores "", marks it set and makes it serialize.
-          // Assigning null clears it, raises a change and stops it being written.
+          // This compares the backing field, not the getter. Assigning "" to an unset field
+          // therefore stores "", marks it set and makes it serialize. Assigning null clears it,
+          // raises a change and stops it being written.
           if (string.Equals(this.__pbn__time_stamp, value, global::System.StringComparison.Ordinal)) return;
           this.__pbn__time_stamp = value;
           OnPropertyChanged();
@@ -106,7 +106,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__stage_texture_id ?? default;
       set
       {
-          if (this.stage_texture_id == value) return;
+          if (this.__pbn__stage_texture_id == value) return;
           this.__pbn__stage_texture_id = value;
           OnPropertyChanged();
       }
@@ -121,7 +121,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__overlay_texture_id ?? default;
       set
       {
-          if (this.overlay_texture_id == value) return;
+          if (this.__pbn__overlay_texture_id == value) return;
           this.__pbn__overlay_texture_id = value;
           OnPropertyChanged();
       }
@@ -136,7 +136,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__reveal_texture_id ?? default;
       set
       {
-          if (this.reveal_texture_id == value) return;
+          if (this.__pbn__reveal_texture_id == value) return;
           this.__pbn__reveal_texture_id = value;
           OnPropertyChanged();
       }
@@ -151,7 +151,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__outfit_category ?? default;
       set
       {
-          if (this.outfit_category == value) return;
+          if (this.__pbn__outfit_category == value) return;
           this.__pbn__outfit_category = value;
           OnPropertyChanged();
       }
@@ -166,7 +166,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__locked ?? default;
       set
       {
-          if (this.locked == value) return;
+          if (this.__pbn__locked == value) return;
           this.__pbn__locked = value;
           OnPropertyChanged();
       }
@@ -181,7 +181,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__no_op_version ?? default;
       set
       {
-          if (this.no_op_version == value) return;
+          if (this.__pbn__no_op_version == value) return;
           this.__pbn__no_op_version = value;
           OnPropertyChanged();
       }
@@ -200,7 +200,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__reveal_texture_id_B ?? default;
       set
       {
-          if (this.reveal_texture_id_B == value) return;
+          if (this.__pbn__reveal_texture_id_B == value) return;
           this.__pbn__reveal_texture_id_B = value;
           OnPropertyChanged();
       }
@@ -215,7 +215,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__is_linked_canvas ?? default;
       set
       {
-          if (this.is_linked_canvas == value) return;
+          if (this.__pbn__is_linked_canvas == value) return;
           this.__pbn__is_linked_canvas = value;
           OnPropertyChanged();
       }
@@ -259,7 +259,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__death_type ?? default;
       set
       {
-          if (this.death_type == value) return;
+          if (this.__pbn__death_type == value) return;
           this.__pbn__death_type = value;
           OnPropertyChanged();
       }
@@ -274,7 +274,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__death_time ?? default;
       set
       {
-          if (this.death_time == value) return;
+          if (this.__pbn__death_time == value) return;
           this.__pbn__death_time = value;
           OnPropertyChanged();
       }
@@ -289,7 +289,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__death_object_id ?? default;
       set
       {
-          if (this.death_object_id == value) return;
+          if (this.__pbn__death_object_id == value) return;
           this.__pbn__death_object_id = value;
           OnPropertyChanged();
       }
@@ -325,7 +325,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__sim_owner_id ?? default;
       set
       {
-          if (this.sim_owner_id == value) return;
+          if (this.__pbn__sim_owner_id == value) return;
           this.__pbn__sim_owner_id = value;
           OnPropertyChanged();
       }
@@ -340,7 +340,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__household_owner_id ?? default;
       set
       {
-          if (this.household_owner_id == value) return;
+          if (this.__pbn__household_owner_id == value) return;
           this.__pbn__household_owner_id = value;
           OnPropertyChanged();
       }
@@ -355,8 +355,8 @@ namespace EA.Draneto.Persistence
       get => __pbn__custom_name ?? "";
       set
       {
-          // Assigning "" to an unset name stores it and marks it set. The numeric setters do not
-          // behave this way.
+          // Assigning "" to an unset name stores it and marks it set, as assigning 0 does for the
+          // numeric setters.
           if (string.Equals(this.__pbn__custom_name, value, global::System.StringComparison.Ordinal)) return;
           this.__pbn__custom_name = value;
           OnPropertyChanged();
@@ -406,8 +406,7 @@ namespace EA.Draneto.Persistence
 
     private bool? __pbn__is_active;
     /// <summary>
-    /// An unset is_active reads as false, and assigning false to it stays a no-op, so it is still
-    /// not written.
+    /// An unset is_active reads as false; assigning false to it stores it, so it is written.
     /// </summary>
     [global::ProtoBuf.ProtoMember(2), global::System.ComponentModel.DefaultValue(false)]
     public bool is_active
@@ -415,7 +414,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__is_active ?? default;
       set
       {
-          if (this.is_active == value) return;
+          if (this.__pbn__is_active == value) return;
           this.__pbn__is_active = value;
           OnPropertyChanged();
       }
@@ -503,7 +502,7 @@ namespace EA.Draneto.Persistence
         get => __pbn__adventure_id ?? default;
         set
         {
-            if (this.adventure_id == value) return;
+            if (this.__pbn__adventure_id == value) return;
             this.__pbn__adventure_id = value;
             OnPropertyChanged();
         }
@@ -518,7 +517,7 @@ namespace EA.Draneto.Persistence
         get => __pbn__adventure_moment_id ?? default;
         set
         {
-            if (this.adventure_moment_id == value) return;
+            if (this.__pbn__adventure_moment_id == value) return;
             this.__pbn__adventure_moment_id = value;
             OnPropertyChanged();
         }
@@ -533,7 +532,7 @@ namespace EA.Draneto.Persistence
         get => __pbn__adventure_cooldown ?? default;
         set
         {
-            if (this.adventure_cooldown == value) return;
+            if (this.__pbn__adventure_cooldown == value) return;
             this.__pbn__adventure_cooldown = value;
             OnPropertyChanged();
         }
@@ -589,9 +588,9 @@ namespace EA.Draneto.Persistence
       public ulong guid {
         get => __pbn__guid ?? default;
         set {
-          // The comparison goes through the getter, so assigning 0 to an unset guid keeps it unset
-          // and unwritten.
-          if (this.guid == value) return;
+          // The comparison reads the backing field, so assigning 0 to an unset guid stores it and
+          // it is written.
+          if (this.__pbn__guid == value) return;
           this.__pbn__guid = value;
           OnPropertyChanged();
         }
@@ -604,9 +603,8 @@ namespace EA.Draneto.Persistence
       public uint seed {
         get => __pbn__seed ?? default;
         set {
-          // Assigning 0 to an unset seed keeps it unset, so a seed of 0 cannot be written
-          // explicitly through this setter.
-          if (this.seed == value) return;
+          // Assigning 0 to an unset seed stores it, so a seed of 0 is written explicitly.
+          if (this.__pbn__seed == value) return;
           this.__pbn__seed = value;
           OnPropertyChanged();
         }

@@ -18,10 +18,9 @@ namespace EA.Draneto.Persistence
 		public ulong @enum
 		{
 			get { return __pbn__enum ?? default(ulong); }
-			// The setter compares against the getter, so assigning 0 to an unset field does
-			// nothing. The field stays null, ShouldSerializeenum stays false, and nothing is
-			// written. A zero is stored only when the field already holds another value.
-			set { var oldValue = @enum; if (oldValue == value) return; __pbn__enum = value; OnPropertyChanged("enum"); }
+			// The setter compares the backing field, so assigning 0 to an unset field stores it:
+			// ShouldSerializeenum turns true and 0 is written.
+			set { var oldValue = __pbn__enum; if (oldValue == value) return; __pbn__enum = value; OnPropertyChanged("enum"); }
 		}
 		/// <summary>
 		/// protobuf-net calls ShouldSerialize* to decide whether the field is written.
@@ -38,7 +37,7 @@ namespace EA.Draneto.Persistence
 		public uint amount
 		{
 			get { return __pbn__amount ?? default(uint); }
-			set { var oldValue = amount; if (oldValue == value) return; __pbn__amount = value; OnPropertyChanged("amount"); }
+			set { var oldValue = __pbn__amount; if (oldValue == value) return; __pbn__amount = value; OnPropertyChanged("amount"); }
 		}
 		public bool ShouldSerializeamount() => __pbn__amount != null;
 		public void Resetamount() => __pbn__amount = null;
@@ -75,7 +74,7 @@ namespace EA.Draneto.Persistence
 		public uint @enum
 		{
 			get { return __pbn__enum ?? default(uint); }
-			set { var oldValue = @enum; if (oldValue == value) return; __pbn__enum = value; OnPropertyChanged("enum"); }
+			set { var oldValue = __pbn__enum; if (oldValue == value) return; __pbn__enum = value; OnPropertyChanged("enum"); }
 		}
 		public bool ShouldSerializeenum() => __pbn__enum != null;
 		public void Resetenum() => __pbn__enum = null;
@@ -88,7 +87,7 @@ namespace EA.Draneto.Persistence
 		public long amount
 		{
 			get { return __pbn__amount ?? default(long); }
-			set { var oldValue = amount; if (oldValue == value) return; __pbn__amount = value; OnPropertyChanged("amount"); }
+			set { var oldValue = __pbn__amount; if (oldValue == value) return; __pbn__amount = value; OnPropertyChanged("amount"); }
 		}
 		public bool ShouldSerializeamount() => __pbn__amount != null;
 		public void Resetamount() => __pbn__amount = null;
@@ -107,7 +106,7 @@ namespace EA.Draneto.Persistence
 		public uint sim_minutes
 		{
 			get { return __pbn__sim_minutes ?? default(uint); }
-			set { var oldValue = sim_minutes; if (oldValue == value) return; __pbn__sim_minutes = value; OnPropertyChanged("sim_minutes"); }
+			set { var oldValue = __pbn__sim_minutes; if (oldValue == value) return; __pbn__sim_minutes = value; OnPropertyChanged("sim_minutes"); }
 		}
 		public bool ShouldSerializesim_minutes() => __pbn__sim_minutes != null;
 		public void Resetsim_minutes() => __pbn__sim_minutes = null;
@@ -126,7 +125,7 @@ namespace EA.Draneto.Persistence
 		public uint interactions_started
 		{
 			get { return __pbn__interactions_started ?? default(uint); }
-			set { var oldValue = interactions_started; if (oldValue == value) return; __pbn__interactions_started = value; OnPropertyChanged("interactions_started"); }
+			set { var oldValue = __pbn__interactions_started; if (oldValue == value) return; __pbn__interactions_started = value; OnPropertyChanged("interactions_started"); }
 		}
 		public bool ShouldSerializeinteractions_started() => __pbn__interactions_started != null;
 		public void Resetinteractions_started() => __pbn__interactions_started = null;
@@ -177,9 +176,9 @@ namespace EA.Draneto.Persistence
 		public string name
 		{
 			get { return __pbn__name ?? ""; }
-			// This setter compares the raw field, unlike the numeric setters. Assigning "" to an
-			// unset name stores "", marks it present and writes an empty string. Assigning null
-			// clears presence and raises a change.
+			// This setter compares the raw field. Assigning "" to an unset name stores "", marks it
+			// present and writes an empty string. Assigning null clears presence and raises a
+			// change.
 			set { var oldValue = __pbn__name; if (global::System.String.Equals(oldValue, value, global::System.StringComparison.Ordinal)) return; __pbn__name = value; OnPropertyChanged("name"); }
 		}
 		public bool ShouldSerializename() => __pbn__name != null;
@@ -234,7 +233,7 @@ namespace EA.Draneto.Persistence
 		public ulong sim_id
 		{
 			get { return __pbn__sim_id ?? default(ulong); }
-			set { var oldValue = sim_id; if (oldValue == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
+			set { var oldValue = __pbn__sim_id; if (oldValue == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
 		}
 		public bool ShouldSerializesim_id() => __pbn__sim_id != null;
 		public void Resetsim_id() => __pbn__sim_id = null;
@@ -306,7 +305,7 @@ namespace EA.Draneto.Persistence
 			get { return __pbn__deprecated_seed ?? default(float); }
 			// float equality never holds for NaN. Assigning NaN therefore always stores the value
 			// and raises a change, even when it is repeated.
-			set { var oldValue = deprecated_seed; if (oldValue == value) return; __pbn__deprecated_seed = value; OnPropertyChanged("deprecated_seed"); }
+			set { var oldValue = __pbn__deprecated_seed; if (oldValue == value) return; __pbn__deprecated_seed = value; OnPropertyChanged("deprecated_seed"); }
 		}
 		public bool ShouldSerializedeprecated_seed() => __pbn__deprecated_seed != null;
 		public void Resetdeprecated_seed() => __pbn__deprecated_seed = null;
@@ -327,7 +326,7 @@ namespace EA.Draneto.Persistence
 		public ulong last_modified
 		{
 			get { return __pbn__last_modified ?? default(ulong); }
-			set { var oldValue = last_modified; if (oldValue == value) return; __pbn__last_modified = value; OnPropertyChanged("last_modified"); }
+			set { var oldValue = __pbn__last_modified; if (oldValue == value) return; __pbn__last_modified = value; OnPropertyChanged("last_modified"); }
 		}
 		public bool ShouldSerializelast_modified() => __pbn__last_modified != null;
 		public void Resetlast_modified() => __pbn__last_modified = null;
@@ -337,7 +336,7 @@ namespace EA.Draneto.Persistence
 		public uint seed
 		{
 			get { return __pbn__seed ?? default(uint); }
-			set { var oldValue = seed; if (oldValue == value) return; __pbn__seed = value; OnPropertyChanged("seed"); }
+			set { var oldValue = __pbn__seed; if (oldValue == value) return; __pbn__seed = value; OnPropertyChanged("seed"); }
 		}
 		public bool ShouldSerializeseed() => __pbn__seed != null;
 		public void Resetseed() => __pbn__seed = null;
@@ -347,7 +346,7 @@ namespace EA.Draneto.Persistence
 		public uint origin
 		{
 			get { return __pbn__origin ?? default(uint); }
-			set { var oldValue = origin; if (oldValue == value) return; __pbn__origin = value; OnPropertyChanged("origin"); }
+			set { var oldValue = __pbn__origin; if (oldValue == value) return; __pbn__origin = value; OnPropertyChanged("origin"); }
 		}
 		public bool ShouldSerializeorigin() => __pbn__origin != null;
 		public void Resetorigin() => __pbn__origin = null;

@@ -29,8 +29,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset bit_id returns early, so it is not written.
-                if (this.bit_id == value)
+                // Assigning 0 to an unset bit_id stores it, so it is written.
+                if (this.__pbn__bit_id == value)
                     return;
                 this.__pbn__bit_id = new ulong?(value);
                 this.OnPropertyChanged("bit_id");

@@ -27,9 +27,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__sim_id ?? 0;
             set
             {
-                // Reading through the getter means assigning 0 to an unset id is a no-op. The id
-                // stays unset and tag 1 is not written.
-                if (sim_id == value)
+                // Reading the backing field means assigning 0 to an unset id stores it, so tag 1 is
+                // written.
+                if (__pbn__sim_id == value)
                     return;
                 __pbn__sim_id = value;
                 OnPropertyChanged();
@@ -50,7 +50,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__bucks_type ?? 0;
             set
             {
-                if (bucks_type == value)
+                if (__pbn__bucks_type == value)
                     return;
                 __pbn__bucks_type = value;
                 OnPropertyChanged();
@@ -66,7 +66,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__amount ?? 0;
             set
             {
-                if (amount == value)
+                if (__pbn__amount == value)
                     return;
                 __pbn__amount = value;
                 OnPropertyChanged();

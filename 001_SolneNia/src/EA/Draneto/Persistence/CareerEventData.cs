@@ -11,7 +11,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__career_event_id.GetValueOrDefault();
       set
       {
-        if(career_event_id == value) return;
+        if(__pbn__career_event_id == value) return;
         __pbn__career_event_id = value;
         OnPropertyChanged(nameof(career_event_id));
       }
@@ -30,7 +30,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__required_zone_id.GetValueOrDefault();
       set
       {
-        if(required_zone_id == value) return;
+        if(__pbn__required_zone_id == value) return;
         __pbn__required_zone_id = value;
         OnPropertyChanged(nameof(required_zone_id));
       }
@@ -45,7 +45,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__event_situation_id.GetValueOrDefault();
       set
       {
-        if(event_situation_id == value) return;
+        if(__pbn__event_situation_id == value) return;
         __pbn__event_situation_id = value;
         OnPropertyChanged(nameof(event_situation_id));
       }
@@ -60,7 +60,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__state.GetValueOrDefault();
       set
       {
-        if(state == value) return;
+        if(__pbn__state == value) return;
         __pbn__state = value;
         OnPropertyChanged(nameof(state));
       }

@@ -38,9 +38,8 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public ulong gig_type
     {
         get => __pbn__gig_type ?? 0;
-        // Compares against the defaulted value, so assigning 0 to an unset field leaves it unset
-        // and unwritten.
-        set { if (gig_type == value) return; __pbn__gig_type = value; OnPropertyChanged(nameof(gig_type)); }
+        // Compares the backing field, so assigning 0 to an unset field stores it and it is written.
+        set { if (__pbn__gig_type == value) return; __pbn__gig_type = value; OnPropertyChanged(nameof(gig_type)); }
     }
     public bool ShouldSerializegig_type() => __pbn__gig_type != null;
     public void Resetgig_type() => __pbn__gig_type = null;
@@ -49,7 +48,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public ulong gig_time
     {
         get => __pbn__gig_time ?? 0;
-        set { if (gig_time == value) return; __pbn__gig_time = value; OnPropertyChanged(nameof(gig_time)); }
+        set { if (__pbn__gig_time == value) return; __pbn__gig_time = value; OnPropertyChanged(nameof(gig_time)); }
     }
     public bool ShouldSerializegig_time() => __pbn__gig_time != null;
     public void Resetgig_time() => __pbn__gig_time = null;
@@ -80,7 +79,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public ulong customer_sim_id
     {
         get => __pbn__customer_sim_id ?? 0;
-        set { if (customer_sim_id == value) return; __pbn__customer_sim_id = value; OnPropertyChanged(nameof(customer_sim_id)); }
+        set { if (__pbn__customer_sim_id == value) return; __pbn__customer_sim_id = value; OnPropertyChanged(nameof(customer_sim_id)); }
     }
     public bool ShouldSerializecustomer_sim_id() => __pbn__customer_sim_id != null;
     public void Resetcustomer_sim_id() => __pbn__customer_sim_id = null;
@@ -89,7 +88,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public bool gig_attended
     {
         get => __pbn__gig_attended ?? false;
-        set { if (gig_attended == value) return; __pbn__gig_attended = value; OnPropertyChanged(nameof(gig_attended)); }
+        set { if (__pbn__gig_attended == value) return; __pbn__gig_attended = value; OnPropertyChanged(nameof(gig_attended)); }
     }
     public bool ShouldSerializegig_attended() => __pbn__gig_attended != null;
     public void Resetgig_attended() => __pbn__gig_attended = null;
@@ -136,7 +135,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public ulong client_lot_id
     {
         get => __pbn__client_lot_id ?? 0;
-        set { if (client_lot_id == value) return; __pbn__client_lot_id = value; OnPropertyChanged(nameof(client_lot_id)); }
+        set { if (__pbn__client_lot_id == value) return; __pbn__client_lot_id = value; OnPropertyChanged(nameof(client_lot_id)); }
     }
     public bool ShouldSerializeclient_lot_id() => __pbn__client_lot_id != null;
     public void Resetclient_lot_id() => __pbn__client_lot_id = null;
@@ -145,7 +144,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public uint budget_spent
     {
         get => __pbn__budget_spent ?? 0;
-        set { if (budget_spent == value) return; __pbn__budget_spent = value; OnPropertyChanged(nameof(budget_spent)); }
+        set { if (__pbn__budget_spent == value) return; __pbn__budget_spent = value; OnPropertyChanged(nameof(budget_spent)); }
     }
     public bool ShouldSerializebudget_spent() => __pbn__budget_spent != null;
     public void Resetbudget_spent() => __pbn__budget_spent = null;
@@ -154,7 +153,7 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public uint gig_budget
     {
         get => __pbn__gig_budget ?? 0;
-        set { if (gig_budget == value) return; __pbn__gig_budget = value; OnPropertyChanged(nameof(gig_budget)); }
+        set { if (__pbn__gig_budget == value) return; __pbn__gig_budget = value; OnPropertyChanged(nameof(gig_budget)); }
     }
     public bool ShouldSerializegig_budget() => __pbn__gig_budget != null;
     public void Resetgig_budget() => __pbn__gig_budget = null;
@@ -164,8 +163,8 @@ public class CareerGigData : BRADATOProtoBuf, IExtensible
     public string client_hh_name
     {
         get => __pbn__client_hh_name ?? "";
-        // Compares the raw field, not the getter. Assigning "" to an unset name therefore does
-        // record it, unlike the numeric fields, and assigning null unsets it.
+        // Compares the raw field, not the getter. Assigning "" to an unset name therefore records
+        // it, and assigning null unsets it.
         set { if (string.Equals(__pbn__client_hh_name, value, StringComparison.Ordinal)) return; __pbn__client_hh_name = value; OnPropertyChanged(nameof(client_hh_name)); }
     }
     public bool ShouldSerializeclient_hh_name() => __pbn__client_hh_name != null;

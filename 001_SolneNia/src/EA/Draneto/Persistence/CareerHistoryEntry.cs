@@ -20,10 +20,9 @@ namespace EA.Draneto.Persistence
       get => __pbn__career_uid.GetValueOrDefault();
       set
       {
-        // This compares against the getter, which already reads an absent field as 0. So setting 0
-        // on a record lacking career_uid returns here, and the field stays absent and unwritten.
-        // Setting 0 over a stored 7 does store and write an explicit 0.
-        if(career_uid == value) return;
+        // This compares the backing field, not the getter that reads an absent field as 0. So
+        // setting 0 on a record lacking career_uid stores it and writes an explicit 0.
+        if(__pbn__career_uid == value) return;
         __pbn__career_uid = value;
         OnPropertyChanged(nameof(career_uid));
       }
@@ -44,7 +43,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__track_uid.GetValueOrDefault();
       set
       {
-        if(track_uid == value) return;
+        if(__pbn__track_uid == value) return;
         __pbn__track_uid = value;
         OnPropertyChanged(nameof(track_uid));
       }
@@ -59,7 +58,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__track_level.GetValueOrDefault();
       set
       {
-        if(track_level == value) return;
+        if(__pbn__track_level == value) return;
         __pbn__track_level = value;
         OnPropertyChanged(nameof(track_level));
       }
@@ -74,7 +73,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__user_display_level.GetValueOrDefault();
       set
       {
-        if(user_display_level == value) return;
+        if(__pbn__user_display_level == value) return;
         __pbn__user_display_level = value;
         OnPropertyChanged(nameof(user_display_level));
       }
@@ -89,7 +88,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__time_left.GetValueOrDefault();
       set
       {
-        if(time_left == value) return;
+        if(__pbn__time_left == value) return;
         __pbn__time_left = value;
         OnPropertyChanged(nameof(time_left));
       }
@@ -104,7 +103,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__highest_level.GetValueOrDefault();
       set
       {
-        if(highest_level == value) return;
+        if(__pbn__highest_level == value) return;
         __pbn__highest_level = value;
         OnPropertyChanged(nameof(highest_level));
       }
@@ -119,7 +118,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__overmax_level.GetValueOrDefault();
       set
       {
-        if(overmax_level == value) return;
+        if(__pbn__overmax_level == value) return;
         __pbn__overmax_level = value;
         OnPropertyChanged(nameof(overmax_level));
       }
@@ -134,7 +133,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__daily_pay.GetValueOrDefault();
       set
       {
-        if(daily_pay == value) return;
+        if(__pbn__daily_pay == value) return;
         __pbn__daily_pay = value;
         OnPropertyChanged(nameof(daily_pay));
       }
@@ -149,7 +148,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__days_worked.GetValueOrDefault();
       set
       {
-        if(days_worked == value) return;
+        if(__pbn__days_worked == value) return;
         __pbn__days_worked = value;
         OnPropertyChanged(nameof(days_worked));
       }
@@ -164,7 +163,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__active_days_worked.GetValueOrDefault();
       set
       {
-        if(active_days_worked == value) return;
+        if(__pbn__active_days_worked == value) return;
         __pbn__active_days_worked = value;
         OnPropertyChanged(nameof(active_days_worked));
       }
@@ -179,9 +178,9 @@ namespace EA.Draneto.Persistence
       get => __pbn__player_rewards_deferred.GetValueOrDefault();
       set
       {
-        // The same rule applies to this bool: assigning false to an absent field leaves it absent,
-        // so nothing is written.
-        if(player_rewards_deferred == value) return;
+        // The same rule applies to this bool: assigning false to an absent field stores it, so it
+        // is written.
+        if(__pbn__player_rewards_deferred == value) return;
         __pbn__player_rewards_deferred = value;
         OnPropertyChanged(nameof(player_rewards_deferred));
       }
@@ -196,7 +195,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__schedule_shift_type.GetValueOrDefault();
       set
       {
-        if(schedule_shift_type == value) return;
+        if(__pbn__schedule_shift_type == value) return;
         __pbn__schedule_shift_type = value;
         OnPropertyChanged(nameof(schedule_shift_type));
       }

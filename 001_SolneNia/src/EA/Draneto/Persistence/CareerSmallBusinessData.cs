@@ -28,9 +28,9 @@ namespace EA.Draneto.Persistence
 					__pbn__career_level = value;
 					i.OnPropertyChanged("career_level");
 				};
-				// Compares against the getter, which reports 0 for an unset field, so assigning 0
-				// to an unset level changes nothing: no notification, and it stays unwritten.
-				bool flag = career_level == value;
+				// Compares the backing field, not the getter that reports 0 for an unset field, so
+				// assigning 0 to an unset level stores it, notifies and it is written.
+				bool flag = __pbn__career_level == value;
 				if (!flag)
 				{
 					action();
@@ -64,7 +64,7 @@ namespace EA.Draneto.Persistence
 					__pbn__owner_id = value;
 					i.OnPropertyChanged("owner_id");
 				};
-				bool flag = owner_id == value;
+				bool flag = __pbn__owner_id == value;
 				if (!flag)
 				{
 					action();

@@ -32,9 +32,9 @@ public class ClonedObjectsLocator : BRADATOProtoBuf, IExtensible
         set
         {
             ClonedObjectsLocator objectsLocator = this;
-            // Setting the current value does nothing: the field is not marked present and no
-            // change is raised. Setting 0 on an unset field therefore leaves it unwritten.
-            if (this.zone_id == value)
+            // Setting the current value does nothing. Setting 0 on an unset field stores it and
+            // raises a change, so it is written.
+            if (this.__pbn__zone_id == value)
                 return;
             this.__pbn__zone_id = new ulong?(value);
             objectsLocator.OnPropertyChanged(nameof (zone_id));
@@ -55,7 +55,7 @@ public class ClonedObjectsLocator : BRADATOProtoBuf, IExtensible
         set
         {
             ClonedObjectsLocator objectsLocator = this;
-            if (this.open_street_id == value)
+            if (this.__pbn__open_street_id == value)
                 return;
             this.__pbn__open_street_id = new ulong?(value);
             objectsLocator.OnPropertyChanged(nameof (open_street_id));
@@ -73,7 +73,7 @@ public class ClonedObjectsLocator : BRADATOProtoBuf, IExtensible
         set
         {
             ClonedObjectsLocator objectsLocator = this;
-            if (this.object_id == value)
+            if (this.__pbn__object_id == value)
                 return;
             this.__pbn__object_id = new ulong?(value);
             objectsLocator.OnPropertyChanged(nameof (object_id));

@@ -123,10 +123,10 @@ namespace EA.Draneto.Persistence
       get => __pbn__invite_only != null && __pbn__invite_only.GetValueOrDefault();
       set
       {
-        // Compares with the getter, not the stored field, so setting false while unset is a no-op:
-        // the field stays absent and isn't written. The same holds for the other optional numbers
-        // and enums when set to their default.
-        if (invite_only == value)
+        // Compares with the stored field, not the getter, so setting false while unset stores it
+        // and it is written. The same holds for the other optional numbers and enums when set to
+        // their default.
+        if (__pbn__invite_only == value)
           return;
         __pbn__invite_only = value;
         OnPropertyChanged("invite_only");
@@ -192,7 +192,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__associated_color.GetValueOrDefault();
       set
       {
-        if (associated_color == value)
+        if (__pbn__associated_color == value)
           return;
         __pbn__associated_color = value;
         OnPropertyChanged("associated_color");
@@ -224,7 +224,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__associated_style.GetValueOrDefault();
       set
       {
-        if (associated_style == value)
+        if (__pbn__associated_style == value)
           return;
         __pbn__associated_style = value;
         OnPropertyChanged("associated_style");
@@ -297,7 +297,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__outfit_setting != null ? __pbn__outfit_setting.GetValueOrDefault() : Club.ClubOutfitSetting.NO_OUTFIT;
       set
       {
-        if (outfit_setting == value)
+        if (__pbn__outfit_setting == value)
           return;
         __pbn__outfit_setting = value;
         OnPropertyChanged("outfit_setting");
@@ -316,7 +316,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__member_cap.GetValueOrDefault();
       set
       {
-        if (member_cap == value)
+        if (__pbn__member_cap == value)
           return;
         __pbn__member_cap = value;
         OnPropertyChanged("member_cap");
@@ -349,7 +349,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__hangout_setting != null ? __pbn__hangout_setting.GetValueOrDefault() : Club.ClubHangoutSetting.NO_HANGOUT;
       set
       {
-        if (hangout_setting == value)
+        if (__pbn__hangout_setting == value)
           return;
         __pbn__hangout_setting = value;
         OnPropertyChanged("hangout_setting");
@@ -369,7 +369,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__hangout_zone_id != null ? __pbn__hangout_zone_id.GetValueOrDefault() : 0UL;
       set
       {
-        if (hangout_zone_id == value)
+        if (__pbn__hangout_zone_id == value)
           return;
         __pbn__hangout_zone_id = value;
         OnPropertyChanged("hangout_zone_id");

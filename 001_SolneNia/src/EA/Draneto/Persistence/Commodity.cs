@@ -35,8 +35,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset name_hash returns early and it stays unset.
-                if (this.name_hash == value)
+                // Assigning 0 to an unset name_hash stores it.
+                if (this.__pbn__name_hash == value)
                     return;
                 this.__pbn__name_hash = new ulong?(value);
                 this.OnPropertyChanged("name_hash");
@@ -56,9 +56,9 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // this.value is the property and bare value is the setter argument. A NaN argument
+                // The backing field is compared with the setter argument value. A NaN argument
                 // never compares equal, so it always stores and notifies.
-                if (this.value == value)
+                if (this.__pbn__value == value)
                     return;
                 this.__pbn__value = new float?(value);
                 this.OnPropertyChanged("value");
@@ -78,9 +78,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning false to an unset field keeps it absent, so false is only written
-                // after a true was set.
-                if (this.apply_buff_on_start_up == value)
+                // Assigning false to an unset field stores it, so false is written.
+                if (this.__pbn__apply_buff_on_start_up == value)
                     return;
                 this.__pbn__apply_buff_on_start_up = new bool?(value);
                 this.OnPropertyChanged("apply_buff_on_start_up");
@@ -119,8 +118,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset field returns early and it is not written.
-                if (this.time_of_last_value_change == value)
+                // Assigning 0 to an unset field stores it, so it is written.
+                if (this.__pbn__time_of_last_value_change == value)
                     return;
                 this.__pbn__time_of_last_value_change = new ulong?(value);
                 this.OnPropertyChanged("time_of_last_value_change");

@@ -11,9 +11,9 @@ namespace EA.Draneto.Persistence
         public ulong secret_id
         {
             get { return __pbn__secret_id.GetValueOrDefault(); }
-            // The setter compares against the getter, so assigning 0 to an unset field returns
-            // early and leaves it unset; no notification fires and it still won't be serialized.
-            set { if (this.secret_id == value) return; __pbn__secret_id = value; OnPropertyChanged(nameof(secret_id)); }
+            // The setter compares the backing field, so assigning 0 to an unset field stores it; a
+            // notification fires and it will be serialized.
+            set { if (this.__pbn__secret_id == value) return; __pbn__secret_id = value; OnPropertyChanged(nameof(secret_id)); }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerialize* by naming convention, so only explicitly set fields
@@ -27,7 +27,7 @@ namespace EA.Draneto.Persistence
         public bool blackmailed
         {
             get { return __pbn__blackmailed.GetValueOrDefault(); }
-            set { if (this.blackmailed == value) return; __pbn__blackmailed = value; OnPropertyChanged(nameof(blackmailed)); }
+            set { if (this.__pbn__blackmailed == value) return; __pbn__blackmailed = value; OnPropertyChanged(nameof(blackmailed)); }
         }
         public bool ShouldSerializeblackmailed() => __pbn__blackmailed != null;
         public void Resetblackmailed() => __pbn__blackmailed = default(bool?);

@@ -34,12 +34,11 @@ namespace EA.Draneto.Persistence
         public ulong background_situation_id {
             get => _background_situation_id.GetValueOrDefault();
             set {
-                // The comparison reads through the getter, so it treats an unset value as 0.
-                // Assigning 0 to an unset field returns here and leaves it null, so
-                // ShouldSerialize stays false and no 0 is written. Assigning 0 after Reset behaves
-                // the same way. The same rule applies to every nullable-backed property in this
-                // file.
-                if (background_situation_id == value) return;
+                // The comparison reads the backing field, so an unset value differs from 0.
+                // Assigning 0 to an unset field stores it, so ShouldSerialize turns true and 0 is
+                // written, also after Reset. The same rule applies to every nullable-backed
+                // property in this file.
+                if (_background_situation_id == value) return;
                 _background_situation_id = value;
                 OnPropertyChanged("background_situation_id");
             }
@@ -56,7 +55,7 @@ namespace EA.Draneto.Persistence
         public ulong special_event_id {
             get => _special_event_id.GetValueOrDefault();
             set {
-                if (special_event_id == value) return;
+                if (_special_event_id == value) return;
                 _special_event_id = value;
                 OnPropertyChanged("special_event_id");
             }
@@ -220,7 +219,7 @@ namespace EA.Draneto.Persistence
         public ulong layer_hash {
             get => _layer_hash.GetValueOrDefault();
             set {
-                if (layer_hash == value) return;
+                if (_layer_hash == value) return;
                 _layer_hash = value;
                 OnPropertyChanged("layer_hash");
             }
@@ -242,7 +241,7 @@ namespace EA.Draneto.Persistence
         public ulong conditional_layer {
             get => _conditional_layer.GetValueOrDefault();
             set {
-                if (conditional_layer == value) return;
+                if (_conditional_layer == value) return;
                 _conditional_layer = value;
                 OnPropertyChanged("conditional_layer");
             }
@@ -267,7 +266,7 @@ namespace EA.Draneto.Persistence
         public uint source_type {
             get => _source_type.GetValueOrDefault();
             set {
-                if (source_type == value) return;
+                if (_source_type == value) return;
                 _source_type = value;
                 OnPropertyChanged("source_type");
             }
@@ -324,7 +323,7 @@ namespace EA.Draneto.Persistence
         public ulong target_id {
             get => _target_id.GetValueOrDefault();
             set {
-                if (target_id == value) return;
+                if (_target_id == value) return;
                 _target_id = value;
                 OnPropertyChanged("target_id");
             }
@@ -336,7 +335,7 @@ namespace EA.Draneto.Persistence
         public uint source {
             get => _source.GetValueOrDefault();
             set {
-                if (source == value) return;
+                if (_source == value) return;
                 _source = value;
                 OnPropertyChanged("source");
             }
@@ -348,7 +347,7 @@ namespace EA.Draneto.Persistence
         public uint priority {
             get => _priority.GetValueOrDefault();
             set {
-                if (priority == value) return;
+                if (_priority == value) return;
                 _priority = value;
                 OnPropertyChanged("priority");
             }
@@ -360,7 +359,7 @@ namespace EA.Draneto.Persistence
         public uint target_part_group_index {
             get => _target_part_group_index.GetValueOrDefault();
             set {
-                if (target_part_group_index == value) return;
+                if (_target_part_group_index == value) return;
                 _target_part_group_index = value;
                 OnPropertyChanged("target_part_group_index");
             }
@@ -372,7 +371,7 @@ namespace EA.Draneto.Persistence
         public ulong start_time {
             get => _start_time.GetValueOrDefault();
             set {
-                if (start_time == value) return;
+                if (_start_time == value) return;
                 _start_time = value;
                 OnPropertyChanged("start_time");
             }
@@ -411,7 +410,7 @@ namespace EA.Draneto.Persistence
         public ulong posture_aspect_body {
             get => _posture_aspect_body.GetValueOrDefault();
             set {
-                if (posture_aspect_body == value) return;
+                if (_posture_aspect_body == value) return;
                 _posture_aspect_body = value;
                 OnPropertyChanged("posture_aspect_body");
             }
@@ -423,7 +422,7 @@ namespace EA.Draneto.Persistence
         public ulong posture_carry_left {
             get => _posture_carry_left.GetValueOrDefault();
             set {
-                if (posture_carry_left == value) return;
+                if (_posture_carry_left == value) return;
                 _posture_carry_left = value;
                 OnPropertyChanged("posture_carry_left");
             }
@@ -435,7 +434,7 @@ namespace EA.Draneto.Persistence
         public ulong posture_carry_right {
             get => _posture_carry_right.GetValueOrDefault();
             set {
-                if (posture_carry_right == value) return;
+                if (_posture_carry_right == value) return;
                 _posture_carry_right = value;
                 OnPropertyChanged("posture_carry_right");
             }
@@ -447,7 +446,7 @@ namespace EA.Draneto.Persistence
         public ulong posture_carry_back {
             get => _posture_carry_back.GetValueOrDefault();
             set {
-                if (posture_carry_back == value) return;
+                if (_posture_carry_back == value) return;
                 _posture_carry_back = value;
                 OnPropertyChanged("posture_carry_back");
             }

@@ -15,7 +15,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__active_criminal_sim_id.GetValueOrDefault();
       set
       {
-        if(active_criminal_sim_id == value) return;
+        if(__pbn__active_criminal_sim_id == value) return;
         __pbn__active_criminal_sim_id = value;
         OnPropertyChanged(nameof(active_criminal_sim_id));
       }
@@ -30,7 +30,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__crime_scene_event_id.GetValueOrDefault();
       set
       {
-        if(crime_scene_event_id == value) return;
+        if(__pbn__crime_scene_event_id == value) return;
         __pbn__crime_scene_event_id = value;
         OnPropertyChanged(nameof(crime_scene_event_id));
       }
@@ -73,9 +73,9 @@ namespace EA.Draneto.Persistence
       get => __pbn__case_start_time_in_minutes.GetValueOrDefault();
       set
       {
-        // As with the ids above, assigning 0 while the start time is absent returns here and
-        // leaves it unwritten.
-        if(case_start_time_in_minutes == value) return;
+        // As with the ids above, assigning 0 while the start time is absent stores it, so it is
+        // written.
+        if(__pbn__case_start_time_in_minutes == value) return;
         __pbn__case_start_time_in_minutes = value;
         OnPropertyChanged(nameof(case_start_time_in_minutes));
       }

@@ -44,10 +44,9 @@ public class PreviousGoalData : BRADATOProtoBuf, IExtensible
         get => __pbn__new_in_ui.GetValueOrDefault();
         set
         {
-            // The comparison uses the defaulted getter, so assigning false while the field is
-            // unset does nothing and the field stays unwritten. Resetnew_in_ui drops a stored
-            // value.
-            if (new_in_ui == value) return;
+            // The comparison uses the backing field, so assigning false while the field is unset
+            // stores it and it is written. Resetnew_in_ui drops a stored value.
+            if (__pbn__new_in_ui == value) return;
             __pbn__new_in_ui = value;
             OnPropertyChanged();
         }
@@ -63,7 +62,7 @@ public class PreviousGoalData : BRADATOProtoBuf, IExtensible
         get => __pbn__age_completed.GetValueOrDefault();
         set
         {
-            if (age_completed == value) return;
+            if (__pbn__age_completed == value) return;
             __pbn__age_completed = value;
             OnPropertyChanged();
         }
@@ -96,7 +95,7 @@ public class DevelopmentalMilestoneTrackerData : BRADATOProtoBuf, IExtensible
         get => __pbn__initial_loot_applied.GetValueOrDefault();
         set
         {
-            if (initial_loot_applied == value) return;
+            if (__pbn__initial_loot_applied == value) return;
             __pbn__initial_loot_applied = value;
             OnPropertyChanged();
         }
@@ -141,7 +140,7 @@ public class DevelopmentalMilestoneTrackerData : BRADATOProtoBuf, IExtensible
             get => __pbn__new_in_ui.GetValueOrDefault();
             set
             {
-                if (new_in_ui == value) return;
+                if (__pbn__new_in_ui == value) return;
                 __pbn__new_in_ui = value;
                 OnPropertyChanged();
             }
@@ -159,7 +158,7 @@ public class DevelopmentalMilestoneTrackerData : BRADATOProtoBuf, IExtensible
             get => __pbn__age_completed.GetValueOrDefault();
             set
             {
-                if (age_completed == value) return;
+                if (__pbn__age_completed == value) return;
                 __pbn__age_completed = value;
                 OnPropertyChanged();
             }

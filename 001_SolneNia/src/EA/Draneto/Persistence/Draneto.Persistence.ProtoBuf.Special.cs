@@ -25,10 +25,9 @@ namespace EA.Draneto.Persistence
         public ulong sim_id
         {
             get => __pbn__sim_id.GetValueOrDefault();
-            // The check compares against the getter, so assigning 0 to an unset field returns
-            // early. The field stays null, no change is raised, and ShouldSerialize keeps
-            // reporting false. Once the field is set, even 0 is written.
-            set { if (this.sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
+            // The check compares the backing field, so assigning 0 to an unset field stores it: a
+            // change is raised and ShouldSerialize reports true.
+            set { if (this.__pbn__sim_id == value) return; __pbn__sim_id = value; OnPropertyChanged("sim_id"); }
         }
         /// <summary>
         /// protobuf-net calls ShouldSerialize{Name} to decide whether to write the field. Reset
@@ -42,7 +41,7 @@ namespace EA.Draneto.Persistence
         public ulong rabbit_hole_id
         {
             get => __pbn__rabbit_hole_id.GetValueOrDefault();
-            set { if (this.rabbit_hole_id == value) return; __pbn__rabbit_hole_id = value; OnPropertyChanged("rabbit_hole_id"); }
+            set { if (this.__pbn__rabbit_hole_id == value) return; __pbn__rabbit_hole_id = value; OnPropertyChanged("rabbit_hole_id"); }
         }
         public bool ShouldSerializerabbit_hole_id() => __pbn__rabbit_hole_id != null;
         public void Resetrabbit_hole_id() => __pbn__rabbit_hole_id = null;
@@ -52,7 +51,7 @@ namespace EA.Draneto.Persistence
         public ulong time_remaining
         {
             get => __pbn__time_remaining.GetValueOrDefault();
-            set { if (this.time_remaining == value) return; __pbn__time_remaining = value; OnPropertyChanged("time_remaining"); }
+            set { if (this.__pbn__time_remaining == value) return; __pbn__time_remaining = value; OnPropertyChanged("time_remaining"); }
         }
         public bool ShouldSerializetime_remaining() => __pbn__time_remaining != null;
         public void Resettime_remaining() => __pbn__time_remaining = null;
@@ -73,7 +72,7 @@ namespace EA.Draneto.Persistence
         public ulong picked_stat_id
         {
             get => __pbn__picked_stat_id.GetValueOrDefault();
-            set { if (this.picked_stat_id == value) return; __pbn__picked_stat_id = value; OnPropertyChanged("picked_stat_id"); }
+            set { if (this.__pbn__picked_stat_id == value) return; __pbn__picked_stat_id = value; OnPropertyChanged("picked_stat_id"); }
         }
         public bool ShouldSerializepicked_stat_id() => __pbn__picked_stat_id != null;
         public void Resetpicked_stat_id() => __pbn__picked_stat_id = null;
@@ -83,7 +82,7 @@ namespace EA.Draneto.Persistence
         public ulong rabbit_hole_instance_id
         {
             get => __pbn__rabbit_hole_instance_id.GetValueOrDefault();
-            set { if (this.rabbit_hole_instance_id == value) return; __pbn__rabbit_hole_instance_id = value; OnPropertyChanged("rabbit_hole_instance_id"); }
+            set { if (this.__pbn__rabbit_hole_instance_id == value) return; __pbn__rabbit_hole_instance_id = value; OnPropertyChanged("rabbit_hole_instance_id"); }
         }
         public bool ShouldSerializerabbit_hole_instance_id() => __pbn__rabbit_hole_instance_id != null;
         public void Resetrabbit_hole_instance_id() => __pbn__rabbit_hole_instance_id = null;
@@ -101,7 +100,7 @@ namespace EA.Draneto.Persistence
         public ulong phase
         {
             get => __pbn__phase.GetValueOrDefault();
-            set { if (this.phase == value) return; __pbn__phase = value; OnPropertyChanged("phase"); }
+            set { if (this.__pbn__phase == value) return; __pbn__phase = value; OnPropertyChanged("phase"); }
         }
         public bool ShouldSerializephase() => __pbn__phase != null;
         public void Resetphase() => __pbn__phase = null;
@@ -111,7 +110,7 @@ namespace EA.Draneto.Persistence
         public ulong career_uid
         {
             get => __pbn__career_uid.GetValueOrDefault();
-            set { if (this.career_uid == value) return; __pbn__career_uid = value; OnPropertyChanged("career_uid"); }
+            set { if (this.__pbn__career_uid == value) return; __pbn__career_uid = value; OnPropertyChanged("career_uid"); }
         }
         public bool ShouldSerializecareer_uid() => __pbn__career_uid != null;
         public void Resetcareer_uid() => __pbn__career_uid = null;
@@ -137,7 +136,7 @@ namespace EA.Draneto.Persistence
         public uint @event
         {
             get => __pbn__event.GetValueOrDefault();
-            set { if (this.@event == value) return; __pbn__event = value; OnPropertyChanged("event"); }
+            set { if (this.__pbn__event == value) return; __pbn__event = value; OnPropertyChanged("event"); }
         }
         public bool ShouldSerializeevent() => __pbn__event != null;
         public void Resetevent() => __pbn__event = null;
@@ -147,7 +146,7 @@ namespace EA.Draneto.Persistence
         public ulong progression
         {
             get => __pbn__progression.GetValueOrDefault();
-            set { if (this.progression == value) return; __pbn__progression = value; OnPropertyChanged("progression"); }
+            set { if (this.__pbn__progression == value) return; __pbn__progression = value; OnPropertyChanged("progression"); }
         }
         public bool ShouldSerializeprogression() => __pbn__progression != null;
         public void Resetprogression() => __pbn__progression = null;
@@ -165,7 +164,7 @@ namespace EA.Draneto.Persistence
         public ulong narrative_id
         {
             get => __pbn__narrative_id.GetValueOrDefault();
-            set { if (this.narrative_id == value) return; __pbn__narrative_id = value; OnPropertyChanged("narrative_id"); }
+            set { if (this.__pbn__narrative_id == value) return; __pbn__narrative_id = value; OnPropertyChanged("narrative_id"); }
         }
         public bool ShouldSerializenarrative_id() => __pbn__narrative_id != null;
         public void Resetnarrative_id() => __pbn__narrative_id = null;
@@ -187,7 +186,7 @@ namespace EA.Draneto.Persistence
         public bool introduction_shown
         {
             get => __pbn__introduction_shown.GetValueOrDefault();
-            set { if (this.introduction_shown == value) return; __pbn__introduction_shown = value; OnPropertyChanged("introduction_shown"); }
+            set { if (this.__pbn__introduction_shown == value) return; __pbn__introduction_shown = value; OnPropertyChanged("introduction_shown"); }
         }
         public bool ShouldSerializeintroduction_shown() => __pbn__introduction_shown != null;
         public void Resetintroduction_shown() => __pbn__introduction_shown = null;
@@ -234,10 +233,10 @@ namespace EA.Draneto.Persistence
         public bool streets_need_cleanup
         {
             // An absent value reads as true, not false, matching the DefaultValue attribute, so
-            // Reset brings back true. Assigning true while the field is absent returns early and
-            // leaves it absent, so it is still not written.
+            // Reset brings back true. Assigning true while the field is absent stores it, so it is
+            // written.
             get => __pbn__streets_need_cleanup ?? true;
-            set { if (this.streets_need_cleanup == value) return; __pbn__streets_need_cleanup = value; OnPropertyChanged("streets_need_cleanup"); }
+            set { if (this.__pbn__streets_need_cleanup == value) return; __pbn__streets_need_cleanup = value; OnPropertyChanged("streets_need_cleanup"); }
         }
         public bool ShouldSerializestreets_need_cleanup() => __pbn__streets_need_cleanup != null;
         public void Resetstreets_need_cleanup() => __pbn__streets_need_cleanup = null;
@@ -263,7 +262,7 @@ namespace EA.Draneto.Persistence
         public ulong org_event_id
         {
             get => __pbn__org_event_id.GetValueOrDefault();
-            set { if (this.org_event_id == value) return; __pbn__org_event_id = value; OnPropertyChanged("org_event_id"); }
+            set { if (this.__pbn__org_event_id == value) return; __pbn__org_event_id = value; OnPropertyChanged("org_event_id"); }
         }
         public bool ShouldSerializeorg_event_id() => __pbn__org_event_id != null;
         public void Resetorg_event_id() => __pbn__org_event_id = null;
@@ -273,7 +272,7 @@ namespace EA.Draneto.Persistence
         public ulong schedule_venue_event_time
         {
             get => __pbn__schedule_venue_event_time.GetValueOrDefault();
-            set { if (this.schedule_venue_event_time == value) return; __pbn__schedule_venue_event_time = value; OnPropertyChanged("schedule_venue_event_time"); }
+            set { if (this.__pbn__schedule_venue_event_time == value) return; __pbn__schedule_venue_event_time = value; OnPropertyChanged("schedule_venue_event_time"); }
         }
         public bool ShouldSerializeschedule_venue_event_time() => __pbn__schedule_venue_event_time != null;
         public void Resetschedule_venue_event_time() => __pbn__schedule_venue_event_time = null;
@@ -291,7 +290,7 @@ namespace EA.Draneto.Persistence
         public ulong org_uid
         {
             get => __pbn__org_uid.GetValueOrDefault();
-            set { if (this.org_uid == value) return; __pbn__org_uid = value; OnPropertyChanged("org_uid"); }
+            set { if (this.__pbn__org_uid == value) return; __pbn__org_uid = value; OnPropertyChanged("org_uid"); }
         }
         public bool ShouldSerializeorg_uid() => __pbn__org_uid != null;
         public void Resetorg_uid() => __pbn__org_uid = null;
@@ -303,9 +302,9 @@ namespace EA.Draneto.Persistence
         {
             // Reads as an empty string when absent, matching the DefaultValue attribute.
             get => __pbn__org_name ?? "";
-            // Unlike the numeric setters, this compares the stored field rather than the getter.
-            // Assigning "" to an absent name stores it, raises a change and makes it written.
-            // Assigning null to a set name clears it as Reset does, but with a change raised.
+            // This compares the stored field rather than the getter. Assigning "" to an absent name
+            // stores it, raises a change and makes it written. Assigning null to a set name clears
+            // it as Reset does, but with a change raised.
             set { if (string.Equals(__pbn__org_name, value, global::System.StringComparison.Ordinal)) return; __pbn__org_name = value; OnPropertyChanged("org_name"); }
         }
         public bool ShouldSerializeorg_name() => __pbn__org_name != null;
@@ -324,7 +323,7 @@ namespace EA.Draneto.Persistence
         public ulong organization_id
         {
             get => __pbn__organization_id.GetValueOrDefault();
-            set { if (this.organization_id == value) return; __pbn__organization_id = value; OnPropertyChanged("organization_id"); }
+            set { if (this.__pbn__organization_id == value) return; __pbn__organization_id = value; OnPropertyChanged("organization_id"); }
         }
         public bool ShouldSerializeorganization_id() => __pbn__organization_id != null;
         public void Resetorganization_id() => __pbn__organization_id = null;
@@ -346,7 +345,7 @@ namespace EA.Draneto.Persistence
         public ulong organization_member_id
         {
             get => __pbn__organization_member_id.GetValueOrDefault();
-            set { if (this.organization_member_id == value) return; __pbn__organization_member_id = value; OnPropertyChanged("organization_member_id"); }
+            set { if (this.__pbn__organization_member_id == value) return; __pbn__organization_member_id = value; OnPropertyChanged("organization_member_id"); }
         }
         public bool ShouldSerializeorganization_member_id() => __pbn__organization_member_id != null;
         public void Resetorganization_member_id() => __pbn__organization_member_id = null;

@@ -117,7 +117,7 @@ namespace EA.Draneto.Persistence
         /// </summary>
         private ulong? __pbn__street_id;
         [global::ProtoBuf.ProtoMember(1)]
-        public ulong street_id { get => __pbn__street_id ?? default; set { if (EqualityComparer<ulong>.Default.Equals(street_id, value)) return; __pbn__street_id = value;OnPropertyChanged(); } }
+        public ulong street_id { get => __pbn__street_id ?? default; set { if (EqualityComparer<ulong?>.Default.Equals(__pbn__street_id, value)) return; __pbn__street_id = value;OnPropertyChanged(); } }
         /// <summary>
         /// protobuf-net calls this to decide whether to emit field 1. Assigning 0 explicitly still
         /// counts as set, so a zero street_id is serialized.

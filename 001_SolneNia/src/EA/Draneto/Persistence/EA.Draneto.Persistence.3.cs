@@ -46,10 +46,9 @@ public class PersistableSimCareers : BRADATOProtoBuf, IExtensible
 			PersistableSimCareers persistableSimCareers = this;
 			ulong? num = __pbn__retirement_career_uid;
 			ulong num2 = value;
-			// The check is against GetValueOrDefault, so assigning 0 while the field is unset
-			// changes nothing and raises no notification. The field stays unset and 0 is not
-			// written.
-			if (num.GetValueOrDefault() != num2)
+			// The check compares the nullable field itself, so assigning 0 while the field is unset
+			// stores it, raises a notification, and 0 is written.
+			if (num != num2)
 			{
 				__pbn__retirement_career_uid = value;
 				persistableSimCareers.OnPropertyChanged("retirement_career_uid");
@@ -59,7 +58,7 @@ public class PersistableSimCareers : BRADATOProtoBuf, IExtensible
 
 	/// <summary>
 	/// protobuf-net calls this to decide whether to write field 3. It returns true after any
-	/// nonzero assignment or after a read that contained the field, even if the stored value is 0.
+	/// assignment or after a read that contained the field, even if the stored value is 0.
 	/// </summary>
 	public bool ShouldSerializeretirement_career_uid()
 	{
@@ -86,8 +85,8 @@ public class PersistableSimCareers : BRADATOProtoBuf, IExtensible
 		set
 		{
 			PersistableSimCareers persistableSimCareers = this;
-			// Unlike the numeric fields, assigning "" to an unset name does store it, because null
-			// and "" compare unequal here. The name is then written as an empty string.
+			// Assigning "" to an unset name stores it, because null and "" compare unequal here.
+			// The name is then written as an empty string.
 			if (!string.Equals(__pbn__custom_career_name, value, StringComparison.Ordinal))
 			{
 				__pbn__custom_career_name = value;
@@ -171,7 +170,7 @@ public class PersistableSimCareers : BRADATOProtoBuf, IExtensible
 			PersistableSimCareers persistableSimCareers = this;
 			ulong? num = __pbn__retirement_career_track_uid;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__retirement_career_track_uid = value;
 				persistableSimCareers.OnPropertyChanged("retirement_career_track_uid");
@@ -489,7 +488,7 @@ public class PersistableObjectAgeComponent : BRADATOProtoBuf, IExtensible
 			PersistableObjectAgeComponent persistableObjectAgeComponent = this;
 			ulong? num = __pbn__age;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__age = value;
 				persistableObjectAgeComponent.OnPropertyChanged("age");
@@ -520,7 +519,7 @@ public class PersistableObjectAgeComponent : BRADATOProtoBuf, IExtensible
 			PersistableObjectAgeComponent persistableObjectAgeComponent = this;
 			ulong? num = __pbn__saved_tick;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__saved_tick = value;
 				persistableObjectAgeComponent.OnPropertyChanged("saved_tick");
@@ -562,7 +561,7 @@ public class FruitSpawner : BRADATOProtoBuf, IExtensible
 		get
 		{
 			ulong? num = __pbn__definition_id;
-			// An absent id reads as 0, and assigning 0 while unset leaves it absent.
+			// An absent id reads as 0; assigning 0 while unset stores it.
 			return num ?? 0;
 		}
 		set
@@ -570,7 +569,7 @@ public class FruitSpawner : BRADATOProtoBuf, IExtensible
 			FruitSpawner fruitSpawner = this;
 			ulong? num = __pbn__definition_id;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__definition_id = value;
 				fruitSpawner.OnPropertyChanged("definition_id");
@@ -692,7 +691,7 @@ public class UnlockData : BRADATOProtoBuf, IExtensible
 		get
 		{
 			ulong? num = __pbn__unlock_instance_id;
-			// An absent id reads as 0, and assigning 0 while unset leaves it absent.
+			// An absent id reads as 0; assigning 0 while unset stores it.
 			return num ?? 0;
 		}
 		set
@@ -700,7 +699,7 @@ public class UnlockData : BRADATOProtoBuf, IExtensible
 			UnlockData unlockData = this;
 			ulong? num = __pbn__unlock_instance_id;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__unlock_instance_id = value;
 				unlockData.OnPropertyChanged("unlock_instance_id");
@@ -731,7 +730,7 @@ public class UnlockData : BRADATOProtoBuf, IExtensible
 			UnlockData unlockData = this;
 			ulong? num = __pbn__unlock_instance_type;
 			ulong num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__unlock_instance_type = value;
 				unlockData.OnPropertyChanged("unlock_instance_type");
@@ -787,7 +786,7 @@ public class UnlockData : BRADATOProtoBuf, IExtensible
 		{
 			bool? num = __pbn__marked_as_new;
 			// An absent value reads as false. As with the numeric fields, assigning false while
-			// unset stores nothing.
+			// unset stores it.
 			return num ?? false;
 		}
 		set
@@ -795,7 +794,7 @@ public class UnlockData : BRADATOProtoBuf, IExtensible
 			UnlockData unlockData = this;
 			bool? num = __pbn__marked_as_new;
 			bool flag = value;
-			if (num.GetValueOrDefault() != flag)
+			if (num != flag)
 			{
 				__pbn__marked_as_new = value;
 				unlockData.OnPropertyChanged("marked_as_new");
@@ -914,7 +913,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 		get
 		{
 			bool? num = __pbn__spawner_initialized;
-			// An absent value reads as false, and assigning false while unset leaves it absent.
+			// An absent value reads as false; assigning false while unset stores it.
 			return num ?? false;
 		}
 		set
@@ -922,7 +921,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 			PersistableSpawnerComponent persistableSpawnerComponent = this;
 			bool? num = __pbn__spawner_initialized;
 			bool flag = value;
-			if (num.GetValueOrDefault() != flag)
+			if (num != flag)
 			{
 				__pbn__spawner_initialized = value;
 				persistableSpawnerComponent.OnPropertyChanged("spawner_initialized");
@@ -955,7 +954,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 			PersistableSpawnerComponent persistableSpawnerComponent = this;
 			int? num = __pbn__spawner_data_spawn_index;
 			int num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__spawner_data_spawn_index = value;
 				persistableSpawnerComponent.OnPropertyChanged("spawner_data_spawn_index");
@@ -979,7 +978,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 		get
 		{
 			uint? num = __pbn__times_commodity_reset;
-			// An absent value reads as 0, and assigning 0 while unset leaves it absent.
+			// An absent value reads as 0; assigning 0 while unset stores it.
 			return num ?? 0;
 		}
 		set
@@ -987,7 +986,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 			PersistableSpawnerComponent persistableSpawnerComponent = this;
 			uint? num = __pbn__times_commodity_reset;
 			uint num2 = value;
-			if (num.GetValueOrDefault() != num2)
+			if (num != num2)
 			{
 				__pbn__times_commodity_reset = value;
 				persistableSpawnerComponent.OnPropertyChanged("times_commodity_reset");
@@ -1011,7 +1010,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 		get
 		{
 			bool? num = __pbn__spawner_disabled;
-			// An absent value reads as false, and assigning false while unset leaves it absent.
+			// An absent value reads as false; assigning false while unset stores it.
 			return num ?? false;
 		}
 		set
@@ -1019,7 +1018,7 @@ public class PersistableSpawnerComponent : BRADATOProtoBuf, IExtensible
 			PersistableSpawnerComponent persistableSpawnerComponent = this;
 			bool? num = __pbn__spawner_disabled;
 			bool flag = value;
-			if (num.GetValueOrDefault() != flag)
+			if (num != flag)
 			{
 				__pbn__spawner_disabled = value;
 				persistableSpawnerComponent.OnPropertyChanged("spawner_disabled");

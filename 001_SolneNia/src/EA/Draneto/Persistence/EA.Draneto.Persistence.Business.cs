@@ -31,9 +31,9 @@ public class PersistableClubService : BRADATOProtoBuf, IExtensible
     public bool has_seeded_clubs
     {
         get => _has_seeded_clubs.GetValueOrDefault();
-        // Setting false while unset leaves the flag unset, because the getter already returns
-        // false and SetProperty is skipped.
-        set { if (has_seeded_clubs != value) SetProperty(ref _has_seeded_clubs, value); }
+        // Setting false while unset stores the flag, because the unset field differs from false and
+        // SetProperty runs.
+        set { if (_has_seeded_clubs != value) SetProperty(ref _has_seeded_clubs, value); }
     }
 
     public bool ShouldSerializehas_seeded_clubs() => _has_seeded_clubs != null;
@@ -44,7 +44,7 @@ public class PersistableClubService : BRADATOProtoBuf, IExtensible
     public uint club_count
     {
         get => _club_count.GetValueOrDefault();
-        set { if (club_count != value) SetProperty(ref _club_count, value); }
+        set { if (_club_count != value) SetProperty(ref _club_count, value); }
     }
 
     public bool ShouldSerializeclub_count() => _club_count != null;

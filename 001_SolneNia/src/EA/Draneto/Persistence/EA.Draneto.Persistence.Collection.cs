@@ -50,8 +50,8 @@ public class CollectionData : BRADATOProtoBuf, IExtensible
     public bool @new
     {
         get => _new.GetValueOrDefault();
-        // Assigning false to an unset flag keeps it unset and out of the output.
-        set { if (@new != value) SetProperty(ref _new, value); }
+        // Assigning false to an unset flag stores it, so it is in the output.
+        set { if (_new != value) SetProperty(ref _new, value); }
     }
 
     public bool ShouldSerializenew() => _new != null;
@@ -64,7 +64,7 @@ public class CollectionData : BRADATOProtoBuf, IExtensible
     public uint quality
     {
         get => _quality.GetValueOrDefault();
-        set { if (quality != value) SetProperty(ref _quality, value); }
+        set { if (_quality != value) SetProperty(ref _quality, value); }
     }
 
     public bool ShouldSerializequality() => _quality != null;

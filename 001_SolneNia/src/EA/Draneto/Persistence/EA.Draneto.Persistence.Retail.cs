@@ -47,9 +47,8 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public ulong retail_zone_id
     {
         get => _retail_zone_id.GetValueOrDefault();
-        // Assigning 0 while unset is skipped by the guard, so the field stays unset and is not
-        // written.
-        set { if (retail_zone_id != value) SetProperty(ref _retail_zone_id, value); }
+        // Assigning 0 while unset passes the guard, so the field is stored and written.
+        set { if (_retail_zone_id != value) SetProperty(ref _retail_zone_id, value); }
     }
 
     public bool ShouldSerializeretail_zone_id() => _retail_zone_id != null;
@@ -74,7 +73,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public bool is_open
     {
         get => _is_open.GetValueOrDefault();
-        set { if (is_open != value) SetProperty(ref _is_open, value); }
+        set { if (_is_open != value) SetProperty(ref _is_open, value); }
     }
 
     public bool ShouldSerializeis_open() => _is_open != null;
@@ -84,7 +83,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public float markup
     {
         get => _markup.GetValueOrDefault();
-        set { if (markup != value) SetProperty(ref _markup, value); }
+        set { if (_markup != value) SetProperty(ref _markup, value); }
     }
 
     public bool ShouldSerializemarkup() => _markup != null;
@@ -94,7 +93,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public int funds
     {
         get => _funds.GetValueOrDefault();
-        set { if (funds != value) SetProperty(ref _funds, value); }
+        set { if (_funds != value) SetProperty(ref _funds, value); }
     }
 
     public bool ShouldSerializefunds() => _funds != null;
@@ -122,7 +121,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public ulong open_time
     {
         get => _open_time.GetValueOrDefault();
-        set { if (open_time != value) SetProperty(ref _open_time, value); }
+        set { if (_open_time != value) SetProperty(ref _open_time, value); }
     }
 
     public bool ShouldSerializeopen_time() => _open_time != null;
@@ -132,21 +131,21 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public bool grand_opening
     {
         get => _grand_opening.GetValueOrDefault();
-        set { if (grand_opening != value) SetProperty(ref _grand_opening, value); }
+        set { if (_grand_opening != value) SetProperty(ref _grand_opening, value); }
     }
 
     public bool ShouldSerializegrand_opening() => _grand_opening != null;
     public void Resetgrand_opening() => _grand_opening = null;
 
     /// <summary>
-    /// The daily figures are signed ints. Setting any of them to 0 before it was ever set does
-    /// nothing and leaves it out of the file.
+    /// The daily figures are signed ints. Setting any of them to 0 while unset stores it, so it is
+    /// written to the file.
     /// </summary>
     [ProtoMember(12)]
     public int daily_revenue
     {
         get => _daily_revenue.GetValueOrDefault();
-        set { if (daily_revenue != value) SetProperty(ref _daily_revenue, value); }
+        set { if (_daily_revenue != value) SetProperty(ref _daily_revenue, value); }
     }
 
     public bool ShouldSerializedaily_revenue() => _daily_revenue != null;
@@ -156,7 +155,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public int daily_items_sold
     {
         get => _daily_items_sold.GetValueOrDefault();
-        set { if (daily_items_sold != value) SetProperty(ref _daily_items_sold, value); }
+        set { if (_daily_items_sold != value) SetProperty(ref _daily_items_sold, value); }
     }
 
     public bool ShouldSerializedaily_items_sold() => _daily_items_sold != null;
@@ -166,7 +165,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public int daily_employee_wages
     {
         get => _daily_employee_wages.GetValueOrDefault();
-        set { if (daily_employee_wages != value) SetProperty(ref _daily_employee_wages, value); }
+        set { if (_daily_employee_wages != value) SetProperty(ref _daily_employee_wages, value); }
     }
 
     public bool ShouldSerializedaily_employee_wages() => _daily_employee_wages != null;
@@ -176,7 +175,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
     public int daily_household_employee_wages
     {
         get => _daily_household_employee_wages.GetValueOrDefault();
-        set { if (daily_household_employee_wages != value) SetProperty(ref _daily_household_employee_wages, value); }
+        set { if (_daily_household_employee_wages != value) SetProperty(ref _daily_household_employee_wages, value); }
     }
 
     public bool ShouldSerializedaily_household_employee_wages() => _daily_household_employee_wages != null;
@@ -226,7 +225,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
         public ulong sim_id
         {
             get => _sim_id.GetValueOrDefault();
-            set { if (sim_id != value) SetProperty(ref _sim_id, value); }
+            set { if (_sim_id != value) SetProperty(ref _sim_id, value); }
         }
 
         public bool ShouldSerializesim_id() => _sim_id != null;
@@ -236,7 +235,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
         public ulong clock_in_time
         {
             get => _clock_in_time.GetValueOrDefault();
-            set { if (clock_in_time != value) SetProperty(ref _clock_in_time, value); }
+            set { if (_clock_in_time != value) SetProperty(ref _clock_in_time, value); }
         }
 
         public bool ShouldSerializeclock_in_time() => _clock_in_time != null;
@@ -269,7 +268,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
             public ulong career_level_guid
             {
                 get => _career_level_guid.GetValueOrDefault();
-                set { if (career_level_guid != value) SetProperty(ref _career_level_guid, value); }
+                set { if (_career_level_guid != value) SetProperty(ref _career_level_guid, value); }
             }
 
             public bool ShouldSerializecareer_level_guid() => _career_level_guid != null;
@@ -281,7 +280,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
                 get => _hours_worked.GetValueOrDefault();
                 // The values are compared with !=, so any differing double, however small the
                 // difference, counts as a change.
-                set { if (hours_worked != value) SetProperty(ref _hours_worked, value); }
+                set { if (_hours_worked != value) SetProperty(ref _hours_worked, value); }
             }
 
             public bool ShouldSerializehours_worked() => _hours_worked != null;
@@ -319,7 +318,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
         public uint funds_category
         {
             get => _funds_category.GetValueOrDefault();
-            set { if (funds_category != value) SetProperty(ref _funds_category, value); }
+            set { if (_funds_category != value) SetProperty(ref _funds_category, value); }
         }
 
         public bool ShouldSerializefunds_category() => _funds_category != null;
@@ -329,7 +328,7 @@ public class RetailData : BRADATOProtoBuf, IExtensible
         public int amount
         {
             get => _amount.GetValueOrDefault();
-            set { if (amount != value) SetProperty(ref _amount, value); }
+            set { if (_amount != value) SetProperty(ref _amount, value); }
         }
 
         public bool ShouldSerializeamount() => _amount != null;

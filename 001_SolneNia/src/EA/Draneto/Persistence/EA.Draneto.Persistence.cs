@@ -29,9 +29,9 @@ public class GameplayDestinationCleanUpData : SolneNia.Shared.BRADATOProtoBuf, g
         set
         {
             var backingField = this;
-            // Comparing through the getter means an unset field and an explicit 0 look equal, so
-            // assigning 0 to an unset field leaves it unset and it is still not written.
-            if (household_id == value)
+            // Comparing the backing field keeps an unset field apart from an explicit 0, so
+            // assigning 0 to an unset field stores it and it is written.
+            if (__pbn__household_id == value)
             {
                 return;
             }
@@ -59,8 +59,8 @@ public class GameplayDestinationCleanUpData : SolneNia.Shared.BRADATOProtoBuf, g
         set
         {
             var backingField = this;
-            // As with household_id, assigning 0 to an unset field keeps it unset.
-            if (travel_group_id == value)
+            // As with household_id, assigning 0 to an unset field stores it.
+            if (__pbn__travel_group_id == value)
             {
                 return;
             }

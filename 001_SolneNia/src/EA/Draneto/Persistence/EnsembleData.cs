@@ -21,7 +21,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__ensemble_type_id ?? default; }
             set {
-                if (ensemble_type_id == value) return;
+                if (__pbn__ensemble_type_id == value) return;
                 __pbn__ensemble_type_id = value;
                 OnPropertyChanged(nameof(ensemble_type_id));
             }

@@ -28,8 +28,8 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_CareerData eventDataCareerData = this;
-        // Unlike the numeric fields, this compares the backing field. Assigning "" to an unset
-        // name stores it, so it gets written. Assigning null makes it unset again.
+        // This compares the backing field. Assigning "" to an unset name stores it, so it gets
+        // written. Assigning null makes it unset again.
         if (string.Equals(this.__pbn__name, value, StringComparison.Ordinal))
           return;
         this.__pbn__name = value;
@@ -48,9 +48,8 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_CareerData eventDataCareerData = this;
-        // As with money, 0 and unset compare equal here, so 0 assigned to an unset time is not
-        // stored.
-        if (time == value)
+        // As with money, 0 and unset differ here, so 0 assigned to an unset time is stored.
+        if (__pbn__time == value)
           return;
         this.__pbn__time = new ulong?(value);
         eventDataCareerData.OnPropertyChanged(nameof (time));
@@ -68,7 +67,7 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_CareerData eventDataCareerData = this;
-        if (money == value)
+        if (__pbn__money == value)
           return;
         this.__pbn__money = new ulong?(value);
         eventDataCareerData.OnPropertyChanged(nameof (money));

@@ -23,9 +23,9 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_RelationshipData relationshipData = this;
-        // Comparing through the getter makes 0 and unset equal here. Resetrelationship_id is the
+        // Comparing the backing field keeps 0 and unset apart here. Resetrelationship_id is the
         // only way back to unset, and it raises no notice.
-        if (relationship_id == value)
+        if (__pbn__relationship_id == value)
           return;
         this.__pbn__relationship_id = new uint?(value);
         relationshipData.OnPropertyChanged(nameof (relationship_id));

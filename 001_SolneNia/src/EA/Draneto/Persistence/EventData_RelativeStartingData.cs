@@ -19,13 +19,13 @@ namespace EA.Draneto.Persistence
     [ProtoMember(1)]
     public ulong objective_guid64
     {
-      // Unset reads as 0 and ShouldSerialize keeps an unset id out of the output. Assigning 0 to
-      // an unset id also leaves it unset.
+      // Unset reads as 0 and ShouldSerialize keeps an unset id out of the output. Assigning 0 to an
+      // unset id stores it.
       get => this.__pbn__objective_guid64.GetValueOrDefault();
       set
       {
         EventData_RelativeStartingData relativeStartingData = this;
-        if (objective_guid64 == value)
+        if (__pbn__objective_guid64 == value)
           return;
         this.__pbn__objective_guid64 = new ulong?(value);
         relativeStartingData.OnPropertyChanged(nameof (objective_guid64));

@@ -23,9 +23,9 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_SituationEnums situationEnums = this;
-        // The compare goes through the getter, so assigning 0 to an unset result_enum returns
-        // early and field 1 stays out of the output.
-        if (result_enum == value)
+        // The compare reads the backing field, so assigning 0 to an unset result_enum stores it and
+        // field 1 is written.
+        if (__pbn__result_enum == value)
           return;
         this.__pbn__result_enum = new uint?(value);
         situationEnums.OnPropertyChanged(nameof (result_enum));

@@ -23,8 +23,8 @@ namespace EA.Draneto.Persistence
       set
       {
         EventData_TagData eventDataTagData = this;
-        // Assigning 0 while unset returns early, leaving tag_enum unset and left out on save.
-        if (tag_enum == value)
+        // Assigning 0 while unset stores tag_enum, so it is saved.
+        if (__pbn__tag_enum == value)
           return;
         this.__pbn__tag_enum = new uint?(value);
         eventDataTagData.OnPropertyChanged(nameof (tag_enum));

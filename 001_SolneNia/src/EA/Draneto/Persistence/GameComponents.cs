@@ -39,10 +39,10 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__name_hash ?? 0UL;
       set
       {
-        // The check runs against the getter, so assigning 0 to an unset field counts as unchanged:
-        // the field stays absent, no event is raised, and ShouldSerializename_hash stays false.
-        // The casts to long keep every bit, so equality is unaffected.
-        if ((long) this.name_hash == (long) value)
+        // The check runs against the backing field, so assigning 0 to an unset field stores it: the
+        // field is present, an event is raised, and ShouldSerializename_hash turns true. The casts
+        // to long keep every bit, so equality is unaffected.
+        if ((long?) this.__pbn__name_hash == (long) value)
           return;
         this.__pbn__name_hash = new ulong?(value);
         this.OnPropertyChanged(nameof (name_hash));
@@ -70,9 +70,9 @@ namespace EA.Draneto.Persistence
         float num = value;
         float? nullable = this.__pbn__value;
         float valueOrDefault = nullable.GetValueOrDefault();
-        // Unlike the integer setters, this also checks HasValue, so an explicit 0.0f on an unset
-        // field is stored and written. NaN never equals itself, so assigning NaN always stores it
-        // and raises the event, even when the value is already NaN.
+        // This also checks HasValue, so an explicit 0.0f on an unset field is stored and written.
+        // NaN never equals itself, so assigning NaN always stores it and raises the event, even
+        // when the value is already NaN.
         if ((double) num == (double) valueOrDefault & nullable.HasValue)
           return;
         this.__pbn__value = new float?(value);
@@ -90,7 +90,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__rank_level ?? 0UL;
       set
       {
-        if ((long) this.rank_level == (long) value)
+        if ((long?) this.__pbn__rank_level == (long) value)
           return;
         this.__pbn__rank_level = new ulong?(value);
         this.OnPropertyChanged(nameof (rank_level));
@@ -107,7 +107,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__highest_level ?? 0UL;
       set
       {
-        if ((long) this.highest_level == (long) value)
+        if ((long?) this.__pbn__highest_level == (long) value)
           return;
         this.__pbn__highest_level = new ulong?(value);
         this.OnPropertyChanged(nameof (highest_level));
@@ -124,7 +124,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__time_of_last_value_change ?? 0UL;
       set
       {
-        if ((long) this.time_of_last_value_change == (long) value)
+        if ((long?) this.__pbn__time_of_last_value_change == (long) value)
           return;
         this.__pbn__time_of_last_value_change = new ulong?(value);
         this.OnPropertyChanged(nameof (time_of_last_value_change));
@@ -469,7 +469,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__product ?? 0U;
       set
       {
-        if ((int) this.product == (int) value)
+        if ((int?) this.__pbn__product == (int) value)
           return;
         this.__pbn__product = new uint?(value);
         this.OnPropertyChanged(nameof (product));
@@ -486,7 +486,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__target_market ?? 0U;
       set
       {
-        if ((int) this.target_market == (int) value)
+        if ((int?) this.__pbn__target_market == (int) value)
           return;
         this.__pbn__target_market = new uint?(value);
         this.OnPropertyChanged(nameof (target_market));
@@ -539,7 +539,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__days_active ?? 0UL;
       set
       {
-        if ((long) this.days_active == (long) value)
+        if ((long?) this.__pbn__days_active == (long) value)
           return;
         this.__pbn__days_active = new ulong?(value);
         this.OnPropertyChanged(nameof (days_active));
@@ -593,7 +593,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__object_definition_id ?? 0UL;
       set
       {
-        if ((long) this.object_definition_id == (long) value)
+        if ((long?) this.__pbn__object_definition_id == (long) value)
           return;
         this.__pbn__object_definition_id = new ulong?(value);
         this.OnPropertyChanged(nameof (object_definition_id));
@@ -628,7 +628,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__object_id ?? 0UL;
       set
       {
-        if ((long) this.object_id == (long) value)
+        if ((long?) this.__pbn__object_id == (long) value)
           return;
         this.__pbn__object_id = new ulong?(value);
         this.OnPropertyChanged(nameof (object_id));
@@ -680,7 +680,7 @@ namespace EA.Draneto.Persistence
         get => this.__pbn__object_definition_id ?? 0UL;
         set
         {
-          if ((long) this.object_definition_id == (long) value)
+          if ((long?) this.__pbn__object_definition_id == (long) value)
             return;
           this.__pbn__object_definition_id = new ulong?(value);
           this.OnPropertyChanged(nameof (object_definition_id));
@@ -758,7 +758,7 @@ namespace EA.Draneto.Persistence
   {
     private EA.Draneto.Network.SoundResource _sound_resource;
     /// <summary>
-    /// The getter gives 0 when unset, and assigning 0 to an unset field leaves it absent.
+    /// The getter gives 0 when unset; assigning 0 to an unset field stores it.
     /// </summary>
     private uint? __pbn__channel_values_int;
     private IExtension __pbn__extensionData;
@@ -784,7 +784,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__channel_values_int ?? 0U;
       set
       {
-        if ((int) this.channel_values_int == (int) value)
+        if ((int?) this.__pbn__channel_values_int == (int) value)
           return;
         this.__pbn__channel_values_int = new uint?(value);
         this.OnPropertyChanged(nameof (channel_values_int));

@@ -64,8 +64,8 @@ namespace EA.Draneto.Persistence
       }
       set
       {
-        // Assigning false while unset does nothing, so the field stays unwritten.
-        if (this.cds_content_patch_mounted == value)
+        // Assigning false while unset stores it, so the field is written.
+        if (this.__pbn__cds_content_patch_mounted == value)
           return;
         this.__pbn__cds_content_patch_mounted = new bool?(value);
         this.OnPropertyChanged(nameof (cds_content_patch_mounted));

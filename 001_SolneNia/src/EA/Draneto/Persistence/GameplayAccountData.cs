@@ -68,8 +68,8 @@ public class GameplayAccountData : BRADATOProtoBuf, IExtensible
   public List<UiDialogMessage> game_notification { get; } = new List<UiDialogMessage>();
 
   /// <summary>
-  /// Like cheats_ever_enabled, this reads false while absent; setting false on an unset field keeps
-  /// it absent and unwritten.
+  /// Like cheats_ever_enabled, this reads false while absent; setting false on an unset field
+  /// stores it, so it is written.
   /// </summary>
   [ProtoMember(9)]
   public bool cheats_enabled
@@ -81,7 +81,7 @@ public class GameplayAccountData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.cheats_enabled == value)
+      if (this.__pbn__cheats_enabled == value)
         return;
       this.__pbn__cheats_enabled = new bool?(value);
       this.OnPropertyChanged(nameof (cheats_enabled));
@@ -111,7 +111,7 @@ public class GameplayAccountData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.cheats_ever_enabled == value)
+      if (this.__pbn__cheats_ever_enabled == value)
         return;
       this.__pbn__cheats_ever_enabled = new bool?(value);
       this.OnPropertyChanged(nameof (cheats_ever_enabled));

@@ -33,11 +33,11 @@ public class GameplayCameraData : BRADATOProtoBuf, IExtensible
       return this.__pbn__target_id ?? 0UL;
     }
 
-    // The nullable field records whether a value was ever set. Assigning 0 while unset returns
-    // early, so the field stays unset and is not written.
+    // The nullable field records whether a value was ever set. Assigning 0 while unset stores it,
+    // so it is written.
     set
     {
-      if (this.target_id == value)
+      if (this.__pbn__target_id == value)
         return;
       this.__pbn__target_id = new ulong?(value);
       this.OnPropertyChanged(nameof(target_id));
@@ -105,7 +105,7 @@ public class GameplayCameraData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.follow_mode == value)
+      if (this.__pbn__follow_mode == value)
         return;
       this.__pbn__follow_mode = new bool?(value);
       this.OnPropertyChanged(nameof (follow_mode));
@@ -132,7 +132,7 @@ public class GameplayCameraData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.zone_id == value)
+      if (this.__pbn__zone_id == value)
         return;
       this.__pbn__zone_id = new ulong?(value);
       this.OnPropertyChanged(nameof (zone_id));
@@ -159,7 +159,7 @@ public class GameplayCameraData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.household_id == value)
+      if (this.__pbn__household_id == value)
         return;
       this.__pbn__household_id = new ulong?(value);
       this.OnPropertyChanged(nameof (household_id));

@@ -17,7 +17,7 @@ public class GameplayNeighborhoodData : BRADATOProtoBuf, IExtensible
 
   /// <summary>
   /// An absent value reads as NOT_STARTED, matching DefaultValue. Setting NOT_STARTED while absent
-  /// returns early, so nothing is written.
+  /// stores it, so it is written.
   /// </summary>
   [DefaultValue(GameplayNeighborhoodData.NpcPopulationState.NOT_STARTED)]
   [ProtoMember(1)]
@@ -30,7 +30,7 @@ public class GameplayNeighborhoodData : BRADATOProtoBuf, IExtensible
 
     set
     {
-      if (this.npc_population_state == value)
+      if (this.__pbn__npc_population_state == value)
         return;
       this.__pbn__npc_population_state = new GameplayNeighborhoodData.NpcPopulationState?(value);
       this.OnPropertyChanged(nameof (npc_population_state));

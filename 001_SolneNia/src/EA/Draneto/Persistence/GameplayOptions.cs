@@ -5,10 +5,10 @@ namespace EA.Draneto.Persistence
 {
   /// <summary>
   /// Every setting follows one pattern. A nullable backing field where null means "not set". A
-  /// getter that falls back to the default. A setter that stores and notifies only when the
-  /// effective value changes. A ShouldSerialize method so that only explicitly set values are
-  /// written, and a Reset method that returns the setting to unset. A save without a given field
-  /// therefore loads with that setting at its default.
+  /// getter that falls back to the default. A setter that stores and notifies only when the stored
+  /// value changes. A ShouldSerialize method so that only explicitly set values are written, and a
+  /// Reset method that returns the setting to unset. A save without a given field therefore loads
+  /// with that setting at its default.
   /// </summary>
   [ProtoContract]
   public class GameplayOptions : SolneNia.Shared.BRADATOProtoBuf, IExtensible
@@ -146,11 +146,10 @@ namespace EA.Draneto.Persistence
     {
       // Example: a fresh instance or a save without tag 1 reads FULL (3).
       get => __pbn__autonomy_level ?? AutonomyLevel.FULL;
-      // The comparison uses the effective value, not the field. On an unset instance, assigning
-      // FULL returns early, so the field stays null and nothing is written on save. A value is
-      // stored only when it differs from what the getter already returns. The name passed to
-      // OnPropertyChanged comes from nameof, so a rename keeps the notification in step.
-      set { if (autonomy_level == value) return; __pbn__autonomy_level = value; OnPropertyChanged(nameof(autonomy_level)); }
+      // The comparison uses the backing field, not the effective value. On an unset instance,
+      // assigning FULL stores it, so it is written on save. The name passed to OnPropertyChanged
+      // comes from nameof, so a rename keeps the notification in step.
+      set { if (__pbn__autonomy_level == value) return; __pbn__autonomy_level = value; OnPropertyChanged(nameof(autonomy_level)); }
     }
     /// <summary>
     /// protobuf-net finds this by the name "ShouldSerialize" plus the property name. Renaming the
@@ -169,7 +168,7 @@ namespace EA.Draneto.Persistence
     public bool selected_sim_autonomy_enabled
     {
       get => __pbn__selected_sim_autonomy_enabled ?? true;
-      set { if (selected_sim_autonomy_enabled == value) return; __pbn__selected_sim_autonomy_enabled = value; OnPropertyChanged(nameof(selected_sim_autonomy_enabled)); }
+      set { if (__pbn__selected_sim_autonomy_enabled == value) return; __pbn__selected_sim_autonomy_enabled = value; OnPropertyChanged(nameof(selected_sim_autonomy_enabled)); }
     }
     public bool ShouldSerializeselected_sim_autonomy_enabled() => __pbn__selected_sim_autonomy_enabled != null;
     public void Resetselected_sim_autonomy_enabled() => __pbn__selected_sim_autonomy_enabled = null;
@@ -180,7 +179,7 @@ namespace EA.Draneto.Persistence
     public SimLifeSpan sim_life_span
     {
       get => __pbn__sim_life_span ?? SimLifeSpan.NORMAL;
-      set { if (sim_life_span == value) return; __pbn__sim_life_span = value; OnPropertyChanged(nameof(sim_life_span)); }
+      set { if (__pbn__sim_life_span == value) return; __pbn__sim_life_span = value; OnPropertyChanged(nameof(sim_life_span)); }
     }
     public bool ShouldSerializesim_life_span() => __pbn__sim_life_span != null;
     public void Resetsim_life_span() => __pbn__sim_life_span = null;
@@ -191,7 +190,7 @@ namespace EA.Draneto.Persistence
     public bool aging_enabled
     {
       get => __pbn__aging_enabled ?? true;
-      set { if (aging_enabled == value) return; __pbn__aging_enabled = value; OnPropertyChanged(nameof(aging_enabled)); }
+      set { if (__pbn__aging_enabled == value) return; __pbn__aging_enabled = value; OnPropertyChanged(nameof(aging_enabled)); }
     }
     public bool ShouldSerializeaging_enabled() => __pbn__aging_enabled != null;
     public void Resetaging_enabled() => __pbn__aging_enabled = null;
@@ -202,7 +201,7 @@ namespace EA.Draneto.Persistence
     public bool lessons_enabled
     {
       get => __pbn__lessons_enabled ?? true;
-      set { if (lessons_enabled == value) return; __pbn__lessons_enabled = value; OnPropertyChanged(nameof(lessons_enabled)); }
+      set { if (__pbn__lessons_enabled == value) return; __pbn__lessons_enabled = value; OnPropertyChanged(nameof(lessons_enabled)); }
     }
     public bool ShouldSerializelessons_enabled() => __pbn__lessons_enabled != null;
     public void Resetlessons_enabled() => __pbn__lessons_enabled = null;
@@ -213,7 +212,7 @@ namespace EA.Draneto.Persistence
     public bool tutorial_situation_enabled
     {
       get => __pbn__tutorial_situation_enabled ?? true;
-      set { if (tutorial_situation_enabled == value) return; __pbn__tutorial_situation_enabled = value; OnPropertyChanged(nameof(tutorial_situation_enabled)); }
+      set { if (__pbn__tutorial_situation_enabled == value) return; __pbn__tutorial_situation_enabled = value; OnPropertyChanged(nameof(tutorial_situation_enabled)); }
     }
     public bool ShouldSerializetutorial_situation_enabled() => __pbn__tutorial_situation_enabled != null;
     public void Resettutorial_situation_enabled() => __pbn__tutorial_situation_enabled = null;
@@ -224,9 +223,9 @@ namespace EA.Draneto.Persistence
     public bool reset_lessons
     {
       // Unlike most flags here, this one is false when unset. Assigning false to an unset instance
-      // therefore stores nothing.
+      // still stores it.
       get => __pbn__reset_lessons ?? false;
-      set { if (reset_lessons == value) return; __pbn__reset_lessons = value; OnPropertyChanged(nameof(reset_lessons)); }
+      set { if (__pbn__reset_lessons == value) return; __pbn__reset_lessons = value; OnPropertyChanged(nameof(reset_lessons)); }
     }
     public bool ShouldSerializereset_lessons() => __pbn__reset_lessons != null;
     public void Resetreset_lessons() => __pbn__reset_lessons = null;
@@ -237,7 +236,7 @@ namespace EA.Draneto.Persistence
     public SimAgeEnabled allow_aging
     {
       get => __pbn__allow_aging ?? SimAgeEnabled.ENABLED;
-      set { if (allow_aging == value) return; __pbn__allow_aging = value; OnPropertyChanged(nameof(allow_aging)); }
+      set { if (__pbn__allow_aging == value) return; __pbn__allow_aging = value; OnPropertyChanged(nameof(allow_aging)); }
     }
     public bool ShouldSerializeallow_aging() => __pbn__allow_aging != null;
     public void Resetallow_aging() => __pbn__allow_aging = null;
@@ -248,7 +247,7 @@ namespace EA.Draneto.Persistence
     public bool unplayed_aging_enabled
     {
       get => __pbn__unplayed_aging_enabled ?? true;
-      set { if (unplayed_aging_enabled == value) return; __pbn__unplayed_aging_enabled = value; OnPropertyChanged(nameof(unplayed_aging_enabled)); }
+      set { if (__pbn__unplayed_aging_enabled == value) return; __pbn__unplayed_aging_enabled = value; OnPropertyChanged(nameof(unplayed_aging_enabled)); }
     }
     public bool ShouldSerializeunplayed_aging_enabled() => __pbn__unplayed_aging_enabled != null;
     public void Resetunplayed_aging_enabled() => __pbn__unplayed_aging_enabled = null;
@@ -259,7 +258,7 @@ namespace EA.Draneto.Persistence
     public bool npc_population_enabled
     {
       get => __pbn__npc_population_enabled ?? true;
-      set { if (npc_population_enabled == value) return; __pbn__npc_population_enabled = value; OnPropertyChanged(nameof(npc_population_enabled)); }
+      set { if (__pbn__npc_population_enabled == value) return; __pbn__npc_population_enabled = value; OnPropertyChanged(nameof(npc_population_enabled)); }
     }
     public bool ShouldSerializenpc_population_enabled() => __pbn__npc_population_enabled != null;
     public void Resetnpc_population_enabled() => __pbn__npc_population_enabled = null;
@@ -275,7 +274,7 @@ namespace EA.Draneto.Persistence
     {
       // The literal 50 here must stay equal to the attribute's 50u.
       get => __pbn__max_player_population ?? 50;
-      set { if (max_player_population == value) return; __pbn__max_player_population = value; OnPropertyChanged(nameof(max_player_population)); }
+      set { if (__pbn__max_player_population == value) return; __pbn__max_player_population = value; OnPropertyChanged(nameof(max_player_population)); }
     }
     public bool ShouldSerializemax_player_population() => __pbn__max_player_population != null;
     public void Resetmax_player_population() => __pbn__max_player_population = null;
@@ -290,7 +289,7 @@ namespace EA.Draneto.Persistence
     public bool show_wants
     {
       get => __pbn__show_wants ?? true;
-      set { if (show_wants == value) return; __pbn__show_wants = value; OnPropertyChanged(nameof(show_wants)); }
+      set { if (__pbn__show_wants == value) return; __pbn__show_wants = value; OnPropertyChanged(nameof(show_wants)); }
     }
     public bool ShouldSerializeshow_wants() => __pbn__show_wants != null;
     public void Resetshow_wants() => __pbn__show_wants = null;
@@ -303,7 +302,7 @@ namespace EA.Draneto.Persistence
       // default here is NORMAL_SEASON (0), matching the DefaultValue only while that member keeps
       // value 0.
       get => __pbn__season_length ?? default;
-      set { if (season_length == value) return; __pbn__season_length = value; OnPropertyChanged(nameof(season_length)); }
+      set { if (__pbn__season_length == value) return; __pbn__season_length = value; OnPropertyChanged(nameof(season_length)); }
     }
     public bool ShouldSerializeseason_length() => __pbn__season_length != null;
     public void Resetseason_length() => __pbn__season_length = null;
@@ -315,7 +314,7 @@ namespace EA.Draneto.Persistence
     {
       // default here is WEATHER_ENABLED (0). This holds while that member keeps value 0.
       get => __pbn__rain_options ?? default;
-      set { if (rain_options == value) return; __pbn__rain_options = value; OnPropertyChanged(nameof(rain_options)); }
+      set { if (__pbn__rain_options == value) return; __pbn__rain_options = value; OnPropertyChanged(nameof(rain_options)); }
     }
     public bool ShouldSerializerain_options() => __pbn__rain_options != null;
     public void Resetrain_options() => __pbn__rain_options = null;
@@ -328,7 +327,7 @@ namespace EA.Draneto.Persistence
       // Same fallback as rain_options. The two settings are stored separately, under tags 13 and
       // 14.
       get => __pbn__snow_options ?? default;
-      set { if (snow_options == value) return; __pbn__snow_options = value; OnPropertyChanged(nameof(snow_options)); }
+      set { if (__pbn__snow_options == value) return; __pbn__snow_options = value; OnPropertyChanged(nameof(snow_options)); }
     }
     public bool ShouldSerializesnow_options() => __pbn__snow_options != null;
     public void Resetsnow_options() => __pbn__snow_options = null;
@@ -339,7 +338,7 @@ namespace EA.Draneto.Persistence
     public bool temperature_effects_enabled
     {
       get => __pbn__temperature_effects_enabled ?? true;
-      set { if (temperature_effects_enabled == value) return; __pbn__temperature_effects_enabled = value; OnPropertyChanged(nameof(temperature_effects_enabled)); }
+      set { if (__pbn__temperature_effects_enabled == value) return; __pbn__temperature_effects_enabled = value; OnPropertyChanged(nameof(temperature_effects_enabled)); }
     }
     public bool ShouldSerializetemperature_effects_enabled() => __pbn__temperature_effects_enabled != null;
     public void Resettemperature_effects_enabled() => __pbn__temperature_effects_enabled = null;
@@ -351,7 +350,7 @@ namespace EA.Draneto.Persistence
     {
       // Falls back to SUMMER through default (0).
       get => __pbn__initial_season ?? default;
-      set { if (initial_season == value) return; __pbn__initial_season = value; OnPropertyChanged(nameof(initial_season)); }
+      set { if (__pbn__initial_season == value) return; __pbn__initial_season = value; OnPropertyChanged(nameof(initial_season)); }
     }
     public bool ShouldSerializeinitial_season() => __pbn__initial_season != null;
     public void Resetinitial_season() => __pbn__initial_season = null;
@@ -362,7 +361,7 @@ namespace EA.Draneto.Persistence
     public bool start_all_sims_opted_out_of_fame
     {
       get => __pbn__start_all_sims_opted_out_of_fame ?? false;
-      set { if (start_all_sims_opted_out_of_fame == value) return; __pbn__start_all_sims_opted_out_of_fame = value; OnPropertyChanged(nameof(start_all_sims_opted_out_of_fame)); }
+      set { if (__pbn__start_all_sims_opted_out_of_fame == value) return; __pbn__start_all_sims_opted_out_of_fame = value; OnPropertyChanged(nameof(start_all_sims_opted_out_of_fame)); }
     }
     public bool ShouldSerializestart_all_sims_opted_out_of_fame() => __pbn__start_all_sims_opted_out_of_fame != null;
     public void Resetstart_all_sims_opted_out_of_fame() => __pbn__start_all_sims_opted_out_of_fame = null;
@@ -373,7 +372,7 @@ namespace EA.Draneto.Persistence
     public bool npc_civic_voting_enabled
     {
       get => __pbn__npc_civic_voting_enabled ?? true;
-      set { if (npc_civic_voting_enabled == value) return; __pbn__npc_civic_voting_enabled = value; OnPropertyChanged(nameof(npc_civic_voting_enabled)); }
+      set { if (__pbn__npc_civic_voting_enabled == value) return; __pbn__npc_civic_voting_enabled = value; OnPropertyChanged(nameof(npc_civic_voting_enabled)); }
     }
     public bool ShouldSerializenpc_civic_voting_enabled() => __pbn__npc_civic_voting_enabled != null;
     public void Resetnpc_civic_voting_enabled() => __pbn__npc_civic_voting_enabled = null;
@@ -384,7 +383,7 @@ namespace EA.Draneto.Persistence
     public bool eco_footprint_gameplay_enabled
     {
       get => __pbn__eco_footprint_gameplay_enabled ?? true;
-      set { if (eco_footprint_gameplay_enabled == value) return; __pbn__eco_footprint_gameplay_enabled = value; OnPropertyChanged(nameof(eco_footprint_gameplay_enabled)); }
+      set { if (__pbn__eco_footprint_gameplay_enabled == value) return; __pbn__eco_footprint_gameplay_enabled = value; OnPropertyChanged(nameof(eco_footprint_gameplay_enabled)); }
     }
     public bool ShouldSerializeeco_footprint_gameplay_enabled() => __pbn__eco_footprint_gameplay_enabled != null;
     public void Reseteco_footprint_gameplay_enabled() => __pbn__eco_footprint_gameplay_enabled = null;
@@ -395,7 +394,7 @@ namespace EA.Draneto.Persistence
     public bool build_eco_effects_enabled
     {
       get => __pbn__build_eco_effects_enabled ?? true;
-      set { if (build_eco_effects_enabled == value) return; __pbn__build_eco_effects_enabled = value; OnPropertyChanged(nameof(build_eco_effects_enabled)); }
+      set { if (__pbn__build_eco_effects_enabled == value) return; __pbn__build_eco_effects_enabled = value; OnPropertyChanged(nameof(build_eco_effects_enabled)); }
     }
     public bool ShouldSerializebuild_eco_effects_enabled() => __pbn__build_eco_effects_enabled != null;
     public void Resetbuild_eco_effects_enabled() => __pbn__build_eco_effects_enabled = null;
@@ -406,7 +405,7 @@ namespace EA.Draneto.Persistence
     public bool icy_conditions_enabled
     {
       get => __pbn__icy_conditions_enabled ?? true;
-      set { if (icy_conditions_enabled == value) return; __pbn__icy_conditions_enabled = value; OnPropertyChanged(nameof(icy_conditions_enabled)); }
+      set { if (__pbn__icy_conditions_enabled == value) return; __pbn__icy_conditions_enabled = value; OnPropertyChanged(nameof(icy_conditions_enabled)); }
     }
     public bool ShouldSerializeicy_conditions_enabled() => __pbn__icy_conditions_enabled != null;
     public void Reseticy_conditions_enabled() => __pbn__icy_conditions_enabled = null;
@@ -417,7 +416,7 @@ namespace EA.Draneto.Persistence
     public bool thunder_snow_storms_enabled
     {
       get => __pbn__thunder_snow_storms_enabled ?? true;
-      set { if (thunder_snow_storms_enabled == value) return; __pbn__thunder_snow_storms_enabled = value; OnPropertyChanged(nameof(thunder_snow_storms_enabled)); }
+      set { if (__pbn__thunder_snow_storms_enabled == value) return; __pbn__thunder_snow_storms_enabled = value; OnPropertyChanged(nameof(thunder_snow_storms_enabled)); }
     }
     public bool ShouldSerializethunder_snow_storms_enabled() => __pbn__thunder_snow_storms_enabled != null;
     public void Resetthunder_snow_storms_enabled() => __pbn__thunder_snow_storms_enabled = null;
@@ -428,7 +427,7 @@ namespace EA.Draneto.Persistence
     public bool lifestyles_effects_enabled
     {
       get => __pbn__lifestyles_effects_enabled ?? true;
-      set { if (lifestyles_effects_enabled == value) return; __pbn__lifestyles_effects_enabled = value; OnPropertyChanged(nameof(lifestyles_effects_enabled)); }
+      set { if (__pbn__lifestyles_effects_enabled == value) return; __pbn__lifestyles_effects_enabled = value; OnPropertyChanged(nameof(lifestyles_effects_enabled)); }
     }
     public bool ShouldSerializelifestyles_effects_enabled() => __pbn__lifestyles_effects_enabled != null;
     public void Resetlifestyles_effects_enabled() => __pbn__lifestyles_effects_enabled = null;
@@ -439,7 +438,7 @@ namespace EA.Draneto.Persistence
     public bool dust_system_enabled
     {
       get => __pbn__dust_system_enabled ?? true;
-      set { if (dust_system_enabled == value) return; __pbn__dust_system_enabled = value; OnPropertyChanged(nameof(dust_system_enabled)); }
+      set { if (__pbn__dust_system_enabled == value) return; __pbn__dust_system_enabled = value; OnPropertyChanged(nameof(dust_system_enabled)); }
     }
     public bool ShouldSerializedust_system_enabled() => __pbn__dust_system_enabled != null;
     public void Resetdust_system_enabled() => __pbn__dust_system_enabled = null;
@@ -450,7 +449,7 @@ namespace EA.Draneto.Persistence
     public bool creature_aging_enabled
     {
       get => __pbn__creature_aging_enabled ?? true;
-      set { if (creature_aging_enabled == value) return; __pbn__creature_aging_enabled = value; OnPropertyChanged(nameof(creature_aging_enabled)); }
+      set { if (__pbn__creature_aging_enabled == value) return; __pbn__creature_aging_enabled = value; OnPropertyChanged(nameof(creature_aging_enabled)); }
     }
     public bool ShouldSerializecreature_aging_enabled() => __pbn__creature_aging_enabled != null;
     public void Resetcreature_aging_enabled() => __pbn__creature_aging_enabled = null;
@@ -461,7 +460,7 @@ namespace EA.Draneto.Persistence
     public bool story_progression_effects_enabled
     {
       get => __pbn__story_progression_effects_enabled ?? true;
-      set { if (story_progression_effects_enabled == value) return; __pbn__story_progression_effects_enabled = value; OnPropertyChanged(nameof(story_progression_effects_enabled)); }
+      set { if (__pbn__story_progression_effects_enabled == value) return; __pbn__story_progression_effects_enabled = value; OnPropertyChanged(nameof(story_progression_effects_enabled)); }
     }
     public bool ShouldSerializestory_progression_effects_enabled() => __pbn__story_progression_effects_enabled != null;
     public void Resetstory_progression_effects_enabled() => __pbn__story_progression_effects_enabled = null;
@@ -472,7 +471,7 @@ namespace EA.Draneto.Persistence
     public bool restrict_npc_werewolves
     {
       get => __pbn__restrict_npc_werewolves ?? false;
-      set { if (restrict_npc_werewolves == value) return; __pbn__restrict_npc_werewolves = value; OnPropertyChanged(nameof(restrict_npc_werewolves)); }
+      set { if (__pbn__restrict_npc_werewolves == value) return; __pbn__restrict_npc_werewolves = value; OnPropertyChanged(nameof(restrict_npc_werewolves)); }
     }
     public bool ShouldSerializerestrict_npc_werewolves() => __pbn__restrict_npc_werewolves != null;
     public void Resetrestrict_npc_werewolves() => __pbn__restrict_npc_werewolves = null;
@@ -483,7 +482,7 @@ namespace EA.Draneto.Persistence
     public bool acne_enabled
     {
       get => __pbn__acne_enabled ?? true;
-      set { if (acne_enabled == value) return; __pbn__acne_enabled = value; OnPropertyChanged(nameof(acne_enabled)); }
+      set { if (__pbn__acne_enabled == value) return; __pbn__acne_enabled = value; OnPropertyChanged(nameof(acne_enabled)); }
     }
     public bool ShouldSerializeacne_enabled() => __pbn__acne_enabled != null;
     public void Resetacne_enabled() => __pbn__acne_enabled = null;
@@ -495,7 +494,7 @@ namespace EA.Draneto.Persistence
     {
       // The fallback is named because it is non-zero. Writing default here would yield TWO_DAY.
       get => __pbn__lunar_cycle_length ?? LunarCycleLength.FULL_LENGTH;
-      set { if (lunar_cycle_length == value) return; __pbn__lunar_cycle_length = value; OnPropertyChanged(nameof(lunar_cycle_length)); }
+      set { if (__pbn__lunar_cycle_length == value) return; __pbn__lunar_cycle_length = value; OnPropertyChanged(nameof(lunar_cycle_length)); }
     }
     public bool ShouldSerializelunar_cycle_length() => __pbn__lunar_cycle_length != null;
     public void Resetlunar_cycle_length() => __pbn__lunar_cycle_length = null;
@@ -508,7 +507,7 @@ namespace EA.Draneto.Persistence
       // The fallback is named because it is non-zero. Writing default here would yield NEW_MOON
       // (0) and read every unset save as locked to a phase.
       get => __pbn__lunar_phase_lock ?? LunarPhaseLocked.NO_LUNAR_PHASE_LOCK;
-      set { if (lunar_phase_lock == value) return; __pbn__lunar_phase_lock = value; OnPropertyChanged(nameof(lunar_phase_lock)); }
+      set { if (__pbn__lunar_phase_lock == value) return; __pbn__lunar_phase_lock = value; OnPropertyChanged(nameof(lunar_phase_lock)); }
     }
     public bool ShouldSerializelunar_phase_lock() => __pbn__lunar_phase_lock != null;
     public void Resetlunar_phase_lock() => __pbn__lunar_phase_lock = null;
@@ -519,7 +518,7 @@ namespace EA.Draneto.Persistence
     public bool disable_lunar_effects
     {
       get => __pbn__disable_lunar_effects ?? false;
-      set { if (disable_lunar_effects == value) return; __pbn__disable_lunar_effects = value; OnPropertyChanged(nameof(disable_lunar_effects)); }
+      set { if (__pbn__disable_lunar_effects == value) return; __pbn__disable_lunar_effects = value; OnPropertyChanged(nameof(disable_lunar_effects)); }
     }
     public bool ShouldSerializedisable_lunar_effects() => __pbn__disable_lunar_effects != null;
     public void Resetdisable_lunar_effects() => __pbn__disable_lunar_effects = null;
@@ -530,7 +529,7 @@ namespace EA.Draneto.Persistence
     public bool npc_relationship_autonomy_enabled
     {
       get => __pbn__npc_relationship_autonomy_enabled ?? true;
-      set { if (npc_relationship_autonomy_enabled == value) return; __pbn__npc_relationship_autonomy_enabled = value; OnPropertyChanged(nameof(npc_relationship_autonomy_enabled)); }
+      set { if (__pbn__npc_relationship_autonomy_enabled == value) return; __pbn__npc_relationship_autonomy_enabled = value; OnPropertyChanged(nameof(npc_relationship_autonomy_enabled)); }
     }
     public bool ShouldSerializenpc_relationship_autonomy_enabled() => __pbn__npc_relationship_autonomy_enabled != null;
     public void Resetnpc_relationship_autonomy_enabled() => __pbn__npc_relationship_autonomy_enabled = null;
@@ -541,7 +540,7 @@ namespace EA.Draneto.Persistence
     public bool self_discovery_enabled
     {
       get => __pbn__self_discovery_enabled ?? true;
-      set { if (self_discovery_enabled == value) return; __pbn__self_discovery_enabled = value; OnPropertyChanged(nameof(self_discovery_enabled)); }
+      set { if (__pbn__self_discovery_enabled == value) return; __pbn__self_discovery_enabled = value; OnPropertyChanged(nameof(self_discovery_enabled)); }
     }
     public bool ShouldSerializeself_discovery_enabled() => __pbn__self_discovery_enabled != null;
     public void Resetself_discovery_enabled() => __pbn__self_discovery_enabled = null;
@@ -552,7 +551,7 @@ namespace EA.Draneto.Persistence
     public bool career_lay_off_enabled
     {
       get => __pbn__career_lay_off_enabled ?? true;
-      set { if (career_lay_off_enabled == value) return; __pbn__career_lay_off_enabled = value; OnPropertyChanged(nameof(career_lay_off_enabled)); }
+      set { if (__pbn__career_lay_off_enabled == value) return; __pbn__career_lay_off_enabled = value; OnPropertyChanged(nameof(career_lay_off_enabled)); }
     }
     public bool ShouldSerializecareer_lay_off_enabled() => __pbn__career_lay_off_enabled != null;
     public void Resetcareer_lay_off_enabled() => __pbn__career_lay_off_enabled = null;
@@ -563,7 +562,7 @@ namespace EA.Draneto.Persistence
     public bool multi_unit_events_enabled
     {
       get => __pbn__multi_unit_events_enabled ?? true;
-      set { if (multi_unit_events_enabled == value) return; __pbn__multi_unit_events_enabled = value; OnPropertyChanged(nameof(multi_unit_events_enabled)); }
+      set { if (__pbn__multi_unit_events_enabled == value) return; __pbn__multi_unit_events_enabled = value; OnPropertyChanged(nameof(multi_unit_events_enabled)); }
     }
     public bool ShouldSerializemulti_unit_events_enabled() => __pbn__multi_unit_events_enabled != null;
     public void Resetmulti_unit_events_enabled() => __pbn__multi_unit_events_enabled = null;
@@ -576,7 +575,7 @@ namespace EA.Draneto.Persistence
       // False when unset, like reset_lessons. Assigning true stores the value and writes it on the
       // next save until Reset is called.
       get => __pbn__reset_pivotal_moments ?? false;
-      set { if (reset_pivotal_moments == value) return; __pbn__reset_pivotal_moments = value; OnPropertyChanged(nameof(reset_pivotal_moments)); }
+      set { if (__pbn__reset_pivotal_moments == value) return; __pbn__reset_pivotal_moments = value; OnPropertyChanged(nameof(reset_pivotal_moments)); }
     }
     public bool ShouldSerializereset_pivotal_moments() => __pbn__reset_pivotal_moments != null;
     public void Resetreset_pivotal_moments() => __pbn__reset_pivotal_moments = null;
@@ -587,7 +586,7 @@ namespace EA.Draneto.Persistence
     public bool pivotal_moments_enabled
     {
       get => __pbn__pivotal_moments_enabled ?? true;
-      set { if (pivotal_moments_enabled == value) return; __pbn__pivotal_moments_enabled = value; OnPropertyChanged(nameof(pivotal_moments_enabled)); }
+      set { if (__pbn__pivotal_moments_enabled == value) return; __pbn__pivotal_moments_enabled = value; OnPropertyChanged(nameof(pivotal_moments_enabled)); }
     }
     public bool ShouldSerializepivotal_moments_enabled() => __pbn__pivotal_moments_enabled != null;
     public void Resetpivotal_moments_enabled() => __pbn__pivotal_moments_enabled = null;
@@ -598,7 +597,7 @@ namespace EA.Draneto.Persistence
     public bool matchmaking_gallery_sims_enabled
     {
       get => __pbn__matchmaking_gallery_sims_enabled ?? true;
-      set { if (matchmaking_gallery_sims_enabled == value) return; __pbn__matchmaking_gallery_sims_enabled = value; OnPropertyChanged(nameof(matchmaking_gallery_sims_enabled)); }
+      set { if (__pbn__matchmaking_gallery_sims_enabled == value) return; __pbn__matchmaking_gallery_sims_enabled = value; OnPropertyChanged(nameof(matchmaking_gallery_sims_enabled)); }
     }
     public bool ShouldSerializematchmaking_gallery_sims_enabled() => __pbn__matchmaking_gallery_sims_enabled != null;
     public void Resetmatchmaking_gallery_sims_enabled() => __pbn__matchmaking_gallery_sims_enabled = null;
@@ -609,7 +608,7 @@ namespace EA.Draneto.Persistence
     public bool matchmaking_occult_sims_enabled
     {
       get => __pbn__matchmaking_occult_sims_enabled ?? true;
-      set { if (matchmaking_occult_sims_enabled == value) return; __pbn__matchmaking_occult_sims_enabled = value; OnPropertyChanged(nameof(matchmaking_occult_sims_enabled)); }
+      set { if (__pbn__matchmaking_occult_sims_enabled == value) return; __pbn__matchmaking_occult_sims_enabled = value; OnPropertyChanged(nameof(matchmaking_occult_sims_enabled)); }
     }
     public bool ShouldSerializematchmaking_occult_sims_enabled() => __pbn__matchmaking_occult_sims_enabled != null;
     public void Resetmatchmaking_occult_sims_enabled() => __pbn__matchmaking_occult_sims_enabled = null;
@@ -624,7 +623,7 @@ namespace EA.Draneto.Persistence
     public bool matchmaking_gallery_sims_favorites_only_enabled
     {
       get => __pbn__matchmaking_gallery_sims_favorites_only_enabled ?? false;
-      set { if (matchmaking_gallery_sims_favorites_only_enabled == value) return; __pbn__matchmaking_gallery_sims_favorites_only_enabled = value; OnPropertyChanged(nameof(matchmaking_gallery_sims_favorites_only_enabled)); }
+      set { if (__pbn__matchmaking_gallery_sims_favorites_only_enabled == value) return; __pbn__matchmaking_gallery_sims_favorites_only_enabled = value; OnPropertyChanged(nameof(matchmaking_gallery_sims_favorites_only_enabled)); }
     }
     public bool ShouldSerializematchmaking_gallery_sims_favorites_only_enabled() => __pbn__matchmaking_gallery_sims_favorites_only_enabled != null;
     public void Resetmatchmaking_gallery_sims_favorites_only_enabled() => __pbn__matchmaking_gallery_sims_favorites_only_enabled = null;
@@ -638,7 +637,7 @@ namespace EA.Draneto.Persistence
     public bool npc_autonomy_friendly_enabled
     {
       get => __pbn__npc_autonomy_friendly_enabled ?? true;
-      set { if (npc_autonomy_friendly_enabled == value) return; __pbn__npc_autonomy_friendly_enabled = value; OnPropertyChanged(nameof(npc_autonomy_friendly_enabled)); }
+      set { if (__pbn__npc_autonomy_friendly_enabled == value) return; __pbn__npc_autonomy_friendly_enabled = value; OnPropertyChanged(nameof(npc_autonomy_friendly_enabled)); }
     }
     public bool ShouldSerializenpc_autonomy_friendly_enabled() => __pbn__npc_autonomy_friendly_enabled != null;
     public void Resetnpc_autonomy_friendly_enabled() => __pbn__npc_autonomy_friendly_enabled = null;
@@ -649,7 +648,7 @@ namespace EA.Draneto.Persistence
     public bool npc_autonomy_romantic_enabled
     {
       get => __pbn__npc_autonomy_romantic_enabled ?? true;
-      set { if (npc_autonomy_romantic_enabled == value) return; __pbn__npc_autonomy_romantic_enabled = value; OnPropertyChanged(nameof(npc_autonomy_romantic_enabled)); }
+      set { if (__pbn__npc_autonomy_romantic_enabled == value) return; __pbn__npc_autonomy_romantic_enabled = value; OnPropertyChanged(nameof(npc_autonomy_romantic_enabled)); }
     }
     public bool ShouldSerializenpc_autonomy_romantic_enabled() => __pbn__npc_autonomy_romantic_enabled != null;
     public void Resetnpc_autonomy_romantic_enabled() => __pbn__npc_autonomy_romantic_enabled = null;
@@ -660,7 +659,7 @@ namespace EA.Draneto.Persistence
     public bool npc_autonomy_breakups_enabled
     {
       get => __pbn__npc_autonomy_breakups_enabled ?? true;
-      set { if (npc_autonomy_breakups_enabled == value) return; __pbn__npc_autonomy_breakups_enabled = value; OnPropertyChanged(nameof(npc_autonomy_breakups_enabled)); }
+      set { if (__pbn__npc_autonomy_breakups_enabled == value) return; __pbn__npc_autonomy_breakups_enabled = value; OnPropertyChanged(nameof(npc_autonomy_breakups_enabled)); }
     }
     public bool ShouldSerializenpc_autonomy_breakups_enabled() => __pbn__npc_autonomy_breakups_enabled != null;
     public void Resetnpc_autonomy_breakups_enabled() => __pbn__npc_autonomy_breakups_enabled = null;
@@ -671,7 +670,7 @@ namespace EA.Draneto.Persistence
     public bool automatic_death_inventory_handling_enabled
     {
       get => __pbn__automatic_death_inventory_handling_enabled ?? false;
-      set { if (automatic_death_inventory_handling_enabled == value) return; __pbn__automatic_death_inventory_handling_enabled = value; OnPropertyChanged(nameof(automatic_death_inventory_handling_enabled)); }
+      set { if (__pbn__automatic_death_inventory_handling_enabled == value) return; __pbn__automatic_death_inventory_handling_enabled = value; OnPropertyChanged(nameof(automatic_death_inventory_handling_enabled)); }
     }
     public bool ShouldSerializeautomatic_death_inventory_handling_enabled() => __pbn__automatic_death_inventory_handling_enabled != null;
     public void Resetautomatic_death_inventory_handling_enabled() => __pbn__automatic_death_inventory_handling_enabled = null;
@@ -682,7 +681,7 @@ namespace EA.Draneto.Persistence
     public bool heirloom_objects_enabled
     {
       get => __pbn__heirloom_objects_enabled ?? true;
-      set { if (heirloom_objects_enabled == value) return; __pbn__heirloom_objects_enabled = value; OnPropertyChanged(nameof(heirloom_objects_enabled)); }
+      set { if (__pbn__heirloom_objects_enabled == value) return; __pbn__heirloom_objects_enabled = value; OnPropertyChanged(nameof(heirloom_objects_enabled)); }
     }
     public bool ShouldSerializeheirloom_objects_enabled() => __pbn__heirloom_objects_enabled != null;
     public void Resetheirloom_objects_enabled() => __pbn__heirloom_objects_enabled = null;
@@ -693,7 +692,7 @@ namespace EA.Draneto.Persistence
     public bool small_business_events_enabled
     {
       get => __pbn__small_business_events_enabled ?? true;
-      set { if (small_business_events_enabled == value) return; __pbn__small_business_events_enabled = value; OnPropertyChanged(nameof(small_business_events_enabled)); }
+      set { if (__pbn__small_business_events_enabled == value) return; __pbn__small_business_events_enabled = value; OnPropertyChanged(nameof(small_business_events_enabled)); }
     }
     public bool ShouldSerializesmall_business_events_enabled() => __pbn__small_business_events_enabled != null;
     public void Resetsmall_business_events_enabled() => __pbn__small_business_events_enabled = null;
@@ -709,7 +708,7 @@ namespace EA.Draneto.Persistence
     public bool burglar_enabled
     {
       get => __pbn__burglar_enabled ?? true;
-      set { if (burglar_enabled == value) return; __pbn__burglar_enabled = value; OnPropertyChanged(nameof(burglar_enabled)); }
+      set { if (__pbn__burglar_enabled == value) return; __pbn__burglar_enabled = value; OnPropertyChanged(nameof(burglar_enabled)); }
     }
     public bool ShouldSerializeburglar_enabled() => __pbn__burglar_enabled != null;
     public void Resetburglar_enabled() => __pbn__burglar_enabled = null;

@@ -38,8 +38,8 @@ namespace EA.Draneto.Persistence
             set
             {
                 // Setting the same value again is a no-op with no change event. Assigning 0 to an
-                // unset field is also ignored, so it stays unset and is not serialized.
-                if (scenario_guid == value)
+                // unset field stores it, so it is serialized.
+                if (__pbn__scenario_guid == value)
                     return;
                 __pbn__scenario_guid = value;
                 this.OnPropertyChanged("scenario_guid");
@@ -73,7 +73,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__sim_time_lapsed ?? default(ulong); }
             set
             {
-                if (sim_time_lapsed == value)
+                if (__pbn__sim_time_lapsed == value)
                     return;
                 __pbn__sim_time_lapsed = value;
                 this.OnPropertyChanged("sim_time_lapsed");
@@ -89,7 +89,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__active_phase_guid ?? default(ulong); }
             set
             {
-                if (active_phase_guid == value)
+                if (__pbn__active_phase_guid == value)
                     return;
                 __pbn__active_phase_guid = value;
                 this.OnPropertyChanged("active_phase_guid");

@@ -21,7 +21,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__goal_guid64 ?? default(ulong); }
                 set
                 {
-                    if (goal_guid64 == value)
+                    if (__pbn__goal_guid64 == value)
                         return;
                     __pbn__goal_guid64 = value;
                     this.OnPropertyChanged("goal_guid64");
@@ -34,12 +34,12 @@ namespace EA.Draneto.Persistence
             [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"completion_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             public ulong completion_time
             {
-                // Setting 0 before any other value is ignored, so a completion at time 0 is not
-                // recorded and is not written.
+                // Setting 0 while unset stores it, so a completion at time 0 is recorded and
+                // written.
                 get { return __pbn__completion_time ?? default(ulong); }
                 set
                 {
-                    if (completion_time == value)
+                    if (__pbn__completion_time == value)
                         return;
                     __pbn__completion_time = value;
                     this.OnPropertyChanged("completion_time");

@@ -22,7 +22,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__sequence_index ?? default(ulong); }
                 set
                 {
-                    if (sequence_index == value)
+                    if (__pbn__sequence_index == value)
                         return;
                     __pbn__sequence_index = value;
                     this.OnPropertyChanged("sequence_index");
@@ -52,13 +52,12 @@ namespace EA.Draneto.Persistence
             [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"is_mandatory", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             public bool is_mandatory
             {
-                // An unset flag reads as false. Assigning false while unset is ignored by the
-                // equality check, so false is never written unless the field was already set to
-                // true.
+                // An unset flag reads as false. Assigning false while unset stores it, so false is
+                // written.
                 get { return __pbn__is_mandatory ?? default(bool); }
                 set
                 {
-                    if (is_mandatory == value)
+                    if (__pbn__is_mandatory == value)
                         return;
                     __pbn__is_mandatory = value;
                     this.OnPropertyChanged("is_mandatory");

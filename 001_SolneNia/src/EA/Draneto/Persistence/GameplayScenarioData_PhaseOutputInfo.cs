@@ -20,7 +20,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__phase_guid64 ?? default(ulong); }
                 set
                 {
-                    if (phase_guid64 == value)
+                    if (__pbn__phase_guid64 == value)
                         return;
                     __pbn__phase_guid64 = value;
                     this.OnPropertyChanged("phase_guid64");
@@ -40,7 +40,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__output_key ?? default(long); }
                 set
                 {
-                    if (output_key == value)
+                    if (__pbn__output_key == value)
                         return;
                     __pbn__output_key = value;
                     this.OnPropertyChanged("output_key");
@@ -81,7 +81,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__output_time ?? default(ulong); }
                 set
                 {
-                    if (output_time == value)
+                    if (__pbn__output_time == value)
                         return;
                     __pbn__output_time = value;
                     this.OnPropertyChanged("output_time");

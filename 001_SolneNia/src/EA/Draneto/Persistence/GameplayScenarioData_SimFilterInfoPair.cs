@@ -18,11 +18,11 @@ namespace EA.Draneto.Persistence
             public ulong sim_filter_id
             {
                 // An id of 0 is returned both when the field is unset and when 0 was stored.
-                // Setting 0 on an unset field leaves it unset and omits it from the output.
+                // Setting 0 on an unset field stores it, so it is in the output.
                 get { return __pbn__sim_filter_id ?? default(ulong); }
                 set
                 {
-                    if (sim_filter_id == value)
+                    if (__pbn__sim_filter_id == value)
                         return;
                     __pbn__sim_filter_id = value;
                     this.OnPropertyChanged("sim_filter_id");
@@ -41,7 +41,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__sim_info_id ?? default(ulong); }
                 set
                 {
-                    if (sim_info_id == value)
+                    if (__pbn__sim_info_id == value)
                         return;
                     __pbn__sim_info_id = value;
                     this.OnPropertyChanged("sim_info_id");

@@ -21,7 +21,7 @@ namespace EA.Draneto.Persistence
                 get { return __pbn__phase_guid64 ?? default(ulong); }
                 set
                 {
-                    if (phase_guid64 == value)
+                    if (__pbn__phase_guid64 == value)
                         return;
                     __pbn__phase_guid64 = value;
                     this.OnPropertyChanged("phase_guid64");
@@ -34,12 +34,12 @@ namespace EA.Draneto.Persistence
             [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"termination_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             public ulong termination_time
             {
-                // Setting 0 before any other value is ignored, so a termination at time 0 is not
-                // recorded and is not written.
+                // Setting 0 while unset stores it, so a termination at time 0 is recorded and
+                // written.
                 get { return __pbn__termination_time ?? default(ulong); }
                 set
                 {
-                    if (termination_time == value)
+                    if (__pbn__termination_time == value)
                         return;
                     __pbn__termination_time = value;
                     this.OnPropertyChanged("termination_time");

@@ -36,10 +36,10 @@ namespace EA.Draneto.Persistence
 		public uint num_beds
 		{
 			get { return __pbn__num_beds ?? default(uint); }
-			// The early return compares against the getter, which yields 0 when unset. Assigning 0
-			// to an unset field therefore leaves it unset and unwritten. Use Reset to clear a
-			// value already stored.
-			set { if (num_beds == value) return; __pbn__num_beds = value; OnPropertyChanged(nameof(num_beds)); }
+			// The early return compares the backing field, not the getter that yields 0 when unset.
+			// Assigning 0 to an unset field therefore stores it, so it is written. Use Reset to
+			// clear a value already stored.
+			set { if (__pbn__num_beds == value) return; __pbn__num_beds = value; OnPropertyChanged(nameof(num_beds)); }
 		}
 		public bool ShouldSerializenum_beds() => __pbn__num_beds != null;
 		public void Resetnum_beds() => __pbn__num_beds = null;
@@ -50,7 +50,7 @@ namespace EA.Draneto.Persistence
 		public bool double_bed_exist
 		{
 			get { return __pbn__double_bed_exist ?? default(bool); }
-			set { if (double_bed_exist == value) return; __pbn__double_bed_exist = value; OnPropertyChanged(nameof(double_bed_exist)); }
+			set { if (__pbn__double_bed_exist == value) return; __pbn__double_bed_exist = value; OnPropertyChanged(nameof(double_bed_exist)); }
 		}
 		public bool ShouldSerializedouble_bed_exist() => __pbn__double_bed_exist != null;
 		public void Resetdouble_bed_exist() => __pbn__double_bed_exist = null;
@@ -61,7 +61,7 @@ namespace EA.Draneto.Persistence
 		public bool kid_bed_exist
 		{
 			get { return __pbn__kid_bed_exist ?? default(bool); }
-			set { if (kid_bed_exist == value) return; __pbn__kid_bed_exist = value; OnPropertyChanged(nameof(kid_bed_exist)); }
+			set { if (__pbn__kid_bed_exist == value) return; __pbn__kid_bed_exist = value; OnPropertyChanged(nameof(kid_bed_exist)); }
 		}
 		public bool ShouldSerializekid_bed_exist() => __pbn__kid_bed_exist != null;
 		public void Resetkid_bed_exist() => __pbn__kid_bed_exist = null;
@@ -72,7 +72,7 @@ namespace EA.Draneto.Persistence
 		public uint alternative_sleeping_spots
 		{
 			get { return __pbn__alternative_sleeping_spots ?? default(uint); }
-			set { if (alternative_sleeping_spots == value) return; __pbn__alternative_sleeping_spots = value; OnPropertyChanged(nameof(alternative_sleeping_spots)); }
+			set { if (__pbn__alternative_sleeping_spots == value) return; __pbn__alternative_sleeping_spots = value; OnPropertyChanged(nameof(alternative_sleeping_spots)); }
 		}
 		public bool ShouldSerializealternative_sleeping_spots() => __pbn__alternative_sleeping_spots != null;
 		public void Resetalternative_sleeping_spots() => __pbn__alternative_sleeping_spots = null;
@@ -83,7 +83,7 @@ namespace EA.Draneto.Persistence
 		public uint university_roommate_beds
 		{
 			get { return __pbn__university_roommate_beds ?? default(uint); }
-			set { if (university_roommate_beds == value) return; __pbn__university_roommate_beds = value; OnPropertyChanged(nameof(university_roommate_beds)); }
+			set { if (__pbn__university_roommate_beds == value) return; __pbn__university_roommate_beds = value; OnPropertyChanged(nameof(university_roommate_beds)); }
 		}
 		public bool ShouldSerializeuniversity_roommate_beds() => __pbn__university_roommate_beds != null;
 		public void Resetuniversity_roommate_beds() => __pbn__university_roommate_beds = null;
@@ -109,7 +109,7 @@ namespace EA.Draneto.Persistence
 		public ulong game_time
 		{
 			get { return __pbn__game_time ?? default(ulong); }
-			set { if (game_time == value) return; __pbn__game_time = value; OnPropertyChanged(nameof(game_time)); }
+			set { if (__pbn__game_time == value) return; __pbn__game_time = value; OnPropertyChanged(nameof(game_time)); }
 		}
 		public bool ShouldSerializegame_time() => __pbn__game_time != null;
 		public void Resetgame_time() => __pbn__game_time = null;
@@ -120,7 +120,7 @@ namespace EA.Draneto.Persistence
 		public uint clock_speed_mode
 		{
 			get { return __pbn__clock_speed_mode ?? default(uint); }
-			set { if (clock_speed_mode == value) return; __pbn__clock_speed_mode = value; OnPropertyChanged(nameof(clock_speed_mode)); }
+			set { if (__pbn__clock_speed_mode == value) return; __pbn__clock_speed_mode = value; OnPropertyChanged(nameof(clock_speed_mode)); }
 		}
 		public bool ShouldSerializeclock_speed_mode() => __pbn__clock_speed_mode != null;
 		public void Resetclock_speed_mode() => __pbn__clock_speed_mode = null;
@@ -157,7 +157,7 @@ namespace EA.Draneto.Persistence
 		public ulong active_household_id_on_save
 		{
 			get { return __pbn__active_household_id_on_save ?? default(ulong); }
-			set { if (active_household_id_on_save == value) return; __pbn__active_household_id_on_save = value; OnPropertyChanged(nameof(active_household_id_on_save)); }
+			set { if (__pbn__active_household_id_on_save == value) return; __pbn__active_household_id_on_save = value; OnPropertyChanged(nameof(active_household_id_on_save)); }
 		}
 		public bool ShouldSerializeactive_household_id_on_save() => __pbn__active_household_id_on_save != null;
 		public void Resetactive_household_id_on_save() => __pbn__active_household_id_on_save = null;
@@ -168,7 +168,7 @@ namespace EA.Draneto.Persistence
 		public ulong lot_owner_household_id_on_save
 		{
 			get { return __pbn__lot_owner_household_id_on_save ?? default(ulong); }
-			set { if (lot_owner_household_id_on_save == value) return; __pbn__lot_owner_household_id_on_save = value; OnPropertyChanged(nameof(lot_owner_household_id_on_save)); }
+			set { if (__pbn__lot_owner_household_id_on_save == value) return; __pbn__lot_owner_household_id_on_save = value; OnPropertyChanged(nameof(lot_owner_household_id_on_save)); }
 		}
 		public bool ShouldSerializelot_owner_household_id_on_save() => __pbn__lot_owner_household_id_on_save != null;
 		public void Resetlot_owner_household_id_on_save() => __pbn__lot_owner_household_id_on_save = null;
@@ -179,7 +179,7 @@ namespace EA.Draneto.Persistence
 		public ulong venue_type_id_on_save
 		{
 			get { return __pbn__venue_type_id_on_save ?? default(ulong); }
-			set { if (venue_type_id_on_save == value) return; __pbn__venue_type_id_on_save = value; OnPropertyChanged(nameof(venue_type_id_on_save)); }
+			set { if (__pbn__venue_type_id_on_save == value) return; __pbn__venue_type_id_on_save = value; OnPropertyChanged(nameof(venue_type_id_on_save)); }
 		}
 		public bool ShouldSerializevenue_type_id_on_save() => __pbn__venue_type_id_on_save != null;
 		public void Resetvenue_type_id_on_save() => __pbn__venue_type_id_on_save = null;
@@ -239,7 +239,7 @@ namespace EA.Draneto.Persistence
 		public ulong active_travel_group_id_on_save
 		{
 			get { return __pbn__active_travel_group_id_on_save ?? default(ulong); }
-			set { if (active_travel_group_id_on_save == value) return; __pbn__active_travel_group_id_on_save = value; OnPropertyChanged(nameof(active_travel_group_id_on_save)); }
+			set { if (__pbn__active_travel_group_id_on_save == value) return; __pbn__active_travel_group_id_on_save = value; OnPropertyChanged(nameof(active_travel_group_id_on_save)); }
 		}
 		public bool ShouldSerializeactive_travel_group_id_on_save() => __pbn__active_travel_group_id_on_save != null;
 		public void Resetactive_travel_group_id_on_save() => __pbn__active_travel_group_id_on_save = null;
@@ -265,7 +265,7 @@ namespace EA.Draneto.Persistence
 
 		/// <summary>
 		/// An unset value reads as -1, matching DefaultValue. As with the other optional fields,
-		/// assigning -1 while unset returns early, so nothing is stored or written.
+		/// assigning -1 while unset stores it, so it is written.
 		/// </summary>
 		private int? __pbn__curfew_setting;
 		[DefaultValue(-1)]
@@ -273,7 +273,7 @@ namespace EA.Draneto.Persistence
 		public int curfew_setting
 		{
 			get { return __pbn__curfew_setting ?? (-1); }
-			set { if (curfew_setting == value) return; __pbn__curfew_setting = value; OnPropertyChanged(nameof(curfew_setting)); }
+			set { if (__pbn__curfew_setting == value) return; __pbn__curfew_setting = value; OnPropertyChanged(nameof(curfew_setting)); }
 		}
 		public bool ShouldSerializecurfew_setting() => __pbn__curfew_setting != null;
 		public void Resetcurfew_setting() => __pbn__curfew_setting = null;

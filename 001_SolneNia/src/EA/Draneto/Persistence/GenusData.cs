@@ -15,8 +15,8 @@ public class GenusData : BRADATOProtoBuf, IExtensible
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
     /// <summary>
-    /// Each field stays null until assigned a non-zero value. The getter reports 0 for null, so 0
-    /// and absent look the same.
+    /// Each field stays null until assigned. The getter reports 0 for null, so 0 and absent look
+    /// the same.
     /// </summary>
     private uint? __pbn__gender;
 
@@ -26,8 +26,8 @@ public class GenusData : BRADATOProtoBuf, IExtensible
         get { return __pbn__gender.GetValueOrDefault(); }
         set
         {
-            // Assigning 0 while unset returns here, so the field is still omitted on write.
-            if (gender == value) return;
+            // Assigning 0 while unset stores it, so the field is written.
+            if (__pbn__gender == value) return;
             __pbn__gender = value;
             OnPropertyChanged(nameof(gender));
         }
@@ -46,7 +46,7 @@ public class GenusData : BRADATOProtoBuf, IExtensible
         get { return __pbn__age.GetValueOrDefault(); }
         set
         {
-            if (age == value) return;
+            if (__pbn__age == value) return;
             __pbn__age = value;
             OnPropertyChanged(nameof(age));
         }
@@ -62,7 +62,7 @@ public class GenusData : BRADATOProtoBuf, IExtensible
         get { return __pbn__extended_species.GetValueOrDefault(); }
         set
         {
-            if (extended_species == value) return;
+            if (__pbn__extended_species == value) return;
             __pbn__extended_species = value;
             OnPropertyChanged(nameof(extended_species));
         }
@@ -78,7 +78,7 @@ public class GenusData : BRADATOProtoBuf, IExtensible
         get { return __pbn__occult_type.GetValueOrDefault(); }
         set
         {
-            if (occult_type == value) return;
+            if (__pbn__occult_type == value) return;
             __pbn__occult_type = value;
             OnPropertyChanged(nameof(occult_type));
         }

@@ -42,11 +42,11 @@ namespace EA.Draneto.Persistence
         public int tile_count
         {
             // An unset count reads as 0, yet stays unwritten on save until something assigns it.
-            // Assigning 0 while unset writes nothing and sends no change notice.
+            // Assigning 0 while unset stores it and sends a change notice.
             get { return __pbn__tile_count ?? 0; }
             set
             {
-                if (tile_count == value)
+                if (__pbn__tile_count == value)
                     return;
 
                 __pbn__tile_count = value;

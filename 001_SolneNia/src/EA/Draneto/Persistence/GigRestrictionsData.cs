@@ -57,7 +57,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__level_limit ?? 0; }
             set
             {
-                if (level_limit == value)
+                if (__pbn__level_limit == value)
                     return;
 
                 __pbn__level_limit = value;
@@ -80,7 +80,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__tile_limit ?? -1; }
             set
             {
-                if (tile_limit == value)
+                if (__pbn__tile_limit == value)
                     return;
 
                 __pbn__tile_limit = value;

@@ -64,7 +64,7 @@ namespace EA.Draneto.Persistence
 		public bool time_off_for_work
 		{
 			get { return __pbn__time_off_for_work ?? default(bool); }
-			set { if (time_off_for_work == value) return; __pbn__time_off_for_work = value; OnPropertyChanged(nameof(time_off_for_work)); }
+			set { if (__pbn__time_off_for_work == value) return; __pbn__time_off_for_work = value; OnPropertyChanged(nameof(time_off_for_work)); }
 		}
 		public bool ShouldSerializetime_off_for_work() => __pbn__time_off_for_work != null;
 		public void Resettime_off_for_work() => __pbn__time_off_for_work = null;
@@ -75,7 +75,7 @@ namespace EA.Draneto.Persistence
 		public bool time_off_for_school
 		{
 			get { return __pbn__time_off_for_school ?? default(bool); }
-			set { if (time_off_for_school == value) return; __pbn__time_off_for_school = value; OnPropertyChanged(nameof(time_off_for_school)); }
+			set { if (__pbn__time_off_for_school == value) return; __pbn__time_off_for_school = value; OnPropertyChanged(nameof(time_off_for_school)); }
 		}
 		public bool ShouldSerializetime_off_for_school() => __pbn__time_off_for_school != null;
 		public void Resettime_off_for_school() => __pbn__time_off_for_school = null;
@@ -99,7 +99,7 @@ namespace EA.Draneto.Persistence
 		public ulong lot_decoration_preset
 		{
 			get { return __pbn__lot_decoration_preset ?? default(ulong); }
-			set { if (lot_decoration_preset == value) return; __pbn__lot_decoration_preset = value; OnPropertyChanged(nameof(lot_decoration_preset)); }
+			set { if (__pbn__lot_decoration_preset == value) return; __pbn__lot_decoration_preset = value; OnPropertyChanged(nameof(lot_decoration_preset)); }
 		}
 		public bool ShouldSerializelot_decoration_preset() => __pbn__lot_decoration_preset != null;
 		public void Resetlot_decoration_preset() => __pbn__lot_decoration_preset = null;

@@ -119,12 +119,12 @@ public class HouseholdAccountPair : BRADATOProtoBuf, IExtensible
 	{
 		get
 		{
-			// Unset reads as false. Assigning false while unset leaves it unset and unwritten.
+			// Unset reads as false. Assigning false while unset stores it, so it is written.
 			return __pbn__is_npc.GetValueOrDefault();
 		}
 		set
 		{
-			if (is_npc != value)
+			if (__pbn__is_npc != value)
 			{
 				__pbn__is_npc = value;
 				OnPropertyChanged("is_npc");

@@ -105,9 +105,10 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			// The setter compares against the getter, which turns unset into 0. Assigning 0 to an
-			// unset field leaves it unset, raises no notification and keeps it out of the output.
-			if (account_id != value)
+			// The setter compares the backing field, not the getter that turns unset into 0.
+			// Assigning 0 to an unset field stores it, raises a notification and puts it in the
+			// output.
+			if (__pbn__account_id != value)
 			{
 				__pbn__account_id = value;
 				OnPropertyChanged("account_id");
@@ -188,7 +189,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (home_zone != value)
+			if (__pbn__home_zone != value)
 			{
 				__pbn__home_zone = value;
 				OnPropertyChanged("home_zone");
@@ -219,7 +220,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (money != value)
+			if (__pbn__money != value)
 			{
 				__pbn__money = value;
 				OnPropertyChanged("money");
@@ -267,7 +268,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (last_played_sim_id != value)
+			if (__pbn__last_played_sim_id != value)
 			{
 				__pbn__last_played_sim_id = value;
 				OnPropertyChanged("last_played_sim_id");
@@ -294,7 +295,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (creation_time != value)
+			if (__pbn__creation_time != value)
 			{
 				__pbn__creation_time = value;
 				OnPropertyChanged("creation_time");
@@ -355,7 +356,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (instanced_object_count != value)
+			if (__pbn__instanced_object_count != value)
 			{
 				__pbn__instanced_object_count = value;
 				OnPropertyChanged("instanced_object_count");
@@ -382,7 +383,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (revision != value)
+			if (__pbn__revision != value)
 			{
 				__pbn__revision = value;
 				OnPropertyChanged("revision");
@@ -475,7 +476,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (last_modified_time != value)
+			if (__pbn__last_modified_time != value)
 			{
 				__pbn__last_modified_time = value;
 				OnPropertyChanged("last_modified_time");
@@ -502,7 +503,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (creator_id != value)
+			if (__pbn__creator_id != value)
 			{
 				__pbn__creator_id = value;
 				OnPropertyChanged("creator_id");
@@ -587,7 +588,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (modifier_id != value)
+			if (__pbn__modifier_id != value)
 			{
 				__pbn__modifier_id = value;
 				OnPropertyChanged("modifier_id");
@@ -659,7 +660,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (hidden != value)
+			if (__pbn__hidden != value)
 			{
 				__pbn__hidden = value;
 				OnPropertyChanged("hidden");
@@ -686,7 +687,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (cheats_enabled != value)
+			if (__pbn__cheats_enabled != value)
 			{
 				__pbn__cheats_enabled = value;
 				OnPropertyChanged("cheats_enabled");
@@ -713,7 +714,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (needs_welcome_wagon != value)
+			if (__pbn__needs_welcome_wagon != value)
 			{
 				__pbn__needs_welcome_wagon = value;
 				OnPropertyChanged("needs_welcome_wagon");
@@ -740,7 +741,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (premade_household_id != value)
+			if (__pbn__premade_household_id != value)
 			{
 				__pbn__premade_household_id = value;
 				OnPropertyChanged("premade_household_id");
@@ -788,7 +789,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (is_unplayed != value)
+			if (__pbn__is_unplayed != value)
 			{
 				__pbn__is_unplayed = value;
 				OnPropertyChanged("is_unplayed");
@@ -815,7 +816,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (is_player != value)
+			if (__pbn__is_player != value)
 			{
 				__pbn__is_player = value;
 				OnPropertyChanged("is_player");
@@ -842,7 +843,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (premade_household_template_id != value)
+			if (__pbn__premade_household_template_id != value)
 			{
 				__pbn__premade_household_template_id = value;
 				OnPropertyChanged("premade_household_template_id");
@@ -903,7 +904,7 @@ public class HouseholdData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (dependent != value)
+			if (__pbn__dependent != value)
 			{
 				__pbn__dependent = value;
 				OnPropertyChanged("dependent");

@@ -122,8 +122,8 @@ namespace EA.Draneto.Persistence
         }
 
         /// <summary>
-        /// The getter yields 0 when unset, so assigning 0 to an unset amount stores nothing and it
-        /// stays absent.
+        /// The getter yields 0 when unset; assigning 0 to an unset amount stores it, so it is
+        /// present.
         /// </summary>
         [ProtoMember(7)]
         public uint simoleon_amount
@@ -134,7 +134,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (simoleon_amount != value)
+                if (_simoleonAmount != value)
                 {
                     _simoleonAmount = value;
                     OnPropertyChanged("simoleon_amount");

@@ -17,9 +17,9 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__timestamp ?? default; }
             set {
-                // Zero assigned to an unset timestamp is ignored and stays omitted; call
-                // Resettimestamp to drop a value already set.
-                if (timestamp == value) return;
+                // Zero assigned to an unset timestamp is stored and written; call Resettimestamp to
+                // drop a value already set.
+                if (__pbn__timestamp == value) return;
                 __pbn__timestamp = value;
                 OnPropertyChanged(nameof(timestamp));
             }
@@ -37,7 +37,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__state_value_name_hash ?? default; }
             set {
-                if (state_value_name_hash == value) return;
+                if (__pbn__state_value_name_hash == value) return;
                 __pbn__state_value_name_hash = value;
                 OnPropertyChanged(nameof(state_value_name_hash));
             }

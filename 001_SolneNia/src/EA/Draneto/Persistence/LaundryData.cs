@@ -18,8 +18,8 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__last_unload_time ?? default; }
             set {
-                // Setting zero while unset leaves the field absent, so it is not written.
-                if (last_unload_time == value) return;
+                // Setting zero while unset stores it, so it is written.
+                if (__pbn__last_unload_time == value) return;
                 __pbn__last_unload_time = value;
                 OnPropertyChanged(nameof(last_unload_time));
             }

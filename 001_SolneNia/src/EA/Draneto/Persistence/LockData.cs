@@ -79,10 +79,9 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			// The check compares against the getter. Assigning 0 to an unset field therefore
-			// neither sets it nor raises a change, and it stays absent from the output. Any other
-			// value marks it set.
-			if (lock_type != value)
+			// The check compares the backing field. Assigning 0 to an unset field therefore sets it
+			// and raises a change, as any other value does.
+			if (__pbn__lock_type != value)
 			{
 				__pbn__lock_type = value;
 				OnPropertyChanged("lock_type");
@@ -116,7 +115,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (priority != value)
+			if (__pbn__priority != value)
 			{
 				__pbn__priority = value;
 				OnPropertyChanged("priority");
@@ -143,7 +142,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (sides != value)
+			if (__pbn__sides != value)
 			{
 				__pbn__sides = value;
 				OnPropertyChanged("sides");
@@ -162,8 +161,8 @@ public class LockData : BRADATOProtoBuf, IExtensible
 	}
 
 	/// <summary>
-	/// An unset field reads as false. Assigning false to an unset field leaves it unset, as with
-	/// the numeric fields.
+	/// An unset field reads as false. Assigning false to an unset field stores it, as with the
+	/// numeric fields.
 	/// </summary>
 	[ProtoMember(4)]
 	public bool except_actor
@@ -174,7 +173,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (except_actor != value)
+			if (__pbn__except_actor != value)
 			{
 				__pbn__except_actor = value;
 				OnPropertyChanged("except_actor");
@@ -201,7 +200,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (except_household != value)
+			if (__pbn__except_household != value)
 			{
 				__pbn__except_household = value;
 				OnPropertyChanged("except_household");
@@ -250,7 +249,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (participant_enum != value)
+			if (__pbn__participant_enum != value)
 			{
 				__pbn__participant_enum = value;
 				OnPropertyChanged("participant_enum");
@@ -311,7 +310,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (negate != value)
+			if (__pbn__negate != value)
 			{
 				__pbn__negate = value;
 				OnPropertyChanged("negate");
@@ -338,7 +337,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (except_retail_employee != value)
+			if (__pbn__except_retail_employee != value)
 			{
 				__pbn__except_retail_employee = value;
 				OnPropertyChanged("except_retail_employee");
@@ -382,7 +381,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (gender != value)
+			if (__pbn__gender != value)
 			{
 				__pbn__gender = value;
 				OnPropertyChanged("gender");
@@ -443,7 +442,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (match_type != value)
+			if (__pbn__match_type != value)
 			{
 				__pbn__match_type = value;
 				OnPropertyChanged("match_type");
@@ -470,7 +469,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (ranked_stat_id != value)
+			if (__pbn__ranked_stat_id != value)
 			{
 				__pbn__ranked_stat_id = value;
 				OnPropertyChanged("ranked_stat_id");
@@ -497,7 +496,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (threshold_value != value)
+			if (__pbn__threshold_value != value)
 			{
 				__pbn__threshold_value = value;
 				OnPropertyChanged("threshold_value");
@@ -524,7 +523,7 @@ public class LockData : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (threshold_comparison != value)
+			if (__pbn__threshold_comparison != value)
 			{
 				__pbn__threshold_comparison = value;
 				OnPropertyChanged("threshold_comparison");

@@ -26,7 +26,7 @@ namespace EA.Draneto.Persistence
 		public uint money_amount
 		{
 			get { return __pbn__money_amount ?? default(uint); }
-			set { if (money_amount == value) return; __pbn__money_amount = value; OnPropertyChanged(nameof(money_amount)); }
+			set { if (__pbn__money_amount == value) return; __pbn__money_amount = value; OnPropertyChanged(nameof(money_amount)); }
 		}
 		public bool ShouldSerializemoney_amount() => __pbn__money_amount != null;
 		public void Resetmoney_amount() => __pbn__money_amount = null;
@@ -37,7 +37,7 @@ namespace EA.Draneto.Persistence
 		public ulong zone_id
 		{
 			get { return __pbn__zone_id ?? default(ulong); }
-			set { if (zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
+			set { if (__pbn__zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
 		}
 		public bool ShouldSerializezone_id() => __pbn__zone_id != null;
 		public void Resetzone_id() => __pbn__zone_id = null;
@@ -48,7 +48,7 @@ namespace EA.Draneto.Persistence
 		public ulong situation_id
 		{
 			get { return __pbn__situation_id ?? default(ulong); }
-			set { if (situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged(nameof(situation_id)); }
+			set { if (__pbn__situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged(nameof(situation_id)); }
 		}
 		public bool ShouldSerializesituation_id() => __pbn__situation_id != null;
 		public void Resetsituation_id() => __pbn__situation_id = null;

@@ -41,10 +41,10 @@ namespace EA.Draneto.Persistence
             get => __pbn__mannequin_id ?? default;
             set
             {
-                // Compares against the getter. Assigning 0 to an unset id is ignored, including a
-                // 0 read from a save, and so is never written. Every numeric field below follows
-                // the same rule.
-                if (mannequin_id == value)
+                // Compares the backing field. Assigning 0 to an unset id stores it, including a 0
+                // read from a save, so it is written. Every numeric field below follows the same
+                // rule.
+                if (__pbn__mannequin_id == value)
                     return;
                 __pbn__mannequin_id = value;
                 OnPropertyChanged(nameof(mannequin_id));
@@ -60,7 +60,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__gender ?? default;
             set
             {
-                if (gender == value)
+                if (__pbn__gender == value)
                     return;
                 __pbn__gender = value;
                 OnPropertyChanged(nameof(gender));
@@ -75,7 +75,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__age ?? default;
             set
             {
-                if (age == value)
+                if (__pbn__age == value)
                     return;
                 __pbn__age = value;
                 OnPropertyChanged(nameof(age));
@@ -90,7 +90,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__extended_species ?? default;
             set
             {
-                if (extended_species == value)
+                if (__pbn__extended_species == value)
                     return;
                 __pbn__extended_species = value;
                 OnPropertyChanged(nameof(extended_species));
@@ -107,7 +107,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 // Compares the backing field. Assigning "" to an unset value stores it and makes
-                // ShouldSerialize true, unlike the numeric fields. null clears it.
+                // ShouldSerialize true. null clears it.
                 if (string.Equals(__pbn__physique, value, global::System.StringComparison.Ordinal))
                     return;
                 __pbn__physique = value;
@@ -140,7 +140,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__skin_tone ?? default;
             set
             {
-                if (skin_tone == value)
+                if (__pbn__skin_tone == value)
                     return;
                 __pbn__skin_tone = value;
                 OnPropertyChanged(nameof(skin_tone));
@@ -174,7 +174,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__current_outfit_type ?? default;
             set
             {
-                if (current_outfit_type == value)
+                if (__pbn__current_outfit_type == value)
                     return;
                 __pbn__current_outfit_type = value;
                 OnPropertyChanged(nameof(current_outfit_type));
@@ -189,7 +189,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__current_outfit_index ?? default;
             set
             {
-                if (current_outfit_index == value)
+                if (__pbn__current_outfit_index == value)
                     return;
                 __pbn__current_outfit_index = value;
                 OnPropertyChanged(nameof(current_outfit_index));
@@ -208,7 +208,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__previous_outfit_type ?? default;
             set
             {
-                if (previous_outfit_type == value)
+                if (__pbn__previous_outfit_type == value)
                     return;
                 __pbn__previous_outfit_type = value;
                 OnPropertyChanged(nameof(previous_outfit_type));
@@ -223,7 +223,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__previous_outfit_index ?? default;
             set
             {
-                if (previous_outfit_index == value)
+                if (__pbn__previous_outfit_index == value)
                     return;
                 __pbn__previous_outfit_index = value;
                 OnPropertyChanged(nameof(previous_outfit_index));
@@ -238,7 +238,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__zone_id ?? default;
             set
             {
-                if (zone_id == value)
+                if (__pbn__zone_id == value)
                     return;
                 __pbn__zone_id = value;
                 OnPropertyChanged(nameof(zone_id));
@@ -253,7 +253,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__world_id ?? default;
             set
             {
-                if (world_id == value)
+                if (__pbn__world_id == value)
                     return;
                 __pbn__world_id = value;
                 OnPropertyChanged(nameof(world_id));
@@ -290,7 +290,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 // NaN never equals itself, so assigning NaN always stores and notifies.
-                if (skin_tone_val_shift == value)
+                if (__pbn__skin_tone_val_shift == value)
                     return;
                 __pbn__skin_tone_val_shift = value;
                 OnPropertyChanged(nameof(skin_tone_val_shift));

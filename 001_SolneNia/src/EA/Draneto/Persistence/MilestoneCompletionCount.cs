@@ -26,9 +26,9 @@ namespace EA.Draneto.Persistence
       set
       {
         MilestoneCompletionCount completionCount = this;
-        // The compare goes through the getter, so setting 0 on an unset guid is a no-op and field
-        // 1 is not written.
-        if (milestone_guid == value)
+        // The compare reads the backing field, so setting 0 on an unset guid stores it and field 1
+        // is written.
+        if (__pbn__milestone_guid == value)
           return;
         this.__pbn__milestone_guid = new ulong?(value);
         completionCount.OnPropertyChanged(nameof (milestone_guid));
@@ -46,7 +46,7 @@ namespace EA.Draneto.Persistence
       set
       {
         MilestoneCompletionCount completionCount = this;
-        if (completion_count == value)
+        if (__pbn__completion_count == value)
           return;
         this.__pbn__completion_count = new uint?(value);
         completionCount.OnPropertyChanged(nameof (completion_count));

@@ -25,9 +25,9 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__missing_pet_id ?? default; }
             set {
-                // Compared through the getter, so assigning zero to an unset field is a no-op and
-                // it stays omitted; Reset is the only way back to absent.
-                if (missing_pet_id == value) return;
+                // Compared with the backing field, so assigning zero to an unset field stores it;
+                // Reset is the only way back to absent.
+                if (__pbn__missing_pet_id == value) return;
                 __pbn__missing_pet_id = value;
                 OnPropertyChanged(nameof(missing_pet_id));
             }
@@ -42,7 +42,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__test_alarm_finishing_time ?? default; }
             // Alarm times are kept as raw ulong values with no unit conversion here.
             set {
-                if (test_alarm_finishing_time == value) return;
+                if (__pbn__test_alarm_finishing_time == value) return;
                 __pbn__test_alarm_finishing_time = value;
                 OnPropertyChanged(nameof(test_alarm_finishing_time));
             }
@@ -56,7 +56,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__return_alarm_finishing_time ?? default; }
             set {
-                if (return_alarm_finishing_time == value) return;
+                if (__pbn__return_alarm_finishing_time == value) return;
                 __pbn__return_alarm_finishing_time = value;
                 OnPropertyChanged(nameof(return_alarm_finishing_time));
             }
@@ -70,7 +70,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__cooldown_alarm_finishing_time ?? default; }
             set {
-                if (cooldown_alarm_finishing_time == value) return;
+                if (__pbn__cooldown_alarm_finishing_time == value) return;
                 __pbn__cooldown_alarm_finishing_time = value;
                 OnPropertyChanged(nameof(cooldown_alarm_finishing_time));
             }
@@ -84,7 +84,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__return_pet_on_zone_load ?? default; }
             set {
-                if (return_pet_on_zone_load == value) return;
+                if (__pbn__return_pet_on_zone_load == value) return;
                 __pbn__return_pet_on_zone_load = value;
                 OnPropertyChanged(nameof(return_pet_on_zone_load));
             }
@@ -98,7 +98,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__running_away ?? default; }
             set {
-                if (running_away == value) return;
+                if (__pbn__running_away == value) return;
                 __pbn__running_away = value;
                 OnPropertyChanged(nameof(running_away));
             }
@@ -116,7 +116,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__alert_posted ?? default; }
             set {
-                if (alert_posted == value) return;
+                if (__pbn__alert_posted == value) return;
                 __pbn__alert_posted = value;
                 OnPropertyChanged(nameof(alert_posted));
             }

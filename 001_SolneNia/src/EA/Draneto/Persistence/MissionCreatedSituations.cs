@@ -20,7 +20,7 @@ public class MissionCreatedSituations : BRADATOProtoBuf, IExtensible
     public ulong zone_id
     {
         get => __pbn__zone_id ?? 0;
-        set { if (zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
+        set { if (__pbn__zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
     }
     public bool ShouldSerializezone_id() => __pbn__zone_id != null;
     public void Resetzone_id() => __pbn__zone_id = null;

@@ -22,9 +22,8 @@ public class MissionObjectiveData : BRADATOProtoBuf, IExtensible
     public ulong objective_id
     {
         get => __pbn__objective_id ?? 0;
-        // Assigning 0 to an unset id or state is skipped, so the field stays unset and is not
-        // written.
-        set { if (objective_id == value) return; __pbn__objective_id = value; OnPropertyChanged(nameof(objective_id)); }
+        // Assigning 0 to an unset id or state stores it, so the field is written.
+        set { if (__pbn__objective_id == value) return; __pbn__objective_id = value; OnPropertyChanged(nameof(objective_id)); }
     }
     public bool ShouldSerializeobjective_id() => __pbn__objective_id != null;
     public void Resetobjective_id() => __pbn__objective_id = null;
@@ -33,7 +32,7 @@ public class MissionObjectiveData : BRADATOProtoBuf, IExtensible
     public uint state
     {
         get => __pbn__state ?? 0;
-        set { if (state == value) return; __pbn__state = value; OnPropertyChanged(nameof(state)); }
+        set { if (__pbn__state == value) return; __pbn__state = value; OnPropertyChanged(nameof(state)); }
     }
     public bool ShouldSerializestate() => __pbn__state != null;
     public void Resetstate() => __pbn__state = null;

@@ -20,7 +20,7 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__pet_id ?? default; }
             set {
-                if (pet_id == value) return;
+                if (__pbn__pet_id == value) return;
                 __pbn__pet_id = value;
                 OnPropertyChanged(nameof(pet_id));
             }

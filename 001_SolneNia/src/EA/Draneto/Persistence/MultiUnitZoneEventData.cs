@@ -46,7 +46,7 @@ public class MultiUnitZoneEventData : BRADATOProtoBuf, IExtensible
         get => __pbn__property_owner_event_drama_node_guid64.GetValueOrDefault();
         set
         {
-            if (property_owner_event_drama_node_guid64 == value) return;
+            if (__pbn__property_owner_event_drama_node_guid64 == value) return;
             __pbn__property_owner_event_drama_node_guid64 = value;
             OnPropertyChanged();
         }
@@ -62,7 +62,7 @@ public class MultiUnitZoneEventData : BRADATOProtoBuf, IExtensible
         get => __pbn__active_event_drama_node_guid64.GetValueOrDefault();
         set
         {
-            if (active_event_drama_node_guid64 == value) return;
+            if (__pbn__active_event_drama_node_guid64 == value) return;
             __pbn__active_event_drama_node_guid64 = value;
             OnPropertyChanged();
         }
@@ -78,9 +78,9 @@ public class MultiUnitZoneEventData : BRADATOProtoBuf, IExtensible
         get => __pbn__tenant_alarm_time.GetValueOrDefault();
         set
         {
-            // Assigning 0 to an unset alarm time leaves it unset and unwritten.
+            // Assigning 0 to an unset alarm time stores it, so it is written.
             // Resettenant_alarm_time clears a stored value, 0 included.
-            if (tenant_alarm_time == value) return;
+            if (__pbn__tenant_alarm_time == value) return;
             __pbn__tenant_alarm_time = value;
             OnPropertyChanged();
         }

@@ -31,9 +31,9 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				// Comparing through the getter treats unset as 0, so assigning 0 to an unset field
-				// neither marks it present nor notifies.
-				if (object_tag != value)
+				// Comparing the backing field keeps unset apart from 0, so assigning 0 to an unset
+				// field marks it present and notifies.
+				if (__pbn__object_tag != value)
 				{
 					__pbn__object_tag = value;
 					OnPropertyChanged("object_tag");
@@ -67,7 +67,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (situation_list_guid != value)
+				if (__pbn__situation_list_guid != value)
 				{
 					__pbn__situation_list_guid = value;
 					OnPropertyChanged("situation_list_guid");

@@ -81,10 +81,10 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            // The comparison is against the getter, which reads 0 when unset. Assigning 0 to an
-            // unset field returns here: the field stays unset, ShouldSerialize stays false, and no
+            // The comparison is against the backing field, not the getter that reads 0 when unset.
+            // Assigning 0 to an unset field stores it: ShouldSerialize turns true and a
             // notification fires. Every setter in this class follows the same rule.
-            if (object_id == value)
+            if (__pbn__object_id == value)
             {
                 return;
             }
@@ -114,7 +114,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (owner_id == value)
+            if (__pbn__owner_id == value)
             {
                 return;
             }
@@ -140,7 +140,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (parent_id == value)
+            if (__pbn__parent_id == value)
             {
                 return;
             }
@@ -166,7 +166,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (slot_id == value)
+            if (__pbn__slot_id == value)
             {
                 return;
             }
@@ -217,7 +217,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (loc_type == value)
+            if (__pbn__loc_type == value)
             {
                 return;
             }
@@ -243,7 +243,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (container_id == value)
+            if (__pbn__container_id == value)
             {
                 return;
             }
@@ -269,7 +269,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (type == value)
+            if (__pbn__type == value)
             {
                 return;
             }
@@ -299,7 +299,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (level == value)
+            if (__pbn__level == value)
             {
                 return;
             }
@@ -326,9 +326,9 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         {
             ObjectData pbn__parent = this;
             // Float ==, so NaN never equals itself. Assigning NaN always stores the value and
-            // notifies, even when the field already holds NaN. Assigning -0.0 to an unset field is
+            // notifies, even when the field already holds NaN. Assigning -0.0 over a stored 0 is
             // skipped, because -0.0 == 0.
-            if (scale == value)
+            if (__pbn__scale == value)
             {
                 return;
             }
@@ -354,7 +354,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (state_index == value)
+            if (__pbn__state_index == value)
             {
                 return;
             }
@@ -412,7 +412,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (cost == value)
+            if (__pbn__cost == value)
             {
                 return;
             }
@@ -438,7 +438,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (baby_sim_id == value)
+            if (__pbn__baby_sim_id == value)
             {
                 return;
             }
@@ -474,7 +474,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
     }
     /// <summary>
     /// The DefaultValue matches what the getter returns when the field is unset. Setting false on
-    /// an unset field leaves it unset.
+    /// an unset field stores it.
     /// </summary>
     [ProtoMember(16)]
     [DefaultValue(false)]
@@ -487,7 +487,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (has_been_depreciated == value)
+            if (__pbn__has_been_depreciated == value)
             {
                 return;
             }
@@ -514,7 +514,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (needs_depreciation == value)
+            if (__pbn__needs_depreciation == value)
             {
                 return;
             }
@@ -541,7 +541,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (created_from_lot_template == value)
+            if (__pbn__created_from_lot_template == value)
             {
                 return;
             }
@@ -568,7 +568,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (is_new == value)
+            if (__pbn__is_new == value)
             {
                 return;
             }
@@ -594,7 +594,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (texture_id == value)
+            if (__pbn__texture_id == value)
             {
                 return;
             }
@@ -620,7 +620,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (material_variant == value)
+            if (__pbn__material_variant == value)
             {
                 return;
             }
@@ -646,7 +646,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (stack_sort_order == value)
+            if (__pbn__stack_sort_order == value)
             {
                 return;
             }
@@ -690,7 +690,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (material_state == value)
+            if (__pbn__material_state == value)
             {
                 return;
             }
@@ -716,7 +716,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (geometry_state == value)
+            if (__pbn__geometry_state == value)
             {
                 return;
             }
@@ -742,7 +742,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (object_parent_type == value)
+            if (__pbn__object_parent_type == value)
             {
                 return;
             }
@@ -772,7 +772,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (encoded_parent_location == value)
+            if (__pbn__encoded_parent_location == value)
             {
                 return;
             }
@@ -798,8 +798,9 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            // Same float comparison as scale: NaN always notifies, and -0.0 is skipped when unset.
-            if (light_dimmer_value == value)
+            // Same float comparison as scale: NaN always notifies, and -0.0 over a stored 0 is
+            // skipped.
+            if (__pbn__light_dimmer_value == value)
             {
                 return;
             }
@@ -850,7 +851,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (guid == value)
+            if (__pbn__guid == value)
             {
                 return;
             }
@@ -898,7 +899,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (needs_post_bb_fixup == value)
+            if (__pbn__needs_post_bb_fixup == value)
             {
                 return;
             }
@@ -924,7 +925,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (buildbuy_use_flags == value)
+            if (__pbn__buildbuy_use_flags == value)
             {
                 return;
             }
@@ -949,8 +950,8 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
     {
         get
         {
-            // Example: unset reads 4294967295. Assigning 4294967295 then leaves the field unset
-            // and unwritten, while assigning 0 stores it and writes 0.
+            // Example: unset reads 4294967295. Assigning 4294967295 or 0 then stores that value, so
+            // it is written.
             uint? effect = __pbn__texture_effect;
             if (!effect.HasValue)
             {
@@ -961,7 +962,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (texture_effect == value)
+            if (__pbn__texture_effect == value)
             {
                 return;
             }
@@ -997,7 +998,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (inventory_plex_id == value)
+            if (__pbn__inventory_plex_id == value)
             {
                 return;
             }
@@ -1023,7 +1024,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (is_new_object == value)
+            if (__pbn__is_new_object == value)
             {
                 return;
             }
@@ -1063,7 +1064,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
     }
     /// <summary>
     /// The getter returns the enum's zero-valued member when unset. Assigning that member to an
-    /// unset field leaves it unset.
+    /// unset field stores it.
     /// </summary>
     [ProtoMember(39)]
     [DefaultValue(IconInfo.CanvasStateType.PAINTING_CROSSSTITCH)]
@@ -1076,7 +1077,7 @@ public class ObjectData : BRADATOProtoBuf, IExtensible
         set
         {
             ObjectData pbn__parent = this;
-            if (canvas_state_type == value)
+            if (__pbn__canvas_state_type == value)
             {
                 return;
             }

@@ -23,9 +23,9 @@ namespace EA.Draneto.Persistence
             set
             {
                 ObjectFallbackData pbn__parent = this;
-                // Assigning 0 to an unset field leaves it unset and unwritten, and no notification
+                // Assigning 0 to an unset field stores it, so it is written and a notification
                 // fires.
-                bool flag = this.guid == value;
+                bool flag = this.__pbn__guid == value;
                 if (!flag)
                 {
                     this.__pbn__guid = new ulong?(value);
@@ -54,7 +54,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 ObjectFallbackData pbn__parent = this;
-                bool flag = this.fallback_guid == value;
+                bool flag = this.__pbn__fallback_guid == value;
                 if (!flag)
                 {
                     this.__pbn__fallback_guid = new ulong?(value);

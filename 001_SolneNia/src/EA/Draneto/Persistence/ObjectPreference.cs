@@ -22,9 +22,9 @@ namespace EA.Draneto.Persistence
       set
       {
         ObjectPreference objectPreference = this;
-        // The compare goes through the getter, so assigning 0 to an unset tag returns early and
-        // the field stays unwritten.
-        if (tag == value)
+        // The compare reads the backing field, so assigning 0 to an unset tag stores it and it is
+        // written.
+        if (__pbn__tag == value)
           return;
         this.__pbn__tag = new uint?(value);
         objectPreference.OnPropertyChanged(nameof (tag));
@@ -42,7 +42,7 @@ namespace EA.Draneto.Persistence
       set
       {
         ObjectPreference objectPreference = this;
-        if (object_id == value)
+        if (__pbn__object_id == value)
           return;
         this.__pbn__object_id = new ulong?(value);
         objectPreference.OnPropertyChanged(nameof (object_id));

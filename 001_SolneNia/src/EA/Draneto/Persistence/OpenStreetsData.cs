@@ -30,7 +30,7 @@ namespace EA.Draneto.Persistence
         public ulong world_id
         {
             get { return __pbn__world_id.GetValueOrDefault(); }
-            set { if(this.world_id != value) { this.__pbn__world_id = value; this.OnPropertyChanged(nameof(this.world_id)); } }
+            set { if(this.__pbn__world_id != value) { this.__pbn__world_id = value; this.OnPropertyChanged(nameof(this.world_id)); } }
         }
         public bool ShouldSerializeworld_id() => this.__pbn__world_id != null;
         public void Resetworld_id() => this.__pbn__world_id = null;
@@ -40,7 +40,7 @@ namespace EA.Draneto.Persistence
         public ulong nbh_id
         {
             get { return __pbn__nbh_id.GetValueOrDefault(); }
-            set { if(this.nbh_id != value) { this.__pbn__nbh_id = value; this.OnPropertyChanged(nameof(this.nbh_id)); } }
+            set { if(this.__pbn__nbh_id != value) { this.__pbn__nbh_id = value; this.OnPropertyChanged(nameof(this.nbh_id)); } }
         }
         public bool ShouldSerializenbh_id() => this.__pbn__nbh_id != null;
         public void Resetnbh_id() => this.__pbn__nbh_id = null;
@@ -70,7 +70,7 @@ namespace EA.Draneto.Persistence
         public ulong active_household_id_on_save
         {
             get { return __pbn__active_household_id_on_save.GetValueOrDefault(); }
-            set { if(this.active_household_id_on_save != value) { this.__pbn__active_household_id_on_save = value; this.OnPropertyChanged(nameof(this.active_household_id_on_save)); } }
+            set { if(this.__pbn__active_household_id_on_save != value) { this.__pbn__active_household_id_on_save = value; this.OnPropertyChanged(nameof(this.active_household_id_on_save)); } }
         }
         public bool ShouldSerializeactive_household_id_on_save() => this.__pbn__active_household_id_on_save != null;
         public void Resetactive_household_id_on_save() => this.__pbn__active_household_id_on_save = null;
@@ -80,7 +80,7 @@ namespace EA.Draneto.Persistence
         public ulong active_zone_id_on_save
         {
             get { return __pbn__active_zone_id_on_save.GetValueOrDefault(); }
-            set { if(this.active_zone_id_on_save != value) { this.__pbn__active_zone_id_on_save = value; this.OnPropertyChanged(nameof(this.active_zone_id_on_save)); } }
+            set { if(this.__pbn__active_zone_id_on_save != value) { this.__pbn__active_zone_id_on_save = value; this.OnPropertyChanged(nameof(this.active_zone_id_on_save)); } }
         }
         public bool ShouldSerializeactive_zone_id_on_save() => this.__pbn__active_zone_id_on_save != null;
         public void Resetactive_zone_id_on_save() => this.__pbn__active_zone_id_on_save = null;
@@ -90,7 +90,7 @@ namespace EA.Draneto.Persistence
         public ulong sim_time_on_save
         {
             get { return __pbn__sim_time_on_save.GetValueOrDefault(); }
-            set { if(this.sim_time_on_save != value) { this.__pbn__sim_time_on_save = value; this.OnPropertyChanged(nameof(this.sim_time_on_save)); } }
+            set { if(this.__pbn__sim_time_on_save != value) { this.__pbn__sim_time_on_save = value; this.OnPropertyChanged(nameof(this.sim_time_on_save)); } }
         }
         public bool ShouldSerializesim_time_on_save() => this.__pbn__sim_time_on_save != null;
         public void Resetsim_time_on_save() => this.__pbn__sim_time_on_save = null;

@@ -15,9 +15,9 @@ public class OrganizationActiveTasks : SolneNia.Shared.BRADATOProtoBuf, global::
     get => __pbn__org_id ?? default(ulong);
     set
     {
-      // Compares through the getter, so assigning 0 while unset returns early: the field stays
-      // unset and is not serialized, and no change is raised.
-      if (org_id == value)
+      // Compares the backing field, so assigning 0 while unset stores it: it is serialized and a
+      // change is raised.
+      if (__pbn__org_id == value)
         return;
       __pbn__org_id = value;
       this.OnPropertyChanged(nameof(org_id));

@@ -23,9 +23,9 @@ namespace EA.Draneto.Persistence
     public uint progress_state
     {
       get => __pbn__progress_state ?? default(uint);
-      // The comparison uses the getter, so assigning 0 to an unset field returns early. The field
-      // stays unset, is still not written, and raises no change notification.
-      set { var a = this; if (progress_state == value) return; __pbn__progress_state = value; a.OnPropertyChanged("progress_state"); }
+      // The comparison uses the backing field, so assigning 0 to an unset field stores it: it is
+      // written and raises a change notification.
+      set { var a = this; if (__pbn__progress_state == value) return; __pbn__progress_state = value; a.OnPropertyChanged("progress_state"); }
     }
     /// <summary>
     /// protobuf-net calls ShouldSerializeX by naming convention. The field is written only when a
@@ -44,7 +44,7 @@ namespace EA.Draneto.Persistence
     public uint progress_value
     {
       get => __pbn__progress_value ?? default(uint);
-      set { var a = this; if (progress_value == value) return; __pbn__progress_value = value; a.OnPropertyChanged("progress_value"); }
+      set { var a = this; if (__pbn__progress_value == value) return; __pbn__progress_value = value; a.OnPropertyChanged("progress_value"); }
     }
     public bool ShouldSerializeprogress_value() => __pbn__progress_value != null;
     public void Resetprogress_value() => __pbn__progress_value = null;
@@ -54,7 +54,7 @@ namespace EA.Draneto.Persistence
     public uint decay_days
     {
       get => __pbn__decay_days ?? default(uint);
-      set { var a = this; if (decay_days == value) return; __pbn__decay_days = value; a.OnPropertyChanged("decay_days"); }
+      set { var a = this; if (__pbn__decay_days == value) return; __pbn__decay_days = value; a.OnPropertyChanged("decay_days"); }
     }
     public bool ShouldSerializedecay_days() => __pbn__decay_days != null;
     public void Resetdecay_days() => __pbn__decay_days = null;
@@ -68,7 +68,7 @@ namespace EA.Draneto.Persistence
     public ulong snippet
     {
       get => __pbn__snippet ?? default(ulong);
-      set { var a = this; if (snippet == value) return; __pbn__snippet = value; a.OnPropertyChanged("snippet"); }
+      set { var a = this; if (__pbn__snippet == value) return; __pbn__snippet = value; a.OnPropertyChanged("snippet"); }
     }
     public bool ShouldSerializesnippet() => __pbn__snippet != null;
     public void Resetsnippet() => __pbn__snippet = null;
@@ -85,7 +85,7 @@ namespace EA.Draneto.Persistence
     public uint bill_reduction_reason
     {
       get => __pbn__bill_reduction_reason ?? default(uint);
-      set { var a = this; if (bill_reduction_reason == value) return; __pbn__bill_reduction_reason = value; a.OnPropertyChanged("bill_reduction_reason"); }
+      set { var a = this; if (__pbn__bill_reduction_reason == value) return; __pbn__bill_reduction_reason = value; a.OnPropertyChanged("bill_reduction_reason"); }
     }
     public bool ShouldSerializebill_reduction_reason() => __pbn__bill_reduction_reason != null;
     public void Resetbill_reduction_reason() => __pbn__bill_reduction_reason = null;
@@ -97,7 +97,7 @@ namespace EA.Draneto.Persistence
       get => __pbn__bill_reduction_amount ?? default(float);
       // float equality is never true for NaN. Assigning NaN therefore always stores it and raises
       // a notification, even when the field already holds NaN.
-      set { var a = this; if (bill_reduction_amount == value) return; __pbn__bill_reduction_amount = value; a.OnPropertyChanged("bill_reduction_amount"); }
+      set { var a = this; if (__pbn__bill_reduction_amount == value) return; __pbn__bill_reduction_amount = value; a.OnPropertyChanged("bill_reduction_amount"); }
     }
     public bool ShouldSerializebill_reduction_amount() => __pbn__bill_reduction_amount != null;
     public void Resetbill_reduction_amount() => __pbn__bill_reduction_amount = null;
@@ -119,7 +119,7 @@ namespace EA.Draneto.Persistence
     public ulong global_policy_snippet_guid64
     {
       get => __pbn__global_policy_snippet_guid64 ?? default(ulong);
-      set { var a = this; if (global_policy_snippet_guid64 == value) return; __pbn__global_policy_snippet_guid64 = value; a.OnPropertyChanged("global_policy_snippet_guid64"); }
+      set { var a = this; if (__pbn__global_policy_snippet_guid64 == value) return; __pbn__global_policy_snippet_guid64 = value; a.OnPropertyChanged("global_policy_snippet_guid64"); }
     }
     public bool ShouldSerializeglobal_policy_snippet_guid64() => __pbn__global_policy_snippet_guid64 != null;
     public void Resetglobal_policy_snippet_guid64() => __pbn__global_policy_snippet_guid64 = null;
@@ -144,7 +144,7 @@ namespace EA.Draneto.Persistence
     public ulong adoptable_sim_id
     {
       get => __pbn__adoptable_sim_id ?? default(ulong);
-      set { var a = this; if (adoptable_sim_id == value) return; __pbn__adoptable_sim_id = value; a.OnPropertyChanged("adoptable_sim_id"); }
+      set { var a = this; if (__pbn__adoptable_sim_id == value) return; __pbn__adoptable_sim_id = value; a.OnPropertyChanged("adoptable_sim_id"); }
     }
     public bool ShouldSerializeadoptable_sim_id() => __pbn__adoptable_sim_id != null;
     public void Resetadoptable_sim_id() => __pbn__adoptable_sim_id = null;
@@ -154,7 +154,7 @@ namespace EA.Draneto.Persistence
     public ulong creation_time
     {
       get => __pbn__creation_time ?? default(ulong);
-      set { var a = this; if (creation_time == value) return; __pbn__creation_time = value; a.OnPropertyChanged("creation_time"); }
+      set { var a = this; if (__pbn__creation_time == value) return; __pbn__creation_time = value; a.OnPropertyChanged("creation_time"); }
     }
     public bool ShouldSerializecreation_time() => __pbn__creation_time != null;
     public void Resetcreation_time() => __pbn__creation_time = null;
@@ -172,7 +172,7 @@ namespace EA.Draneto.Persistence
     public ulong sim_id
     {
       get => __pbn__sim_id ?? default(ulong);
-      set { var a = this; if (sim_id == value) return; __pbn__sim_id = value; a.OnPropertyChanged("sim_id"); }
+      set { var a = this; if (__pbn__sim_id == value) return; __pbn__sim_id = value; a.OnPropertyChanged("sim_id"); }
     }
     public bool ShouldSerializesim_id() => __pbn__sim_id != null;
     public void Resetsim_id() => __pbn__sim_id = null;
@@ -182,7 +182,7 @@ namespace EA.Draneto.Persistence
     public ulong away_action
     {
       get => __pbn__away_action ?? default(ulong);
-      set { var a = this; if (away_action == value) return; __pbn__away_action = value; a.OnPropertyChanged("away_action"); }
+      set { var a = this; if (__pbn__away_action == value) return; __pbn__away_action = value; a.OnPropertyChanged("away_action"); }
     }
     public bool ShouldSerializeaway_action() => __pbn__away_action != null;
     public void Resetaway_action() => __pbn__away_action = null;
@@ -204,7 +204,7 @@ namespace EA.Draneto.Persistence
     public ulong current_season
     {
       get => __pbn__current_season ?? default(ulong);
-      set { var a = this; if (current_season == value) return; __pbn__current_season = value; a.OnPropertyChanged("current_season"); }
+      set { var a = this; if (__pbn__current_season == value) return; __pbn__current_season = value; a.OnPropertyChanged("current_season"); }
     }
     public bool ShouldSerializecurrent_season() => __pbn__current_season != null;
     public void Resetcurrent_season() => __pbn__current_season = null;
@@ -214,7 +214,7 @@ namespace EA.Draneto.Persistence
     public ulong season_start_time
     {
       get => __pbn__season_start_time ?? default(ulong);
-      set { var a = this; if (season_start_time == value) return; __pbn__season_start_time = value; a.OnPropertyChanged("season_start_time"); }
+      set { var a = this; if (__pbn__season_start_time == value) return; __pbn__season_start_time = value; a.OnPropertyChanged("season_start_time"); }
     }
     public bool ShouldSerializeseason_start_time() => __pbn__season_start_time != null;
     public void Resetseason_start_time() => __pbn__season_start_time = null;
@@ -237,7 +237,7 @@ namespace EA.Draneto.Persistence
     public ulong decoration_type_id
     {
       get => __pbn__decoration_type_id ?? default(ulong);
-      set { var a = this; if (decoration_type_id == value) return; __pbn__decoration_type_id = value; a.OnPropertyChanged("decoration_type_id"); }
+      set { var a = this; if (__pbn__decoration_type_id == value) return; __pbn__decoration_type_id = value; a.OnPropertyChanged("decoration_type_id"); }
     }
     public bool ShouldSerializedecoration_type_id() => __pbn__decoration_type_id != null;
     public void Resetdecoration_type_id() => __pbn__decoration_type_id = null;
@@ -268,7 +268,7 @@ namespace EA.Draneto.Persistence
     public ulong zone_id
     {
       get => __pbn__zone_id ?? default(ulong);
-      set { var a = this; if (zone_id == value) return; __pbn__zone_id = value; a.OnPropertyChanged("zone_id"); }
+      set { var a = this; if (__pbn__zone_id == value) return; __pbn__zone_id = value; a.OnPropertyChanged("zone_id"); }
     }
     public bool ShouldSerializezone_id() => __pbn__zone_id != null;
     public void Resetzone_id() => __pbn__zone_id = null;
@@ -286,7 +286,7 @@ namespace EA.Draneto.Persistence
     public ulong active_decoration_state
     {
       get => __pbn__active_decoration_state ?? default(ulong);
-      set { var a = this; if (active_decoration_state == value) return; __pbn__active_decoration_state = value; a.OnPropertyChanged("active_decoration_state"); }
+      set { var a = this; if (__pbn__active_decoration_state == value) return; __pbn__active_decoration_state = value; a.OnPropertyChanged("active_decoration_state"); }
     }
     public bool ShouldSerializeactive_decoration_state() => __pbn__active_decoration_state != null;
     public void Resetactive_decoration_state() => __pbn__active_decoration_state = null;
@@ -304,7 +304,7 @@ namespace EA.Draneto.Persistence
     public uint location
     {
       get => __pbn__location ?? default(uint);
-      set { var a = this; if (location == value) return; __pbn__location = value; a.OnPropertyChanged("location"); }
+      set { var a = this; if (__pbn__location == value) return; __pbn__location = value; a.OnPropertyChanged("location"); }
     }
     public bool ShouldSerializelocation() => __pbn__location != null;
     public void Resetlocation() => __pbn__location = null;
@@ -314,7 +314,7 @@ namespace EA.Draneto.Persistence
     public ulong decoration
     {
       get => __pbn__decoration ?? default(ulong);
-      set { var a = this; if (decoration == value) return; __pbn__decoration = value; a.OnPropertyChanged("decoration"); }
+      set { var a = this; if (__pbn__decoration == value) return; __pbn__decoration = value; a.OnPropertyChanged("decoration"); }
     }
     public bool ShouldSerializedecoration() => __pbn__decoration != null;
     public void Resetdecoration() => __pbn__decoration = null;
@@ -332,7 +332,7 @@ namespace EA.Draneto.Persistence
     public ulong holiday
     {
       get => __pbn__holiday ?? default(ulong);
-      set { var a = this; if (holiday == value) return; __pbn__holiday = value; a.OnPropertyChanged("holiday"); }
+      set { var a = this; if (__pbn__holiday == value) return; __pbn__holiday = value; a.OnPropertyChanged("holiday"); }
     }
     public bool ShouldSerializeholiday() => __pbn__holiday != null;
     public void Resetholiday() => __pbn__holiday = null;
@@ -342,7 +342,7 @@ namespace EA.Draneto.Persistence
     public ulong decoration_preset
     {
       get => __pbn__decoration_preset ?? default(ulong);
-      set { var a = this; if (decoration_preset == value) return; __pbn__decoration_preset = value; a.OnPropertyChanged("decoration_preset"); }
+      set { var a = this; if (__pbn__decoration_preset == value) return; __pbn__decoration_preset = value; a.OnPropertyChanged("decoration_preset"); }
     }
     public bool ShouldSerializedecoration_preset() => __pbn__decoration_preset != null;
     public void Resetdecoration_preset() => __pbn__decoration_preset = null;
@@ -360,7 +360,7 @@ namespace EA.Draneto.Persistence
     public ulong world_id
     {
       get => __pbn__world_id ?? default(ulong);
-      set { var a = this; if (world_id == value) return; __pbn__world_id = value; a.OnPropertyChanged("world_id"); }
+      set { var a = this; if (__pbn__world_id == value) return; __pbn__world_id = value; a.OnPropertyChanged("world_id"); }
     }
     public bool ShouldSerializeworld_id() => __pbn__world_id != null;
     public void Resetworld_id() => __pbn__world_id = null;
@@ -370,7 +370,7 @@ namespace EA.Draneto.Persistence
     public ulong set_decorations
     {
       get => __pbn__set_decorations ?? default(ulong);
-      set { var a = this; if (set_decorations == value) return; __pbn__set_decorations = value; a.OnPropertyChanged("set_decorations"); }
+      set { var a = this; if (__pbn__set_decorations == value) return; __pbn__set_decorations = value; a.OnPropertyChanged("set_decorations"); }
     }
     public bool ShouldSerializeset_decorations() => __pbn__set_decorations != null;
     public void Resetset_decorations() => __pbn__set_decorations = null;

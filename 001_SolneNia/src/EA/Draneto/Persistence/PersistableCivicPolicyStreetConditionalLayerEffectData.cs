@@ -19,8 +19,8 @@ namespace EA.Draneto.Persistence {
     public ulong start_tick {
       get => __pbn__start_tick ?? default;
       set {
-        // Compares the defaulted value, so assigning 0 while unset leaves the field unset.
-        if (start_tick == value)
+        // Compares the nullable field, so assigning 0 while unset stores it.
+        if (__pbn__start_tick == value)
           return;
         var _ = this;
         __pbn__start_tick = value;

@@ -30,8 +30,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset field returns early and the field stays absent.
-                if (this.time_of_last_save == value)
+                // Assigning 0 to an unset field stores it, so the field is present.
+                if (this.__pbn__time_of_last_save == value)
                     return;
                 this.__pbn__time_of_last_save = new ulong?(value);
                 this.OnPropertyChanged("time_of_last_save");

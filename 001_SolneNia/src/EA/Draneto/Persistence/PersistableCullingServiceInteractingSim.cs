@@ -25,7 +25,7 @@ public class PersistableCullingServiceInteractingSim : BRADATOProtoBuf, IExtensi
         set
         {
             PersistableCullingServiceInteractingSim servicingSim = this;
-            if (this.sim_id == value)
+            if (this.__pbn__sim_id == value)
                 return;
             this.__pbn__sim_id = new ulong?(value);
             servicingSim.OnPropertyChanged(nameof (sim_id));
@@ -45,7 +45,7 @@ public class PersistableCullingServiceInteractingSim : BRADATOProtoBuf, IExtensi
             PersistableCullingServiceInteractingSim servicingSim = this;
             // Float equality: setting NaN always counts as a change because NaN never equals
             // itself.
-            if (this.time_stamp == value)
+            if (this.__pbn__time_stamp == value)
                 return;
             this.__pbn__time_stamp = new float?(value);
             servicingSim.OnPropertyChanged(nameof (time_stamp));

@@ -25,7 +25,7 @@ public class PersistableDefaultConditionalLayerData : BRADATOProtoBuf, IExtensib
         set
         {
             PersistableDefaultConditionalLayerData conditionalLayerData = this;
-            if (this.layer == value)
+            if (this.__pbn__layer == value)
                 return;
             this.__pbn__layer = new ulong?(value);
             conditionalLayerData.OnPropertyChanged(nameof (layer));

@@ -75,9 +75,9 @@ namespace EA.Draneto.Persistence
 			get	{ return __pbn__amount ?? default(uint); }
 			set
 			{
-				// The getter maps unset to 0, so assigning 0 while unset changes nothing and
-				// raises no notification.
-				if (amount == value) return;
+				// The getter maps unset to 0, but assigning 0 while unset still stores it and
+				// raises a notification.
+				if (__pbn__amount == value) return;
 				__pbn__amount = value;
 				OnPropertyChanged("amount");
 			}
@@ -128,10 +128,9 @@ namespace EA.Draneto.Persistence
 			get	{ return __pbn__gameplay_object_preference_id ?? default(ulong); }
 			set
 			{
-				// The check goes through the getter, so assigning 0 to an unset field returns
-				// early and leaves it unset and unserialized. Use the field itself to force an
-				// explicit 0.
-				if (gameplay_object_preference_id == value) return;
+				// The check reads the backing field, so assigning 0 to an unset field stores it and
+				// it is serialized.
+				if (__pbn__gameplay_object_preference_id == value) return;
 				__pbn__gameplay_object_preference_id = value;
 				OnPropertyChanged("gameplay_object_preference_id");
 			}
@@ -153,8 +152,8 @@ namespace EA.Draneto.Persistence
 			get	{ return __pbn__gameplay_object_preference_type ?? default(ulong); }
 			set
 			{
-				// Same rule as the id: 0 on an unset field keeps it unset.
-				if (gameplay_object_preference_type == value) return;
+				// Same rule as the id: 0 on an unset field is stored.
+				if (__pbn__gameplay_object_preference_type == value) return;
 				__pbn__gameplay_object_preference_type = value;
 				OnPropertyChanged("gameplay_object_preference_type");
 			}

@@ -99,10 +99,9 @@ namespace EA.Draneto.Persistence {
                 return this.__pbn__next_trend_shift_ticks.GetValueOrDefault();
             }
             set {
-                // Compares through the getter, so assigning 0 to an unset field is treated as no
-                // change: the field stays null, no notification is raised and nothing is
-                // serialized.
-                if (this.next_trend_shift_ticks != value) {
+                // Compares the backing field, so assigning 0 to an unset field stores it: a
+                // notification is raised and it is serialized.
+                if (this.__pbn__next_trend_shift_ticks != value) {
                     this.__pbn__next_trend_shift_ticks = value;
                     this.OnPropertyChanged("next_trend_shift_ticks");
                 }

@@ -16,14 +16,14 @@ namespace EA.Draneto.Persistence {
       => global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
     /// <summary>
-    /// Unset reads as false and is not written; setting false while unset keeps it unset, so only
-    /// true marks the flag present.
+    /// Unset reads as false and is not written; setting either value while unset marks the flag
+    /// present.
     /// </summary>
     [ProtoMember(1)]
     public bool has_seen_daily_cap_notification {
       get => __pbn__has_seen_daily_cap_notification ?? default;
       set {
-        if (has_seen_daily_cap_notification == value)
+        if (__pbn__has_seen_daily_cap_notification == value)
           return;
         var _ = this;
         __pbn__has_seen_daily_cap_notification = value;
@@ -40,7 +40,7 @@ namespace EA.Draneto.Persistence {
     public bool has_seen_in_progress_notification {
       get => __pbn__has_seen_in_progress_notification ?? default;
       set {
-        if (has_seen_in_progress_notification == value)
+        if (__pbn__has_seen_in_progress_notification == value)
           return;
         var _ = this;
         __pbn__has_seen_in_progress_notification = value;
@@ -54,7 +54,7 @@ namespace EA.Draneto.Persistence {
     public bool has_seen_hidden_notification {
       get => __pbn__has_seen_hidden_notification ?? default;
       set {
-        if (has_seen_hidden_notification == value)
+        if (__pbn__has_seen_hidden_notification == value)
           return;
         var _ = this;
         __pbn__has_seen_hidden_notification = value;

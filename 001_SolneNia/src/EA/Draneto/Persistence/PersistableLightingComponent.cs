@@ -32,7 +32,7 @@ namespace EA.Draneto.Persistence
         PersistableLightingComponent lightingComponent = this;
         // The float is widened to double and compared exactly. A NaN never equals itself, so
         // assigning NaN always stores the value and notifies.
-        if (dimmer_setting == (double) value)
+        if (__pbn__dimmer_setting == (double) value)
           return;
         this.__pbn__dimmer_setting = new float?(value);
         lightingComponent.OnPropertyChanged(nameof (dimmer_setting));
@@ -57,7 +57,7 @@ namespace EA.Draneto.Persistence
       set
       {
         PersistableLightingComponent lightingComponent = this;
-        if (color == value)
+        if (__pbn__color == value)
           return;
         this.__pbn__color = new uint?(value);
         lightingComponent.OnPropertyChanged(nameof (color));
@@ -75,7 +75,7 @@ namespace EA.Draneto.Persistence
       set
       {
         PersistableLightingComponent lightingComponent = this;
-        if (pending_dimmer_setting == (double) value)
+        if (__pbn__pending_dimmer_setting == (double) value)
           return;
         this.__pbn__pending_dimmer_setting = new float?(value);
         lightingComponent.OnPropertyChanged(nameof (pending_dimmer_setting));
@@ -99,7 +99,7 @@ namespace EA.Draneto.Persistence
       set
       {
         PersistableLightingComponent lightingComponent = this;
-        if (user_intensity == (double) value)
+        if (__pbn__user_intensity == (double) value)
           return;
         this.__pbn__user_intensity = new float?(value);
         lightingComponent.OnPropertyChanged(nameof (user_intensity));
@@ -117,7 +117,7 @@ namespace EA.Draneto.Persistence
       set
       {
         PersistableLightingComponent lightingComponent = this;
-        if (previous_dimmer_setting == (double) value)
+        if (__pbn__previous_dimmer_setting == (double) value)
           return;
         this.__pbn__previous_dimmer_setting = new float?(value);
         lightingComponent.OnPropertyChanged(nameof (previous_dimmer_setting));
@@ -141,7 +141,7 @@ namespace EA.Draneto.Persistence
       set
       {
         PersistableLightingComponent lightingComponent = this;
-        if (previous_color == value)
+        if (__pbn__previous_color == value)
           return;
         this.__pbn__previous_color = new uint?(value);
         lightingComponent.OnPropertyChanged(nameof (previous_color));

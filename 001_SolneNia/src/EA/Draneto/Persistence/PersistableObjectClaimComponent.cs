@@ -19,12 +19,11 @@ public class PersistableObjectClaimComponent : BRADATOProtoBuf, IExtensible
     [ProtoMember(1)]
     public bool requires_claiming
     {
-        // Unset reads as false. Assigning false while unset changes nothing, so no field is
-        // written.
+        // Unset reads as false. Assigning false while unset stores it, so the field is written.
         get => __pbn__requires_claiming ?? false;
         set
         {
-            if (requires_claiming == value) return;
+            if (__pbn__requires_claiming == value) return;
             __pbn__requires_claiming = value;
             OnPropertyChanged(nameof(requires_claiming));
         }

@@ -69,11 +69,11 @@ public class PersistableCraftingComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__use_base_recipe ?? default;
         set
         {
-            // The setter compares through the getter. Assigning false while the field is absent
-            // therefore returns here without storing anything, so the field stays unwritten and no
-            // notification is raised. Every bool and numeric property in this file behaves the
-            // same way when it is assigned its default while absent.
-            if (use_base_recipe == value) return;
+            // The setter compares the backing field. Assigning false while the field is absent
+            // therefore stores it, so the field is written and a notification is raised. Every bool
+            // and numeric property in this file behaves the same way when it is assigned its
+            // default while absent.
+            if (__pbn__use_base_recipe == value) return;
             __pbn__use_base_recipe = value;
             OnPropertyChanged("use_base_recipe");
         }
@@ -94,7 +94,7 @@ public class PersistableCraftingComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__is_final_product ?? default;
         set
         {
-            if (is_final_product == value) return;
+            if (__pbn__is_final_product == value) return;
             __pbn__is_final_product = value;
             OnPropertyChanged("is_final_product");
         }
@@ -137,7 +137,7 @@ public class IngredientData : BRADATOProtoBuf, IExtensible
         get => __pbn__in_sim_inventory ?? default;
         set
         {
-            if (in_sim_inventory == value) return;
+            if (__pbn__in_sim_inventory == value) return;
             __pbn__in_sim_inventory = value;
             OnPropertyChanged("in_sim_inventory");
         }
@@ -161,7 +161,7 @@ public class GenericIngredientData : BRADATOProtoBuf, IExtensible
         get => __pbn__ingredient_id ?? default;
         set
         {
-            if (ingredient_id == value) return;
+            if (__pbn__ingredient_id == value) return;
             __pbn__ingredient_id = value;
             OnPropertyChanged("ingredient_id");
         }
@@ -175,7 +175,7 @@ public class GenericIngredientData : BRADATOProtoBuf, IExtensible
         get => __pbn__count ?? default;
         set
         {
-            if (count == value) return;
+            if (__pbn__count == value) return;
             __pbn__count = value;
             OnPropertyChanged("count");
         }
@@ -200,7 +200,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__recipe_id ?? default;
         set
         {
-            if (recipe_id == value) return;
+            if (__pbn__recipe_id == value) return;
             __pbn__recipe_id = value;
             OnPropertyChanged("recipe_id");
         }
@@ -214,7 +214,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__phase_id ?? default;
         set
         {
-            if (phase_id == value) return;
+            if (__pbn__phase_id == value) return;
             __pbn__phase_id = value;
             OnPropertyChanged("phase_id");
         }
@@ -228,7 +228,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__previous_phase_id ?? default;
         set
         {
-            if (previous_phase_id == value) return;
+            if (__pbn__previous_phase_id == value) return;
             __pbn__previous_phase_id = value;
             OnPropertyChanged("previous_phase_id");
         }
@@ -246,7 +246,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__current_ico ?? default;
         set
         {
-            if (current_ico == value) return;
+            if (__pbn__current_ico == value) return;
             __pbn__current_ico = value;
             OnPropertyChanged("current_ico");
         }
@@ -260,7 +260,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__crafter_sim_id ?? default;
         set
         {
-            if (crafter_sim_id == value) return;
+            if (__pbn__crafter_sim_id == value) return;
             __pbn__crafter_sim_id = value;
             OnPropertyChanged("crafter_sim_id");
         }
@@ -291,9 +291,9 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__inscription ?? "";
         set
         {
-            // Unlike the value-type setters, this compares the backing field directly. Assigning
-            // "" to an absent inscription marks it present, so an empty string is written.
-            // Assigning null clears it, and it then reads as "" again.
+            // This compares the backing field directly. Assigning "" to an absent inscription marks
+            // it present, so an empty string is written. Assigning null clears it, and it then
+            // reads as "" again.
             if (string.Equals(__pbn__inscription, value, StringComparison.Ordinal)) return;
             __pbn__inscription = value;
             OnPropertyChanged("inscription");
@@ -308,7 +308,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__crafted_value ?? default;
         set
         {
-            if (crafted_value == value) return;
+            if (__pbn__crafted_value == value) return;
             __pbn__crafted_value = value;
             OnPropertyChanged("crafted_value");
         }
@@ -347,7 +347,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         get => __pbn__situation_id ?? default;
         set
         {
-            if (situation_id == value) return;
+            if (__pbn__situation_id == value) return;
             __pbn__situation_id = value;
             OnPropertyChanged("situation_id");
         }
@@ -380,7 +380,7 @@ public class CraftingProcess : BRADATOProtoBuf, IExtensible
         {
             // NaN never equals itself, so assigning NaN stores the value and raises a notification
             // on every call.
-            if (single_serving_value == value) return;
+            if (__pbn__single_serving_value == value) return;
             __pbn__single_serving_value = value;
             OnPropertyChanged("single_serving_value");
         }
@@ -437,7 +437,7 @@ public class PersistableStereo : BRADATOProtoBuf, IExtensible
         get => __pbn__channel ?? default;
         set
         {
-            if (channel == value) return;
+            if (__pbn__channel == value) return;
             __pbn__channel = value;
             OnPropertyChanged("channel");
         }
@@ -469,7 +469,7 @@ public class PersistableInventoryItemComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__inventory_type ?? default;
         set
         {
-            if (inventory_type == value) return;
+            if (__pbn__inventory_type == value) return;
             __pbn__inventory_type = value;
             OnPropertyChanged("inventory_type");
         }
@@ -483,7 +483,7 @@ public class PersistableInventoryItemComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__owner_id ?? default;
         set
         {
-            if (owner_id == value) return;
+            if (__pbn__owner_id == value) return;
             __pbn__owner_id = value;
             OnPropertyChanged("owner_id");
         }
@@ -498,10 +498,9 @@ public class PersistableInventoryItemComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__stack_count ?? 1;
         set
         {
-            // An absent count reads as 1, so assigning 1 to it changes nothing and nothing is
-            // written. Assigning 3 stores and writes 3. Resetstack_count makes it read 1 again and
-            // raises no notification.
-            if (stack_count == value) return;
+            // An absent count reads as 1; assigning 1 to it stores it, so it is written, as
+            // assigning 3 does. Resetstack_count makes it read 1 again and raises no notification.
+            if (__pbn__stack_count == value) return;
             __pbn__stack_count = value;
             OnPropertyChanged("stack_count");
         }
@@ -515,7 +514,7 @@ public class PersistableInventoryItemComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__requires_claiming ?? default;
         set
         {
-            if (requires_claiming == value) return;
+            if (__pbn__requires_claiming == value) return;
             __pbn__requires_claiming = value;
             OnPropertyChanged("requires_claiming");
         }
@@ -529,7 +528,7 @@ public class PersistableInventoryItemComponent : BRADATOProtoBuf, IExtensible
         get => __pbn__is_hidden ?? default;
         set
         {
-            if (is_hidden == value) return;
+            if (__pbn__is_hidden == value) return;
             __pbn__is_hidden = value;
             OnPropertyChanged("is_hidden");
         }

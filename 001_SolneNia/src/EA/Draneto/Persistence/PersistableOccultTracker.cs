@@ -36,10 +36,10 @@ namespace EA.Draneto.Persistence
             get => __pbn__occult_types ?? default;
             set
             {
-                // The getter reports 0 when unset, so assigning 0 to an unset field is ignored and
-                // it stays unwritten. This includes a 0 read from a save, since deserialization
-                // uses this setter. Use Reset to clear a stored value.
-                if (occult_types == value)
+                // The getter reports 0 when unset, but assigning 0 to an unset field stores it, so
+                // it is written. This includes a 0 read from a save, since deserialization uses
+                // this setter. Use Reset to clear a stored value.
+                if (__pbn__occult_types == value)
                     return;
                 __pbn__occult_types = value;
                 OnPropertyChanged(nameof(occult_types));
@@ -55,7 +55,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__current_occult_types ?? default;
             set
             {
-                if (current_occult_types == value)
+                if (__pbn__current_occult_types == value)
                     return;
                 __pbn__current_occult_types = value;
                 OnPropertyChanged(nameof(current_occult_types));
@@ -74,7 +74,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__pending_occult_type ?? default;
             set
             {
-                if (pending_occult_type == value)
+                if (__pbn__pending_occult_type == value)
                     return;
                 __pbn__pending_occult_type = value;
                 OnPropertyChanged(nameof(pending_occult_type));
@@ -92,9 +92,8 @@ namespace EA.Draneto.Persistence
         public System.Collections.Generic.List<EA.Draneto.Persistence.PersistableOccultTracker.OccultSimData> occult_sim_infos { get; } = new System.Collections.Generic.List<EA.Draneto.Persistence.PersistableOccultTracker.OccultSimData>();
 
         /// <summary>
-        /// Absent means true, not false. Assigning true to an unset field is ignored, so it stays
-        /// unwritten and reads back true; only a stored false, or a stored true from a save, is
-        /// written. DefaultValue(true) gives protobuf-net the same default.
+        /// Absent means true, not false. Assigning true or false to an unset field stores it, so it
+        /// is written. DefaultValue(true) gives protobuf-net the same default.
         /// </summary>
         [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"occult_form_available")]
         [global::System.ComponentModel.DefaultValue(true)]
@@ -103,7 +102,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__occult_form_available ?? true;
             set
             {
-                if (occult_form_available == value)
+                if (__pbn__occult_form_available == value)
                     return;
                 __pbn__occult_form_available = value;
                 OnPropertyChanged(nameof(occult_form_available));
@@ -129,7 +128,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__occult_type ?? default;
                 set
                 {
-                    if (occult_type == value)
+                    if (__pbn__occult_type == value)
                         return;
                     __pbn__occult_type = value;
                     OnPropertyChanged(nameof(occult_type));
@@ -145,9 +144,9 @@ namespace EA.Draneto.Persistence
                 get => __pbn__physique ?? "";
                 set
                 {
-                    // Unlike the numeric fields, this compares the backing field, not the getter.
-                    // Assigning "" to an unset physique stores "" and makes ShouldSerialize true,
-                    // although the getter reads "" either way. Assigning null clears it.
+                    // This compares the backing field, not the getter. Assigning "" to an unset
+                    // physique stores "" and makes ShouldSerialize true, although the getter reads
+                    // "" either way. Assigning null clears it.
                     if (string.Equals(__pbn__physique, value, global::System.StringComparison.Ordinal))
                         return;
                     __pbn__physique = value;
@@ -185,7 +184,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     // NaN never equals itself, so assigning NaN always stores and notifies.
-                    if (voice_pitch == value)
+                    if (__pbn__voice_pitch == value)
                         return;
                     __pbn__voice_pitch = value;
                     OnPropertyChanged(nameof(voice_pitch));
@@ -200,7 +199,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__voice_actor ?? default;
                 set
                 {
-                    if (voice_actor == value)
+                    if (__pbn__voice_actor == value)
                         return;
                     __pbn__voice_actor = value;
                     OnPropertyChanged(nameof(voice_actor));
@@ -215,7 +214,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__voice_effect ?? default;
                 set
                 {
-                    if (voice_effect == value)
+                    if (__pbn__voice_effect == value)
                         return;
                     __pbn__voice_effect = value;
                     OnPropertyChanged(nameof(voice_effect));
@@ -230,7 +229,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__skin_tone ?? default;
                 set
                 {
-                    if (skin_tone == value)
+                    if (__pbn__skin_tone == value)
                         return;
                     __pbn__skin_tone = value;
                     OnPropertyChanged(nameof(skin_tone));
@@ -260,7 +259,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__flags ?? default;
                 set
                 {
-                    if (flags == value)
+                    if (__pbn__flags == value)
                         return;
                     __pbn__flags = value;
                     OnPropertyChanged(nameof(flags));
@@ -293,7 +292,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__skin_tone_val_shift ?? default;
                 set
                 {
-                    if (skin_tone_val_shift == value)
+                    if (__pbn__skin_tone_val_shift == value)
                         return;
                     __pbn__skin_tone_val_shift = value;
                     OnPropertyChanged(nameof(skin_tone_val_shift));

@@ -23,7 +23,7 @@ namespace EA.Draneto.Persistence {
     public ulong region_id {
       get => __pbn__region_id ?? default;
       set {
-        if (region_id == value)
+        if (__pbn__region_id == value)
           return;
         var _ = this;
         __pbn__region_id = value;

@@ -54,7 +54,7 @@ public class PersistableRelationship : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (target_id != value)
+			if (__pbn__target_id != value)
 			{
 				__pbn__target_id = value;
 				OnPropertyChanged("target_id");
@@ -82,8 +82,8 @@ public class PersistableRelationship : BRADATOProtoBuf, IExtensible
 		set
 		{
 			// NaN never equals itself under !=, so assigning NaN always marks the field set and
-			// raises a change. Assigning 0 or -0 to an unset field leaves it unset.
-			if (this.value != value)
+			// raises a change. Assigning 0 or -0 to an unset field stores it.
+			if (this.__pbn__value != value)
 			{
 				__pbn__value = value;
 				OnPropertyChanged("value");
@@ -161,7 +161,7 @@ public class PersistableRelationship : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (last_update_time != value)
+			if (__pbn__last_update_time != value)
 			{
 				__pbn__last_update_time = value;
 				OnPropertyChanged("last_update_time");

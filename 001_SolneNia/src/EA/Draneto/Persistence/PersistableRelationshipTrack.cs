@@ -32,7 +32,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.track_id == value)
+                if (this.__pbn__track_id == value)
                     return;
                 this.__pbn__track_id = new ulong?(value);
                 this.OnPropertyChanged("track_id");
@@ -52,9 +52,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // this.value is the property and bare value is the setter argument. Renaming
-                // either one changes what this comparison reads.
-                if (this.value == value)
+                if (this.__pbn__value == value)
                     return;
                 this.__pbn__value = new float?(value);
                 this.OnPropertyChanged("value");
@@ -74,7 +72,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.visible == value)
+                if (this.__pbn__visible == value)
                     return;
                 this.__pbn__visible = new bool?(value);
                 this.OnPropertyChanged("visible");
@@ -102,9 +100,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning -1 to an unset field stops here and it stays absent. Assigning 0 to an
-                // unset field is stored, because 0 differs from -1.
-                if (this.ticks_until_decay_begins == value)
+                // Assigning -1 or 0 to an unset field stores it.
+                if (this.__pbn__ticks_until_decay_begins == value)
                     return;
                 this.__pbn__ticks_until_decay_begins = new float?(value);
                 this.OnPropertyChanged("ticks_until_decay_begins");

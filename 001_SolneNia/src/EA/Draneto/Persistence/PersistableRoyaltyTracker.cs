@@ -52,11 +52,10 @@ namespace EA.Draneto.Persistence
                 get => __pbn__royalty_type ?? default;
                 set
                 {
-                    // Compares against the getter, which reports 0 for an unset field, so
-                    // assigning 0 to an unset field stores nothing: ShouldSerialize stays false
-                    // and 0 is never written. Deserialization assigns through this setter too, so
-                    // an explicit 0 read from a save also stays unset.
-                    if (royalty_type == value)
+                    // Compares the backing field, so assigning 0 to an unset field stores it:
+                    // ShouldSerialize turns true and 0 is written. Deserialization assigns through
+                    // this setter too, so an explicit 0 read from a save stays set.
+                    if (__pbn__royalty_type == value)
                         return;
                     __pbn__royalty_type = value;
                     OnPropertyChanged(nameof(royalty_type));
@@ -76,7 +75,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__royalty_guid64 ?? default;
                 set
                 {
-                    if (royalty_guid64 == value)
+                    if (__pbn__royalty_guid64 == value)
                         return;
                     __pbn__royalty_guid64 = value;
                     OnPropertyChanged(nameof(royalty_guid64));
@@ -113,7 +112,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     // NaN never equals itself, so assigning NaN always stores and notifies again.
-                    if (multiplier == value)
+                    if (__pbn__multiplier == value)
                         return;
                     __pbn__multiplier = value;
                     OnPropertyChanged(nameof(multiplier));
@@ -129,7 +128,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__current_payment ?? default;
                 set
                 {
-                    if (current_payment == value)
+                    if (__pbn__current_payment == value)
                         return;
                     __pbn__current_payment = value;
                     OnPropertyChanged(nameof(current_payment));

@@ -33,7 +33,7 @@ namespace EA.Draneto.Persistence
 
 		private ulong? __pbn__applicant_sim_id;
 		[ProtoMember(1)]
-		public ulong applicant_sim_id { get => __pbn__applicant_sim_id.GetValueOrDefault(); set { if (applicant_sim_id == value) return; __pbn__applicant_sim_id = value; OnPropertyChanged(nameof(applicant_sim_id)); } }
+		public ulong applicant_sim_id { get => __pbn__applicant_sim_id.GetValueOrDefault(); set { if (__pbn__applicant_sim_id == value) return; __pbn__applicant_sim_id = value; OnPropertyChanged(nameof(applicant_sim_id)); } }
 		public bool ShouldSerializeapplicant_sim_id() => __pbn__applicant_sim_id != null;
 		/// <summary>
 		/// Clears presence without raising a change notice.
@@ -42,7 +42,7 @@ namespace EA.Draneto.Persistence
 
 		private ulong? __pbn__scholarship_id;
 		[ProtoMember(2)]
-		public ulong scholarship_id { get => __pbn__scholarship_id.GetValueOrDefault(); set { if (scholarship_id == value) return; __pbn__scholarship_id = value; OnPropertyChanged(nameof(scholarship_id)); } }
+		public ulong scholarship_id { get => __pbn__scholarship_id.GetValueOrDefault(); set { if (__pbn__scholarship_id == value) return; __pbn__scholarship_id = value; OnPropertyChanged(nameof(scholarship_id)); } }
 		public bool ShouldSerializescholarship_id() => __pbn__scholarship_id != null;
 		public void Resetscholarship_id() => __pbn__scholarship_id = default(ulong?);
 	}

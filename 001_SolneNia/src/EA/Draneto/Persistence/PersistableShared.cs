@@ -48,11 +48,10 @@ namespace EA.Draneto.Persistence {
 		public ulong current_major
 		{
 			get => __pbn__current_major ?? 0;
-			// The getter turns "unset" into 0, and the setter compares against that result. So
-			// assigning 0 to an unset field returns early, leaves it unset and it is not written.
-			// An explicit 0 only lands once the field holds another value. Every numeric and bool
+			// The getter turns "unset" into 0, but the setter compares the backing field. So
+			// assigning 0 to an unset field stores it and it is written. Every numeric and bool
 			// field in this file follows this rule.
-			set { if (current_major == value) return; __pbn__current_major = value;
+			set { if (__pbn__current_major == value) return; __pbn__current_major = value;
 				OnPropertyChanged("current_major"); }
 		}
 		/// <summary>
@@ -71,7 +70,7 @@ namespace EA.Draneto.Persistence {
 		public ulong current_university
 		{
 			get => __pbn__current_university ?? 0;
-			set { if (current_university == value) return; __pbn__current_university = value;
+			set { if (__pbn__current_university == value) return; __pbn__current_university = value;
 				OnPropertyChanged("current_university"); }
 		}
 		public bool ShouldSerializecurrent_university() => __pbn__current_university != null;
@@ -82,7 +81,7 @@ namespace EA.Draneto.Persistence {
 		public long current_credits
 		{
 			get => __pbn__current_credits ?? 0;
-			set { if (current_credits == value) return; __pbn__current_credits = value;
+			set { if (__pbn__current_credits == value) return; __pbn__current_credits = value;
 				OnPropertyChanged("current_credits"); }
 		}
 		public bool ShouldSerializecurrent_credits() => __pbn__current_credits != null;
@@ -94,9 +93,9 @@ namespace EA.Draneto.Persistence {
 		{
 			get => __pbn__total_gradepoints ?? default;
 			// Float equality makes NaN unequal to itself, so assigning NaN always stores and
-			// notifies, even when NaN is already held. Since -0 == 0, assigning either to an unset
-			// field leaves it unset.
-			set { if (total_gradepoints == value) return; __pbn__total_gradepoints = value;
+			// notifies, even when NaN is already held. Since -0 == 0, assigning one over the other
+			// is ignored.
+			set { if (__pbn__total_gradepoints == value) return; __pbn__total_gradepoints = value;
 				OnPropertyChanged("total_gradepoints"); }
 		}
 		public bool ShouldSerializetotal_gradepoints() => __pbn__total_gradepoints != null;
@@ -107,7 +106,7 @@ namespace EA.Draneto.Persistence {
 		public long total_courses
 		{
 			get => __pbn__total_courses ?? 0;
-			set { if (total_courses == value) return; __pbn__total_courses = value;
+			set { if (__pbn__total_courses == value) return; __pbn__total_courses = value;
 				OnPropertyChanged("total_courses"); }
 		}
 		public bool ShouldSerializetotal_courses() => __pbn__total_courses != null;
@@ -150,7 +149,7 @@ namespace EA.Draneto.Persistence {
 		public long enrollment_status
 		{
 			get => __pbn__enrollment_status ?? 0;
-			set { if (enrollment_status == value) return; __pbn__enrollment_status = value;
+			set { if (__pbn__enrollment_status == value) return; __pbn__enrollment_status = value;
 				OnPropertyChanged("enrollment_status"); }
 		}
 		public bool ShouldSerializeenrollment_status() => __pbn__enrollment_status != null;
@@ -161,7 +160,7 @@ namespace EA.Draneto.Persistence {
 		public ulong end_of_term_time
 		{
 			get => __pbn__end_of_term_time ?? 0;
-			set { if (end_of_term_time == value) return; __pbn__end_of_term_time = value;
+			set { if (__pbn__end_of_term_time == value) return; __pbn__end_of_term_time = value;
 				OnPropertyChanged("end_of_term_time"); }
 		}
 		public bool ShouldSerializeend_of_term_time() => __pbn__end_of_term_time != null;
@@ -172,7 +171,7 @@ namespace EA.Draneto.Persistence {
 		public ulong reenrollment_time
 		{
 			get => __pbn__reenrollment_time ?? 0;
-			set { if (reenrollment_time == value) return; __pbn__reenrollment_time = value;
+			set { if (__pbn__reenrollment_time == value) return; __pbn__reenrollment_time = value;
 				OnPropertyChanged("reenrollment_time"); }
 		}
 		public bool ShouldSerializereenrollment_time() => __pbn__reenrollment_time != null;
@@ -183,7 +182,7 @@ namespace EA.Draneto.Persistence {
 		public ulong start_term_alarm_time
 		{
 			get => __pbn__start_term_alarm_time ?? 0;
-			set { if (start_term_alarm_time == value) return; __pbn__start_term_alarm_time = value;
+			set { if (__pbn__start_term_alarm_time == value) return; __pbn__start_term_alarm_time = value;
 				OnPropertyChanged("start_term_alarm_time"); }
 		}
 		public bool ShouldSerializestart_term_alarm_time() => __pbn__start_term_alarm_time != null;
@@ -194,7 +193,7 @@ namespace EA.Draneto.Persistence {
 		public ulong term_started_time
 		{
 			get => __pbn__term_started_time ?? 0;
-			set { if (term_started_time == value) return; __pbn__term_started_time = value;
+			set { if (__pbn__term_started_time == value) return; __pbn__term_started_time = value;
 				OnPropertyChanged("term_started_time"); }
 		}
 		public bool ShouldSerializeterm_started_time() => __pbn__term_started_time != null;
@@ -205,7 +204,7 @@ namespace EA.Draneto.Persistence {
 		public ulong kickout_reason
 		{
 			get => __pbn__kickout_reason ?? 0;
-			set { if (kickout_reason == value) return; __pbn__kickout_reason = value;
+			set { if (__pbn__kickout_reason == value) return; __pbn__kickout_reason = value;
 				OnPropertyChanged("kickout_reason"); }
 		}
 		public bool ShouldSerializekickout_reason() => __pbn__kickout_reason != null;
@@ -216,7 +215,7 @@ namespace EA.Draneto.Persistence {
 		public ulong kickout_destination_zone
 		{
 			get => __pbn__kickout_destination_zone ?? 0;
-			set { if (kickout_destination_zone == value) return; __pbn__kickout_destination_zone = value;
+			set { if (__pbn__kickout_destination_zone == value) return; __pbn__kickout_destination_zone = value;
 				OnPropertyChanged("kickout_destination_zone"); }
 		}
 		public bool ShouldSerializekickout_destination_zone() => __pbn__kickout_destination_zone != null;
@@ -227,7 +226,7 @@ namespace EA.Draneto.Persistence {
 		public ulong diploma_mail_time
 		{
 			get => __pbn__diploma_mail_time ?? 0;
-			set { if (diploma_mail_time == value) return; __pbn__diploma_mail_time = value;
+			set { if (__pbn__diploma_mail_time == value) return; __pbn__diploma_mail_time = value;
 				OnPropertyChanged("diploma_mail_time"); }
 		}
 		public bool ShouldSerializediploma_mail_time() => __pbn__diploma_mail_time != null;
@@ -268,7 +267,7 @@ namespace EA.Draneto.Persistence {
 		public ulong elective_timestamp
 		{
 			get => __pbn__elective_timestamp ?? 0;
-			set { if (elective_timestamp == value) return; __pbn__elective_timestamp = value;
+			set { if (__pbn__elective_timestamp == value) return; __pbn__elective_timestamp = value;
 				OnPropertyChanged("elective_timestamp"); }
 		}
 		public bool ShouldSerializeelective_timestamp() => __pbn__elective_timestamp != null;
@@ -282,9 +281,8 @@ namespace EA.Draneto.Persistence {
 		public bool show_reenrollment_dialog_on_spin_up
 		{
 			get => __pbn__show_reenrollment_dialog_on_spin_up ?? default;
-			// Assigning false to an unset flag leaves it unset, so false is only written after the
-			// flag has held true.
-			set { if (show_reenrollment_dialog_on_spin_up == value) return; __pbn__show_reenrollment_dialog_on_spin_up = value;
+			// Assigning false to an unset flag stores it, so false is written.
+			set { if (__pbn__show_reenrollment_dialog_on_spin_up == value) return; __pbn__show_reenrollment_dialog_on_spin_up = value;
 				OnPropertyChanged("show_reenrollment_dialog_on_spin_up"); }
 		}
 		public bool ShouldSerializeshow_reenrollment_dialog_on_spin_up() => __pbn__show_reenrollment_dialog_on_spin_up != null;
@@ -306,7 +304,7 @@ namespace EA.Draneto.Persistence {
 		public ulong org_id
 		{
 			get => __pbn__org_id ?? 0;
-			set { if (org_id == value) return; __pbn__org_id = value;
+			set { if (__pbn__org_id == value) return; __pbn__org_id = value;
 				OnPropertyChanged("org_id"); }
 		}
 		public bool ShouldSerializeorg_id() => __pbn__org_id != null;
@@ -317,7 +315,7 @@ namespace EA.Draneto.Persistence {
 		public ulong membership_status
 		{
 			get => __pbn__membership_status ?? 0;
-			set { if (membership_status == value) return; __pbn__membership_status = value;
+			set { if (__pbn__membership_status == value) return; __pbn__membership_status = value;
 				OnPropertyChanged("membership_status"); }
 		}
 		public bool ShouldSerializemembership_status() => __pbn__membership_status != null;
@@ -377,7 +375,7 @@ namespace EA.Draneto.Persistence {
 		public ulong familiar_uid
 		{
 			get => __pbn__familiar_uid ?? 0;
-			set { if (familiar_uid == value) return; __pbn__familiar_uid = value;
+			set { if (__pbn__familiar_uid == value) return; __pbn__familiar_uid = value;
 				OnPropertyChanged("familiar_uid"); }
 		}
 		public bool ShouldSerializefamiliar_uid() => __pbn__familiar_uid != null;
@@ -388,7 +386,7 @@ namespace EA.Draneto.Persistence {
 		public uint familiar_type
 		{
 			get => __pbn__familiar_type ?? 0;
-			set { if (familiar_type == value) return; __pbn__familiar_type = value;
+			set { if (__pbn__familiar_type == value) return; __pbn__familiar_type = value;
 				OnPropertyChanged("familiar_type"); }
 		}
 		public bool ShouldSerializefamiliar_type() => __pbn__familiar_type != null;
@@ -400,9 +398,8 @@ namespace EA.Draneto.Persistence {
 		public string familiar_name
 		{
 			get => __pbn__familiar_name ?? "";
-			// Unlike the numeric fields, this compares the stored value, not the getter's ""
-			// fallback. Assigning "" to an unset name stores it and marks it for writing.
-			// Assigning null clears it and notifies.
+			// This compares the stored value, not the getter's "" fallback. Assigning "" to an
+			// unset name stores it and marks it for writing. Assigning null clears it and notifies.
 			set { if (string.Equals(__pbn__familiar_name, value, global::System.StringComparison.Ordinal)) return; __pbn__familiar_name = value;
 				OnPropertyChanged("familiar_name"); }
 		}
@@ -417,7 +414,7 @@ namespace EA.Draneto.Persistence {
 		public ulong pet_familiar_id
 		{
 			get => __pbn__pet_familiar_id ?? 0;
-			set { if (pet_familiar_id == value) return; __pbn__pet_familiar_id = value;
+			set { if (__pbn__pet_familiar_id == value) return; __pbn__pet_familiar_id = value;
 				OnPropertyChanged("pet_familiar_id"); }
 		}
 		public bool ShouldSerializepet_familiar_id() => __pbn__pet_familiar_id != null;
@@ -446,7 +443,7 @@ namespace EA.Draneto.Persistence {
 		public ulong active_familiar_uid
 		{
 			get => __pbn__active_familiar_uid ?? 0;
-			set { if (active_familiar_uid == value) return; __pbn__active_familiar_uid = value;
+			set { if (__pbn__active_familiar_uid == value) return; __pbn__active_familiar_uid = value;
 				OnPropertyChanged("active_familiar_uid"); }
 		}
 		public bool ShouldSerializeactive_familiar_uid() => __pbn__active_familiar_uid != null;
@@ -471,7 +468,7 @@ namespace EA.Draneto.Persistence {
 		public uint favorite_type
 		{
 			get => __pbn__favorite_type ?? 0;
-			set { if (favorite_type == value) return; __pbn__favorite_type = value;
+			set { if (__pbn__favorite_type == value) return; __pbn__favorite_type = value;
 				OnPropertyChanged("favorite_type"); }
 		}
 		public bool ShouldSerializefavorite_type() => __pbn__favorite_type != null;
@@ -482,7 +479,7 @@ namespace EA.Draneto.Persistence {
 		public ulong favorite_id
 		{
 			get => __pbn__favorite_id ?? 0;
-			set { if (favorite_id == value) return; __pbn__favorite_id = value;
+			set { if (__pbn__favorite_id == value) return; __pbn__favorite_id = value;
 				OnPropertyChanged("favorite_id"); }
 		}
 		public bool ShouldSerializefavorite_id() => __pbn__favorite_id != null;
@@ -493,7 +490,7 @@ namespace EA.Draneto.Persistence {
 		public ulong favorite_def_id
 		{
 			get => __pbn__favorite_def_id ?? 0;
-			set { if (favorite_def_id == value) return; __pbn__favorite_def_id = value;
+			set { if (__pbn__favorite_def_id == value) return; __pbn__favorite_def_id = value;
 				OnPropertyChanged("favorite_def_id"); }
 		}
 		public bool ShouldSerializefavorite_def_id() => __pbn__favorite_def_id != null;
@@ -515,7 +512,7 @@ namespace EA.Draneto.Persistence {
 		public ulong key
 		{
 			get => __pbn__key ?? 0;
-			set { if (key == value) return; __pbn__key = value;
+			set { if (__pbn__key == value) return; __pbn__key = value;
 				OnPropertyChanged("key"); }
 		}
 		public bool ShouldSerializekey() => __pbn__key != null;
@@ -526,7 +523,7 @@ namespace EA.Draneto.Persistence {
 		public ulong custom_key
 		{
 			get => __pbn__custom_key ?? 0;
-			set { if (custom_key == value) return; __pbn__custom_key = value;
+			set { if (__pbn__custom_key == value) return; __pbn__custom_key = value;
 				OnPropertyChanged("custom_key"); }
 		}
 		public bool ShouldSerializecustom_key() => __pbn__custom_key != null;
@@ -537,7 +534,7 @@ namespace EA.Draneto.Persistence {
 		public uint stack_scheme
 		{
 			get => __pbn__stack_scheme ?? 0;
-			set { if (stack_scheme == value) return; __pbn__stack_scheme = value;
+			set { if (__pbn__stack_scheme == value) return; __pbn__stack_scheme = value;
 				OnPropertyChanged("stack_scheme"); }
 		}
 		public bool ShouldSerializestack_scheme() => __pbn__stack_scheme != null;

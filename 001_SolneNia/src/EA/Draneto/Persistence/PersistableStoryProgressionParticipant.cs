@@ -38,9 +38,9 @@ public class PersistableStoryProgressionParticipant : BRADATOProtoBuf,
         set
         {
             PersistableStoryProgressionParticipant self = this;
-            // Comparing against the getter means assigning 0 while unset changes nothing, so the
-            // field stays absent and is not serialized.
-            if (participant_type != value)
+            // Comparing the backing field means assigning 0 while unset stores it, so the field is
+            // serialized.
+            if (__pbn__participant_type != value)
             {
                 __pbn__participant_type = value;
                 self.OnPropertyChanged("participant_type");
@@ -75,7 +75,7 @@ public class PersistableStoryProgressionParticipant : BRADATOProtoBuf,
         set
         {
             PersistableStoryProgressionParticipant self = this;
-            if (participant != value)
+            if (__pbn__participant != value)
             {
                 __pbn__participant = value;
                 self.OnPropertyChanged("participant");
@@ -105,8 +105,8 @@ public class PersistableStoryProgressionParticipant : BRADATOProtoBuf,
         set
         {
             PersistableStoryProgressionParticipant self = this;
-            // Unlike the numeric setters, this compares the raw field, so assigning "" to an unset
-            // value marks it present without changing what the getter returns.
+            // This compares the raw field, so assigning "" to an unset value marks it present
+            // without changing what the getter returns.
             if (!string.Equals(__pbn__participant_str, value, StringComparison.Ordinal))
             {
                 __pbn__participant_str = value;

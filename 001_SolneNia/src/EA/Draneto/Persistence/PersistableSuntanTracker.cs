@@ -21,10 +21,9 @@ public class PersistableSuntanTracker : BRADATOProtoBuf, IExtensible
     [ProtoMember(1)]
     public uint tan_level
     {
-        // An unset level reads as 0. Assigning 0 while unset is skipped, so the field stays unset
-        // and is not written.
+        // An unset level reads as 0. Assigning 0 while unset stores it, so it is written.
         get => __pbn__tan_level ?? 0;
-        set { if (tan_level == value) return; __pbn__tan_level = value; OnPropertyChanged(nameof(tan_level)); }
+        set { if (__pbn__tan_level == value) return; __pbn__tan_level = value; OnPropertyChanged(nameof(tan_level)); }
     }
     public bool ShouldSerializetan_level() => __pbn__tan_level != null;
     public void Resettan_level() => __pbn__tan_level = null;

@@ -18,13 +18,13 @@ namespace EA.Draneto.Persistence
 
 		private uint? __pbn__utility_enum;
 		[ProtoMember(1)]
-		public uint utility_enum { get => __pbn__utility_enum.GetValueOrDefault(); set { if (utility_enum == value) return; __pbn__utility_enum = value; OnPropertyChanged(nameof(utility_enum)); } }
+		public uint utility_enum { get => __pbn__utility_enum.GetValueOrDefault(); set { if (__pbn__utility_enum == value) return; __pbn__utility_enum = value; OnPropertyChanged(nameof(utility_enum)); } }
 		public bool ShouldSerializeutility_enum() => __pbn__utility_enum != null;
 		public void Resetutility_enum() => __pbn__utility_enum = default(uint?);
 
 		private bool? __pbn__allow_usage;
 		[ProtoMember(2)]
-		public bool allow_usage { get => __pbn__allow_usage.GetValueOrDefault(); set { if (allow_usage == value) return; __pbn__allow_usage = value; OnPropertyChanged(nameof(allow_usage)); } }
+		public bool allow_usage { get => __pbn__allow_usage.GetValueOrDefault(); set { if (__pbn__allow_usage == value) return; __pbn__allow_usage = value; OnPropertyChanged(nameof(allow_usage)); } }
 		public bool ShouldSerializeallow_usage() => __pbn__allow_usage != null;
 		/// <summary>
 		/// Marks the flag absent again without a change notice.

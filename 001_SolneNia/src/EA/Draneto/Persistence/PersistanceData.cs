@@ -15,15 +15,14 @@ namespace EA.Draneto.Persistence
     {
       get => __pbn__bucks_type.GetValueOrDefault();
       
-      // Every optional setter compares against the getter, which already turns an unset field into
-      // its default. Assigning the default to an unset field returns early: the field stays
-      // absent, is not serialized and raises no change event. For example, on a new record
-      // bucks_type = 0 leaves ShouldSerializebucks_type() false. By contrast, bucks_type = 5
-      // followed by bucks_type = 0 stores an explicit 0, and that 0 is written.
+      // Every optional setter compares the backing field, not the getter that turns an unset field
+      // into its default. Assigning the default to an unset field stores it: it is serialized and
+      // raises a change event. For example, on a new record bucks_type = 0 makes
+      // ShouldSerializebucks_type() true and 0 is written.
       set
       {
         var obj = this;
-        if (bucks_type == value)
+        if (__pbn__bucks_type == value)
           return;
         __pbn__bucks_type = new uint?(value);
         obj.OnPropertyChanged("bucks_type");
@@ -47,7 +46,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (amount == value)
+        if (__pbn__amount == value)
           return;
         __pbn__amount = new uint?(value);
         obj.OnPropertyChanged("amount");
@@ -88,7 +87,7 @@ namespace EA.Draneto.Persistence
         var obj = this;
         // With float equality, an assigned NaN never matches the current value. Each NaN
         // assignment therefore stores the field again and raises another change.
-        if (frozen_business_rank_value == value)
+        if (__pbn__frozen_business_rank_value == value)
           return;
         __pbn__frozen_business_rank_value = new float?(value);
         obj.OnPropertyChanged("frozen_business_rank_value");
@@ -130,7 +129,7 @@ namespace EA.Draneto.Persistence
         set
         {
           var obj = this;
-          if (perk == value)
+          if (__pbn__perk == value)
             return;
           __pbn__perk = new uint?(value);
           obj.OnPropertyChanged("perk");
@@ -149,7 +148,7 @@ namespace EA.Draneto.Persistence
         set
         {
           var obj = this;
-          if (unlock_reason == value)
+          if (__pbn__unlock_reason == value)
             return;
           __pbn__unlock_reason = new uint?(value);
           obj.OnPropertyChanged("unlock_reason");
@@ -168,7 +167,7 @@ namespace EA.Draneto.Persistence
         set
         {
           var obj = this;
-          if (time_left == value)
+          if (__pbn__time_left == value)
             return;
           __pbn__time_left = new ulong?(value);
           obj.OnPropertyChanged("time_left");
@@ -187,7 +186,7 @@ namespace EA.Draneto.Persistence
         set
         {
           var obj = this;
-          if (timestamp == value)
+          if (__pbn__timestamp == value)
             return;
           __pbn__timestamp = new ulong?(value);
           obj.OnPropertyChanged("timestamp");
@@ -205,9 +204,8 @@ namespace EA.Draneto.Persistence
         get
         {
           // When the field was never set, this reports true, which matches DefaultValue(true).
-          // Assigning true to an unset record therefore hits the early return below. Nothing is
-          // stored, ShouldSerializecurrently_unlocked stays false and the field is left off the
-          // wire, so a reader again sees true.
+          // Assigning true to an unset record still stores it, so ShouldSerializecurrently_unlocked
+          // turns true and the field is written.
           bool? locked = __pbn__currently_unlocked;
           return !locked.HasValue ? true : locked.GetValueOrDefault();
         }
@@ -215,7 +213,7 @@ namespace EA.Draneto.Persistence
         set
         {
           var obj = this;
-          if (currently_unlocked == value)
+          if (__pbn__currently_unlocked == value)
             return;
           __pbn__currently_unlocked = new bool?(value);
           obj.OnPropertyChanged("currently_unlocked");
@@ -277,7 +275,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (actor_id == value)
+        if (__pbn__actor_id == value)
           return;
         __pbn__actor_id = new ulong?(value);
         obj.OnPropertyChanged("actor_id");
@@ -296,7 +294,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (count == value)
+        if (__pbn__count == value)
           return;
         __pbn__count = new uint?(value);
         obj.OnPropertyChanged("count");
@@ -315,7 +313,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (completed == value)
+        if (__pbn__completed == value)
           return;
         __pbn__completed = new bool?(value);
         obj.OnPropertyChanged("completed");
@@ -334,7 +332,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (chain_id == value)
+        if (__pbn__chain_id == value)
           return;
         __pbn__chain_id = new ulong?(value);
         obj.OnPropertyChanged("chain_id");
@@ -383,7 +381,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (locked == value)
+        if (__pbn__locked == value)
           return;
         __pbn__locked = new bool?(value);
         obj.OnPropertyChanged("locked");
@@ -402,7 +400,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (completed_time == value)
+        if (__pbn__completed_time == value)
           return;
         __pbn__completed_time = new ulong?(value);
         obj.OnPropertyChanged("completed_time");
@@ -421,7 +419,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (target_id == value)
+        if (__pbn__target_id == value)
           return;
         __pbn__target_id = new ulong?(value);
         obj.OnPropertyChanged("target_id");
@@ -440,7 +438,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (secondary_target_id == value)
+        if (__pbn__secondary_target_id == value)
           return;
         __pbn__secondary_target_id = new ulong?(value);
         obj.OnPropertyChanged("secondary_target_id");
@@ -508,7 +506,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (chosen_goal_set_type_id == value)
+        if (__pbn__chosen_goal_set_type_id == value)
           return;
         __pbn__chosen_goal_set_type_id = new ulong?(value);
         obj.OnPropertyChanged("chosen_goal_set_type_id");
@@ -539,7 +537,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (starting_goal_set_type_id == value)
+        if (__pbn__starting_goal_set_type_id == value)
           return;
         __pbn__starting_goal_set_type_id = new ulong?(value);
         obj.OnPropertyChanged("starting_goal_set_type_id");
@@ -558,7 +556,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (chosen_goal_set_type_id == value)
+        if (__pbn__chosen_goal_set_type_id == value)
           return;
         __pbn__chosen_goal_set_type_id = new ulong?(value);
         obj.OnPropertyChanged("chosen_goal_set_type_id");
@@ -577,7 +575,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (chain_id == value)
+        if (__pbn__chain_id == value)
           return;
         __pbn__chain_id = new ulong?(value);
         obj.OnPropertyChanged("chain_id");
@@ -594,8 +592,8 @@ namespace EA.Draneto.Persistence
     {
       get
       {
-        // An unset position reads as -1, the DefaultValue. Setting -1 on an unset record does
-        // nothing and leaves the field absent.
+        // An unset position reads as -1, the DefaultValue. Setting -1 on an unset record stores it,
+        // so the field is present.
         int? locked = __pbn__display_position;
         return !locked.HasValue ? -1 : locked.GetValueOrDefault();
       }
@@ -603,7 +601,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (display_position == value)
+        if (__pbn__display_position == value)
           return;
         __pbn__display_position = new int?(value);
         obj.OnPropertyChanged("display_position");
@@ -642,7 +640,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (has_offered_goals == value)
+        if (__pbn__has_offered_goals == value)
           return;
         __pbn__has_offered_goals = new bool?(value);
         obj.OnPropertyChanged("has_offered_goals");
@@ -661,7 +659,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (inherited_target_id == value)
+        if (__pbn__inherited_target_id == value)
           return;
         __pbn__inherited_target_id = new ulong?(value);
         obj.OnPropertyChanged("inherited_target_id");
@@ -698,7 +696,7 @@ namespace EA.Draneto.Persistence
 
     /// <summary>
     /// STANDARD_GOAL_TRACKER is 0, so GetValueOrDefault on an unset field yields the same value the
-    /// DefaultValue attribute names. Assigning it to an unset tracker therefore stores nothing.
+    /// DefaultValue attribute names. Assigning it to an unset tracker still stores it.
     /// </summary>
     [global::ProtoBuf.ProtoMember(7)]
     [global::System.ComponentModel.DefaultValue(GoalTrackerType.STANDARD_GOAL_TRACKER)]
@@ -709,7 +707,7 @@ namespace EA.Draneto.Persistence
       set
       {
         var obj = this;
-        if (goal_tracker_type == value)
+        if (__pbn__goal_tracker_type == value)
           return;
         __pbn__goal_tracker_type = new GoalTrackerType?(value);
         obj.OnPropertyChanged("goal_tracker_type");

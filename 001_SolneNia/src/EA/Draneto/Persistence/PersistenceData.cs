@@ -60,8 +60,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     // This compares the raw backing field, not the getter. Setting "" on an unset
-                    // name therefore stores "", marks the field as set and raises a change, unlike
-                    // the numeric fields below.
+                    // name therefore stores "", marks the field as set and raises a change.
                     if (string.Equals(__pbn__name, value, StringComparison.Ordinal))
                     {
                         return;
@@ -93,10 +92,9 @@ namespace EA.Draneto.Persistence
                 get => __pbn__state ?? ABTestState.COMPLETED;
                 set
                 {
-                    // This compares against the getter, not the backing field. Assigning COMPLETED
-                    // to an unset state is a no-op: it stays unset, is not serialized, and raises
-                    // no change.
-                    if (state == value)
+                    // This compares the backing field, not the getter. Assigning COMPLETED to an
+                    // unset state stores it, so it is serialized and raises a change.
+                    if (__pbn__state == value)
                     {
                         return;
                     }
@@ -136,8 +134,8 @@ namespace EA.Draneto.Persistence
             }
 
             /// <summary>
-            /// Unset reads as 0. Writing 0 to an unset id changes nothing, because the setter sees
-            /// 0 == 0. Writing 0 after any other value stores 0 and marks the field as set.
+            /// Unset reads as 0. Writing 0 to an unset id stores it and marks the field as set,
+            /// because the setter compares the backing field.
             /// </summary>
             private uint? __pbn__event_id;
             [ProtoMember(1)]
@@ -148,7 +146,7 @@ namespace EA.Draneto.Persistence
                 {
                     // Skipping equal values keeps the editor's change list free of entries that
                     // did not alter anything.
-                    if (event_id == value)
+                    if (__pbn__event_id == value)
                     {
                         return;
                     }
@@ -167,7 +165,7 @@ namespace EA.Draneto.Persistence
                 get => __pbn__state ?? LiveEventState.COMPLETED;
                 set
                 {
-                    if (state == value)
+                    if (__pbn__state == value)
                     {
                         return;
                     }
@@ -196,8 +194,7 @@ namespace EA.Draneto.Persistence
     {
         /// <summary>
         /// All six ids follow one pattern. A null backing field means the id was absent and reads
-        /// as 0UL. A field becomes "set" only through a setter call that changes the effective
-        /// value.
+        /// as 0UL. A field becomes "set" through any setter call, 0 included.
         /// </summary>
         private ulong? __pbn__obj_id;
         [ProtoMember(1)]
@@ -206,7 +203,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__obj_id ?? 0UL;
             set
             {
-                if (obj_id == value)
+                if (__pbn__obj_id == value)
                 {
                     return;
                 }
@@ -224,7 +221,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__home_id ?? 0UL;
             set
             {
-                if (home_id == value)
+                if (__pbn__home_id == value)
                 {
                     return;
                 }
@@ -242,7 +239,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__animal_type ?? 0UL;
             set
             {
-                if (animal_type == value)
+                if (__pbn__animal_type == value)
                 {
                     return;
                 }
@@ -260,7 +257,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__owner_household_id ?? 0UL;
             set
             {
-                if (owner_household_id == value)
+                if (__pbn__owner_household_id == value)
                 {
                     return;
                 }
@@ -278,7 +275,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__zone_id ?? 0UL;
             set
             {
-                if (zone_id == value)
+                if (__pbn__zone_id == value)
                 {
                     return;
                 }
@@ -295,7 +292,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__open_street_id ?? 0UL;
             set
             {
-                if (open_street_id == value)
+                if (__pbn__open_street_id == value)
                 {
                     return;
                 }
@@ -334,12 +331,11 @@ namespace EA.Draneto.Persistence
         [ProtoMember(1)]
         public uint quantity
         {
-            // Unset reads as quantity 0, and an explicit 0 cannot be stored on a fresh item,
-            // because the setter sees no change.
+            // Unset reads as quantity 0; an explicit 0 assigned to a fresh item is stored.
             get => __pbn__quantity ?? 0;
             set
             {
-                if (quantity == value)
+                if (__pbn__quantity == value)
                 {
                     return;
                 }
@@ -357,7 +353,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__object_definition ?? 0UL;
             set
             {
-                if (object_definition == value)
+                if (__pbn__object_definition == value)
                 {
                     return;
                 }
@@ -392,7 +388,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__picker_group ?? 0;
             set
             {
-                if (picker_group == value)
+                if (__pbn__picker_group == value)
                 {
                     return;
                 }
@@ -412,7 +408,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__timestamp ?? 0UL;
             set
             {
-                if (timestamp == value)
+                if (__pbn__timestamp == value)
                 {
                     return;
                 }
@@ -454,7 +450,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__current_phase ?? 0;
             set
             {
-                if (current_phase == value)
+                if (__pbn__current_phase == value)
                 {
                     return;
                 }
@@ -472,7 +468,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__phase_start_time ?? 0UL;
             set
             {
-                if (phase_start_time == value)
+                if (__pbn__phase_start_time == value)
                 {
                     return;
                 }
@@ -518,7 +514,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__clan_guid ?? 0UL;
             set
             {
-                if (clan_guid == value)
+                if (__pbn__clan_guid == value)
                 {
                     return;
                 }
@@ -541,7 +537,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__leader_sim_id ?? 0UL;
             set
             {
-                if (leader_sim_id == value)
+                if (__pbn__leader_sim_id == value)
                 {
                     return;
                 }
@@ -570,7 +566,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__clan_guid ?? 0UL;
             set
             {
-                if (clan_guid == value)
+                if (__pbn__clan_guid == value)
                 {
                     return;
                 }

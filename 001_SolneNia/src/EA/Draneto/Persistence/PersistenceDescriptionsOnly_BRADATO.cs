@@ -18,9 +18,9 @@ namespace EA.Draneto.Persistence
         public ulong part_id
         {
             get { return __pbn__part_id ?? default; }
-            // The comparison uses the getter, so assigning 0 to an unset field raises no
-            // notification and leaves it unset, and ShouldSerializepart_id stays false.
-            set { if (part_id != value) { var q = this; __pbn__part_id = value; q.OnPropertyChanged(nameof(part_id)); } }
+            // The comparison uses the backing field, so assigning 0 to an unset field stores it,
+            // raises a notification, and ShouldSerializepart_id turns true.
+            set { if (__pbn__part_id != value) { var q = this; __pbn__part_id = value; q.OnPropertyChanged(nameof(part_id)); } }
         }
         public bool ShouldSerializepart_id() => __pbn__part_id != null;
         /// <summary>
@@ -34,7 +34,7 @@ namespace EA.Draneto.Persistence
         public bool is_new_reward
         {
             get { return __pbn__is_new_reward ?? default; }
-            set { if (is_new_reward != value) { var q = this; __pbn__is_new_reward = value; q.OnPropertyChanged(nameof(is_new_reward)); } }
+            set { if (__pbn__is_new_reward != value) { var q = this; __pbn__is_new_reward = value; q.OnPropertyChanged(nameof(is_new_reward)); } }
         }
         public bool ShouldSerializeis_new_reward() => __pbn__is_new_reward != null;
         public void Resetis_new_reward() => __pbn__is_new_reward = null;
@@ -44,7 +44,7 @@ namespace EA.Draneto.Persistence
         public ulong sim_id
         {
             get { return __pbn__sim_id ?? default; }
-            set { if (sim_id != value) { var q = this; __pbn__sim_id = value; q.OnPropertyChanged(nameof(sim_id)); } }
+            set { if (__pbn__sim_id != value) { var q = this; __pbn__sim_id = value; q.OnPropertyChanged(nameof(sim_id)); } }
         }
         public bool ShouldSerializesim_id() => __pbn__sim_id != null;
         public void Resetsim_id() => __pbn__sim_id = null;
@@ -54,10 +54,10 @@ namespace EA.Draneto.Persistence
         [global::System.ComponentModel.DefaultValue(55242443u)]
         public uint reward_part_type
         {
-            // An unset field reads as 55242443, so assigning that same value to an unset field
-            // changes nothing and it stays unwritten.
+            // An unset field reads as 55242443; assigning that same value to an unset field stores
+            // it, so it is written.
             get { return __pbn__reward_part_type ?? 55242443u; }
-            set { if (reward_part_type != value) { var q = this; __pbn__reward_part_type = value; q.OnPropertyChanged(nameof(reward_part_type)); } }
+            set { if (__pbn__reward_part_type != value) { var q = this; __pbn__reward_part_type = value; q.OnPropertyChanged(nameof(reward_part_type)); } }
         }
         public bool ShouldSerializereward_part_type() => __pbn__reward_part_type != null;
         public void Resetreward_part_type() => __pbn__reward_part_type = null;

@@ -85,10 +85,10 @@ public class HiLowResPhotoPair : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			// Compares against the getter, which reads an unset field as 0, so assigning 0 to a
-			// never-set field raises no event and leaves it unset; ShouldSerialize then stays
-			// false and the 0 is not written.
-			if (hi_res_photo_instance != value)
+			// Compares the backing field, not the getter that reads an unset field as 0, so
+			// assigning 0 to a never-set field raises an event and stores it; ShouldSerialize then
+			// returns true and the 0 is written.
+			if (__pbn__hi_res_photo_instance != value)
 			{
 				__pbn__hi_res_photo_instance = value;
 				OnPropertyChanged("hi_res_photo_instance");
@@ -175,7 +175,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (customer_sim_id != value)
+			if (__pbn__customer_sim_id != value)
 			{
 				__pbn__customer_sim_id = value;
 				OnPropertyChanged("customer_sim_id");
@@ -202,7 +202,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (client_lot_id != value)
+			if (__pbn__client_lot_id != value)
 			{
 				__pbn__client_lot_id = value;
 				OnPropertyChanged("client_lot_id");
@@ -229,7 +229,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (gig_id != value)
+			if (__pbn__gig_id != value)
 			{
 				__pbn__gig_id = value;
 				OnPropertyChanged("gig_id");
@@ -256,7 +256,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (career_id != value)
+			if (__pbn__career_id != value)
 			{
 				__pbn__career_id = value;
 				OnPropertyChanged("career_id");
@@ -283,7 +283,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (gig_result != value)
+			if (__pbn__gig_result != value)
 			{
 				__pbn__gig_result = value;
 				OnPropertyChanged("gig_result");
@@ -349,7 +349,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (gig_lot_type != value)
+			if (__pbn__gig_lot_type != value)
 			{
 				__pbn__gig_lot_type = value;
 				OnPropertyChanged("gig_lot_type");
@@ -401,7 +401,7 @@ public class GigHistoryEntry : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (gig_score != value)
+			if (__pbn__gig_score != value)
 			{
 				__pbn__gig_score = value;
 				OnPropertyChanged("gig_score");
@@ -466,7 +466,7 @@ public class GigHistoryKey : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (customer_sim_id != value)
+			if (__pbn__customer_sim_id != value)
 			{
 				__pbn__customer_sim_id = value;
 				OnPropertyChanged("customer_sim_id");
@@ -493,7 +493,7 @@ public class GigHistoryKey : BRADATOProtoBuf, IExtensible
 		}
 		set
 		{
-			if (client_lot_id != value)
+			if (__pbn__client_lot_id != value)
 			{
 				__pbn__client_lot_id = value;
 				OnPropertyChanged("client_lot_id");

@@ -34,9 +34,9 @@ namespace EA.Draneto.Persistence
         {
             get { return __pbn__is_premade ?? default; }
             set {
-                // Compares through the getter, so assigning false while unset returns early and
-                // the field stays unwritten.
-                if (is_premade == value) return;
+                // Compares the backing field, so assigning false while unset stores it and the
+                // field is written.
+                if (__pbn__is_premade == value) return;
                 __pbn__is_premade = value;
                 OnPropertyChanged(nameof(is_premade));
             }

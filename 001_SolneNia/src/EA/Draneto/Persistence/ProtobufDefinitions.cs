@@ -86,11 +86,10 @@ namespace EA.Draneto.Persistence
       set
       {
         GameplayData self = this;
-        // The comparison goes through the getter, which reports 0 for an unset field. Assigning 0
-        // to a never-set counter therefore returns here without storing anything, so the field
-        // stays null, ShouldSerialize stays false and nothing is written. A stored 0 needs a
-        // different value set first: 5 then 0 leaves HasValue true.
-        if (this.daily_sim_info_creation_count == value)
+        // The comparison reads the backing field, not the getter that reports 0 for an unset field.
+        // Assigning 0 to a never-set counter therefore stores it, so ShouldSerialize turns true and
+        // 0 is written.
+        if (this.__pbn__daily_sim_info_creation_count == value)
           return;
         this.__pbn__daily_sim_info_creation_count = new uint?(value);
         self.OnPropertyChanged("daily_sim_info_creation_count");
@@ -142,10 +141,9 @@ namespace EA.Draneto.Persistence
       set
       {
         ErrorFeedback self = this;
-        // Unlike the numeric members, this compares against the raw backing field, not the getter.
-        // Assigning "" to an unset field stores "", raises a change and makes
-        // ShouldSerializeelement_name true, so an empty string is written. Assigning null returns
-        // it to unset.
+        // This compares against the raw backing field, not the getter. Assigning "" to an unset
+        // field stores "", raises a change and makes ShouldSerializeelement_name true, so an empty
+        // string is written. Assigning null returns it to unset.
         if (string.Equals(this.__pbn__element_name, value, System.StringComparison.Ordinal))
           return;
         this.__pbn__element_name = value;
@@ -200,7 +198,7 @@ namespace EA.Draneto.Persistence
       set
       {
         ErrorFeedback self = this;
-        if (this.linenumber == value)
+        if (this.__pbn__linenumber == value)
           return;
         this.__pbn__linenumber = new uint?(value);
         self.OnPropertyChanged("linenumber");
@@ -218,7 +216,7 @@ namespace EA.Draneto.Persistence
       set
       {
         ErrorFeedback self = this;
-        if (this.last_error == value)
+        if (this.__pbn__last_error == value)
           return;
         this.__pbn__last_error = new uint?(value);
         self.OnPropertyChanged("last_error");
@@ -236,7 +234,7 @@ namespace EA.Draneto.Persistence
       set
       {
         ErrorFeedback self = this;
-        if (this.system_error_code == value)
+        if (this.__pbn__system_error_code == value)
           return;
         this.__pbn__system_error_code = new uint?(value);
         self.OnPropertyChanged("system_error_code");
@@ -280,7 +278,7 @@ namespace EA.Draneto.Persistence
     /// <summary>
     /// When unset, the getter returns the enum's zero value. ShouldSerializesource_action alone
     /// decides whether the field is written. As with the other nullable members, setting the zero
-    /// value on an unset field is a no-op.
+    /// value on an unset field stores it.
     /// </summary>
     [global::ProtoBuf.ProtoMember(3, IsRequired = false), global::System.ComponentModel.DefaultValue(PersistenceActions.BASE_ACTION)]
     public PersistenceActions source_action
@@ -289,7 +287,7 @@ namespace EA.Draneto.Persistence
       set
       {
         FeedbackContext self = this;
-        if (this.source_action == value)
+        if (this.__pbn__source_action == value)
           return;
         this.__pbn__source_action = new PersistenceActions?(value);
         self.OnPropertyChanged("source_action");
@@ -323,7 +321,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.slot_id == value)
+        if (this.__pbn__slot_id == value)
           return;
         this.__pbn__slot_id = new uint?(value);
         self.OnPropertyChanged(nameof (slot_id));
@@ -359,7 +357,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.force_override == value)
+        if (this.__pbn__force_override == value)
           return;
         this.__pbn__force_override = new bool?(value);
         self.OnPropertyChanged(nameof (force_override));
@@ -377,7 +375,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.include_backups == value)
+        if (this.__pbn__include_backups == value)
           return;
         this.__pbn__include_backups = new bool?(value);
         self.OnPropertyChanged(nameof (include_backups));
@@ -398,7 +396,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.timestamp == value)
+        if (this.__pbn__timestamp == value)
           return;
         this.__pbn__timestamp = new ulong?(value);
         self.OnPropertyChanged(nameof (timestamp));
@@ -434,7 +432,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.isValid == value)
+        if (this.__pbn__isValid == value)
           return;
         this.__pbn__isValid = new bool?(value);
         self.OnPropertyChanged(nameof (isValid));
@@ -456,7 +454,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.scratch_id == value)
+        if (this.__pbn__scratch_id == value)
           return;
         this.__pbn__scratch_id = new int?(value);
         self.OnPropertyChanged(nameof (scratch_id));
@@ -474,7 +472,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.slot_version == value)
+        if (this.__pbn__slot_version == value)
           return;
         this.__pbn__slot_version = new int?(value);
         self.OnPropertyChanged(nameof (slot_version));
@@ -492,7 +490,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.incompatible == value)
+        if (this.__pbn__incompatible == value)
           return;
         this.__pbn__incompatible = new bool?(value);
         self.OnPropertyChanged(nameof (incompatible));
@@ -543,7 +541,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotMetaData self = this;
-        if (this.cds_content_patch_mounted == value)
+        if (this.__pbn__cds_content_patch_mounted == value)
           return;
         this.__pbn__cds_content_patch_mounted = new bool?(value);
         self.OnPropertyChanged(nameof (cds_content_patch_mounted));
@@ -580,8 +578,8 @@ namespace EA.Draneto.Persistence
 
     private bool? __pbn__allow_incompatible;
     /// <summary>
-    /// Assigning false first leaves this unset and unwritten, because the getter already returns
-    /// false. Only assigning true records a value.
+    /// Assigning false to an unset field stores it, so it is written, even though the getter
+    /// already returns false.
     /// </summary>
     [global::ProtoBuf.ProtoMember(2, IsRequired = false)]
     public bool allow_incompatible
@@ -590,7 +588,7 @@ namespace EA.Draneto.Persistence
       set
       {
         SaveGameSlotList self = this;
-        if (this.allow_incompatible == value)
+        if (this.__pbn__allow_incompatible == value)
           return;
         this.__pbn__allow_incompatible = new bool?(value);
         self.OnPropertyChanged(nameof (allow_incompatible));

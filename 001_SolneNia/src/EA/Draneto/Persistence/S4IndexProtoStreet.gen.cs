@@ -62,10 +62,10 @@ namespace EA.Draneto.Persistence
             get => __pbn__zone_id.GetValueOrDefault();
             set
             {
-                // The comparison goes through the getter, so assigning 0 while the field is unset
-                // returns here and leaves it unset. ShouldSerializezone_id then stays false and no
-                // 0 is written. The same holds for every nullable-backed setter in these classes.
-                if (zone_id == value) return;
+                // The comparison reads the backing field, so assigning 0 while the field is unset
+                // stores it: ShouldSerializezone_id turns true and 0 is written. The same holds for
+                // every nullable-backed setter in these classes.
+                if (__pbn__zone_id == value) return;
                 this.__pbn__zone_id = value;
                 this.OnPropertyChanged(nameof(zone_id));
             }
@@ -85,7 +85,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__open_street_id.GetValueOrDefault();
             set
             {
-                if (open_street_id == value) return;
+                if (__pbn__open_street_id == value) return;
                 this.__pbn__open_street_id = value;
                 this.OnPropertyChanged(nameof(open_street_id));
             }
@@ -100,7 +100,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__sim_id.GetValueOrDefault();
             set
             {
-                if (sim_id == value) return;
+                if (__pbn__sim_id == value) return;
                 this.__pbn__sim_id = value;
                 this.OnPropertyChanged(nameof(sim_id));
             }
@@ -115,7 +115,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__household_id.GetValueOrDefault();
             set
             {
-                if (household_id == value) return;
+                if (__pbn__household_id == value) return;
                 this.__pbn__household_id = value;
                 this.OnPropertyChanged(nameof(household_id));
             }
@@ -132,7 +132,7 @@ namespace EA.Draneto.Persistence
             {
                 // NaN never equals itself, so assigning NaN always stores it and raises a
                 // notification, even when the field already holds NaN.
-                if (time_before_lost == value) return;
+                if (__pbn__time_before_lost == value) return;
                 this.__pbn__time_before_lost = value;
                 this.OnPropertyChanged(nameof(time_before_lost));
             }
@@ -147,7 +147,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__time_stamp.GetValueOrDefault();
             set
             {
-                if (time_stamp == value) return;
+                if (__pbn__time_stamp == value) return;
                 this.__pbn__time_stamp = value;
                 this.OnPropertyChanged(nameof(time_stamp));
             }
@@ -166,7 +166,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__return_to_individual_sim.GetValueOrDefault();
             set
             {
-                if (return_to_individual_sim == value) return;
+                if (__pbn__return_to_individual_sim == value) return;
                 this.__pbn__return_to_individual_sim = value;
                 this.OnPropertyChanged(nameof(return_to_individual_sim));
             }
@@ -233,7 +233,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__next_update_time.GetValueOrDefault();
             set
             {
-                if (next_update_time == value) return;
+                if (__pbn__next_update_time == value) return;
                 this.__pbn__next_update_time = value;
                 this.OnPropertyChanged(nameof(next_update_time));
             }
@@ -287,7 +287,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__policy_id.GetValueOrDefault();
             set
             {
-                if (policy_id == value) return;
+                if (__pbn__policy_id == value) return;
                 this.__pbn__policy_id = value;
                 this.OnPropertyChanged(nameof(policy_id));
             }
@@ -428,10 +428,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__requires_initial_layer_setup ?? true;
             set
             {
-                // Because unset already reads as true, assigning true to an unset field is a no-op
-                // and nothing is written. Only false is stored and serialized, and after Reset the
-                // getter reports true again.
-                if (requires_initial_layer_setup == value) return;
+                // Unset already reads as true, but assigning true to an unset field still stores
+                // it, so it is written. After Reset the getter reports true again.
+                if (__pbn__requires_initial_layer_setup == value) return;
                 this.__pbn__requires_initial_layer_setup = value;
                 this.OnPropertyChanged(nameof(requires_initial_layer_setup));
             }
@@ -460,9 +459,8 @@ namespace EA.Draneto.Persistence
             get => __pbn__current_eco_footprint_state ?? global::EA.Draneto.Persistence.EcoFootprintStateType.NEUTRAL;
             set
             {
-                // Assigning NEUTRAL to an unset field returns here, so NEUTRAL is written only if
-                // another state was stored first.
-                if (current_eco_footprint_state == value) return;
+                // Assigning NEUTRAL to an unset field stores it, so NEUTRAL is written.
+                if (__pbn__current_eco_footprint_state == value) return;
                 this.__pbn__current_eco_footprint_state = value;
                 this.OnPropertyChanged(nameof(current_eco_footprint_state));
             }
@@ -477,7 +475,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__effects_are_simulated.GetValueOrDefault();
             set
             {
-                if (effects_are_simulated == value) return;
+                if (__pbn__effects_are_simulated == value) return;
                 this.__pbn__effects_are_simulated = value;
                 this.OnPropertyChanged(nameof(effects_are_simulated));
             }
@@ -492,7 +490,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__convergence.GetValueOrDefault();
             set
             {
-                if (convergence == value) return;
+                if (__pbn__convergence == value) return;
                 this.__pbn__convergence = value;
                 this.OnPropertyChanged(nameof(convergence));
             }
@@ -521,7 +519,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__street_id.GetValueOrDefault();
             set
             {
-                if (street_id == value) return;
+                if (__pbn__street_id == value) return;
                 this.__pbn__street_id = value;
                 this.OnPropertyChanged(nameof(street_id));
             }
@@ -581,7 +579,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__enacted.GetValueOrDefault();
             set
             {
-                if (enacted == value) return;
+                if (__pbn__enacted == value) return;
                 this.__pbn__enacted = value;
                 this.OnPropertyChanged(nameof(enacted));
             }

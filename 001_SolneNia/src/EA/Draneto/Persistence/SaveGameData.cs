@@ -31,9 +31,9 @@ public class SaveGameData : BRADATOProtoBuf, IExtensible
         get { return __pbn__guid.GetValueOrDefault(); }
         set
         {
-            // This compares against the getter, so assigning 0 while the field is absent returns
-            // here and the field stays unwritten.
-            if (guid == value) return;
+            // This compares the backing field, so assigning 0 while the field is absent stores it
+            // and the field is written.
+            if (__pbn__guid == value) return;
             __pbn__guid = value;
             OnPropertyChanged(nameof(guid));
         }

@@ -24,7 +24,7 @@ public class SaveGameDataDescOnly : BRADATOProtoBuf, IExtensible
         get { return __pbn__guid.GetValueOrDefault(); }
         set
         {
-            if (guid == value) return;
+            if (__pbn__guid == value) return;
             __pbn__guid = value;
             OnPropertyChanged(nameof(guid));
         }

@@ -45,10 +45,10 @@ namespace EA.Draneto.Persistence
             get => __pbn__sim_id.GetValueOrDefault();
             set
             {
-                // The comparison uses the getter, which reports 0 for an unset field, so assigning
-                // 0 to an unset sim_id changes nothing: the field stays null, is not written, and
-                // no notification is raised.
-                if (sim_id != value)
+                // The comparison uses the backing field, not the getter that reports 0 for an unset
+                // field, so assigning 0 to an unset sim_id stores it: it is written and a
+                // notification is raised.
+                if (__pbn__sim_id != value)
                 {
                     __pbn__sim_id = value;
                     OnPropertyChanged(nameof(sim_id));
@@ -72,9 +72,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__role_id.GetValueOrDefault();
             set
             {
-                // This follows the same rule as sim_id: setting 0 while the field is unset leaves
-                // it unset and unsent.
-                if (role_id != value)
+                // This follows the same rule as sim_id: setting 0 while the field is unset stores
+                // it, so it is sent.
+                if (__pbn__role_id != value)
                 {
                     __pbn__role_id = value;
                     OnPropertyChanged(nameof(role_id));
@@ -103,9 +103,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__scenario_id.GetValueOrDefault();
             set
             {
-                // Setting 0 on an unset id is a no-op, so callers cannot mark a zero id as present
+                // Setting 0 on an unset id stores it, so callers can mark a zero id as present
                 // through this setter.
-                if (scenario_id != value)
+                if (__pbn__scenario_id != value)
                 {
                     __pbn__scenario_id = value;
                     OnPropertyChanged(nameof(scenario_id));
@@ -139,7 +139,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__scenario_id.GetValueOrDefault();
             set
             {
-                if (scenario_id != value)
+                if (__pbn__scenario_id != value)
                 {
                     __pbn__scenario_id = value;
                     OnPropertyChanged(nameof(scenario_id));
@@ -155,7 +155,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__instance_id.GetValueOrDefault();
             set
             {
-                if (instance_id != value)
+                if (__pbn__instance_id != value)
                 {
                     __pbn__instance_id = value;
                     OnPropertyChanged(nameof(instance_id));
@@ -175,9 +175,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__scenario_entry_method.GetValueOrDefault();
             set
             {
-                // An explicit 0 on an unset entry method is dropped from output, the same as for
-                // the id fields.
-                if (scenario_entry_method != value)
+                // An explicit 0 on an unset entry method is stored and written, the same as for the
+                // id fields.
+                if (__pbn__scenario_entry_method != value)
                 {
                     __pbn__scenario_entry_method = value;
                     OnPropertyChanged(nameof(scenario_entry_method));

@@ -20,7 +20,7 @@ public class ScholarshipInfo : BRADATOProtoBuf, IExtensible
     public ulong scholarship_id
     {
         get => __pbn__scholarship_id ?? 0;
-        set { if (scholarship_id == value) return; __pbn__scholarship_id = value; OnPropertyChanged(nameof(scholarship_id)); }
+        set { if (__pbn__scholarship_id == value) return; __pbn__scholarship_id = value; OnPropertyChanged(nameof(scholarship_id)); }
     }
     public bool ShouldSerializescholarship_id() => __pbn__scholarship_id != null;
     public void Resetscholarship_id() => __pbn__scholarship_id = null;
@@ -29,9 +29,8 @@ public class ScholarshipInfo : BRADATOProtoBuf, IExtensible
     public ulong remaining_evaluation_time
     {
         get => __pbn__remaining_evaluation_time ?? 0;
-        // Assigning 0 to an unset value is skipped, so an unset time stays absent from the save
-        // rather than being written as 0.
-        set { if (remaining_evaluation_time == value) return; __pbn__remaining_evaluation_time = value; OnPropertyChanged(nameof(remaining_evaluation_time)); }
+        // Assigning 0 to an unset value stores it, so the time is written as 0.
+        set { if (__pbn__remaining_evaluation_time == value) return; __pbn__remaining_evaluation_time = value; OnPropertyChanged(nameof(remaining_evaluation_time)); }
     }
     public bool ShouldSerializeremaining_evaluation_time() => __pbn__remaining_evaluation_time != null;
     public void Resetremaining_evaluation_time() => __pbn__remaining_evaluation_time = null;

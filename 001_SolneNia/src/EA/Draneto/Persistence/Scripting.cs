@@ -23,11 +23,10 @@ namespace EA.Draneto.Persistence
     public bool cheats_enabled
     {
       get { return __pbn__cheats_enabled ?? default(bool); }
-      // The guard compares against the getter, not the backing field. Assigning false while the
-      // field is absent returns early and leaves it absent, so the value is not written on save.
-      // The same holds for every nullable scalar below whenever the assigned value equals its
-      // fallback.
-      set { if (cheats_enabled == value) return; __pbn__cheats_enabled = value; OnPropertyChanged("cheats_enabled"); }
+      // The guard compares the backing field, not the getter. Assigning false while the field is
+      // absent stores it, so the value is written on save. The same holds for every nullable scalar
+      // below whenever the assigned value equals its fallback.
+      set { if (__pbn__cheats_enabled == value) return; __pbn__cheats_enabled = value; OnPropertyChanged("cheats_enabled"); }
     }
     /// <summary>
     /// protobuf-net calls ShouldSerialize&lt;name&gt; to decide whether to write the field, so
@@ -61,7 +60,7 @@ namespace EA.Draneto.Persistence
       // An absent field and an explicit 0 read the same. Only ShouldSerializeowned_object_count
       // tells them apart.
       get { return __pbn__owned_object_count ?? default(uint); }
-      set { if (owned_object_count == value) return; __pbn__owned_object_count = value; OnPropertyChanged("owned_object_count"); }
+      set { if (__pbn__owned_object_count == value) return; __pbn__owned_object_count = value; OnPropertyChanged("owned_object_count"); }
     }
     public bool ShouldSerializeowned_object_count() => __pbn__owned_object_count != null;
     public void Resetowned_object_count() => __pbn__owned_object_count = null;
@@ -88,7 +87,7 @@ namespace EA.Draneto.Persistence
     public bool can_deliver_bill
     {
       get { return __pbn__can_deliver_bill ?? default(bool); }
-      set { if (can_deliver_bill == value) return; __pbn__can_deliver_bill = value; OnPropertyChanged("can_deliver_bill"); }
+      set { if (__pbn__can_deliver_bill == value) return; __pbn__can_deliver_bill = value; OnPropertyChanged("can_deliver_bill"); }
     }
     public bool ShouldSerializecan_deliver_bill() => __pbn__can_deliver_bill != null;
     public void Resetcan_deliver_bill() => __pbn__can_deliver_bill = null;
@@ -102,7 +101,7 @@ namespace EA.Draneto.Persistence
       get { return __pbn__current_payment_owed ?? default(long); }
       // Stored signed as an int64 varint. A negative amount costs 10 bytes on the wire, where 100
       // costs 1.
-      set { if (current_payment_owed == value) return; __pbn__current_payment_owed = value; OnPropertyChanged("current_payment_owed"); }
+      set { if (__pbn__current_payment_owed == value) return; __pbn__current_payment_owed = value; OnPropertyChanged("current_payment_owed"); }
     }
     public bool ShouldSerializecurrent_payment_owed() => __pbn__current_payment_owed != null;
     public void Resetcurrent_payment_owed() => __pbn__current_payment_owed = null;
@@ -116,7 +115,7 @@ namespace EA.Draneto.Persistence
       get { return __pbn__bill_timer ?? default(ulong); }
       // Absent reads as 0, so a zero timer and a never-set timer look identical through this
       // property.
-      set { if (bill_timer == value) return; __pbn__bill_timer = value; OnPropertyChanged("bill_timer"); }
+      set { if (__pbn__bill_timer == value) return; __pbn__bill_timer = value; OnPropertyChanged("bill_timer"); }
     }
     public bool ShouldSerializebill_timer() => __pbn__bill_timer != null;
     public void Resetbill_timer() => __pbn__bill_timer = null;
@@ -128,7 +127,7 @@ namespace EA.Draneto.Persistence
     public ulong shutoff_timer
     {
       get { return __pbn__shutoff_timer ?? default(ulong); }
-      set { if (shutoff_timer == value) return; __pbn__shutoff_timer = value; OnPropertyChanged("shutoff_timer"); }
+      set { if (__pbn__shutoff_timer == value) return; __pbn__shutoff_timer = value; OnPropertyChanged("shutoff_timer"); }
     }
     public bool ShouldSerializeshutoff_timer() => __pbn__shutoff_timer != null;
     public void Resetshutoff_timer() => __pbn__shutoff_timer = null;
@@ -140,7 +139,7 @@ namespace EA.Draneto.Persistence
     public ulong warning_timer
     {
       get { return __pbn__warning_timer ?? default(ulong); }
-      set { if (warning_timer == value) return; __pbn__warning_timer = value; OnPropertyChanged("warning_timer"); }
+      set { if (__pbn__warning_timer == value) return; __pbn__warning_timer = value; OnPropertyChanged("warning_timer"); }
     }
     public bool ShouldSerializewarning_timer() => __pbn__warning_timer != null;
     public void Resetwarning_timer() => __pbn__warning_timer = null;
@@ -164,7 +163,7 @@ namespace EA.Draneto.Persistence
     public bool put_bill_in_hidden_inventory
     {
       get { return __pbn__put_bill_in_hidden_inventory ?? default(bool); }
-      set { if (put_bill_in_hidden_inventory == value) return; __pbn__put_bill_in_hidden_inventory = value; OnPropertyChanged("put_bill_in_hidden_inventory"); }
+      set { if (__pbn__put_bill_in_hidden_inventory == value) return; __pbn__put_bill_in_hidden_inventory = value; OnPropertyChanged("put_bill_in_hidden_inventory"); }
     }
     public bool ShouldSerializeput_bill_in_hidden_inventory() => __pbn__put_bill_in_hidden_inventory != null;
     public void Resetput_bill_in_hidden_inventory() => __pbn__put_bill_in_hidden_inventory = null;
@@ -176,7 +175,7 @@ namespace EA.Draneto.Persistence
     public ulong billable_household_value
     {
       get { return __pbn__billable_household_value ?? default(ulong); }
-      set { if (billable_household_value == value) return; __pbn__billable_household_value = value; OnPropertyChanged("billable_household_value"); }
+      set { if (__pbn__billable_household_value == value) return; __pbn__billable_household_value = value; OnPropertyChanged("billable_household_value"); }
     }
     public bool ShouldSerializebillable_household_value() => __pbn__billable_household_value != null;
     public void Resetbillable_household_value() => __pbn__billable_household_value = null;
@@ -208,10 +207,9 @@ namespace EA.Draneto.Persistence
     public bool situation_scoring_enabled
     {
       // An absent field reads as true, matching the DefaultValue attribute, so turning scoring off
-      // needs an explicit false. Assigning true to an absent field is caught by the setter guard,
-      // and the field stays absent and unwritten.
+      // needs an explicit false. Assigning true to an absent field stores it, so it is written.
       get { return __pbn__situation_scoring_enabled ?? true; }
-      set { if (situation_scoring_enabled == value) return; __pbn__situation_scoring_enabled = value; OnPropertyChanged("situation_scoring_enabled"); }
+      set { if (__pbn__situation_scoring_enabled == value) return; __pbn__situation_scoring_enabled = value; OnPropertyChanged("situation_scoring_enabled"); }
     }
     public bool ShouldSerializesituation_scoring_enabled() => __pbn__situation_scoring_enabled != null;
     public void Resetsituation_scoring_enabled() => __pbn__situation_scoring_enabled = null;
@@ -250,7 +248,7 @@ namespace EA.Draneto.Persistence
     public uint additional_employee_slots
     {
       get { return __pbn__additional_employee_slots ?? default(uint); }
-      set { if (additional_employee_slots == value) return; __pbn__additional_employee_slots = value; OnPropertyChanged("additional_employee_slots"); }
+      set { if (__pbn__additional_employee_slots == value) return; __pbn__additional_employee_slots = value; OnPropertyChanged("additional_employee_slots"); }
     }
     public bool ShouldSerializeadditional_employee_slots() => __pbn__additional_employee_slots != null;
     public void Resetadditional_employee_slots() => __pbn__additional_employee_slots = null;
@@ -268,7 +266,7 @@ namespace EA.Draneto.Persistence
     public ulong home_world_id
     {
       get { return __pbn__home_world_id ?? default(ulong); }
-      set { if (home_world_id == value) return; __pbn__home_world_id = value; OnPropertyChanged("home_world_id"); }
+      set { if (__pbn__home_world_id == value) return; __pbn__home_world_id = value; OnPropertyChanged("home_world_id"); }
     }
     public bool ShouldSerializehome_world_id() => __pbn__home_world_id != null;
     public void Resethome_world_id() => __pbn__home_world_id = null;
@@ -284,7 +282,7 @@ namespace EA.Draneto.Persistence
     public ulong last_played_home_zone_id
     {
       get { return __pbn__last_played_home_zone_id ?? default(ulong); }
-      set { if (last_played_home_zone_id == value) return; __pbn__last_played_home_zone_id = value; OnPropertyChanged("last_played_home_zone_id"); }
+      set { if (__pbn__last_played_home_zone_id == value) return; __pbn__last_played_home_zone_id = value; OnPropertyChanged("last_played_home_zone_id"); }
     }
     public bool ShouldSerializelast_played_home_zone_id() => __pbn__last_played_home_zone_id != null;
     public void Resetlast_played_home_zone_id() => __pbn__last_played_home_zone_id = null;
@@ -296,7 +294,7 @@ namespace EA.Draneto.Persistence
     public ulong home_zone_move_in_ticks
     {
       get { return __pbn__home_zone_move_in_ticks ?? default(ulong); }
-      set { if (home_zone_move_in_ticks == value) return; __pbn__home_zone_move_in_ticks = value; OnPropertyChanged("home_zone_move_in_ticks"); }
+      set { if (__pbn__home_zone_move_in_ticks == value) return; __pbn__home_zone_move_in_ticks = value; OnPropertyChanged("home_zone_move_in_ticks"); }
     }
     public bool ShouldSerializehome_zone_move_in_ticks() => __pbn__home_zone_move_in_ticks != null;
     public void Resethome_zone_move_in_ticks() => __pbn__home_zone_move_in_ticks = null;
@@ -394,7 +392,7 @@ namespace EA.Draneto.Persistence
     public ulong repo_man_due_time
     {
       get { return __pbn__repo_man_due_time ?? default(ulong); }
-      set { if (repo_man_due_time == value) return; __pbn__repo_man_due_time = value; OnPropertyChanged("repo_man_due_time"); }
+      set { if (__pbn__repo_man_due_time == value) return; __pbn__repo_man_due_time = value; OnPropertyChanged("repo_man_due_time"); }
     }
     public bool ShouldSerializerepo_man_due_time() => __pbn__repo_man_due_time != null;
     public void Resetrepo_man_due_time() => __pbn__repo_man_due_time = null;
@@ -432,7 +430,7 @@ namespace EA.Draneto.Persistence
     public long non_housing_costs_owed
     {
       get { return __pbn__non_housing_costs_owed ?? default(long); }
-      set { if (non_housing_costs_owed == value) return; __pbn__non_housing_costs_owed = value; OnPropertyChanged("non_housing_costs_owed"); }
+      set { if (__pbn__non_housing_costs_owed == value) return; __pbn__non_housing_costs_owed = value; OnPropertyChanged("non_housing_costs_owed"); }
     }
     public bool ShouldSerializenon_housing_costs_owed() => __pbn__non_housing_costs_owed != null;
     public void Resetnon_housing_costs_owed() => __pbn__non_housing_costs_owed = null;
@@ -444,7 +442,7 @@ namespace EA.Draneto.Persistence
     public long housing_costs_owed
     {
       get { return __pbn__housing_costs_owed ?? default(long); }
-      set { if (housing_costs_owed == value) return; __pbn__housing_costs_owed = value; OnPropertyChanged("housing_costs_owed"); }
+      set { if (__pbn__housing_costs_owed == value) return; __pbn__housing_costs_owed = value; OnPropertyChanged("housing_costs_owed"); }
     }
     public bool ShouldSerializehousing_costs_owed() => __pbn__housing_costs_owed != null;
     public void Resethousing_costs_owed() => __pbn__housing_costs_owed = null;
@@ -456,7 +454,7 @@ namespace EA.Draneto.Persistence
     public ulong rent_late_timer
     {
       get { return __pbn__rent_late_timer ?? default(ulong); }
-      set { if (rent_late_timer == value) return; __pbn__rent_late_timer = value; OnPropertyChanged("rent_late_timer"); }
+      set { if (__pbn__rent_late_timer == value) return; __pbn__rent_late_timer = value; OnPropertyChanged("rent_late_timer"); }
     }
     public bool ShouldSerializerent_late_timer() => __pbn__rent_late_timer != null;
     public void Resetrent_late_timer() => __pbn__rent_late_timer = null;
@@ -468,7 +466,7 @@ namespace EA.Draneto.Persistence
     public ulong rent_warning_timer
     {
       get { return __pbn__rent_warning_timer ?? default(ulong); }
-      set { if (rent_warning_timer == value) return; __pbn__rent_warning_timer = value; OnPropertyChanged("rent_warning_timer"); }
+      set { if (__pbn__rent_warning_timer == value) return; __pbn__rent_warning_timer = value; OnPropertyChanged("rent_warning_timer"); }
     }
     public bool ShouldSerializerent_warning_timer() => __pbn__rent_warning_timer != null;
     public void Resetrent_warning_timer() => __pbn__rent_warning_timer = null;
@@ -487,7 +485,7 @@ namespace EA.Draneto.Persistence
       // Absent reads as UNKNOWN (3), not SHORT, even though SHORT is the enum's zero value. A
       // fresh instance therefore reports UNKNOWN.
       get { return __pbn__sim_life_span_on_last_game_save ?? EA.Draneto.Persistence.GameplayHouseholdData.SimLifeSpan.UNKNOWN; }
-      set { if (sim_life_span_on_last_game_save == value) return; __pbn__sim_life_span_on_last_game_save = value; OnPropertyChanged("sim_life_span_on_last_game_save"); }
+      set { if (__pbn__sim_life_span_on_last_game_save == value) return; __pbn__sim_life_span_on_last_game_save = value; OnPropertyChanged("sim_life_span_on_last_game_save"); }
     }
     public bool ShouldSerializesim_life_span_on_last_game_save() => __pbn__sim_life_span_on_last_game_save != null;
     public void Resetsim_life_span_on_last_game_save() => __pbn__sim_life_span_on_last_game_save = null;
@@ -528,7 +526,7 @@ namespace EA.Draneto.Persistence
     public ulong situation_id
     {
       get { return __pbn__situation_id ?? default(ulong); }
-      set { if (situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged("situation_id"); }
+      set { if (__pbn__situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged("situation_id"); }
     }
     public bool ShouldSerializesituation_id() => __pbn__situation_id != null;
     public void Resetsituation_id() => __pbn__situation_id = null;
@@ -541,7 +539,7 @@ namespace EA.Draneto.Persistence
     {
       // Absent reads as 0, indistinguishable from a stored 0 except through ShouldSerializemedal.
       get { return __pbn__medal ?? default(uint); }
-      set { if (medal == value) return; __pbn__medal = value; OnPropertyChanged("medal"); }
+      set { if (__pbn__medal == value) return; __pbn__medal = value; OnPropertyChanged("medal"); }
     }
     public bool ShouldSerializemedal() => __pbn__medal != null;
     public void Resetmedal() => __pbn__medal = null;

@@ -236,10 +236,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableJewelryComponent persistableJewelryComponent = this;
-				// The check compares against the getter, so assigning 0 to an unset field counts
-				// as no change: the field stays null and is not serialized. Any other value,
-				// including a later 0, marks it as set.
-				if (current_body_part != value)
+				// The check compares the backing field, so assigning 0 to an unset field stores it
+				// and it is serialized, as any other value does.
+				if (__pbn__current_body_part != value)
 				{
 					__pbn__current_body_part = value;
 					persistableJewelryComponent.OnPropertyChanged("current_body_part");
@@ -278,7 +277,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableJewelryComponent persistableJewelryComponent = this;
-				if (current_cas_part != value)
+				if (__pbn__current_cas_part != value)
 				{
 					__pbn__current_cas_part = value;
 					persistableJewelryComponent.OnPropertyChanged("current_cas_part");
@@ -309,7 +308,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableJewelryComponent persistableJewelryComponent = this;
-				if (buff_handle != value)
+				if (__pbn__buff_handle != value)
 				{
 					__pbn__buff_handle = value;
 					persistableJewelryComponent.OnPropertyChanged("buff_handle");
@@ -340,7 +339,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableJewelryComponent persistableJewelryComponent = this;
-				if (sim_id != value)
+				if (__pbn__sim_id != value)
 				{
 					__pbn__sim_id = value;
 					persistableJewelryComponent.OnPropertyChanged("sim_id");
@@ -467,7 +466,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableHeirloomComponent persistableHeirloomComponent = this;
-				if (creator_sim_id != value)
+				if (__pbn__creator_sim_id != value)
 				{
 					__pbn__creator_sim_id = value;
 					persistableHeirloomComponent.OnPropertyChanged("creator_sim_id");
@@ -580,7 +579,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				FamilyRecipe familyRecipe = this;
-				if (recipe_id != value)
+				if (__pbn__recipe_id != value)
 				{
 					__pbn__recipe_id = value;
 					familyRecipe.OnPropertyChanged("recipe_id");
@@ -646,7 +645,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 FamilyRecipe familyRecipe = this;
-                if (ingredient_id != value)
+                if (__pbn__ingredient_id != value)
                 {
                     __pbn__ingredient_id = value;
                     familyRecipe.OnPropertyChanged("ingredient_id");
@@ -677,7 +676,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				FamilyRecipe familyRecipe = this;
-				if (buff_id != value)
+				if (__pbn__buff_id != value)
 				{
 					__pbn__buff_id = value;
 					familyRecipe.OnPropertyChanged("buff_id");
@@ -773,7 +772,7 @@ namespace EA.Draneto.Persistence
 		}
 		/// <summary>
 		/// Optional bool: while unset it reads false and is not written. Setting false on an unset
-		/// value leaves it unset, because the setter compares against the getter.
+		/// value stores it, because the setter compares the backing field.
 		/// </summary>
 		[ProtoMember(2)]
 		public bool initial_loot_applied
@@ -785,7 +784,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableFamilyRecipesTracker persistableFamilyRecipesTracker = this;
-				if (initial_loot_applied != value)
+				if (__pbn__initial_loot_applied != value)
 				{
 					__pbn__initial_loot_applied = value;
 					persistableFamilyRecipesTracker.OnPropertyChanged("initial_loot_applied");
@@ -859,7 +858,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (quality != value)
+				if (__pbn__quality != value)
 				{
 					__pbn__quality = value;
 					tattooData.OnPropertyChanged("quality");
@@ -890,7 +889,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (body_part_hash != value)
+				if (__pbn__body_part_hash != value)
 				{
 					__pbn__body_part_hash = value;
 					tattooData.OnPropertyChanged("body_part_hash");
@@ -921,7 +920,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (sentimental_type != value)
+				if (__pbn__sentimental_type != value)
 				{
 					__pbn__sentimental_type = value;
 					tattooData.OnPropertyChanged("sentimental_type");
@@ -952,7 +951,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (sentimental_target != value)
+				if (__pbn__sentimental_target != value)
 				{
 					__pbn__sentimental_target = value;
 					tattooData.OnPropertyChanged("sentimental_target");
@@ -1008,7 +1007,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (body_part_custom_texture != value)
+				if (__pbn__body_part_custom_texture != value)
 				{
 					__pbn__body_part_custom_texture = value;
 					tattooData.OnPropertyChanged("body_part_custom_texture");
@@ -1039,7 +1038,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				TattooData tattooData = this;
-				if (occult_type != value)
+				if (__pbn__occult_type != value)
 				{
 					__pbn__occult_type = value;
 					tattooData.OnPropertyChanged("occult_type");
@@ -1133,8 +1132,8 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableTattooTracker persistableTattooTracker = this;
-				// Setting 0 while unset leaves the field unset, so it is not written.
-				if (stored_picked_tattoo != value)
+				// Setting 0 while unset stores it, so it is written.
+				if (__pbn__stored_picked_tattoo != value)
 				{
 					__pbn__stored_picked_tattoo = value;
 					persistableTattooTracker.OnPropertyChanged("stored_picked_tattoo");

@@ -53,11 +53,10 @@ namespace EA.Draneto.Persistence
             // An absent field reads as 0, so callers can't tell "unset" from "stored 0" through
             // this property.
             get => __pbn__zone_id.GetValueOrDefault();
-            // This compares against the getter, not the backing field. Setting 0 while the field
-            // is absent returns early, so the field stays absent and is not written. Once any
-            // non-zero value is set, a later 0 is stored and written explicitly. The same holds
-            // for every numeric, bool and enum property below.
-            set { if (zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
+            // This compares the backing field, not the getter. Setting 0 while the field is absent
+            // stores it, so it is written explicitly. The same holds for every numeric, bool and
+            // enum property below.
+            set { if (__pbn__zone_id == value) return; __pbn__zone_id = value; OnPropertyChanged(nameof(zone_id)); }
         }
         /// <summary>
         /// protobuf-net finds ShouldSerialize{Name} by naming convention. Only fields with a stored
@@ -79,7 +78,7 @@ namespace EA.Draneto.Persistence
         public uint world_id
         {
             get => __pbn__world_id.GetValueOrDefault();
-            set { if (world_id == value) return; __pbn__world_id = value; OnPropertyChanged(nameof(world_id)); }
+            set { if (__pbn__world_id == value) return; __pbn__world_id = value; OnPropertyChanged(nameof(world_id)); }
         }
         public bool ShouldSerializeworld_id() => __pbn__world_id.HasValue;
         public void Resetworld_id() => __pbn__world_id = null;
@@ -91,9 +90,9 @@ namespace EA.Draneto.Persistence
         {
             // Absent strings read as "", the same as a stored empty string.
             get => __pbn__zone_name ?? "";
-            // Unlike the numeric setters, this compares the backing field. Assigning "" to an
-            // absent name stores "" and marks it present, so it is written. Assigning null to a
-            // stored name makes it absent again, and the notice is still raised.
+            // This compares the backing field. Assigning "" to an absent name stores "" and marks
+            // it present, so it is written. Assigning null to a stored name makes it absent again,
+            // and the notice is still raised.
             set { if (string.Equals(__pbn__zone_name, value, StringComparison.Ordinal)) return; __pbn__zone_name = value; OnPropertyChanged(nameof(zone_name)); }
         }
         public bool ShouldSerializezone_name() => __pbn__zone_name != null;
@@ -108,7 +107,7 @@ namespace EA.Draneto.Persistence
         public ulong household_id
         {
             get => __pbn__household_id.GetValueOrDefault();
-            set { if (household_id == value) return; __pbn__household_id = value; OnPropertyChanged(nameof(household_id)); }
+            set { if (__pbn__household_id == value) return; __pbn__household_id = value; OnPropertyChanged(nameof(household_id)); }
         }
         public bool ShouldSerializehousehold_id() => __pbn__household_id.HasValue;
         public void Resethousehold_id() => __pbn__household_id = null;
@@ -140,7 +139,7 @@ namespace EA.Draneto.Persistence
         public uint gender
         {
             get => __pbn__gender.GetValueOrDefault();
-            set { if (gender == value) return; __pbn__gender = value; OnPropertyChanged(nameof(gender)); }
+            set { if (__pbn__gender == value) return; __pbn__gender = value; OnPropertyChanged(nameof(gender)); }
         }
         public bool ShouldSerializegender() => __pbn__gender.HasValue;
         public void Resetgender() => __pbn__gender = null;
@@ -150,7 +149,7 @@ namespace EA.Draneto.Persistence
         public uint age
         {
             get => __pbn__age.GetValueOrDefault();
-            set { if (age == value) return; __pbn__age = value; OnPropertyChanged(nameof(age)); }
+            set { if (__pbn__age == value) return; __pbn__age = value; OnPropertyChanged(nameof(age)); }
         }
         public bool ShouldSerializeage() => __pbn__age.HasValue;
         public void Resetage() => __pbn__age = null;
@@ -160,10 +159,9 @@ namespace EA.Draneto.Persistence
         public float voice_pitch
         {
             get => __pbn__voice_pitch.GetValueOrDefault();
-            // Float comparison follows IEEE rules. Assigning NaN always passes the guard and
-            // raises a notice each time. Assigning -0f to an absent field returns early, because
-            // -0f == 0f.
-            set { if (voice_pitch == value) return; __pbn__voice_pitch = value; OnPropertyChanged(nameof(voice_pitch)); }
+            // Float comparison follows IEEE rules. Assigning NaN always passes the guard and raises
+            // a notice each time. Assigning -0f over a stored 0f returns early, because -0f == 0f.
+            set { if (__pbn__voice_pitch == value) return; __pbn__voice_pitch = value; OnPropertyChanged(nameof(voice_pitch)); }
         }
         public bool ShouldSerializevoice_pitch() => __pbn__voice_pitch.HasValue;
         public void Resetvoice_pitch() => __pbn__voice_pitch = null;
@@ -173,7 +171,7 @@ namespace EA.Draneto.Persistence
         public ulong skin_tone
         {
             get => __pbn__skin_tone.GetValueOrDefault();
-            set { if (skin_tone == value) return; __pbn__skin_tone = value; OnPropertyChanged(nameof(skin_tone)); }
+            set { if (__pbn__skin_tone == value) return; __pbn__skin_tone = value; OnPropertyChanged(nameof(skin_tone)); }
         }
         public bool ShouldSerializeskin_tone() => __pbn__skin_tone.HasValue;
         public void Resetskin_tone() => __pbn__skin_tone = null;
@@ -183,7 +181,7 @@ namespace EA.Draneto.Persistence
         public uint voice_actor
         {
             get => __pbn__voice_actor.GetValueOrDefault();
-            set { if (voice_actor == value) return; __pbn__voice_actor = value; OnPropertyChanged(nameof(voice_actor)); }
+            set { if (__pbn__voice_actor == value) return; __pbn__voice_actor = value; OnPropertyChanged(nameof(voice_actor)); }
         }
         public bool ShouldSerializevoice_actor() => __pbn__voice_actor.HasValue;
         public void Resetvoice_actor() => __pbn__voice_actor = null;
@@ -204,7 +202,7 @@ namespace EA.Draneto.Persistence
         public float age_progress
         {
             get => __pbn__age_progress.GetValueOrDefault();
-            set { if (age_progress == value) return; __pbn__age_progress = value; OnPropertyChanged(nameof(age_progress)); }
+            set { if (__pbn__age_progress == value) return; __pbn__age_progress = value; OnPropertyChanged(nameof(age_progress)); }
         }
         public bool ShouldSerializeage_progress() => __pbn__age_progress.HasValue;
         public void Resetage_progress() => __pbn__age_progress = null;
@@ -218,7 +216,7 @@ namespace EA.Draneto.Persistence
         public ulong significant_other
         {
             get => __pbn__significant_other.GetValueOrDefault();
-            set { if (significant_other == value) return; __pbn__significant_other = value; OnPropertyChanged(nameof(significant_other)); }
+            set { if (__pbn__significant_other == value) return; __pbn__significant_other = value; OnPropertyChanged(nameof(significant_other)); }
         }
         public bool ShouldSerializesignificant_other() => __pbn__significant_other.HasValue;
         public void Resetsignificant_other() => __pbn__significant_other = null;
@@ -259,7 +257,7 @@ namespace EA.Draneto.Persistence
         public ulong created
         {
             get => __pbn__created.GetValueOrDefault();
-            set { if (created == value) return; __pbn__created = value; OnPropertyChanged(nameof(created)); }
+            set { if (__pbn__created == value) return; __pbn__created = value; OnPropertyChanged(nameof(created)); }
         }
         public bool ShouldSerializecreated() => __pbn__created.HasValue;
         public void Resetcreated() => __pbn__created = null;
@@ -302,7 +300,7 @@ namespace EA.Draneto.Persistence
         public ulong nucleus_id
         {
             get => __pbn__nucleus_id.GetValueOrDefault();
-            set { if (nucleus_id == value) return; __pbn__nucleus_id = value; OnPropertyChanged(nameof(nucleus_id)); }
+            set { if (__pbn__nucleus_id == value) return; __pbn__nucleus_id = value; OnPropertyChanged(nameof(nucleus_id)); }
         }
         public bool ShouldSerializenucleus_id() => __pbn__nucleus_id.HasValue;
         public void Resetnucleus_id() => __pbn__nucleus_id = null;
@@ -317,7 +315,7 @@ namespace EA.Draneto.Persistence
         public uint deprecated_money
         {
             get => __pbn__deprecated_money.GetValueOrDefault();
-            set { if (deprecated_money == value) return; __pbn__deprecated_money = value; OnPropertyChanged(nameof(deprecated_money)); }
+            set { if (__pbn__deprecated_money == value) return; __pbn__deprecated_money = value; OnPropertyChanged(nameof(deprecated_money)); }
         }
         public bool ShouldSerializedeprecated_money() => __pbn__deprecated_money.HasValue;
         public void Resetdeprecated_money() => __pbn__deprecated_money = null;
@@ -330,7 +328,7 @@ namespace EA.Draneto.Persistence
         public ulong money
         {
             get => __pbn__money.GetValueOrDefault();
-            set { if (money == value) return; __pbn__money = value; OnPropertyChanged(nameof(money)); }
+            set { if (__pbn__money == value) return; __pbn__money = value; OnPropertyChanged(nameof(money)); }
         }
         public bool ShouldSerializemoney() => __pbn__money.HasValue;
         public void Resetmoney() => __pbn__money = null;
@@ -352,7 +350,7 @@ namespace EA.Draneto.Persistence
         public uint flags
         {
             get => __pbn__flags.GetValueOrDefault();
-            set { if (flags == value) return; __pbn__flags = value; OnPropertyChanged(nameof(flags)); }
+            set { if (__pbn__flags == value) return; __pbn__flags = value; OnPropertyChanged(nameof(flags)); }
         }
         public bool ShouldSerializeflags() => __pbn__flags.HasValue;
         public void Resetflags() => __pbn__flags = null;
@@ -370,7 +368,7 @@ namespace EA.Draneto.Persistence
         public uint revision
         {
             get => __pbn__revision.GetValueOrDefault();
-            set { if (revision == value) return; __pbn__revision = value; OnPropertyChanged(nameof(revision)); }
+            set { if (__pbn__revision == value) return; __pbn__revision = value; OnPropertyChanged(nameof(revision)); }
         }
         public bool ShouldSerializerevision() => __pbn__revision.HasValue;
         public void Resetrevision() => __pbn__revision = null;
@@ -388,7 +386,7 @@ namespace EA.Draneto.Persistence
         public uint deprecated_change_number
         {
             get => __pbn__deprecated_change_number.GetValueOrDefault();
-            set { if (deprecated_change_number == value) return; __pbn__deprecated_change_number = value; OnPropertyChanged(nameof(deprecated_change_number)); }
+            set { if (__pbn__deprecated_change_number == value) return; __pbn__deprecated_change_number = value; OnPropertyChanged(nameof(deprecated_change_number)); }
         }
         public bool ShouldSerializedeprecated_change_number() => __pbn__deprecated_change_number.HasValue;
         public void Resetdeprecated_change_number() => __pbn__deprecated_change_number = null;
@@ -398,7 +396,7 @@ namespace EA.Draneto.Persistence
         public ulong primary_aspiration
         {
             get => __pbn__primary_aspiration.GetValueOrDefault();
-            set { if (primary_aspiration == value) return; __pbn__primary_aspiration = value; OnPropertyChanged(nameof(primary_aspiration)); }
+            set { if (__pbn__primary_aspiration == value) return; __pbn__primary_aspiration = value; OnPropertyChanged(nameof(primary_aspiration)); }
         }
         public bool ShouldSerializeprimary_aspiration() => __pbn__primary_aspiration.HasValue;
         public void Resetprimary_aspiration() => __pbn__primary_aspiration = null;
@@ -408,7 +406,7 @@ namespace EA.Draneto.Persistence
         public ulong last_instantiated_time
         {
             get => __pbn__last_instantiated_time.GetValueOrDefault();
-            set { if (last_instantiated_time == value) return; __pbn__last_instantiated_time = value; OnPropertyChanged(nameof(last_instantiated_time)); }
+            set { if (__pbn__last_instantiated_time == value) return; __pbn__last_instantiated_time = value; OnPropertyChanged(nameof(last_instantiated_time)); }
         }
         public bool ShouldSerializelast_instantiated_time() => __pbn__last_instantiated_time.HasValue;
         public void Resetlast_instantiated_time() => __pbn__last_instantiated_time = null;
@@ -418,7 +416,7 @@ namespace EA.Draneto.Persistence
         public ulong additional_bonus_days
         {
             get => __pbn__additional_bonus_days.GetValueOrDefault();
-            set { if (additional_bonus_days == value) return; __pbn__additional_bonus_days = value; OnPropertyChanged(nameof(additional_bonus_days)); }
+            set { if (__pbn__additional_bonus_days == value) return; __pbn__additional_bonus_days = value; OnPropertyChanged(nameof(additional_bonus_days)); }
         }
         public bool ShouldSerializeadditional_bonus_days() => __pbn__additional_bonus_days.HasValue;
         public void Resetadditional_bonus_days() => __pbn__additional_bonus_days = null;
@@ -440,7 +438,7 @@ namespace EA.Draneto.Persistence
         public uint current_outfit_type
         {
             get => __pbn__current_outfit_type.GetValueOrDefault();
-            set { if (current_outfit_type == value) return; __pbn__current_outfit_type = value; OnPropertyChanged(nameof(current_outfit_type)); }
+            set { if (__pbn__current_outfit_type == value) return; __pbn__current_outfit_type = value; OnPropertyChanged(nameof(current_outfit_type)); }
         }
         public bool ShouldSerializecurrent_outfit_type() => __pbn__current_outfit_type.HasValue;
         public void Resetcurrent_outfit_type() => __pbn__current_outfit_type = null;
@@ -450,21 +448,21 @@ namespace EA.Draneto.Persistence
         public uint current_outfit_index
         {
             get => __pbn__current_outfit_index.GetValueOrDefault();
-            set { if (current_outfit_index == value) return; __pbn__current_outfit_index = value; OnPropertyChanged(nameof(current_outfit_index)); }
+            set { if (__pbn__current_outfit_index == value) return; __pbn__current_outfit_index = value; OnPropertyChanged(nameof(current_outfit_index)); }
         }
         public bool ShouldSerializecurrent_outfit_index() => __pbn__current_outfit_index.HasValue;
         public void Resetcurrent_outfit_index() => __pbn__current_outfit_index = null;
 
         private bool? __pbn__fix_relationship;
         /// <summary>
-        /// An absent bool reads as false. Setting false on an absent field leaves it absent, so it
-        /// is not written.
+        /// An absent bool reads as false. Setting false on an absent field stores it, so it is
+        /// written.
         /// </summary>
         [ProtoMember(40)]
         public bool fix_relationship
         {
             get => __pbn__fix_relationship.GetValueOrDefault();
-            set { if (fix_relationship == value) return; __pbn__fix_relationship = value; OnPropertyChanged(nameof(fix_relationship)); }
+            set { if (__pbn__fix_relationship == value) return; __pbn__fix_relationship = value; OnPropertyChanged(nameof(fix_relationship)); }
         }
         public bool ShouldSerializefix_relationship() => __pbn__fix_relationship.HasValue;
         public void Resetfix_relationship() => __pbn__fix_relationship = null;
@@ -478,7 +476,7 @@ namespace EA.Draneto.Persistence
         public ulong current_mood
         {
             get => __pbn__current_mood.GetValueOrDefault();
-            set { if (current_mood == value) return; __pbn__current_mood = value; OnPropertyChanged(nameof(current_mood)); }
+            set { if (__pbn__current_mood == value) return; __pbn__current_mood = value; OnPropertyChanged(nameof(current_mood)); }
         }
         public bool ShouldSerializecurrent_mood() => __pbn__current_mood.HasValue;
         public void Resetcurrent_mood() => __pbn__current_mood = null;
@@ -488,7 +486,7 @@ namespace EA.Draneto.Persistence
         public uint current_mood_intensity
         {
             get => __pbn__current_mood_intensity.GetValueOrDefault();
-            set { if (current_mood_intensity == value) return; __pbn__current_mood_intensity = value; OnPropertyChanged(nameof(current_mood_intensity)); }
+            set { if (__pbn__current_mood_intensity == value) return; __pbn__current_mood_intensity = value; OnPropertyChanged(nameof(current_mood_intensity)); }
         }
         public bool ShouldSerializecurrent_mood_intensity() => __pbn__current_mood_intensity.HasValue;
         public void Resetcurrent_mood_intensity() => __pbn__current_mood_intensity = null;
@@ -506,7 +504,7 @@ namespace EA.Draneto.Persistence
         public uint whim_bucks
         {
             get => __pbn__whim_bucks.GetValueOrDefault();
-            set { if (whim_bucks == value) return; __pbn__whim_bucks = value; OnPropertyChanged(nameof(whim_bucks)); }
+            set { if (__pbn__whim_bucks == value) return; __pbn__whim_bucks = value; OnPropertyChanged(nameof(whim_bucks)); }
         }
         public bool ShouldSerializewhim_bucks() => __pbn__whim_bucks.HasValue;
         public void Resetwhim_bucks() => __pbn__whim_bucks = null;
@@ -516,7 +514,7 @@ namespace EA.Draneto.Persistence
         public uint level
         {
             get => __pbn__level.GetValueOrDefault();
-            set { if (level == value) return; __pbn__level = value; OnPropertyChanged(nameof(level)); }
+            set { if (__pbn__level == value) return; __pbn__level = value; OnPropertyChanged(nameof(level)); }
         }
         public bool ShouldSerializelevel() => __pbn__level.HasValue;
         public void Resetlevel() => __pbn__level = null;
@@ -526,7 +524,7 @@ namespace EA.Draneto.Persistence
         public ulong inventory_value
         {
             get => __pbn__inventory_value.GetValueOrDefault();
-            set { if (inventory_value == value) return; __pbn__inventory_value = value; OnPropertyChanged(nameof(inventory_value)); }
+            set { if (__pbn__inventory_value == value) return; __pbn__inventory_value = value; OnPropertyChanged(nameof(inventory_value)); }
         }
         public bool ShouldSerializeinventory_value() => __pbn__inventory_value.HasValue;
         public void Resetinventory_value() => __pbn__inventory_value = null;
@@ -544,7 +542,7 @@ namespace EA.Draneto.Persistence
         public float pregnancy_progress
         {
             get => __pbn__pregnancy_progress.GetValueOrDefault();
-            set { if (pregnancy_progress == value) return; __pbn__pregnancy_progress = value; OnPropertyChanged(nameof(pregnancy_progress)); }
+            set { if (__pbn__pregnancy_progress == value) return; __pbn__pregnancy_progress = value; OnPropertyChanged(nameof(pregnancy_progress)); }
         }
         public bool ShouldSerializepregnancy_progress() => __pbn__pregnancy_progress.HasValue;
         public void Resetpregnancy_progress() => __pbn__pregnancy_progress = null;
@@ -554,7 +552,7 @@ namespace EA.Draneto.Persistence
         public uint full_name_key
         {
             get => __pbn__full_name_key.GetValueOrDefault();
-            set { if (full_name_key == value) return; __pbn__full_name_key = value; OnPropertyChanged(nameof(full_name_key)); }
+            set { if (__pbn__full_name_key == value) return; __pbn__full_name_key = value; OnPropertyChanged(nameof(full_name_key)); }
         }
         public bool ShouldSerializefull_name_key() => __pbn__full_name_key.HasValue;
         public void Resetfull_name_key() => __pbn__full_name_key = null;
@@ -564,7 +562,7 @@ namespace EA.Draneto.Persistence
         public uint last_inzone_outfit_type
         {
             get => __pbn__last_inzone_outfit_type.GetValueOrDefault();
-            set { if (last_inzone_outfit_type == value) return; __pbn__last_inzone_outfit_type = value; OnPropertyChanged(nameof(last_inzone_outfit_type)); }
+            set { if (__pbn__last_inzone_outfit_type == value) return; __pbn__last_inzone_outfit_type = value; OnPropertyChanged(nameof(last_inzone_outfit_type)); }
         }
         public bool ShouldSerializelast_inzone_outfit_type() => __pbn__last_inzone_outfit_type.HasValue;
         public void Resetlast_inzone_outfit_type() => __pbn__last_inzone_outfit_type = null;
@@ -574,22 +572,22 @@ namespace EA.Draneto.Persistence
         public uint last_inzone_outfit_index
         {
             get => __pbn__last_inzone_outfit_index.GetValueOrDefault();
-            set { if (last_inzone_outfit_index == value) return; __pbn__last_inzone_outfit_index = value; OnPropertyChanged(nameof(last_inzone_outfit_index)); }
+            set { if (__pbn__last_inzone_outfit_index == value) return; __pbn__last_inzone_outfit_index = value; OnPropertyChanged(nameof(last_inzone_outfit_index)); }
         }
         public bool ShouldSerializelast_inzone_outfit_index() => __pbn__last_inzone_outfit_index.HasValue;
         public void Resetlast_inzone_outfit_index() => __pbn__last_inzone_outfit_index = null;
 
         private SimCreationPath? __pbn__sim_creation_path;
         /// <summary>
-        /// Stored as the enum's numeric value. Absent reads as SIMCREATION_NONE (0), and setting
-        /// NONE while absent keeps the field absent.
+        /// Stored as the enum's numeric value. Absent reads as SIMCREATION_NONE (0); setting NONE
+        /// while absent stores it.
         /// </summary>
         [ProtoMember(52)]
         [DefaultValue(SimCreationPath.SIMCREATION_NONE)]
         public SimCreationPath sim_creation_path
         {
             get => __pbn__sim_creation_path.GetValueOrDefault();
-            set { if (sim_creation_path == value) return; __pbn__sim_creation_path = value; OnPropertyChanged(nameof(sim_creation_path)); }
+            set { if (__pbn__sim_creation_path == value) return; __pbn__sim_creation_path = value; OnPropertyChanged(nameof(sim_creation_path)); }
         }
         public bool ShouldSerializesim_creation_path() => __pbn__sim_creation_path.HasValue;
         public void Resetsim_creation_path() => __pbn__sim_creation_path = null;
@@ -599,7 +597,7 @@ namespace EA.Draneto.Persistence
         public float initial_fitness_value
         {
             get => __pbn__initial_fitness_value.GetValueOrDefault();
-            set { if (initial_fitness_value == value) return; __pbn__initial_fitness_value = value; OnPropertyChanged(nameof(initial_fitness_value)); }
+            set { if (__pbn__initial_fitness_value == value) return; __pbn__initial_fitness_value = value; OnPropertyChanged(nameof(initial_fitness_value)); }
         }
         public bool ShouldSerializeinitial_fitness_value() => __pbn__initial_fitness_value.HasValue;
         public void Resetinitial_fitness_value() => __pbn__initial_fitness_value = null;
@@ -609,7 +607,7 @@ namespace EA.Draneto.Persistence
         public ulong voice_effect
         {
             get => __pbn__voice_effect.GetValueOrDefault();
-            set { if (voice_effect == value) return; __pbn__voice_effect = value; OnPropertyChanged(nameof(voice_effect)); }
+            set { if (__pbn__voice_effect == value) return; __pbn__voice_effect = value; OnPropertyChanged(nameof(voice_effect)); }
         }
         public bool ShouldSerializevoice_effect() => __pbn__voice_effect.HasValue;
         public void Resetvoice_effect() => __pbn__voice_effect = null;
@@ -619,7 +617,7 @@ namespace EA.Draneto.Persistence
         public uint first_name_key
         {
             get => __pbn__first_name_key.GetValueOrDefault();
-            set { if (first_name_key == value) return; __pbn__first_name_key = value; OnPropertyChanged(nameof(first_name_key)); }
+            set { if (__pbn__first_name_key == value) return; __pbn__first_name_key = value; OnPropertyChanged(nameof(first_name_key)); }
         }
         public bool ShouldSerializefirst_name_key() => __pbn__first_name_key.HasValue;
         public void Resetfirst_name_key() => __pbn__first_name_key = null;
@@ -629,7 +627,7 @@ namespace EA.Draneto.Persistence
         public uint last_name_key
         {
             get => __pbn__last_name_key.GetValueOrDefault();
-            set { if (last_name_key == value) return; __pbn__last_name_key = value; OnPropertyChanged(nameof(last_name_key)); }
+            set { if (__pbn__last_name_key == value) return; __pbn__last_name_key = value; OnPropertyChanged(nameof(last_name_key)); }
         }
         public bool ShouldSerializelast_name_key() => __pbn__last_name_key.HasValue;
         public void Resetlast_name_key() => __pbn__last_name_key = null;
@@ -639,7 +637,7 @@ namespace EA.Draneto.Persistence
         public uint generation
         {
             get => __pbn__generation.GetValueOrDefault();
-            set { if (generation == value) return; __pbn__generation = value; OnPropertyChanged(nameof(generation)); }
+            set { if (__pbn__generation == value) return; __pbn__generation = value; OnPropertyChanged(nameof(generation)); }
         }
         public bool ShouldSerializegeneration() => __pbn__generation.HasValue;
         public void Resetgeneration() => __pbn__generation = null;
@@ -649,7 +647,7 @@ namespace EA.Draneto.Persistence
         public uint previous_outfit_type
         {
             get => __pbn__previous_outfit_type.GetValueOrDefault();
-            set { if (previous_outfit_type == value) return; __pbn__previous_outfit_type = value; OnPropertyChanged(nameof(previous_outfit_type)); }
+            set { if (__pbn__previous_outfit_type == value) return; __pbn__previous_outfit_type = value; OnPropertyChanged(nameof(previous_outfit_type)); }
         }
         public bool ShouldSerializeprevious_outfit_type() => __pbn__previous_outfit_type.HasValue;
         public void Resetprevious_outfit_type() => __pbn__previous_outfit_type = null;
@@ -659,7 +657,7 @@ namespace EA.Draneto.Persistence
         public uint previous_outfit_index
         {
             get => __pbn__previous_outfit_index.GetValueOrDefault();
-            set { if (previous_outfit_index == value) return; __pbn__previous_outfit_index = value; OnPropertyChanged(nameof(previous_outfit_index)); }
+            set { if (__pbn__previous_outfit_index == value) return; __pbn__previous_outfit_index = value; OnPropertyChanged(nameof(previous_outfit_index)); }
         }
         public bool ShouldSerializeprevious_outfit_index() => __pbn__previous_outfit_index.HasValue;
         public void Resetprevious_outfit_index() => __pbn__previous_outfit_index = null;
@@ -669,7 +667,7 @@ namespace EA.Draneto.Persistence
         public uint extended_species
         {
             get => __pbn__extended_species.GetValueOrDefault();
-            set { if (extended_species == value) return; __pbn__extended_species = value; OnPropertyChanged(nameof(extended_species)); }
+            set { if (__pbn__extended_species == value) return; __pbn__extended_species = value; OnPropertyChanged(nameof(extended_species)); }
         }
         public bool ShouldSerializeextended_species() => __pbn__extended_species.HasValue;
         public void Resetextended_species() => __pbn__extended_species = null;
@@ -679,7 +677,7 @@ namespace EA.Draneto.Persistence
         public uint sim_lod
         {
             get => __pbn__sim_lod.GetValueOrDefault();
-            set { if (sim_lod == value) return; __pbn__sim_lod = value; OnPropertyChanged(nameof(sim_lod)); }
+            set { if (__pbn__sim_lod == value) return; __pbn__sim_lod = value; OnPropertyChanged(nameof(sim_lod)); }
         }
         public bool ShouldSerializesim_lod() => __pbn__sim_lod.HasValue;
         public void Resetsim_lod() => __pbn__sim_lod = null;
@@ -689,7 +687,7 @@ namespace EA.Draneto.Persistence
         public ulong custom_texture
         {
             get => __pbn__custom_texture.GetValueOrDefault();
-            set { if (custom_texture == value) return; __pbn__custom_texture = value; OnPropertyChanged(nameof(custom_texture)); }
+            set { if (__pbn__custom_texture == value) return; __pbn__custom_texture = value; OnPropertyChanged(nameof(custom_texture)); }
         }
         public bool ShouldSerializecustom_texture() => __pbn__custom_texture.HasValue;
         public void Resetcustom_texture() => __pbn__custom_texture = null;
@@ -718,7 +716,7 @@ namespace EA.Draneto.Persistence
         public uint breed_name_key
         {
             get => __pbn__breed_name_key.GetValueOrDefault();
-            set { if (breed_name_key == value) return; __pbn__breed_name_key = value; OnPropertyChanged(nameof(breed_name_key)); }
+            set { if (__pbn__breed_name_key == value) return; __pbn__breed_name_key = value; OnPropertyChanged(nameof(breed_name_key)); }
         }
         public bool ShouldSerializebreed_name_key() => __pbn__breed_name_key.HasValue;
         public void Resetbreed_name_key() => __pbn__breed_name_key = null;
@@ -728,7 +726,7 @@ namespace EA.Draneto.Persistence
         public bool age_progress_randomized
         {
             get => __pbn__age_progress_randomized.GetValueOrDefault();
-            set { if (age_progress_randomized == value) return; __pbn__age_progress_randomized = value; OnPropertyChanged(nameof(age_progress_randomized)); }
+            set { if (__pbn__age_progress_randomized == value) return; __pbn__age_progress_randomized = value; OnPropertyChanged(nameof(age_progress_randomized)); }
         }
         public bool ShouldSerializeage_progress_randomized() => __pbn__age_progress_randomized.HasValue;
         public void Resetage_progress_randomized() => __pbn__age_progress_randomized = null;
@@ -739,7 +737,7 @@ namespace EA.Draneto.Persistence
         public float skin_tone_val_shift
         {
             get => __pbn__skin_tone_val_shift.GetValueOrDefault();
-            set { if (skin_tone_val_shift == value) return; __pbn__skin_tone_val_shift = value; OnPropertyChanged(nameof(skin_tone_val_shift)); }
+            set { if (__pbn__skin_tone_val_shift == value) return; __pbn__skin_tone_val_shift = value; OnPropertyChanged(nameof(skin_tone_val_shift)); }
         }
         public bool ShouldSerializeskin_tone_val_shift() => __pbn__skin_tone_val_shift.HasValue;
         public void Resetskin_tone_val_shift() => __pbn__skin_tone_val_shift = null;
@@ -752,7 +750,7 @@ namespace EA.Draneto.Persistence
         public ulong fiance
         {
             get => __pbn__fiance.GetValueOrDefault();
-            set { if (fiance == value) return; __pbn__fiance = value; OnPropertyChanged(nameof(fiance)); }
+            set { if (__pbn__fiance == value) return; __pbn__fiance = value; OnPropertyChanged(nameof(fiance)); }
         }
         public bool ShouldSerializefiance() => __pbn__fiance.HasValue;
         public void Resetfiance() => __pbn__fiance = null;
@@ -770,7 +768,7 @@ namespace EA.Draneto.Persistence
         public bool fix_traits_knowledge
         {
             get => __pbn__fix_traits_knowledge.GetValueOrDefault();
-            set { if (fix_traits_knowledge == value) return; __pbn__fix_traits_knowledge = value; OnPropertyChanged(nameof(fix_traits_knowledge)); }
+            set { if (__pbn__fix_traits_knowledge == value) return; __pbn__fix_traits_knowledge = value; OnPropertyChanged(nameof(fix_traits_knowledge)); }
         }
         public bool ShouldSerializefix_traits_knowledge() => __pbn__fix_traits_knowledge.HasValue;
         public void Resetfix_traits_knowledge() => __pbn__fix_traits_knowledge = null;
@@ -780,7 +778,7 @@ namespace EA.Draneto.Persistence
         public bool needs_age_progress_randomized
         {
             get => __pbn__needs_age_progress_randomized.GetValueOrDefault();
-            set { if (needs_age_progress_randomized == value) return; __pbn__needs_age_progress_randomized = value; OnPropertyChanged(nameof(needs_age_progress_randomized)); }
+            set { if (__pbn__needs_age_progress_randomized == value) return; __pbn__needs_age_progress_randomized = value; OnPropertyChanged(nameof(needs_age_progress_randomized)); }
         }
         public bool ShouldSerializeneeds_age_progress_randomized() => __pbn__needs_age_progress_randomized.HasValue;
         public void Resetneeds_age_progress_randomized() => __pbn__needs_age_progress_randomized = null;
@@ -802,7 +800,7 @@ namespace EA.Draneto.Persistence
         public uint ghost_base_color
         {
             get => __pbn__ghost_base_color.GetValueOrDefault();
-            set { if (ghost_base_color == value) return; __pbn__ghost_base_color = value; OnPropertyChanged(nameof(ghost_base_color)); }
+            set { if (__pbn__ghost_base_color == value) return; __pbn__ghost_base_color = value; OnPropertyChanged(nameof(ghost_base_color)); }
         }
         public bool ShouldSerializeghost_base_color() => __pbn__ghost_base_color.HasValue;
         public void Resetghost_base_color() => __pbn__ghost_base_color = null;
@@ -812,7 +810,7 @@ namespace EA.Draneto.Persistence
         public uint ghost_edge_color
         {
             get => __pbn__ghost_edge_color.GetValueOrDefault();
-            set { if (ghost_edge_color == value) return; __pbn__ghost_edge_color = value; OnPropertyChanged(nameof(ghost_edge_color)); }
+            set { if (__pbn__ghost_edge_color == value) return; __pbn__ghost_edge_color = value; OnPropertyChanged(nameof(ghost_edge_color)); }
         }
         public bool ShouldSerializeghost_edge_color() => __pbn__ghost_edge_color.HasValue;
         public void Resetghost_edge_color() => __pbn__ghost_edge_color = null;

@@ -133,10 +133,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				// Compares against the getter, not the field, so assigning 0 to an unset value
-				// changes nothing: the field stays null, no event fires and the value is not
-				// written.
-				if (created != value)
+				// Compares the backing field, not the getter, so assigning 0 to an unset value
+				// stores it: an event fires and the value is written.
+				if (__pbn__created != value)
 				{
 					__pbn__created = value;
 					accountData.OnPropertyChanged("created");
@@ -164,7 +163,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (last_login != value)
+				if (__pbn__last_login != value)
 				{
 					__pbn__last_login = value;
 					accountData.OnPropertyChanged("last_login");
@@ -242,7 +241,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (save_slot_id != value)
+				if (__pbn__save_slot_id != value)
 				{
 					__pbn__save_slot_id = value;
 					accountData.OnPropertyChanged("save_slot_id");
@@ -317,7 +316,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (number_of_saves != value)
+				if (__pbn__number_of_saves != value)
 				{
 					__pbn__number_of_saves = value;
 					accountData.OnPropertyChanged("number_of_saves");
@@ -345,7 +344,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (number_of_saves_mods != value)
+				if (__pbn__number_of_saves_mods != value)
 				{
 					__pbn__number_of_saves_mods = value;
 					accountData.OnPropertyChanged("number_of_saves_mods");
@@ -373,7 +372,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (number_of_saves_script_mods != value)
+				if (__pbn__number_of_saves_script_mods != value)
 				{
 					__pbn__number_of_saves_script_mods = value;
 					accountData.OnPropertyChanged("number_of_saves_script_mods");
@@ -401,7 +400,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AccountData accountData = this;
-				if (is_pack_usage_telemetry_version != value)
+				if (__pbn__is_pack_usage_telemetry_version != value)
 				{
 					__pbn__is_pack_usage_telemetry_version = value;
 					accountData.OnPropertyChanged("is_pack_usage_telemetry_version");
@@ -552,7 +551,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				EntitlementData entitlementData = this;
-				if (initiation_time != value)
+				if (__pbn__initiation_time != value)
 				{
 					__pbn__initiation_time = value;
 					entitlementData.OnPropertyChanged("initiation_time");
@@ -580,7 +579,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				EntitlementData entitlementData = this;
-				if (completion_time != value)
+				if (__pbn__completion_time != value)
 				{
 					__pbn__completion_time = value;
 					entitlementData.OnPropertyChanged("completion_time");
@@ -631,9 +630,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				UiOptionsData uiOptionsData = this;
-				// Compared through the getter, so assigning true while unset leaves the flag
-				// unrecorded and still omitted from output.
-				if (is_new_game != value)
+				// Compared with the backing field, so assigning true while unset records the flag
+				// and it is written.
+				if (__pbn__is_new_game != value)
 				{
 					__pbn__is_new_game = value;
 					uiOptionsData.OnPropertyChanged("is_new_game");
@@ -662,7 +661,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				UiOptionsData uiOptionsData = this;
-				if (was_notification_alert_shown != value)
+				if (__pbn__was_notification_alert_shown != value)
 				{
 					__pbn__was_notification_alert_shown = value;
 					uiOptionsData.OnPropertyChanged("was_notification_alert_shown");
@@ -713,7 +712,7 @@ namespace EA.Draneto
 			set
 			{
 				HouseholdSimIds householdSimIds = this;
-				if (household_id != value)
+				if (__pbn__household_id != value)
 				{
 					__pbn__household_id = value;
 					householdSimIds.OnPropertyChanged("household_id");

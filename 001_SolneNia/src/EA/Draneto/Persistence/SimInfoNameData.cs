@@ -75,9 +75,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__gender ?? 0;
             set
             {
-                // Compares through the getter, so assigning 0 to an unset field returns early. The
-                // field stays unset and is not serialized.
-                if (gender == value)
+                // Compares the backing field, so assigning 0 to an unset field stores it and it is
+                // serialized.
+                if (__pbn__gender == value)
                     return;
                 __pbn__gender = value;
                 OnPropertyChanged();
@@ -92,7 +92,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__full_name_key ?? 0;
             set
             {
-                if (full_name_key == value)
+                if (__pbn__full_name_key == value)
                     return;
                 __pbn__full_name_key = value;
                 OnPropertyChanged();
@@ -107,7 +107,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__age_flags ?? 0;
             set
             {
-                if (age_flags == value)
+                if (__pbn__age_flags == value)
                     return;
                 __pbn__age_flags = value;
                 OnPropertyChanged();

@@ -71,9 +71,9 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // The check reads through the getter, so assigning 0 while the field is unset
-                // returns here and leaves it unset, and it is then not serialized.
-                if (this.num_traits == value)
+                // The check reads the backing field, so assigning 0 while the field is unset stores
+                // it and it is serialized.
+                if (this.__pbn__num_traits == value)
                     return;
                 this.__pbn__num_traits = new uint?(value);
                 this.OnPropertyChanged("num_traits");
@@ -82,7 +82,7 @@ namespace EA.Draneto.Persistence
 
         /// <summary>
         /// protobuf-net calls this ShouldSerialize method to decide whether to write field 2. It is
-        /// true only after an explicit set of a value the getter did not already return.
+        /// true once any value has been set.
         /// </summary>
         public bool ShouldSerializenum_traits() => this.__pbn__num_traits.HasValue;
 
@@ -100,9 +100,9 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning false to an unset field returns early, so "known false" and "never
-                // set" are both left out of the output.
-                if (this.knows_career == value)
+                // Assigning false to an unset field stores it, so "known false" is written while
+                // "never set" is left out.
+                if (this.__pbn__knows_career == value)
                     return;
                 this.__pbn__knows_career = new bool?(value);
                 this.OnPropertyChanged("knows_career");
@@ -138,7 +138,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.knows_major == value)
+                if (this.__pbn__knows_major == value)
                     return;
                 this.__pbn__knows_major = new bool?(value);
                 this.OnPropertyChanged("knows_major");
@@ -158,7 +158,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.knows_romantic_preference == value)
+                if (this.__pbn__knows_romantic_preference == value)
                     return;
                 this.__pbn__knows_romantic_preference = new bool?(value);
                 this.OnPropertyChanged("knows_romantic_preference");
@@ -179,7 +179,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.knows_woohoo_preference == value)
+                if (this.__pbn__knows_woohoo_preference == value)
                     return;
                 this.__pbn__knows_woohoo_preference = new bool?(value);
                 this.OnPropertyChanged("knows_woohoo_preference");
@@ -232,7 +232,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.known_exploring_sexuality == value)
+                if (this.__pbn__known_exploring_sexuality == value)
                     return;
                 this.__pbn__known_exploring_sexuality = new bool?(value);
                 this.OnPropertyChanged("known_exploring_sexuality");
@@ -253,8 +253,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset field stops here, so 0 is never written.
-                if (this.unconfronted_secret_id == value)
+                // Assigning 0 to an unset field stores it, so 0 is written.
+                if (this.__pbn__unconfronted_secret_id == value)
                     return;
                 this.__pbn__unconfronted_secret_id = new ulong?(value);
                 this.OnPropertyChanged("unconfronted_secret_id");
@@ -311,7 +311,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.known_net_worth == value)
+                if (this.__pbn__known_net_worth == value)
                     return;
                 this.__pbn__known_net_worth = new ulong?(value);
                 this.OnPropertyChanged("known_net_worth");

@@ -42,7 +42,7 @@ public class SimRelationshipEdge : BRADATOProtoBuf, IExtensible
         get { return __pbn__edge_data.GetValueOrDefault(); }
         set
         {
-            if (edge_data == value) return;
+            if (__pbn__edge_data == value) return;
             __pbn__edge_data = value;
             OnPropertyChanged(nameof(edge_data));
         }

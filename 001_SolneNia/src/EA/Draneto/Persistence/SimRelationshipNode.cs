@@ -41,7 +41,7 @@ public class SimRelationshipNode : BRADATOProtoBuf, IExtensible
         get { return __pbn__sim_id.GetValueOrDefault(); }
         set
         {
-            if (sim_id == value) return;
+            if (__pbn__sim_id == value) return;
             __pbn__sim_id = value;
             OnPropertyChanged(nameof(sim_id));
         }

@@ -34,12 +34,11 @@ namespace EA.Draneto.Persistence
             // Returns 0 both when unset and when 0 is stored. ShouldSerializecareer_event_id is
             // the only way to tell the two apart.
             get => __pbn__career_event_id ?? default(ulong);
-            // The comparison is against the getter, which reports 0 while the field is unset.
-            // Assigning 0 to an unset career_event_id therefore returns early: the field stays
-            // unset, no change is raised and nothing is written for it. Any other value marks the
-            // field present. Every nullable-backed property in this file follows the same rule,
-            // with false for bools.
-            set { var __pb__this = this; if (this.career_event_id == value) { return; } __pbn__career_event_id = value; __pb__this.OnPropertyChanged(nameof(career_event_id)); }
+            // The comparison is against the backing field, not the getter that reports 0 while the
+            // field is unset. Assigning 0 to an unset career_event_id therefore stores it: a change
+            // is raised and it is written. Every nullable-backed property in this file follows the
+            // same rule, with false for bools.
+            set { var __pb__this = this; if (this.__pbn__career_event_id == value) { return; } __pbn__career_event_id = value; __pb__this.OnPropertyChanged(nameof(career_event_id)); }
         }
         /// <summary>Gets or sets whether the value of the property career_event_id has a value</summary>
         public bool ShouldSerializecareer_event_id() => __pbn__career_event_id != null;
@@ -55,7 +54,7 @@ namespace EA.Draneto.Persistence
         public int day
         {
             get => __pbn__day ?? default(int);
-            set { var __pb__this = this; if (this.day == value) { return; } __pbn__day = value; __pb__this.OnPropertyChanged(nameof(day)); }
+            set { var __pb__this = this; if (this.__pbn__day == value) { return; } __pbn__day = value; __pb__this.OnPropertyChanged(nameof(day)); }
         }
         /// <summary>Gets or sets whether the value of the property day has a value</summary>
         public bool ShouldSerializeday() => __pbn__day != null;
@@ -83,7 +82,7 @@ namespace EA.Draneto.Persistence
         public ulong guid
         {
             get => __pbn__guid ?? default(ulong);
-            set { var __pb__this = this; if (this.guid == value) { return; } __pbn__guid = value; __pb__this.OnPropertyChanged(nameof(guid)); }
+            set { var __pb__this = this; if (this.__pbn__guid == value) { return; } __pbn__guid = value; __pb__this.OnPropertyChanged(nameof(guid)); }
         }
         /// <summary>Gets or sets whether the value of the property guid has a value</summary>
         public bool ShouldSerializeguid() => __pbn__guid != null;
@@ -132,7 +131,7 @@ namespace EA.Draneto.Persistence
         public ulong career_uid
         {
             get => __pbn__career_uid ?? default(ulong);
-            set { var __pb__this = this; if (this.career_uid == value) { return; } __pbn__career_uid = value; __pb__this.OnPropertyChanged(nameof(career_uid)); }
+            set { var __pb__this = this; if (this.__pbn__career_uid == value) { return; } __pbn__career_uid = value; __pb__this.OnPropertyChanged(nameof(career_uid)); }
         }
         /// <summary>Gets or sets whether the value of the property career_uid has a value</summary>
         public bool ShouldSerializecareer_uid() => __pbn__career_uid != null;
@@ -144,7 +143,7 @@ namespace EA.Draneto.Persistence
         public ulong track_uid
         {
             get => __pbn__track_uid ?? default(ulong);
-            set { var __pb__this = this; if (this.track_uid == value) { return; } __pbn__track_uid = value; __pb__this.OnPropertyChanged(nameof(track_uid)); }
+            set { var __pb__this = this; if (this.__pbn__track_uid == value) { return; } __pbn__track_uid = value; __pb__this.OnPropertyChanged(nameof(track_uid)); }
         }
         /// <summary>Gets or sets whether the value of the property track_uid has a value</summary>
         public bool ShouldSerializetrack_uid() => __pbn__track_uid != null;
@@ -156,7 +155,7 @@ namespace EA.Draneto.Persistence
         public uint track_level
         {
             get => __pbn__track_level ?? default(uint);
-            set { var __pb__this = this; if (this.track_level == value) { return; } __pbn__track_level = value; __pb__this.OnPropertyChanged(nameof(track_level)); }
+            set { var __pb__this = this; if (this.__pbn__track_level == value) { return; } __pbn__track_level = value; __pb__this.OnPropertyChanged(nameof(track_level)); }
         }
         /// <summary>Gets or sets whether the value of the property track_level has a value</summary>
         public bool ShouldSerializetrack_level() => __pbn__track_level != null;
@@ -168,7 +167,7 @@ namespace EA.Draneto.Persistence
         public uint user_display_level
         {
             get => __pbn__user_display_level ?? default(uint);
-            set { var __pb__this = this; if (this.user_display_level == value) { return; } __pbn__user_display_level = value; __pb__this.OnPropertyChanged(nameof(user_display_level)); }
+            set { var __pb__this = this; if (this.__pbn__user_display_level == value) { return; } __pbn__user_display_level = value; __pb__this.OnPropertyChanged(nameof(user_display_level)); }
         }
         /// <summary>Gets or sets whether the value of the property user_display_level has a value</summary>
         public bool ShouldSerializeuser_display_level() => __pbn__user_display_level != null;
@@ -183,7 +182,7 @@ namespace EA.Draneto.Persistence
             // Reads false both when unset and when false is stored; only
             // ShouldSerializeattended_work distinguishes them. The same holds for each bool in
             // this record.
-            set { var __pb__this = this; if (this.attended_work == value) { return; } __pbn__attended_work = value; __pb__this.OnPropertyChanged(nameof(attended_work)); }
+            set { var __pb__this = this; if (this.__pbn__attended_work == value) { return; } __pbn__attended_work = value; __pb__this.OnPropertyChanged(nameof(attended_work)); }
         }
         /// <summary>Gets or sets whether the value of the property attended_work has a value</summary>
         public bool ShouldSerializeattended_work() => __pbn__attended_work != null;
@@ -201,7 +200,7 @@ namespace EA.Draneto.Persistence
             // Floats compare with ==, and NaN never equals itself. Assigning NaN therefore always
             // stores and raises a change, even when NaN is already held. 0f and -0f compare equal,
             // so switching between them is ignored.
-            set { var __pb__this = this; if (this.base_work_performance == value) { return; } __pbn__base_work_performance = value; __pb__this.OnPropertyChanged(nameof(base_work_performance)); }
+            set { var __pb__this = this; if (this.__pbn__base_work_performance == value) { return; } __pbn__base_work_performance = value; __pb__this.OnPropertyChanged(nameof(base_work_performance)); }
         }
         /// <summary>Gets or sets whether the value of the property base_work_performance has a value</summary>
         public bool ShouldSerializebase_work_performance() => __pbn__base_work_performance != null;
@@ -213,7 +212,7 @@ namespace EA.Draneto.Persistence
         public float positive_work_performance
         {
             get => __pbn__positive_work_performance ?? default(float);
-            set { var __pb__this = this; if (this.positive_work_performance == value) { return; } __pbn__positive_work_performance = value; __pb__this.OnPropertyChanged(nameof(positive_work_performance)); }
+            set { var __pb__this = this; if (this.__pbn__positive_work_performance == value) { return; } __pbn__positive_work_performance = value; __pb__this.OnPropertyChanged(nameof(positive_work_performance)); }
         }
         /// <summary>Gets or sets whether the value of the property positive_work_performance has a value</summary>
         public bool ShouldSerializepositive_work_performance() => __pbn__positive_work_performance != null;
@@ -225,7 +224,7 @@ namespace EA.Draneto.Persistence
         public float negative_work_performance
         {
             get => __pbn__negative_work_performance ?? default(float);
-            set { var __pb__this = this; if (this.negative_work_performance == value) { return; } __pbn__negative_work_performance = value; __pb__this.OnPropertyChanged(nameof(negative_work_performance)); }
+            set { var __pb__this = this; if (this.__pbn__negative_work_performance == value) { return; } __pbn__negative_work_performance = value; __pb__this.OnPropertyChanged(nameof(negative_work_performance)); }
         }
         /// <summary>Gets or sets whether the value of the property negative_work_performance has a value</summary>
         public bool ShouldSerializenegative_work_performance() => __pbn__negative_work_performance != null;
@@ -237,7 +236,7 @@ namespace EA.Draneto.Persistence
         public ulong company_name_hash
         {
             get => __pbn__company_name_hash ?? default(ulong);
-            set { var __pb__this = this; if (this.company_name_hash == value) { return; } __pbn__company_name_hash = value; __pb__this.OnPropertyChanged(nameof(company_name_hash)); }
+            set { var __pb__this = this; if (this.__pbn__company_name_hash == value) { return; } __pbn__company_name_hash = value; __pb__this.OnPropertyChanged(nameof(company_name_hash)); }
         }
         /// <summary>Gets or sets whether the value of the property company_name_hash has a value</summary>
         public bool ShouldSerializecompany_name_hash() => __pbn__company_name_hash != null;
@@ -253,7 +252,7 @@ namespace EA.Draneto.Persistence
         public ulong current_work_start
         {
             get => __pbn__current_work_start ?? default(ulong);
-            set { var __pb__this = this; if (this.current_work_start == value) { return; } __pbn__current_work_start = value; __pb__this.OnPropertyChanged(nameof(current_work_start)); }
+            set { var __pb__this = this; if (this.__pbn__current_work_start == value) { return; } __pbn__current_work_start = value; __pb__this.OnPropertyChanged(nameof(current_work_start)); }
         }
         /// <summary>Gets or sets whether the value of the property current_work_start has a value</summary>
         public bool ShouldSerializecurrent_work_start() => __pbn__current_work_start != null;
@@ -265,7 +264,7 @@ namespace EA.Draneto.Persistence
         public ulong current_work_end
         {
             get => __pbn__current_work_end ?? default(ulong);
-            set { var __pb__this = this; if (this.current_work_end == value) { return; } __pbn__current_work_end = value; __pb__this.OnPropertyChanged(nameof(current_work_end)); }
+            set { var __pb__this = this; if (this.__pbn__current_work_end == value) { return; } __pbn__current_work_end = value; __pb__this.OnPropertyChanged(nameof(current_work_end)); }
         }
         /// <summary>Gets or sets whether the value of the property current_work_end has a value</summary>
         public bool ShouldSerializecurrent_work_end() => __pbn__current_work_end != null;
@@ -277,7 +276,7 @@ namespace EA.Draneto.Persistence
         public ulong current_work_duration
         {
             get => __pbn__current_work_duration ?? default(ulong);
-            set { var __pb__this = this; if (this.current_work_duration == value) { return; } __pbn__current_work_duration = value; __pb__this.OnPropertyChanged(nameof(current_work_duration)); }
+            set { var __pb__this = this; if (this.__pbn__current_work_duration == value) { return; } __pbn__current_work_duration = value; __pb__this.OnPropertyChanged(nameof(current_work_duration)); }
         }
         /// <summary>Gets or sets whether the value of the property current_work_duration has a value</summary>
         public bool ShouldSerializecurrent_work_duration() => __pbn__current_work_duration != null;
@@ -293,7 +292,7 @@ namespace EA.Draneto.Persistence
         public ulong active_situation_id
         {
             get => __pbn__active_situation_id ?? default(ulong);
-            set { var __pb__this = this; if (this.active_situation_id == value) { return; } __pbn__active_situation_id = value; __pb__this.OnPropertyChanged(nameof(active_situation_id)); }
+            set { var __pb__this = this; if (this.__pbn__active_situation_id == value) { return; } __pbn__active_situation_id = value; __pb__this.OnPropertyChanged(nameof(active_situation_id)); }
         }
         /// <summary>Gets or sets whether the value of the property active_situation_id has a value</summary>
         public bool ShouldSerializeactive_situation_id() => __pbn__active_situation_id != null;
@@ -309,7 +308,7 @@ namespace EA.Draneto.Persistence
         public ulong career_situation_guid
         {
             get => __pbn__career_situation_guid ?? default(ulong);
-            set { var __pb__this = this; if (this.career_situation_guid == value) { return; } __pbn__career_situation_guid = value; __pb__this.OnPropertyChanged(nameof(career_situation_guid)); }
+            set { var __pb__this = this; if (this.__pbn__career_situation_guid == value) { return; } __pbn__career_situation_guid = value; __pb__this.OnPropertyChanged(nameof(career_situation_guid)); }
         }
         /// <summary>Gets or sets whether the value of the property career_situation_guid has a value</summary>
         public bool ShouldSerializecareer_situation_guid() => __pbn__career_situation_guid != null;
@@ -321,7 +320,7 @@ namespace EA.Draneto.Persistence
         public bool called_in_sick
         {
             get => __pbn__called_in_sick ?? default(bool);
-            set { var __pb__this = this; if (this.called_in_sick == value) { return; } __pbn__called_in_sick = value; __pb__this.OnPropertyChanged(nameof(called_in_sick)); }
+            set { var __pb__this = this; if (this.__pbn__called_in_sick == value) { return; } __pbn__called_in_sick = value; __pb__this.OnPropertyChanged(nameof(called_in_sick)); }
         }
         /// <summary>Gets or sets whether the value of the property called_in_sick has a value</summary>
         public bool ShouldSerializecalled_in_sick() => __pbn__called_in_sick != null;
@@ -333,7 +332,7 @@ namespace EA.Draneto.Persistence
         public bool pending_promotion
         {
             get => __pbn__pending_promotion ?? default(bool);
-            set { var __pb__this = this; if (this.pending_promotion == value) { return; } __pbn__pending_promotion = value; __pb__this.OnPropertyChanged(nameof(pending_promotion)); }
+            set { var __pb__this = this; if (this.__pbn__pending_promotion == value) { return; } __pbn__pending_promotion = value; __pb__this.OnPropertyChanged(nameof(pending_promotion)); }
         }
         /// <summary>Gets or sets whether the value of the property pending_promotion has a value</summary>
         public bool ShouldSerializepending_promotion() => __pbn__pending_promotion != null;
@@ -349,7 +348,7 @@ namespace EA.Draneto.Persistence
         public long join_time
         {
             get => __pbn__join_time ?? default(long);
-            set { var __pb__this = this; if (this.join_time == value) { return; } __pbn__join_time = value; __pb__this.OnPropertyChanged(nameof(join_time)); }
+            set { var __pb__this = this; if (this.__pbn__join_time == value) { return; } __pbn__join_time = value; __pb__this.OnPropertyChanged(nameof(join_time)); }
         }
         /// <summary>Gets or sets whether the value of the property join_time has a value</summary>
         public bool ShouldSerializejoin_time() => __pbn__join_time != null;
@@ -361,7 +360,7 @@ namespace EA.Draneto.Persistence
         public uint taking_day_off_reason
         {
             get => __pbn__taking_day_off_reason ?? default(uint);
-            set { var __pb__this = this; if (this.taking_day_off_reason == value) { return; } __pbn__taking_day_off_reason = value; __pb__this.OnPropertyChanged(nameof(taking_day_off_reason)); }
+            set { var __pb__this = this; if (this.__pbn__taking_day_off_reason == value) { return; } __pbn__taking_day_off_reason = value; __pb__this.OnPropertyChanged(nameof(taking_day_off_reason)); }
         }
         /// <summary>Gets or sets whether the value of the property taking_day_off_reason has a value</summary>
         public bool ShouldSerializetaking_day_off_reason() => __pbn__taking_day_off_reason != null;
@@ -373,7 +372,7 @@ namespace EA.Draneto.Persistence
         public uint requested_day_off_reason
         {
             get => __pbn__requested_day_off_reason ?? default(uint);
-            set { var __pb__this = this; if (this.requested_day_off_reason == value) { return; } __pbn__requested_day_off_reason = value; __pb__this.OnPropertyChanged(nameof(requested_day_off_reason)); }
+            set { var __pb__this = this; if (this.__pbn__requested_day_off_reason == value) { return; } __pbn__requested_day_off_reason = value; __pb__this.OnPropertyChanged(nameof(requested_day_off_reason)); }
         }
         /// <summary>Gets or sets whether the value of the property requested_day_off_reason has a value</summary>
         public bool ShouldSerializerequested_day_off_reason() => __pbn__requested_day_off_reason != null;
@@ -396,7 +395,7 @@ namespace EA.Draneto.Persistence
         public uint overmax_level
         {
             get => __pbn__overmax_level ?? default(uint);
-            set { var __pb__this = this; if (this.overmax_level == value) { return; } __pbn__overmax_level = value; __pb__this.OnPropertyChanged(nameof(overmax_level)); }
+            set { var __pb__this = this; if (this.__pbn__overmax_level == value) { return; } __pbn__overmax_level = value; __pb__this.OnPropertyChanged(nameof(overmax_level)); }
         }
         /// <summary>Gets or sets whether the value of the property overmax_level has a value</summary>
         public bool ShouldSerializeovermax_level() => __pbn__overmax_level != null;
@@ -415,7 +414,7 @@ namespace EA.Draneto.Persistence
         public bool career_session_extended
         {
             get => __pbn__career_session_extended ?? default(bool);
-            set { var __pb__this = this; if (this.career_session_extended == value) { return; } __pbn__career_session_extended = value; __pb__this.OnPropertyChanged(nameof(career_session_extended)); }
+            set { var __pb__this = this; if (this.__pbn__career_session_extended == value) { return; } __pbn__career_session_extended = value; __pb__this.OnPropertyChanged(nameof(career_session_extended)); }
         }
         /// <summary>Gets or sets whether the value of the property career_session_extended has a value</summary>
         public bool ShouldSerializecareer_session_extended() => __pbn__career_session_extended != null;
@@ -431,7 +430,7 @@ namespace EA.Draneto.Persistence
         public ulong zone_id
         {
             get => __pbn__zone_id ?? default(ulong);
-            set { var __pb__this = this; if (this.zone_id == value) { return; } __pbn__zone_id = value; __pb__this.OnPropertyChanged(nameof(zone_id)); }
+            set { var __pb__this = this; if (this.__pbn__zone_id == value) { return; } __pbn__zone_id = value; __pb__this.OnPropertyChanged(nameof(zone_id)); }
         }
         /// <summary>Gets or sets whether the value of the property zone_id has a value</summary>
         public bool ShouldSerializezone_id() => __pbn__zone_id != null;
@@ -443,7 +442,7 @@ namespace EA.Draneto.Persistence
         public bool has_attended_first_day
         {
             get => __pbn__has_attended_first_day ?? default(bool);
-            set { var __pb__this = this; if (this.has_attended_first_day == value) { return; } __pbn__has_attended_first_day = value; __pb__this.OnPropertyChanged(nameof(has_attended_first_day)); }
+            set { var __pb__this = this; if (this.__pbn__has_attended_first_day == value) { return; } __pbn__has_attended_first_day = value; __pb__this.OnPropertyChanged(nameof(has_attended_first_day)); }
         }
         /// <summary>Gets or sets whether the value of the property has_attended_first_day has a value</summary>
         public bool ShouldSerializehas_attended_first_day() => __pbn__has_attended_first_day != null;
@@ -460,7 +459,7 @@ namespace EA.Draneto.Persistence
         public bool should_restore_career_state
         {
             get => __pbn__should_restore_career_state ?? default(bool);
-            set { var __pb__this = this; if (this.should_restore_career_state == value) { return; } __pbn__should_restore_career_state = value; __pb__this.OnPropertyChanged(nameof(should_restore_career_state)); }
+            set { var __pb__this = this; if (this.__pbn__should_restore_career_state == value) { return; } __pbn__should_restore_career_state = value; __pb__this.OnPropertyChanged(nameof(should_restore_career_state)); }
         }
         /// <summary>Gets or sets whether the value of the property should_restore_career_state has a value</summary>
         public bool ShouldSerializeshould_restore_career_state() => __pbn__should_restore_career_state != null;
@@ -498,7 +497,7 @@ namespace EA.Draneto.Persistence
         public float pto_taken
         {
             get => __pbn__pto_taken ?? default(float);
-            set { var __pb__this = this; if (this.pto_taken == value) { return; } __pbn__pto_taken = value; __pb__this.OnPropertyChanged(nameof(pto_taken)); }
+            set { var __pb__this = this; if (this.__pbn__pto_taken == value) { return; } __pbn__pto_taken = value; __pb__this.OnPropertyChanged(nameof(pto_taken)); }
         }
         /// <summary>Gets or sets whether the value of the property pto_taken has a value</summary>
         public bool ShouldSerializepto_taken() => __pbn__pto_taken != null;
@@ -510,7 +509,7 @@ namespace EA.Draneto.Persistence
         public bool fame_moment_completed
         {
             get => __pbn__fame_moment_completed ?? default(bool);
-            set { var __pb__this = this; if (this.fame_moment_completed == value) { return; } __pbn__fame_moment_completed = value; __pb__this.OnPropertyChanged(nameof(fame_moment_completed)); }
+            set { var __pb__this = this; if (this.__pbn__fame_moment_completed == value) { return; } __pbn__fame_moment_completed = value; __pb__this.OnPropertyChanged(nameof(fame_moment_completed)); }
         }
         /// <summary>Gets or sets whether the value of the property fame_moment_completed has a value</summary>
         public bool ShouldSerializefame_moment_completed() => __pbn__fame_moment_completed != null;
@@ -529,7 +528,7 @@ namespace EA.Draneto.Persistence
         public uint schedule_shift_type
         {
             get => __pbn__schedule_shift_type ?? default(uint);
-            set { var __pb__this = this; if (this.schedule_shift_type == value) { return; } __pbn__schedule_shift_type = value; __pb__this.OnPropertyChanged(nameof(schedule_shift_type)); }
+            set { var __pb__this = this; if (this.__pbn__schedule_shift_type == value) { return; } __pbn__schedule_shift_type = value; __pb__this.OnPropertyChanged(nameof(schedule_shift_type)); }
         }
         /// <summary>Gets or sets whether the value of the property schedule_shift_type has a value</summary>
         public bool ShouldSerializeschedule_shift_type() => __pbn__schedule_shift_type != null;
@@ -541,7 +540,7 @@ namespace EA.Draneto.Persistence
         public bool first_gig_completed
         {
             get => __pbn__first_gig_completed ?? default(bool);
-            set { var __pb__this = this; if (this.first_gig_completed == value) { return; } __pbn__first_gig_completed = value; __pb__this.OnPropertyChanged(nameof(first_gig_completed)); }
+            set { var __pb__this = this; if (this.__pbn__first_gig_completed == value) { return; } __pbn__first_gig_completed = value; __pb__this.OnPropertyChanged(nameof(first_gig_completed)); }
         }
         /// <summary>Gets or sets whether the value of the property first_gig_completed has a value</summary>
         public bool ShouldSerializefirst_gig_completed() => __pbn__first_gig_completed != null;
@@ -553,7 +552,7 @@ namespace EA.Draneto.Persistence
         public bool seen_scholarship_info
         {
             get => __pbn__seen_scholarship_info ?? default(bool);
-            set { var __pb__this = this; if (this.seen_scholarship_info == value) { return; } __pbn__seen_scholarship_info = value; __pb__this.OnPropertyChanged(nameof(seen_scholarship_info)); }
+            set { var __pb__this = this; if (this.__pbn__seen_scholarship_info == value) { return; } __pbn__seen_scholarship_info = value; __pb__this.OnPropertyChanged(nameof(seen_scholarship_info)); }
         }
         /// <summary>Gets or sets whether the value of the property seen_scholarship_info has a value</summary>
         public bool ShouldSerializeseen_scholarship_info() => __pbn__seen_scholarship_info != null;
@@ -565,7 +564,7 @@ namespace EA.Draneto.Persistence
         public ulong familiar_rabbit_hole_id
         {
             get => __pbn__familiar_rabbit_hole_id ?? default(ulong);
-            set { var __pb__this = this; if (this.familiar_rabbit_hole_id == value) { return; } __pbn__familiar_rabbit_hole_id = value; __pb__this.OnPropertyChanged(nameof(familiar_rabbit_hole_id)); }
+            set { var __pb__this = this; if (this.__pbn__familiar_rabbit_hole_id == value) { return; } __pbn__familiar_rabbit_hole_id = value; __pb__this.OnPropertyChanged(nameof(familiar_rabbit_hole_id)); }
         }
         /// <summary>Gets or sets whether the value of the property familiar_rabbit_hole_id has a value</summary>
         public bool ShouldSerializefamiliar_rabbit_hole_id() => __pbn__familiar_rabbit_hole_id != null;
@@ -577,7 +576,7 @@ namespace EA.Draneto.Persistence
         public ulong rabbit_hole_id
         {
             get => __pbn__rabbit_hole_id ?? default(ulong);
-            set { var __pb__this = this; if (this.rabbit_hole_id == value) { return; } __pbn__rabbit_hole_id = value; __pb__this.OnPropertyChanged(nameof(rabbit_hole_id)); }
+            set { var __pb__this = this; if (this.__pbn__rabbit_hole_id == value) { return; } __pbn__rabbit_hole_id = value; __pb__this.OnPropertyChanged(nameof(rabbit_hole_id)); }
         }
         /// <summary>Gets or sets whether the value of the property rabbit_hole_id has a value</summary>
         public bool ShouldSerializerabbit_hole_id() => __pbn__rabbit_hole_id != null;
@@ -593,7 +592,7 @@ namespace EA.Draneto.Persistence
         public bool follow_enabled
         {
             get => __pbn__follow_enabled ?? default(bool);
-            set { var __pb__this = this; if (this.follow_enabled == value) { return; } __pbn__follow_enabled = value; __pb__this.OnPropertyChanged(nameof(follow_enabled)); }
+            set { var __pb__this = this; if (this.__pbn__follow_enabled == value) { return; } __pbn__follow_enabled = value; __pb__this.OnPropertyChanged(nameof(follow_enabled)); }
         }
         /// <summary>Gets or sets whether the value of the property follow_enabled has a value</summary>
         public bool ShouldSerializefollow_enabled() => __pbn__follow_enabled != null;
@@ -616,7 +615,7 @@ namespace EA.Draneto.Persistence
         public ulong workplace_rival_id
         {
             get => __pbn__workplace_rival_id ?? default(ulong);
-            set { var __pb__this = this; if (this.workplace_rival_id == value) { return; } __pbn__workplace_rival_id = value; __pb__this.OnPropertyChanged(nameof(workplace_rival_id)); }
+            set { var __pb__this = this; if (this.__pbn__workplace_rival_id == value) { return; } __pbn__workplace_rival_id = value; __pb__this.OnPropertyChanged(nameof(workplace_rival_id)); }
         }
         /// <summary>Gets or sets whether the value of the property workplace_rival_id has a value</summary>
         public bool ShouldSerializeworkplace_rival_id() => __pbn__workplace_rival_id != null;
@@ -628,7 +627,7 @@ namespace EA.Draneto.Persistence
         public uint outfit_index
         {
             get => __pbn__outfit_index ?? default(uint);
-            set { var __pb__this = this; if (this.outfit_index == value) { return; } __pbn__outfit_index = value; __pb__this.OnPropertyChanged(nameof(outfit_index)); }
+            set { var __pb__this = this; if (this.__pbn__outfit_index == value) { return; } __pbn__outfit_index = value; __pb__this.OnPropertyChanged(nameof(outfit_index)); }
         }
         /// <summary>Gets or sets whether the value of the property outfit_index has a value</summary>
         public bool ShouldSerializeoutfit_index() => __pbn__outfit_index != null;

@@ -15,7 +15,7 @@ namespace EA.Draneto.Persistence
 {
     /// <summary>
     /// Three optional 64-bit stamps, all in fixed 8-byte form. Each one reads as 0 while unset and
-    /// is left out of the output until it is given a non-default value.
+    /// is left out of the output until it is given a value.
     /// </summary>
     [global::ProtoBuf.ProtoContract()]
     public class ZoneTimeStamp : BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -42,13 +42,10 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                // Compares through the getter, so on a fresh object assigning 0 matches the
-                // default and returns early. The backing field stays null,
-                // ShouldSerializegame_time_expire stays false, nothing is written and no change is
-                // raised. To store an explicit 0, the field must first hold another value: set 5,
-                // then 0, and the 0 is kept and written. Every nullable scalar in these records
-                // behaves this way.
-                if (this.game_time_expire == value) return;
+                // Compares the backing field, so on a fresh object assigning 0 stores it:
+                // ShouldSerializegame_time_expire turns true, 0 is written and a change is raised.
+                // Every nullable scalar in these records behaves this way.
+                if (this._game_time_expire == value) return;
                 this._game_time_expire = value;
                 // The value is stored before the notification, so handlers that read the property
                 // see the new value.
@@ -70,7 +67,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.time_sim_info_was_saved == value) return;
+                if (this._time_sim_info_was_saved == value) return;
                 this._time_sim_info_was_saved = value;
                 _this.OnPropertyChanged(nameof(time_sim_info_was_saved));
             }
@@ -86,7 +83,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.time_sim_was_saved == value) return;
+                if (this._time_sim_was_saved == value) return;
                 this._time_sim_was_saved = value;
                 _this.OnPropertyChanged(nameof(time_sim_was_saved));
             }
@@ -163,8 +160,7 @@ namespace EA.Draneto.Persistence
             private UInt64? _duration;
             /// <summary>
             /// duration, index and whim_guid use the nullable pattern, so they are written only
-            /// once set to a non-default value. whimset_guid and goal_data below are marked
-            /// required instead.
+            /// once set. whimset_guid and goal_data below are marked required instead.
             /// </summary>
             [global::ProtoBuf.ProtoMember(3)]
             public UInt64 duration
@@ -173,7 +169,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     var _this = this;
-                    if (this.duration == value) return;
+                    if (this._duration == value) return;
                     this._duration = value;
                     _this.OnPropertyChanged(nameof(duration));
                 }
@@ -189,7 +185,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     var _this = this;
-                    if (this.index == value) return;
+                    if (this._index == value) return;
                     this._index = value;
                     _this.OnPropertyChanged(nameof(index));
                 }
@@ -205,7 +201,7 @@ namespace EA.Draneto.Persistence
                 set
                 {
                     var _this = this;
-                    if (this.whim_guid == value) return;
+                    if (this._whim_guid == value) return;
                     this._whim_guid = value;
                     _this.OnPropertyChanged(nameof(whim_guid));
                 }
@@ -282,7 +278,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.away_action_id == value) return;
+                if (this._away_action_id == value) return;
                 this._away_action_id = value;
                 _this.OnPropertyChanged(nameof(away_action_id));
             }
@@ -298,7 +294,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.target_sim_id == value) return;
+                if (this._target_sim_id == value) return;
                 this._target_sim_id = value;
                 _this.OnPropertyChanged(nameof(target_sim_id));
             }
@@ -362,7 +358,7 @@ namespace EA.Draneto.Persistence
     /// <summary>
     /// Root of a character's saved gameplay state. Nested messages and arrays change by reference,
     /// lists change in place without notification, and nullable scalars follow the absent-or-set
-    /// pattern, where assigning the default to an unset field leaves it absent.
+    /// pattern, where assigning any value, the default included, makes an unset field present.
     /// </summary>
     [global::ProtoBuf.ProtoContract()]
     public class GameplaySimData : BRADATOProtoBuf, global::ProtoBuf.IExtensible
@@ -397,7 +393,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.inventory_value == value) return;
+                if (this._inventory_value == value) return;
                 this._inventory_value = value;
                 _this.OnPropertyChanged(nameof(inventory_value));
             }
@@ -427,7 +423,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.additional_bonus_days == value) return;
+                if (this._additional_bonus_days == value) return;
                 this._additional_bonus_days = value;
                 _this.OnPropertyChanged(nameof(additional_bonus_days));
             }
@@ -457,7 +453,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.whim_bucks == value) return;
+                if (this._whim_bucks == value) return;
                 this._whim_bucks = value;
                 _this.OnPropertyChanged(nameof(whim_bucks));
             }
@@ -477,7 +473,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.spawn_point_id == value) return;
+                if (this._spawn_point_id == value) return;
                 this._spawn_point_id = value;
                 _this.OnPropertyChanged(nameof(spawn_point_id));
             }
@@ -511,7 +507,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.spawn_point_option == value) return;
+                if (this._spawn_point_option == value) return;
                 this._spawn_point_option = value;
                 _this.OnPropertyChanged(nameof(spawn_point_option));
             }
@@ -572,7 +568,7 @@ namespace EA.Draneto.Persistence
         private UInt32? _serialization_option;
         /// <summary>
         /// Follows the same nullable pattern as the other scalars, so an unset value reads as 0 and
-        /// is written only after a non-default assignment.
+        /// is written once assigned.
         /// </summary>
         [global::ProtoBuf.ProtoMember(15)]
         [global::System.ComponentModel.DefaultValue(default(UInt32))]
@@ -582,7 +578,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.serialization_option == value) return;
+                if (this._serialization_option == value) return;
                 this._serialization_option = value;
                 _this.OnPropertyChanged(nameof(serialization_option));
             }
@@ -603,7 +599,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.time_alive == value) return;
+                if (this._time_alive == value) return;
                 this._time_alive = value;
                 _this.OnPropertyChanged(nameof(time_alive));
             }
@@ -622,10 +618,10 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                // Unlike the numeric fields, this compares the backing field rather than the
-                // getter. On a fresh object, assigning "" differs from null, so it stores "",
-                // raises a change and makes ShouldSerializecreation_source_data report true, even
-                // though the getter returned "" before as well.
+                // This compares the backing field rather than the getter. On a fresh object,
+                // assigning "" differs from null, so it stores "", raises a change and makes
+                // ShouldSerializecreation_source_data report true, even though the getter returned
+                // "" before as well.
                 if (string.Equals(this._creation_source_data, value, StringComparison.Ordinal)) return;
                 this._creation_source_data = value;
                 _this.OnPropertyChanged(nameof(creation_source_data));
@@ -663,7 +659,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.old_household_id == value) return;
+                if (this._old_household_id == value) return;
                 this._old_household_id = value;
                 _this.OnPropertyChanged(nameof(old_household_id));
             }
@@ -679,7 +675,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.premade_sim_template_id == value) return;
+                if (this._premade_sim_template_id == value) return;
                 this._premade_sim_template_id = value;
                 _this.OnPropertyChanged(nameof(premade_sim_template_id));
             }
@@ -709,7 +705,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.creation_source == value) return;
+                if (this._creation_source == value) return;
                 this._creation_source = value;
                 _this.OnPropertyChanged(nameof(creation_source));
             }
@@ -725,7 +721,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.gameplay_options == value) return;
+                if (this._gameplay_options == value) return;
                 this._gameplay_options = value;
                 _this.OnPropertyChanged(nameof(gameplay_options));
             }
@@ -755,7 +751,7 @@ namespace EA.Draneto.Persistence
             set
             {
                 var _this = this;
-                if (this.vehicle_id == value) return;
+                if (this._vehicle_id == value) return;
                 this._vehicle_id = value;
                 _this.OnPropertyChanged(nameof(vehicle_id));
             }
@@ -781,13 +777,12 @@ namespace EA.Draneto.Persistence
         [global::ProtoBuf.ProtoMember(28)]
         public Boolean premade_sim_fixup_completed
         {
-            // Assigning false to an unset flag matches the default and returns early, so the flag
-            // stays absent rather than being written as false.
+            // Assigning false to an unset flag stores it, so it is written as false.
             get => this._premade_sim_fixup_completed ?? default(Boolean);
             set
             {
                 var _this = this;
-                if (this.premade_sim_fixup_completed == value) return;
+                if (this._premade_sim_fixup_completed == value) return;
                 this._premade_sim_fixup_completed = value;
                 _this.OnPropertyChanged(nameof(premade_sim_fixup_completed));
             }

@@ -9,9 +9,8 @@ namespace EA.Draneto.Persistence{
         public ulong situation_id
         {
             get { return __pbn__situation_id.GetValueOrDefault(); }
-            // Writing the value it already reports, including 0 on an unset field, is ignored and
-            // the field stays unset.
-            set { if (this.situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged(nameof(situation_id));  }
+            // Writing the value already stored is ignored; 0 on an unset field is stored.
+            set { if (this.__pbn__situation_id == value) return; __pbn__situation_id = value; OnPropertyChanged(nameof(situation_id));  }
         }
         /// <summary>
         /// protobuf-net writes the field only once it has been set; Reset makes it unset again.
@@ -27,9 +26,9 @@ namespace EA.Draneto.Persistence{
             // An unset field reads as true, matching the DefaultValue attribute, so a record with
             // no field 2 on the wire counts as a new entry.
             get => __pbn__new_entry ?? true;
-            // Comparing against the getter means setting true on an unset field raises no change
-            // notice and leaves it unset, so it still won't be written.
-            set { if (this.new_entry == value) return; __pbn__new_entry = value; OnPropertyChanged(nameof(new_entry));  }
+            // Comparing the backing field means setting true on an unset field raises a change
+            // notice and stores it, so it will be written.
+            set { if (this.__pbn__new_entry == value) return; __pbn__new_entry = value; OnPropertyChanged(nameof(new_entry));  }
         }
         public bool ShouldSerializenew_entry() => __pbn__new_entry != null;
         public void Resetnew_entry() => __pbn__new_entry = null;

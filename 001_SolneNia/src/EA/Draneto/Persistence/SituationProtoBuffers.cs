@@ -93,11 +93,10 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__seed_purpose.GetValueOrDefault(); }
             set
             {
-                // The setter compares through the getter. Assigning the unset default (0 here) to
-                // an unset field therefore returns early and leaves it unset, so
-                // ShouldSerializeseed_purpose stays false and nothing is written. Every
-                // nullable-backed setter in this file behaves this way.
-                if (this.seed_purpose == value)
+                // The setter compares the backing field. Assigning the unset default (0 here) to an
+                // unset field therefore stores it, so ShouldSerializeseed_purpose turns true and it
+                // is written. Every nullable-backed setter in this file behaves this way.
+                if (this.__pbn__seed_purpose == value)
                     return;
                 this.__pbn__seed_purpose = new uint?(value);
                 this.OnPropertyChanged("seed_purpose");
@@ -106,8 +105,7 @@ namespace EA.Draneto.Persistence
 
         /// <summary>
         /// protobuf-net calls ShouldSerialize&lt;name&gt; to decide whether to write the field. The
-        /// field is written once any value has been stored, so a field set to 5 and then back to 0
-        /// is still written as 0.
+        /// field is written once any value has been stored, 0 included.
         /// </summary>
         public bool ShouldSerializeseed_purpose() => this.__pbn__seed_purpose.HasValue;
 
@@ -123,7 +121,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__invite_only.GetValueOrDefault(); }
             set
             {
-                if (this.invite_only == value)
+                if (this.__pbn__invite_only == value)
                     return;
                 this.__pbn__invite_only = new bool?(value);
                 this.OnPropertyChanged("invite_only");
@@ -140,7 +138,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__host_sim_id.GetValueOrDefault(); }
             set
             {
-                if (this.host_sim_id == value)
+                if (this.__pbn__host_sim_id == value)
                     return;
                 this.__pbn__host_sim_id = new ulong?(value);
                 this.OnPropertyChanged("host_sim_id");
@@ -164,7 +162,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__user_facing.GetValueOrDefault(); }
             set
             {
-                if (this.user_facing == value)
+                if (this.__pbn__user_facing == value)
                     return;
                 this.__pbn__user_facing = new bool?(value);
                 this.OnPropertyChanged("user_facing");
@@ -183,7 +181,7 @@ namespace EA.Draneto.Persistence
             {
                 // NaN never compares equal, so assigning NaN always stores it and raises a change,
                 // even when NaN is already held.
-                if (this.duration == value)
+                if (this.__pbn__duration == value)
                     return;
                 this.__pbn__duration = new float?(value);
                 this.OnPropertyChanged("duration");
@@ -200,7 +198,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__zone_id.GetValueOrDefault(); }
             set
             {
-                if (this.zone_id == value)
+                if (this.__pbn__zone_id == value)
                     return;
                 this.__pbn__zone_id = new ulong?(value);
                 this.OnPropertyChanged("zone_id");
@@ -225,7 +223,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__create_time.GetValueOrDefault(); }
             set
             {
-                if (this.create_time == value)
+                if (this.__pbn__create_time == value)
                     return;
                 this.__pbn__create_time = new ulong?(value);
                 this.OnPropertyChanged("create_time");
@@ -242,7 +240,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__score.GetValueOrDefault(); }
             set
             {
-                if (this.score == value)
+                if (this.__pbn__score == value)
                     return;
                 this.__pbn__score = new float?(value);
                 this.OnPropertyChanged("score");
@@ -288,7 +286,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__filter_requesting_sim_id.GetValueOrDefault(); }
             set
             {
-                if (this.filter_requesting_sim_id == value)
+                if (this.__pbn__filter_requesting_sim_id == value)
                     return;
                 this.__pbn__filter_requesting_sim_id = new ulong?(value);
                 this.OnPropertyChanged("filter_requesting_sim_id");
@@ -318,7 +316,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__start_time.GetValueOrDefault(); }
             set
             {
-                if (this.start_time == value)
+                if (this.__pbn__start_time == value)
                     return;
                 this.__pbn__start_time = new ulong?(value);
                 this.OnPropertyChanged("start_time");
@@ -335,7 +333,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__active_household_id.GetValueOrDefault(); }
             set
             {
-                if (this.active_household_id == value)
+                if (this.__pbn__active_household_id == value)
                     return;
                 this.__pbn__active_household_id = new ulong?(value);
                 this.OnPropertyChanged("active_household_id");
@@ -352,7 +350,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__scoring_enabled.GetValueOrDefault(); }
             set
             {
-                if (this.scoring_enabled == value)
+                if (this.__pbn__scoring_enabled == value)
                     return;
                 this.__pbn__scoring_enabled = new bool?(value);
                 this.OnPropertyChanged("scoring_enabled");
@@ -372,9 +370,9 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__main_goal_visibility ?? true; }
             set
             {
-                // The unset getter reads true, so assigning true to an unset field stores nothing
-                // and the field stays omitted on save.
-                if (this.main_goal_visibility == value)
+                // The unset getter reads true, but assigning true to an unset field stores it, so
+                // the field is written on save.
+                if (this.__pbn__main_goal_visibility == value)
                     return;
                 this.__pbn__main_goal_visibility = new bool?(value);
                 this.OnPropertyChanged("main_goal_visibility");
@@ -391,7 +389,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__linked_sim_id.GetValueOrDefault(); }
             set
             {
-                if (this.linked_sim_id == value)
+                if (this.__pbn__linked_sim_id == value)
                     return;
                 this.__pbn__linked_sim_id = new ulong?(value);
                 this.OnPropertyChanged("linked_sim_id");
@@ -453,7 +451,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__guest_attire_color.GetValueOrDefault(); }
             set
             {
-                if (this.guest_attire_color == value)
+                if (this.__pbn__guest_attire_color == value)
                     return;
                 this.__pbn__guest_attire_color = new ulong?(value);
                 this.OnPropertyChanged("guest_attire_color");
@@ -470,7 +468,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__guest_attire_style.GetValueOrDefault(); }
             set
             {
-                if (this.guest_attire_style == value)
+                if (this.__pbn__guest_attire_style == value)
                     return;
                 this.__pbn__guest_attire_style = new ulong?(value);
                 this.OnPropertyChanged("guest_attire_style");
@@ -488,7 +486,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__spawn_sims_during_zone_spin_up.GetValueOrDefault(); }
             set
             {
-                if (this.spawn_sims_during_zone_spin_up == value)
+                if (this.__pbn__spawn_sims_during_zone_spin_up == value)
                     return;
                 this.__pbn__spawn_sims_during_zone_spin_up = new bool?(value);
                 this.OnPropertyChanged("spawn_sims_during_zone_spin_up");
@@ -606,7 +604,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__leave_situation_id.GetValueOrDefault(); }
             set
             {
-                if (this.leave_situation_id == value)
+                if (this.__pbn__leave_situation_id == value)
                     return;
                 this.__pbn__leave_situation_id = new ulong?(value);
                 this.OnPropertyChanged("leave_situation_id");
@@ -627,7 +625,7 @@ namespace EA.Draneto.Persistence
             get { return this.__pbn__leave_now_situation_id.GetValueOrDefault(); }
             set
             {
-                if (this.leave_now_situation_id == value)
+                if (this.__pbn__leave_now_situation_id == value)
                     return;
                 this.__pbn__leave_now_situation_id = new ulong?(value);
                 this.OnPropertyChanged("leave_now_situation_id");

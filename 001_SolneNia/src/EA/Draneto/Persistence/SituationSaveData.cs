@@ -74,10 +74,9 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__purpose.GetValueOrDefault();
       set
       {
-        // The setter compares against the default, so assigning 0 to an unset purpose changes
-        // nothing. The field stays absent and ShouldSerializepurpose still returns false. The same
-        // holds for every optional field here.
-        if ((int) this.__pbn__purpose.GetValueOrDefault() == (int) value)
+        // The setter compares the nullable field, so assigning 0 to an unset purpose stores it and
+        // ShouldSerializepurpose returns true. The same holds for every optional field here.
+        if ((int?) this.__pbn__purpose == (int) value)
           return;
         this.__pbn__purpose = new uint?(value);
         this.OnPropertyChanged("purpose");
@@ -104,7 +103,7 @@ namespace EA.Draneto.Persistence
           get => this.__pbn__role_state_type_id.GetValueOrDefault();
       set
       {
-        if ((long) this.__pbn__role_state_type_id.GetValueOrDefault() == (long) value)
+        if ((long?) this.__pbn__role_state_type_id == (long) value)
           return;
         this.__pbn__role_state_type_id = new ulong?(value);
         this.OnPropertyChanged("role_state_type_id");
@@ -121,7 +120,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__spawning_option.GetValueOrDefault();
       set
       {
-        if ((int) this.__pbn__spawning_option.GetValueOrDefault() == (int) value)
+        if ((int?) this.__pbn__spawning_option == (int) value)
           return;
         this.__pbn__spawning_option = new uint?(value);
         this.OnPropertyChanged("spawning_option");
@@ -138,7 +137,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__request_priority.GetValueOrDefault();
       set
       {
-        if ((int) this.__pbn__request_priority.GetValueOrDefault() == (int) value)
+        if ((int?) this.__pbn__request_priority == (int) value)
           return;
         this.__pbn__request_priority = new uint?(value);
         this.OnPropertyChanged("request_priority");
@@ -155,7 +154,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__expectation_preference.GetValueOrDefault();
       set
       {
-        if (this.__pbn__expectation_preference.GetValueOrDefault() == value)
+        if (this.__pbn__expectation_preference == value)
           return;
         this.__pbn__expectation_preference = new bool?(value);
         this.OnPropertyChanged("expectation_preference");
@@ -172,7 +171,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__accept_alternate_sim.GetValueOrDefault();
       set
       {
-        if (this.__pbn__accept_alternate_sim.GetValueOrDefault() == value)
+        if (this.__pbn__accept_alternate_sim == value)
           return;
         this.__pbn__accept_alternate_sim = new bool?(value);
         this.OnPropertyChanged("accept_alternate_sim");
@@ -189,7 +188,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__common_blacklist_categories.GetValueOrDefault();
       set
       {
-        if ((int) this.__pbn__common_blacklist_categories.GetValueOrDefault() == (int) value)
+        if ((int?) this.__pbn__common_blacklist_categories == (int) value)
           return;
         this.__pbn__common_blacklist_categories = new uint?(value);
         this.OnPropertyChanged("common_blacklist_categories");
@@ -206,7 +205,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__elevated_importance_override.GetValueOrDefault();
       set
       {
-        if (this.__pbn__elevated_importance_override.GetValueOrDefault() == value)
+        if (this.__pbn__elevated_importance_override == value)
           return;
         this.__pbn__elevated_importance_override = new bool?(value);
         this.OnPropertyChanged("elevated_importance_override");
@@ -223,7 +222,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__reservation.GetValueOrDefault();
       set
       {
-        if (this.__pbn__reservation.GetValueOrDefault() == value)
+        if (this.__pbn__reservation == value)
           return;
         this.__pbn__reservation = new bool?(value);
         this.OnPropertyChanged("reservation");
@@ -254,7 +253,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__phase_index.GetValueOrDefault();
       set
       {
-        if ((int) this.__pbn__phase_index.GetValueOrDefault() == (int) value)
+        if ((int?) this.__pbn__phase_index == (int) value)
           return;
         this.__pbn__phase_index = new uint?(value);
         this.OnPropertyChanged(nameof (phase_index));
@@ -272,8 +271,8 @@ namespace EA.Draneto.Persistence
       set
       {
         // Widening to double keeps the comparison exact. NaN never equals itself, so assigning NaN
-        // always stores it and notifies. Assigning 0 to an unset field does nothing.
-        if ((double) this.__pbn__remaining_phase_time.GetValueOrDefault() == (double) value)
+        // always stores it and notifies. Assigning 0 to an unset field stores it.
+        if ((double?) this.__pbn__remaining_phase_time == (double) value)
           return;
         this.__pbn__remaining_phase_time = new float?(value);
         this.OnPropertyChanged("remaining_phase_time");
@@ -313,7 +312,7 @@ namespace EA.Draneto.Persistence
     }
 
     /// <summary>
-    /// Unlike the numeric fields, presence here is just non-null, so an empty array is written.
+    /// Presence here is just non-null, so an empty array is written.
     /// </summary>
     public bool ShouldSerializesituation_custom_data() => this.__pbn__situation_custom_data != null;
 
@@ -377,8 +376,8 @@ namespace EA.Draneto.Persistence
     }
 
     /// <summary>
-    /// A getter result of 0 can mean absent or a stored zero, the latter after a non-zero value was
-    /// replaced. ShouldSerializeemotional_loot_actions_type_id tells them apart.
+    /// A getter result of 0 can mean absent or a stored zero.
+    /// ShouldSerializeemotional_loot_actions_type_id tells them apart.
     /// </summary>
     [ProtoMember(3, DataFormat = DataFormat.FixedSize)]
     public ulong emotional_loot_actions_type_id
@@ -386,7 +385,7 @@ namespace EA.Draneto.Persistence
       get => this.__pbn__emotional_loot_actions_type_id.GetValueOrDefault();
       set
       {
-        if ((long) this.__pbn__emotional_loot_actions_type_id.GetValueOrDefault() == (long) value)
+        if ((long?) this.__pbn__emotional_loot_actions_type_id == (long) value)
           return;
         this.__pbn__emotional_loot_actions_type_id = new ulong?(value);
         this.OnPropertyChanged("emotional_loot_actions_type_id");

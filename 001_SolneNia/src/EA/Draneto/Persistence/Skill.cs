@@ -30,8 +30,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset name_hash returns early and it stays absent.
-                if (this.name_hash == value)
+                // Assigning 0 to an unset name_hash stores it.
+                if (this.__pbn__name_hash == value)
                     return;
                 this.__pbn__name_hash = new ulong?(value);
                 this.OnPropertyChanged("name_hash");
@@ -51,9 +51,9 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // this.value is the property and bare value is the setter argument. NaN never
-                // compares equal, so assigning it always stores and notifies.
-                if (this.value == value)
+                // The backing field is compared with the setter argument value. NaN never compares
+                // equal, so assigning it always stores and notifies.
+                if (this.__pbn__value == value)
                     return;
                 this.__pbn__value = new float?(value);
                 this.OnPropertyChanged("value");
@@ -73,9 +73,9 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning false to an unset field stops here, so false and never-set are both
+                // Assigning false to an unset field stores it, so false is written and never-set is
                 // omitted.
-                if (this.level_0_buffer_full == value)
+                if (this.__pbn__level_0_buffer_full == value)
                     return;
                 this.__pbn__level_0_buffer_full = new bool?(value);
                 this.OnPropertyChanged("level_0_buffer_full");
@@ -98,8 +98,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset field returns early and it is not written.
-                if (this.time_of_last_value_change == value)
+                // Assigning 0 to an unset field stores it, so it is written.
+                if (this.__pbn__time_of_last_value_change == value)
                     return;
                 this.__pbn__time_of_last_value_change = new ulong?(value);
                 this.OnPropertyChanged("time_of_last_value_change");

@@ -78,10 +78,9 @@ namespace EA.Draneto.Persistence
             get => __pbn__npc_property_owner_id ?? default;
             set
             {
-                // The guard compares against the defaulted getter, so assigning 0 to an unset
-                // field returns early: the field stays null, no change is raised, and 0 is still
-                // not written.
-                if(npc_property_owner_id == value) { return; }
+                // The guard compares the backing field, so assigning 0 to an unset field stores it:
+                // a change is raised and 0 is written.
+                if(__pbn__npc_property_owner_id == value) { return; }
                 __pbn__npc_property_owner_id = value;
                 OnPropertyChanged(nameof(npc_property_owner_id));
             }
@@ -133,9 +132,8 @@ namespace EA.Draneto.Persistence
             get => __pbn__gallery_kill_switch_enabled ?? default;
             set
             {
-                // Assigning false to an unset flag matches the defaulted getter and returns early,
-                // so the field stays absent rather than being stored as false.
-                if(gallery_kill_switch_enabled == value) { return; }
+                // Assigning false to an unset flag stores it, so the field is present as false.
+                if(__pbn__gallery_kill_switch_enabled == value) { return; }
                 __pbn__gallery_kill_switch_enabled = value;
                 OnPropertyChanged(nameof(gallery_kill_switch_enabled));
             }
@@ -340,7 +338,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__time_last_refreshed ?? default;
             set
             {
-                if(time_last_refreshed == value) { return; }
+                if(__pbn__time_last_refreshed == value) { return; }
                 __pbn__time_last_refreshed = value;
                 OnPropertyChanged(nameof(time_last_refreshed));
             }
@@ -378,7 +376,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__num_contact_actions ?? default;
             set
             {
-                if(num_contact_actions == value) { return; }
+                if(__pbn__num_contact_actions == value) { return; }
                 __pbn__num_contact_actions = value;
                 OnPropertyChanged(nameof(num_contact_actions));
             }
@@ -393,7 +391,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__time_num_contact_action_reset ?? default;
             set
             {
-                if(time_num_contact_action_reset == value) { return; }
+                if(__pbn__time_num_contact_action_reset == value) { return; }
                 __pbn__time_num_contact_action_reset = value;
                 OnPropertyChanged(nameof(time_num_contact_action_reset));
             }
@@ -451,7 +449,7 @@ namespace EA.Draneto.Persistence
             get => __pbn__is_first_refresh ?? default;
             set
             {
-                if(is_first_refresh == value) { return; }
+                if(__pbn__is_first_refresh == value) { return; }
                 __pbn__is_first_refresh = value;
                 OnPropertyChanged(nameof(is_first_refresh));
             }

@@ -48,10 +48,10 @@ namespace EA.Draneto.Persistence {
                 get { return __pbn__object_recipe_id ?? 0UL; }
                 set {
                     var e = this;
-                    // This compares against the getter, not the backing field. Assigning 0 while
-                    // the field is unset returns here and leaves it unset, so
-                    // ShouldSerializeobject_recipe_id stays false and nothing is written.
-                    if ( object_recipe_id == value) {
+                    // This compares the backing field, not the getter. Assigning 0 while the field
+                    // is unset stores it, so ShouldSerializeobject_recipe_id turns true and it is
+                    // written.
+                    if ( __pbn__object_recipe_id == value) {
                         return;
                     }
 
@@ -61,9 +61,8 @@ namespace EA.Draneto.Persistence {
             }
 
             /// <summary>
-            /// This is true only once a setter has stored a value differing from the fallback. A
-            /// value equal to the fallback, even one read from a save, hits the setter's early
-            /// return and is left out on the next write.
+            /// This is true once a setter has stored a value, the fallback included, or a value was
+            /// read from a save.
             /// </summary>
             public bool ShouldSerializeobject_recipe_id() => __pbn__object_recipe_id != null;
             /// <summary>
@@ -94,7 +93,7 @@ namespace EA.Draneto.Persistence {
                 get { return __pbn__tuning_reference_id ?? 0UL; }
                 set {
                     var e = this;
-                    if ( tuning_reference_id == value) {
+                    if ( __pbn__tuning_reference_id == value) {
                         return;
                     }
 
@@ -116,10 +115,10 @@ namespace EA.Draneto.Persistence {
                 get { return __pbn__new_entry ?? true; }
                 set {
                     var e = this;
-                    // The getter reports true when the field is unset. Assigning true to a fresh
-                    // entry therefore changes nothing, and the field stays absent; only assigning
-                    // false stores a value and marks it for writing.
-                    if ( new_entry == value) {
+                    // The getter reports true when the field is unset, but assigning true to a
+                    // fresh entry still stores it and marks it for writing, as assigning false
+                    // does.
+                    if ( __pbn__new_entry == value) {
                         return;
                     }
 
@@ -144,7 +143,7 @@ namespace EA.Draneto.Persistence {
                 get { return __pbn__sub_entry_id ?? 0UL; }
                 set {
                     var e = this;
-                    if ( sub_entry_id == value) {
+                    if ( __pbn__sub_entry_id == value) {
                         return;
                     }
 
@@ -162,7 +161,7 @@ namespace EA.Draneto.Persistence {
                 get { return __pbn__new_sub_entry ?? false; }
                 set {
                     var e = this;
-                    if ( new_sub_entry == value) {
+                    if ( __pbn__new_sub_entry == value) {
                         return;
                     }
 
@@ -210,7 +209,7 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__cached_value ?? default(int); }
             set {
                 var e = this;
-                if ( cached_value == value) {
+                if ( __pbn__cached_value == value) {
                     return;
                 }
 
@@ -269,7 +268,7 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__parent_sim_info_id ?? 0UL; }
             set {
                 var e = this;
-                if ( parent_sim_info_id == value) {
+                if ( __pbn__parent_sim_info_id == value) {
                     return;
                 }
 
@@ -286,7 +285,7 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__bone_hash ?? 0UL; }
             set {
                 var e = this;
-                if ( bone_hash == value) {
+                if ( __pbn__bone_hash == value) {
                     return;
                 }
 
@@ -354,9 +353,9 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__stolen_from_text ?? ""; }
             set {
                 var e = this;
-                // Unlike the numeric setters, this compares the raw field rather than the getter.
-                // Assigning "" while unset stores it, raises a change and makes the field
-                // serializable. Assigning null clears it again.
+                // This compares the raw field rather than the getter. Assigning "" while unset
+                // stores it, raises a change and makes the field serializable. Assigning null
+                // clears it again.
                 if (string.Equals(__pbn__stolen_from_text, value, global::System.StringComparison.Ordinal)) {
                     return;
                 }
@@ -378,7 +377,7 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__stolen_from_household_id ?? 0UL; }
             set {
                 var e = this;
-                if ( stolen_from_household_id == value) {
+                if ( __pbn__stolen_from_household_id == value) {
                     return;
                 }
 
@@ -395,7 +394,7 @@ namespace EA.Draneto.Persistence {
             get { return __pbn__stolen_from_career_guid ?? 0UL; }
             set {
                 var e = this;
-                if ( stolen_from_career_guid == value) {
+                if ( __pbn__stolen_from_career_guid == value) {
                     return;
                 }
 

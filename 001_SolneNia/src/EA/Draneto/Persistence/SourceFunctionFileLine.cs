@@ -96,9 +96,9 @@ public class SourceFunctionFileLine : BRADATOProtoBuf, IExtensible
 		set
 		{
 			SourceFunctionFileLine sourceFunctionFileLine = this;
-			// Compares against the getter, so assigning 0 to an unset line number is not stored
-			// and stays unwritten.
-			if (linenumber != value)
+			// Compares the backing field, so assigning 0 to an unset line number is stored and
+			// written.
+			if (__pbn__linenumber != value)
 			{
 				__pbn__linenumber = value;
 				sourceFunctionFileLine.OnPropertyChanged("linenumber");

@@ -27,8 +27,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // Assigning 0 to an unset field returns early, so 0 is never written for it.
-                if (this.state_name_hash == value)
+                // Assigning 0 to an unset field stores it, so 0 is written.
+                if (this.__pbn__state_name_hash == value)
                     return;
                 this.__pbn__state_name_hash = new ulong?(value);
                 this.OnPropertyChanged("state_name_hash");
@@ -48,8 +48,8 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                // The same applies here: 0 on an unset value_name_hash stays absent.
-                if (this.value_name_hash == value)
+                // The same applies here: 0 on an unset value_name_hash is stored.
+                if (this.__pbn__value_name_hash == value)
                     return;
                 this.__pbn__value_name_hash = new ulong?(value);
                 this.OnPropertyChanged("value_name_hash");

@@ -25,9 +25,9 @@ namespace EA.Draneto.Persistence
         public global::System.UInt64 name_hash
         {
             get => this.__pbn__name_hash.GetValueOrDefault();
-            // The check reads through the getter, so assigning 0 to an unset field returns early:
-            // the field stays unset, is not serialized, and raises no change notification.
-            set { if (this.name_hash == value) return; this.__pbn__name_hash = value; this.OnPropertyChanged(nameof(name_hash)); }
+            // The check reads the backing field, so assigning 0 to an unset field stores it: it is
+            // serialized and raises a change notification.
+            set { if (this.__pbn__name_hash == value) return; this.__pbn__name_hash = value; this.OnPropertyChanged(nameof(name_hash)); }
         }
         /// <summary>Gets whether the "name_hash" property is set</summary>
         public bool ShouldSerializename_hash() => this.__pbn__name_hash != null;
@@ -38,9 +38,9 @@ namespace EA.Draneto.Persistence
         public global::System.Single value
         {
             get => this.__pbn__value.GetValueOrDefault();
-            // As with name_hash, assigning 0 while unset leaves it unset. A NaN never equals
-            // itself, so assigning NaN always stores it and raises a notification.
-            set { if (this.value == value) return; this.__pbn__value = value; this.OnPropertyChanged(nameof(value)); }
+            // As with name_hash, assigning 0 while unset stores it. A NaN never equals itself, so
+            // assigning NaN always stores it and raises a notification.
+            set { if (this.__pbn__value == value) return; this.__pbn__value = value; this.OnPropertyChanged(nameof(value)); }
         }
         /// <summary>Gets whether the "value" property is set</summary>
         public bool ShouldSerializevalue() => this.__pbn__value != null;

@@ -28,7 +28,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__rule_id ?? 0; }
             set
             {
-                if (rule_id == value)
+                if (__pbn__rule_id == value)
                     return;
 
                 __pbn__rule_id = value;
@@ -41,12 +41,12 @@ namespace EA.Draneto.Persistence
         [ProtoMember(2)]
         public bool enabled
         {
-            // An unset rule reads as disabled. Setting false on an unset rule leaves it unset and
-            // unwritten.
+            // An unset rule reads as disabled. Setting false on an unset rule stores it, so it is
+            // written.
             get { return __pbn__enabled ?? false; }
             set
             {
-                if (enabled == value)
+                if (__pbn__enabled == value)
                     return;
 
                 __pbn__enabled = value;
@@ -80,7 +80,7 @@ namespace EA.Draneto.Persistence
             get { return __pbn__enabled ?? false; }
             set
             {
-                if (enabled == value)
+                if (__pbn__enabled == value)
                     return;
 
                 __pbn__enabled = value;

@@ -28,12 +28,12 @@ public class SubVenueInfo : BRADATOProtoBuf, IExtensible
 	{
 		get
 		{
-			// Unset reads as 0. Assigning 0 while unset keeps it unset and out of the output.
+			// Unset reads as 0. Assigning 0 while unset stores it, so it is in the output.
 			return __pbn__sub_venue_key.GetValueOrDefault();
 		}
 		set
 		{
-			if (sub_venue_key != value)
+			if (__pbn__sub_venue_key != value)
 			{
 				__pbn__sub_venue_key = value;
 				OnPropertyChanged("sub_venue_key");
@@ -56,13 +56,13 @@ public class SubVenueInfo : BRADATOProtoBuf, IExtensible
 	{
 		get
 		{
-			// Unset reads as false. Assigning false while unset does not mark it present, so no
-			// explicit false is written.
+			// Unset reads as false. Assigning false while unset marks it present, so an explicit
+			// false is written.
 			return __pbn__sub_venue_eligible.GetValueOrDefault();
 		}
 		set
 		{
-			if (sub_venue_eligible != value)
+			if (__pbn__sub_venue_eligible != value)
 			{
 				__pbn__sub_venue_eligible = value;
 				OnPropertyChanged("sub_venue_eligible");

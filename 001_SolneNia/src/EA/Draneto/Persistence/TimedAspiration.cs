@@ -62,7 +62,7 @@ namespace EA.Draneto.Persistence
       set
       {
         TimedAspiration timedAspiration = this;
-        if (completed == value)
+        if (__pbn__completed == value)
           return;
         this.__pbn__completed = new bool?(value);
         timedAspiration.OnPropertyChanged(nameof (completed));

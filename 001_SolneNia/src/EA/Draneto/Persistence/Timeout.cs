@@ -28,7 +28,7 @@ namespace EA.Draneto.Persistence
             }
             set
             {
-                if (this.timeout_bit_id_hash == value)
+                if (this.__pbn__timeout_bit_id_hash == value)
                     return;
                 this.__pbn__timeout_bit_id_hash = new ulong?(value);
                 this.OnPropertyChanged("timeout_bit_id_hash");
@@ -49,8 +49,8 @@ namespace EA.Draneto.Persistence
             set
             {
                 // With float ==, NaN never equals itself, so assigning NaN always stores and
-                // notifies. Assigning 0 to an unset field returns early and leaves it unset.
-                if (this.elapsed_time == value)
+                // notifies. Assigning 0 to an unset field stores it.
+                if (this.__pbn__elapsed_time == value)
                     return;
                 this.__pbn__elapsed_time = new float?(value);
                 this.OnPropertyChanged("elapsed_time");

@@ -32,7 +32,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				// Negative offsets are plain varints here, so -1 costs ten bytes.
-				if (plex_rating_offset != value)
+				if (__pbn__plex_rating_offset != value)
 				{
 					__pbn__plex_rating_offset = value;
 					OnPropertyChanged("plex_rating_offset");

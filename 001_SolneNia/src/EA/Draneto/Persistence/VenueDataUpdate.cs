@@ -29,7 +29,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (zone_id != value)
+				if (__pbn__zone_id != value)
 				{
 					__pbn__zone_id = value;
 					OnPropertyChanged("zone_id");

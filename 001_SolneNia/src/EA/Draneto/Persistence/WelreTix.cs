@@ -61,9 +61,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				// The compare goes through the getter. Setting 0 on an unset x is therefore seen
-				// as no change: the field stays null, nothing is raised, and no 0 is written.
-				if (x != value)
+				// The compare reads the backing field. Setting 0 on an unset x is therefore a
+				// change: the field stores 0, a notification is raised and 0 is written.
+				if (__pbn__x != value)
 				{
 					__pbn__x = value;
 					holder.OnPropertyChanged(nameof(x));
@@ -99,7 +99,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (y != value)
+				if (__pbn__y != value)
 				{
 					__pbn__y = value;
 					holder.OnPropertyChanged(nameof(y));
@@ -127,7 +127,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (z != value)
+				if (__pbn__z != value)
 				{
 					__pbn__z = value;
 					holder.OnPropertyChanged(nameof(z));
@@ -159,7 +159,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (rot_x != value)
+				if (__pbn__rot_x != value)
 				{
 					__pbn__rot_x = value;
 					holder.OnPropertyChanged(nameof(rot_x));
@@ -187,7 +187,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (rot_y != value)
+				if (__pbn__rot_y != value)
 				{
 					__pbn__rot_y = value;
 					holder.OnPropertyChanged(nameof(rot_y));
@@ -215,7 +215,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (rot_z != value)
+				if (__pbn__rot_z != value)
 				{
 					__pbn__rot_z = value;
 					holder.OnPropertyChanged(nameof(rot_z));
@@ -243,7 +243,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (rot_w != value)
+				if (__pbn__rot_w != value)
 				{
 					__pbn__rot_w = value;
 					holder.OnPropertyChanged(nameof(rot_w));
@@ -271,7 +271,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (level != value)
+				if (__pbn__level != value)
 				{
 					__pbn__level = value;
 					holder.OnPropertyChanged(nameof(level));
@@ -303,9 +303,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				// This compares against the defaulted getter. Assigning 1 while unset is dropped,
-				// so that 1 is never written, while assigning 0 stores and writes 0.
-				if (surface_type != value)
+				// This compares the nullable field. Assigning 1 or 0 while unset stores that value,
+				// so it is written.
+				if (__pbn__surface_type != value)
 				{
 					__pbn__surface_type = value;
 					holder.OnPropertyChanged(nameof(surface_type));
@@ -333,7 +333,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				StoredLocation holder = this;
-				if (zone != value)
+				if (__pbn__zone != value)
 				{
 					__pbn__zone = value;
 					holder.OnPropertyChanged(nameof(zone));
@@ -692,9 +692,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PreferenceKnowledge holder = this;
-				// Compared through the getter, so setting 0 while unset stores nothing and leaves
-				// ShouldSerializegeneral_timestamp false.
-				if (general_timestamp != value)
+				// Compared with the backing field, so setting 0 while unset stores it and
+				// ShouldSerializegeneral_timestamp returns true.
+				if (__pbn__general_timestamp != value)
 				{
 					__pbn__general_timestamp = value;
 					holder.OnPropertyChanged(nameof(general_timestamp));
@@ -793,9 +793,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableAnimalObjectComponent holder = this;
-				// As with the location fields, assigning 0 to an unset id is a no-op, so no 0 is
+				// As with the location fields, assigning 0 to an unset id stores it, so 0 is
 				// written.
-				if (assigned_home_id != value)
+				if (__pbn__assigned_home_id != value)
 				{
 					__pbn__assigned_home_id = value;
 					holder.OnPropertyChanged(nameof(assigned_home_id));
@@ -868,7 +868,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				if (sale_price != value)
+				if (__pbn__sale_price != value)
 				{
 					__pbn__sale_price = value;
 					holder.OnPropertyChanged(nameof(sale_price));
@@ -896,7 +896,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				if (seller_sim_id != value)
+				if (__pbn__seller_sim_id != value)
 				{
 					__pbn__seller_sim_id = value;
 					holder.OnPropertyChanged(nameof(seller_sim_id));
@@ -927,9 +927,8 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				// Unlike the numeric setters, this compares the raw field. Assigning "" to an
-				// unset name does store "" and makes it serialize, and assigning null clears it
-				// and raises a change.
+				// This compares the raw field. Assigning "" to an unset name does store "" and
+				// makes it serialize, and assigning null clears it and raises a change.
 				if (!string.Equals(__pbn__buyer_name, value, StringComparison.Ordinal))
 				{
 					__pbn__buyer_name = value;
@@ -958,7 +957,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				if (expiration_timer_time != value)
+				if (__pbn__expiration_timer_time != value)
 				{
 					__pbn__expiration_timer_time = value;
 					holder.OnPropertyChanged(nameof(expiration_timer_time));
@@ -986,7 +985,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				if (sale_timer_time != value)
+				if (__pbn__sale_timer_time != value)
 				{
 					__pbn__sale_timer_time = value;
 					holder.OnPropertyChanged(nameof(sale_timer_time));
@@ -1014,7 +1013,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				PersistableObjectFashionMarketplaceComponent holder = this;
-				if (delivery_timer_time != value)
+				if (__pbn__delivery_timer_time != value)
 				{
 					__pbn__delivery_timer_time = value;
 					holder.OnPropertyChanged(nameof(delivery_timer_time));
@@ -1165,9 +1164,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AppliedLunarEffect holder = this;
-				// As with the other optional fields, setting 0 while unset leaves the id unset and
-				// unwritten.
-				if (lunar_effect_id != value)
+				// As with the other optional fields, setting 0 while unset stores the id, so it is
+				// written.
+				if (__pbn__lunar_effect_id != value)
 				{
 					__pbn__lunar_effect_id = value;
 					holder.OnPropertyChanged(nameof(lunar_effect_id));
@@ -1195,7 +1194,7 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				AppliedLunarEffect holder = this;
-				if (effect_start_time != value)
+				if (__pbn__effect_start_time != value)
 				{
 					__pbn__effect_start_time = value;
 					holder.OnPropertyChanged(nameof(effect_start_time));

@@ -19,9 +19,9 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				var self = this;
-				// The comparison uses the getter, so writing -1 to an unset field changes nothing
-				// and it stays unset and unserialized, and no notification is raised.
-				if (self.time != value)
+				// The comparison uses the backing field, so writing -1 to an unset field stores it:
+				// it is serialized and a notification is raised.
+				if (self.__pbn__time != value)
 				{
 					__pbn__time = value;
 					self.OnPropertyChanged(nameof(time));
@@ -44,8 +44,8 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				var self = this;
-				// Writing 1 while unset is a no-op for the same reason, because 1 is the default.
-				if (self.curfew_type != value)
+				// Writing 1 while unset is stored the same way, although 1 is the default.
+				if (self.__pbn__curfew_type != value)
 				{
 					__pbn__curfew_type = value;
 					self.OnPropertyChanged(nameof(curfew_type));
@@ -91,9 +91,8 @@ namespace EA.Draneto.Persistence
 			set
 			{
 				var self = this;
-				// Writing 0 while unset leaves the field unset, since the getter already reports
-				// 0.
-				if (self.level_index != value)
+				// Writing 0 while unset stores it, although the getter already reports 0.
+				if (self.__pbn__level_index != value)
 				{
 					__pbn__level_index = value;
 					self.OnPropertyChanged(nameof(level_index));

@@ -33,10 +33,9 @@ namespace EA.Draneto.Persistence
         public ulong zone_id
         {
             get { return __pbn__zone_id.GetValueOrDefault(); }
-            // The setter compares against the getter, so assigning 0 to an unset field changes
-            // nothing: it stays null and is not written. Assigning the current value makes no
-            // OnPropertyChanged call.
-            set { if(this.zone_id != value) { this.__pbn__zone_id = value; this.OnPropertyChanged(nameof(this.zone_id)); } }
+            // The setter compares the backing field, so assigning 0 to an unset field stores it and
+            // it is written. Assigning the stored value again makes no OnPropertyChanged call.
+            set { if(this.__pbn__zone_id != value) { this.__pbn__zone_id = value; this.OnPropertyChanged(nameof(this.zone_id)); } }
         }
         /// <summary>
         /// protobuf-net calls this to decide whether to write the field. Only a stored value is
@@ -56,8 +55,8 @@ namespace EA.Draneto.Persistence
             // A missing name reads as "" but stays null underneath, so reading it never makes it
             // serialized.
             get { return __pbn__name ?? ""; }
-            // Unlike the numeric setters, this compares the raw field. Assigning "" to an unset
-            // name stores "", and the field is then written. Assigning null clears it again.
+            // This compares the raw field. Assigning "" to an unset name stores "", and the field
+            // is then written. Assigning null clears it again.
             set { if(!string.Equals(this.__pbn__name, value, StringComparison.Ordinal)) { this.__pbn__name = value; this.OnPropertyChanged(nameof(this.name)); } }
         }
         public bool ShouldSerializename() => this.__pbn__name != null;
@@ -68,7 +67,7 @@ namespace EA.Draneto.Persistence
         public uint world_id
         {
             get { return __pbn__world_id.GetValueOrDefault(); }
-            set { if(this.world_id != value) { this.__pbn__world_id = value; this.OnPropertyChanged(nameof(this.world_id)); } }
+            set { if(this.__pbn__world_id != value) { this.__pbn__world_id = value; this.OnPropertyChanged(nameof(this.world_id)); } }
         }
         public bool ShouldSerializeworld_id() => this.__pbn__world_id != null;
         public void Resetworld_id() => this.__pbn__world_id = null;
@@ -78,7 +77,7 @@ namespace EA.Draneto.Persistence
         public uint lot_id
         {
             get { return __pbn__lot_id.GetValueOrDefault(); }
-            set { if(this.lot_id != value) { this.__pbn__lot_id = value; this.OnPropertyChanged(nameof(this.lot_id)); } }
+            set { if(this.__pbn__lot_id != value) { this.__pbn__lot_id = value; this.OnPropertyChanged(nameof(this.lot_id)); } }
         }
         public bool ShouldSerializelot_id() => this.__pbn__lot_id != null;
         public void Resetlot_id() => this.__pbn__lot_id = null;
@@ -88,7 +87,7 @@ namespace EA.Draneto.Persistence
         public uint lot_template_id
         {
             get { return __pbn__lot_template_id.GetValueOrDefault(); }
-            set { if(this.lot_template_id != value) { this.__pbn__lot_template_id = value; this.OnPropertyChanged(nameof(this.lot_template_id)); } }
+            set { if(this.__pbn__lot_template_id != value) { this.__pbn__lot_template_id = value; this.OnPropertyChanged(nameof(this.lot_template_id)); } }
         }
         public bool ShouldSerializelot_template_id() => this.__pbn__lot_template_id != null;
         public void Resetlot_template_id() => this.__pbn__lot_template_id = null;
@@ -98,7 +97,7 @@ namespace EA.Draneto.Persistence
         public ulong household_id
         {
             get { return __pbn__household_id.GetValueOrDefault(); }
-            set { if(this.household_id != value) { this.__pbn__household_id = value; this.OnPropertyChanged(nameof(this.household_id)); } }
+            set { if(this.__pbn__household_id != value) { this.__pbn__household_id = value; this.OnPropertyChanged(nameof(this.household_id)); } }
         }
         public bool ShouldSerializehousehold_id() => this.__pbn__household_id != null;
         public void Resethousehold_id() => this.__pbn__household_id = null;
@@ -108,7 +107,7 @@ namespace EA.Draneto.Persistence
         public ulong nucleus_id
         {
             get { return __pbn__nucleus_id.GetValueOrDefault(); }
-            set { if(this.nucleus_id != value) { this.__pbn__nucleus_id = value; this.OnPropertyChanged(nameof(this.nucleus_id)); } }
+            set { if(this.__pbn__nucleus_id != value) { this.__pbn__nucleus_id = value; this.OnPropertyChanged(nameof(this.nucleus_id)); } }
         }
         public bool ShouldSerializenucleus_id() => this.__pbn__nucleus_id != null;
         public void Resetnucleus_id() => this.__pbn__nucleus_id = null;
@@ -118,7 +117,7 @@ namespace EA.Draneto.Persistence
         public uint permissions
         {
             get { return __pbn__permissions.GetValueOrDefault(); }
-            set { if(this.permissions != value) { this.__pbn__permissions = value; this.OnPropertyChanged(nameof(this.permissions)); } }
+            set { if(this.__pbn__permissions != value) { this.__pbn__permissions = value; this.OnPropertyChanged(nameof(this.permissions)); } }
         }
         public bool ShouldSerializepermissions() => this.__pbn__permissions != null;
         public void Resetpermissions() => this.__pbn__permissions = null;
@@ -128,7 +127,7 @@ namespace EA.Draneto.Persistence
         public ulong neighborhood_id
         {
             get { return __pbn__neighborhood_id.GetValueOrDefault(); }
-            set { if(this.neighborhood_id != value) { this.__pbn__neighborhood_id = value; this.OnPropertyChanged(nameof(this.neighborhood_id)); } }
+            set { if(this.__pbn__neighborhood_id != value) { this.__pbn__neighborhood_id = value; this.OnPropertyChanged(nameof(this.neighborhood_id)); } }
         }
         public bool ShouldSerializeneighborhood_id() => this.__pbn__neighborhood_id != null;
         public void Resetneighborhood_id() => this.__pbn__neighborhood_id = null;
@@ -149,7 +148,7 @@ namespace EA.Draneto.Persistence
         public ulong lot_description_id
         {
             get { return __pbn__lot_description_id.GetValueOrDefault(); }
-            set { if(this.lot_description_id != value) { this.__pbn__lot_description_id = value; this.OnPropertyChanged(nameof(this.lot_description_id)); } }
+            set { if(this.__pbn__lot_description_id != value) { this.__pbn__lot_description_id = value; this.OnPropertyChanged(nameof(this.lot_description_id)); } }
         }
         public bool ShouldSerializelot_description_id() => this.__pbn__lot_description_id != null;
         public void Resetlot_description_id() => this.__pbn__lot_description_id = null;
@@ -159,7 +158,7 @@ namespace EA.Draneto.Persistence
         public ulong front_door_id
         {
             get { return __pbn__front_door_id.GetValueOrDefault(); }
-            set { if(this.front_door_id != value) { this.__pbn__front_door_id = value; this.OnPropertyChanged(nameof(this.front_door_id)); } }
+            set { if(this.__pbn__front_door_id != value) { this.__pbn__front_door_id = value; this.OnPropertyChanged(nameof(this.front_door_id)); } }
         }
         public bool ShouldSerializefront_door_id() => this.__pbn__front_door_id != null;
         public void Resetfront_door_id() => this.__pbn__front_door_id = null;
@@ -192,7 +191,7 @@ namespace EA.Draneto.Persistence
         public uint bedroom_count
         {
             get { return __pbn__bedroom_count.GetValueOrDefault(); }
-            set { if(this.bedroom_count != value) { this.__pbn__bedroom_count = value; this.OnPropertyChanged(nameof(this.bedroom_count)); } }
+            set { if(this.__pbn__bedroom_count != value) { this.__pbn__bedroom_count = value; this.OnPropertyChanged(nameof(this.bedroom_count)); } }
         }
         public bool ShouldSerializebedroom_count() => this.__pbn__bedroom_count != null;
         public void Resetbedroom_count() => this.__pbn__bedroom_count = null;
@@ -202,7 +201,7 @@ namespace EA.Draneto.Persistence
         public uint bathroom_count
         {
             get { return __pbn__bathroom_count.GetValueOrDefault(); }
-            set { if(this.bathroom_count != value) { this.__pbn__bathroom_count = value; this.OnPropertyChanged(nameof(this.bathroom_count)); } }
+            set { if(this.__pbn__bathroom_count != value) { this.__pbn__bathroom_count = value; this.OnPropertyChanged(nameof(this.bathroom_count)); } }
         }
         public bool ShouldSerializebathroom_count() => this.__pbn__bathroom_count != null;
         public void Resetbathroom_count() => this.__pbn__bathroom_count = null;
@@ -212,7 +211,7 @@ namespace EA.Draneto.Persistence
         public uint active_plex
         {
             get { return __pbn__active_plex.GetValueOrDefault(); }
-            set { if(this.active_plex != value) { this.__pbn__active_plex = value; this.OnPropertyChanged(nameof(this.active_plex)); } }
+            set { if(this.__pbn__active_plex != value) { this.__pbn__active_plex = value; this.OnPropertyChanged(nameof(this.active_plex)); } }
         }
         public bool ShouldSerializeactive_plex() => this.__pbn__active_plex != null;
         public void Resetactive_plex() => this.__pbn__active_plex = null;
@@ -222,7 +221,7 @@ namespace EA.Draneto.Persistence
         public ulong master_zone_object_data_id
         {
             get { return __pbn__master_zone_object_data_id.GetValueOrDefault(); }
-            set { if(this.master_zone_object_data_id != value) { this.__pbn__master_zone_object_data_id = value; this.OnPropertyChanged(nameof(this.master_zone_object_data_id)); } }
+            set { if(this.__pbn__master_zone_object_data_id != value) { this.__pbn__master_zone_object_data_id = value; this.OnPropertyChanged(nameof(this.master_zone_object_data_id)); } }
         }
         public bool ShouldSerializemaster_zone_object_data_id() => this.__pbn__master_zone_object_data_id != null;
         public void Resetmaster_zone_object_data_id() => this.__pbn__master_zone_object_data_id = null;
@@ -240,7 +239,7 @@ namespace EA.Draneto.Persistence
         public uint pending_house_desc_id
         {
             get { return __pbn__pending_house_desc_id.GetValueOrDefault(); }
-            set { if(this.pending_house_desc_id != value) { this.__pbn__pending_house_desc_id = value; this.OnPropertyChanged(nameof(this.pending_house_desc_id)); } }
+            set { if(this.__pbn__pending_house_desc_id != value) { this.__pbn__pending_house_desc_id = value; this.OnPropertyChanged(nameof(this.pending_house_desc_id)); } }
         }
         public bool ShouldSerializepending_house_desc_id() => this.__pbn__pending_house_desc_id != null;
         public void Resetpending_house_desc_id() => this.__pbn__pending_house_desc_id = null;
@@ -258,7 +257,7 @@ namespace EA.Draneto.Persistence
         public uint pending_plex_exterior_house_desc_id
         {
             get { return __pbn__pending_plex_exterior_house_desc_id.GetValueOrDefault(); }
-            set { if(this.pending_plex_exterior_house_desc_id != value) { this.__pbn__pending_plex_exterior_house_desc_id = value; this.OnPropertyChanged(nameof(this.pending_plex_exterior_house_desc_id)); } }
+            set { if(this.__pbn__pending_plex_exterior_house_desc_id != value) { this.__pbn__pending_plex_exterior_house_desc_id = value; this.OnPropertyChanged(nameof(this.pending_plex_exterior_house_desc_id)); } }
         }
         public bool ShouldSerializepending_plex_exterior_house_desc_id() => this.__pbn__pending_plex_exterior_house_desc_id != null;
         public void Resetpending_plex_exterior_house_desc_id() => this.__pbn__pending_plex_exterior_house_desc_id = null;

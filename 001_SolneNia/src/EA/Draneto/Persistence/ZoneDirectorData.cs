@@ -48,12 +48,11 @@ public class RestaurantZoneDirectorData : BRADATOProtoBuf, IExtensible
 			[ProtoMember(1, IsRequired = true)]
 			public ulong sim_id { get => this._simId; set { if (this._simId == value) return; this._simId = value; this.OnPropertyChanged(nameof(this.sim_id)); } }
 			/// <summary>
-			/// The setter compares with the getter, which reads 0 while the field is absent. So
-			/// assigning 0 to an unset part_index returns early: the field stays absent and is not
-			/// written. To make it present as 0, set another value first.
+			/// The setter compares the backing field, so assigning 0 to an unset part_index stores
+			/// it and it is written.
 			/// </summary>
 			[ProtoMember(2)]
-			public uint part_index { get => this.__pbn__part_index.GetValueOrDefault(); set { if (this.part_index == value) return; this.__pbn__part_index = value; this.OnPropertyChanged(nameof(this.part_index)); } }
+			public uint part_index { get => this.__pbn__part_index.GetValueOrDefault(); set { if (this.__pbn__part_index == value) return; this.__pbn__part_index = value; this.OnPropertyChanged(nameof(this.part_index)); } }
 			public bool ShouldSerializepart_index() { return this.__pbn__part_index != null; }
 			/// <summary>
 			/// Makes the field absent again, so it is left out on write. It raises no change
@@ -75,11 +74,11 @@ public class RestaurantZoneDirectorData : BRADATOProtoBuf, IExtensible
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing) { return Extensible.GetExtensionObject(ref this.__pbn__extensionData, createIfMissing); }
 
 		[ProtoMember(1)]
-		public uint course_tag { get => this.__pbn__course_tag.GetValueOrDefault(); set { if (this.course_tag == value) return; this.__pbn__course_tag = value; this.OnPropertyChanged(nameof(this.course_tag)); } }
+		public uint course_tag { get => this.__pbn__course_tag.GetValueOrDefault(); set { if (this.__pbn__course_tag == value) return; this.__pbn__course_tag = value; this.OnPropertyChanged(nameof(this.course_tag)); } }
 		public bool ShouldSerializecourse_tag() { return this.__pbn__course_tag != null; }
 		public void Resetcourse_tag() { this.__pbn__course_tag = null; }
 		[ProtoMember(2)]
-		public ulong recipe_id { get => this.__pbn__recipe_id.GetValueOrDefault(); set { if (this.recipe_id == value) return; this.__pbn__recipe_id = value; this.OnPropertyChanged(nameof(this.recipe_id)); } }
+		public ulong recipe_id { get => this.__pbn__recipe_id.GetValueOrDefault(); set { if (this.__pbn__recipe_id == value) return; this.__pbn__recipe_id = value; this.OnPropertyChanged(nameof(this.recipe_id)); } }
 		public bool ShouldSerializerecipe_id() { return this.__pbn__recipe_id != null; }
 		public void Resetrecipe_id() { this.__pbn__recipe_id = null; }
 	}
@@ -114,58 +113,58 @@ public class RestaurantZoneDirectorData : BRADATOProtoBuf, IExtensible
 			/// side stops matching what is saved.
 			/// </summary>
 			[ProtoMember(1, DataFormat = DataFormat.FixedSize)]
-			public ulong sim_id { get => this.__pbn__sim_id.GetValueOrDefault(); set { if (this.sim_id == value) return; this.__pbn__sim_id = value; this.OnPropertyChanged(nameof(this.sim_id)); } }
+			public ulong sim_id { get => this.__pbn__sim_id.GetValueOrDefault(); set { if (this.__pbn__sim_id == value) return; this.__pbn__sim_id = value; this.OnPropertyChanged(nameof(this.sim_id)); } }
 			public bool ShouldSerializesim_id() { return this.__pbn__sim_id != null; }
 			public void Resetsim_id() { this.__pbn__sim_id = null; }
 			[ProtoMember(2, DataFormat = DataFormat.FixedSize)]
-			public ulong food_recipe_id { get => this.__pbn__food_recipe_id.GetValueOrDefault(); set { if (this.food_recipe_id == value) return; this.__pbn__food_recipe_id = value; this.OnPropertyChanged(nameof(this.food_recipe_id)); } }
+			public ulong food_recipe_id { get => this.__pbn__food_recipe_id.GetValueOrDefault(); set { if (this.__pbn__food_recipe_id == value) return; this.__pbn__food_recipe_id = value; this.OnPropertyChanged(nameof(this.food_recipe_id)); } }
 			public bool ShouldSerializefood_recipe_id() { return this.__pbn__food_recipe_id != null; }
 			public void Resetfood_recipe_id() { this.__pbn__food_recipe_id = null; }
 			[ProtoMember(3, DataFormat = DataFormat.FixedSize)]
-			public ulong drink_recipe_id { get => this.__pbn__drink_recipe_id.GetValueOrDefault(); set { if (this.drink_recipe_id == value) return; this.__pbn__drink_recipe_id = value; this.OnPropertyChanged(nameof(this.drink_recipe_id)); } }
+			public ulong drink_recipe_id { get => this.__pbn__drink_recipe_id.GetValueOrDefault(); set { if (this.__pbn__drink_recipe_id == value) return; this.__pbn__drink_recipe_id = value; this.OnPropertyChanged(nameof(this.drink_recipe_id)); } }
 			public bool ShouldSerializedrink_recipe_id() { return this.__pbn__drink_recipe_id != null; }
 			public void Resetdrink_recipe_id() { this.__pbn__drink_recipe_id = null; }
 			[ProtoMember(4)]
-			public uint recommendation_state { get => this.__pbn__recommendation_state.GetValueOrDefault(); set { if (this.recommendation_state == value) return; this.__pbn__recommendation_state = value; this.OnPropertyChanged(nameof(this.recommendation_state)); } }
+			public uint recommendation_state { get => this.__pbn__recommendation_state.GetValueOrDefault(); set { if (this.__pbn__recommendation_state == value) return; this.__pbn__recommendation_state = value; this.OnPropertyChanged(nameof(this.recommendation_state)); } }
 			public bool ShouldSerializerecommendation_state() { return this.__pbn__recommendation_state != null; }
 			public void Resetrecommendation_state() { this.__pbn__recommendation_state = null; }
 		}
 		[ProtoMember(1)]
-		public uint order_id { get => this.__pbn__order_id.GetValueOrDefault(); set { if (this.order_id == value) return; this.__pbn__order_id = value; this.OnPropertyChanged(nameof(this.order_id)); } }
+		public uint order_id { get => this.__pbn__order_id.GetValueOrDefault(); set { if (this.__pbn__order_id == value) return; this.__pbn__order_id = value; this.OnPropertyChanged(nameof(this.order_id)); } }
 		public bool ShouldSerializeorder_id() { return this.__pbn__order_id != null; }
 		public void Resetorder_id() { this.__pbn__order_id = null; }
 		[ProtoMember(2, DataFormat = DataFormat.FixedSize)]
-		public ulong situation_id { get => this.__pbn__situation_id.GetValueOrDefault(); set { if (this.situation_id == value) return; this.__pbn__situation_id = value; this.OnPropertyChanged(nameof(this.situation_id)); } }
+		public ulong situation_id { get => this.__pbn__situation_id.GetValueOrDefault(); set { if (this.__pbn__situation_id == value) return; this.__pbn__situation_id = value; this.OnPropertyChanged(nameof(this.situation_id)); } }
 		public bool ShouldSerializesituation_id() { return this.__pbn__situation_id != null; }
 		public void Resetsituation_id() { this.__pbn__situation_id = null; }
 		[ProtoMember(3)]
-		public uint order_status { get => this.__pbn__order_status.GetValueOrDefault(); set { if (this.order_status == value) return; this.__pbn__order_status = value; this.OnPropertyChanged(nameof(this.order_status)); } }
+		public uint order_status { get => this.__pbn__order_status.GetValueOrDefault(); set { if (this.__pbn__order_status == value) return; this.__pbn__order_status = value; this.OnPropertyChanged(nameof(this.order_status)); } }
 		public bool ShouldSerializeorder_status() { return this.__pbn__order_status != null; }
 		public void Resetorder_status() { this.__pbn__order_status = null; }
 		[ProtoMember(4)]
-		public uint current_bucket { get => this.__pbn__current_bucket.GetValueOrDefault(); set { if (this.current_bucket == value) return; this.__pbn__current_bucket = value; this.OnPropertyChanged(nameof(this.current_bucket)); } }
+		public uint current_bucket { get => this.__pbn__current_bucket.GetValueOrDefault(); set { if (this.__pbn__current_bucket == value) return; this.__pbn__current_bucket = value; this.OnPropertyChanged(nameof(this.current_bucket)); } }
 		public bool ShouldSerializecurrent_bucket() { return this.__pbn__current_bucket != null; }
 		public void Resetcurrent_bucket() { this.__pbn__current_bucket = null; }
 		[ProtoMember(5, DataFormat = DataFormat.FixedSize)]
 		public ulong[] table_ids { get => this._tableIds; set { if (object.Equals(this._tableIds, value)) return; this._tableIds = value; this.OnPropertyChanged(nameof(this.table_ids)); } }
 		[ProtoMember(7, DataFormat = DataFormat.FixedSize)]
-		public ulong assigned_waitstaff_id { get => this.__pbn__assigned_waitstaff_id.GetValueOrDefault(); set { if (this.assigned_waitstaff_id == value) return; this.__pbn__assigned_waitstaff_id = value; this.OnPropertyChanged(nameof(this.assigned_waitstaff_id)); } }
+		public ulong assigned_waitstaff_id { get => this.__pbn__assigned_waitstaff_id.GetValueOrDefault(); set { if (this.__pbn__assigned_waitstaff_id == value) return; this.__pbn__assigned_waitstaff_id = value; this.OnPropertyChanged(nameof(this.assigned_waitstaff_id)); } }
 		public bool ShouldSerializeassigned_waitstaff_id() { return this.__pbn__assigned_waitstaff_id != null; }
 		public void Resetassigned_waitstaff_id() { this.__pbn__assigned_waitstaff_id = null; }
 		[ProtoMember(8, DataFormat = DataFormat.FixedSize)]
-		public ulong assigned_chef_id { get => this.__pbn__assigned_chef_id.GetValueOrDefault(); set { if (this.assigned_chef_id == value) return; this.__pbn__assigned_chef_id = value; this.OnPropertyChanged(nameof(this.assigned_chef_id)); } }
+		public ulong assigned_chef_id { get => this.__pbn__assigned_chef_id.GetValueOrDefault(); set { if (this.__pbn__assigned_chef_id == value) return; this.__pbn__assigned_chef_id = value; this.OnPropertyChanged(nameof(this.assigned_chef_id)); } }
 		public bool ShouldSerializeassigned_chef_id() { return this.__pbn__assigned_chef_id != null; }
 		public void Resetassigned_chef_id() { this.__pbn__assigned_chef_id = null; }
 		[ProtoMember(9, DataFormat = DataFormat.FixedSize)]
-		public ulong serving_object_id { get => this.__pbn__serving_object_id.GetValueOrDefault(); set { if (this.serving_object_id == value) return; this.__pbn__serving_object_id = value; this.OnPropertyChanged(nameof(this.serving_object_id)); } }
+		public ulong serving_object_id { get => this.__pbn__serving_object_id.GetValueOrDefault(); set { if (this.__pbn__serving_object_id == value) return; this.__pbn__serving_object_id = value; this.OnPropertyChanged(nameof(this.serving_object_id)); } }
 		public bool ShouldSerializeserving_object_id() { return this.__pbn__serving_object_id != null; }
 		public void Resetserving_object_id() { this.__pbn__serving_object_id = null; }
 		/// <summary>
-		/// Absent reads as false. As with the numeric fields, assigning false while unset returns
-		/// early and leaves it absent.
+		/// Absent reads as false. As with the numeric fields, assigning false while unset stores
+		/// it.
 		/// </summary>
 		[ProtoMember(10)]
-		public bool is_complimentary { get => this.__pbn__is_complimentary.GetValueOrDefault(); set { if (this.is_complimentary == value) return; this.__pbn__is_complimentary = value; this.OnPropertyChanged(nameof(this.is_complimentary)); } }
+		public bool is_complimentary { get => this.__pbn__is_complimentary.GetValueOrDefault(); set { if (this.__pbn__is_complimentary == value) return; this.__pbn__is_complimentary = value; this.OnPropertyChanged(nameof(this.is_complimentary)); } }
 		public bool ShouldSerializeis_complimentary() { return this.__pbn__is_complimentary != null; }
 		public void Resetis_complimentary() { this.__pbn__is_complimentary = null; }
 		/// <summary>
@@ -180,7 +179,7 @@ public class RestaurantZoneDirectorData : BRADATOProtoBuf, IExtensible
 	/// as the same value.
 	/// </summary>
 	[ProtoMember(2)]
-	public int last_daily_special_absolute_day { get => this.__pbn__last_daily_special_absolute_day.GetValueOrDefault(); set { if (this.last_daily_special_absolute_day == value) return; this.__pbn__last_daily_special_absolute_day = value; this.OnPropertyChanged(nameof(this.last_daily_special_absolute_day)); } }
+	public int last_daily_special_absolute_day { get => this.__pbn__last_daily_special_absolute_day.GetValueOrDefault(); set { if (this.__pbn__last_daily_special_absolute_day == value) return; this.__pbn__last_daily_special_absolute_day = value; this.OnPropertyChanged(nameof(this.last_daily_special_absolute_day)); } }
 	public bool ShouldSerializelast_daily_special_absolute_day() { return this.__pbn__last_daily_special_absolute_day != null; }
 	public void Resetlast_daily_special_absolute_day() { this.__pbn__last_daily_special_absolute_day = null; }
 	[ProtoMember(1)]
@@ -206,7 +205,7 @@ public class ZoneDirectorCleanupActionData : BRADATOProtoBuf, IExtensible
 
 	[ProtoMember(1)]
 	[DefaultValue(0u)]
-	public uint guid { get => this.__pbn__guid.GetValueOrDefault(); set { if (this.guid == value) return; this.__pbn__guid = value; this.OnPropertyChanged(nameof(this.guid)); } }
+	public uint guid { get => this.__pbn__guid.GetValueOrDefault(); set { if (this.__pbn__guid == value) return; this.__pbn__guid = value; this.OnPropertyChanged(nameof(this.guid)); } }
 	public bool ShouldSerializeguid() { return this.__pbn__guid != null; }
 	public void Resetguid() { this.__pbn__guid = null; }
 	[ProtoMember(2, DataFormat = DataFormat.FixedSize)]
@@ -231,7 +230,7 @@ public class ZoneDirectorSituationData : BRADATOProtoBuf, IExtensible
 	IExtension IExtensible.GetExtensionObject(bool createIfMissing) { return Extensible.GetExtensionObject(ref this.__pbn__extensionData, createIfMissing); }
 
 	[ProtoMember(1)]
-	public uint situation_list_guid { get => this.__pbn__situation_list_guid.GetValueOrDefault(); set { if (this.situation_list_guid == value) return; this.__pbn__situation_list_guid = value; this.OnPropertyChanged(nameof(this.situation_list_guid)); } }
+	public uint situation_list_guid { get => this.__pbn__situation_list_guid.GetValueOrDefault(); set { if (this.__pbn__situation_list_guid == value) return; this.__pbn__situation_list_guid = value; this.OnPropertyChanged(nameof(this.situation_list_guid)); } }
 	public bool ShouldSerializesituation_list_guid() { return this.__pbn__situation_list_guid != null; }
 	public void Resetsituation_list_guid() { this.__pbn__situation_list_guid = null; }
 	/// <summary>

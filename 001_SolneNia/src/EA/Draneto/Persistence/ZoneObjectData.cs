@@ -21,7 +21,7 @@ namespace EA.Draneto.Persistence
         public ulong zone_id
         {
             get { return __pbn__zone_id.GetValueOrDefault(); }
-            set { if(this.zone_id != value) { this.__pbn__zone_id = value; this.OnPropertyChanged(nameof(this.zone_id)); } }
+            set { if(this.__pbn__zone_id != value) { this.__pbn__zone_id = value; this.OnPropertyChanged(nameof(this.zone_id)); } }
         }
         public bool ShouldSerializezone_id() => this.__pbn__zone_id != null;
         public void Resetzone_id() => this.__pbn__zone_id = null;
@@ -79,7 +79,7 @@ namespace EA.Draneto.Persistence
         public int active_data_index
         {
             get { return __pbn__active_data_index.GetValueOrDefault(); }
-            set { if(this.active_data_index != value) { this.__pbn__active_data_index = value; this.OnPropertyChanged(nameof(this.active_data_index)); } }
+            set { if(this.__pbn__active_data_index != value) { this.__pbn__active_data_index = value; this.OnPropertyChanged(nameof(this.active_data_index)); } }
         }
         public bool ShouldSerializeactive_data_index() => this.__pbn__active_data_index != null;
         public void Resetactive_data_index() => this.__pbn__active_data_index = null;
@@ -89,7 +89,7 @@ namespace EA.Draneto.Persistence
         public bool is_modified_from_lot_template
         {
             get { return __pbn__is_modified_from_lot_template.GetValueOrDefault(); }
-            set { if(this.is_modified_from_lot_template != value) { this.__pbn__is_modified_from_lot_template = value; this.OnPropertyChanged(nameof(this.is_modified_from_lot_template)); } }
+            set { if(this.__pbn__is_modified_from_lot_template != value) { this.__pbn__is_modified_from_lot_template = value; this.OnPropertyChanged(nameof(this.is_modified_from_lot_template)); } }
         }
         public bool ShouldSerializeis_modified_from_lot_template() => this.__pbn__is_modified_from_lot_template != null;
         public void Resetis_modified_from_lot_template() => this.__pbn__is_modified_from_lot_template = null;

@@ -29,7 +29,7 @@ public class ZoneObjectDataScratchPair : BRADATOProtoBuf, IExtensible
         get => __pbn__zone_id ?? 0uL;
         set
         {
-            if (zone_id != value)
+            if (__pbn__zone_id != value)
             {
                 __pbn__zone_id = value;
                 OnPropertyChanged("zone_id");

@@ -77,10 +77,9 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				// The comparison uses the getter, which reads an unset field as 0, so assigning 0
-				// to an unset field returns early and leaves it unset and unsaved. Writing 0
-				// explicitly needs the field set through another path first.
-				if (current_valedictorian_id == value)
+				// The comparison uses the backing field, not the getter that reads an unset field
+				// as 0, so assigning 0 to an unset field stores it and it is saved.
+				if (__pbn__current_valedictorian_id == value)
 				{
 					return;
 				}
@@ -116,7 +115,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (waiting_valedictorian_id == value)
+				if (__pbn__waiting_valedictorian_id == value)
 				{
 					return;
 				}
@@ -143,8 +142,7 @@ namespace EA.Draneto.Persistence
     }
 
 	/// <summary>
-	/// Venue state to restore: zone, alarm time and type, each unset until assigned a non-zero
-	/// value.
+	/// Venue state to restore: zone, alarm time and type, each unset until assigned.
 	/// </summary>
 	[ProtoContract]
 	public class PersistableVenueGameService : BRADATOProtoBuf, IExtensible
@@ -167,7 +165,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (venue_restore_zone_id == value)
+				if (__pbn__venue_restore_zone_id == value)
 				{
 					return;
 				}
@@ -195,7 +193,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (venue_restore_alarm_time == value)
+				if (__pbn__venue_restore_alarm_time == value)
 				{
 					return;
 				}
@@ -223,7 +221,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (venue_restore_type_id == value)
+				if (__pbn__venue_restore_type_id == value)
 				{
 					return;
 				}
@@ -286,7 +284,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (cleanup_prom_alarm_time == value)
+				if (__pbn__cleanup_prom_alarm_time == value)
 				{
 					return;
 				}
@@ -314,7 +312,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (prom_zone_id == value)
+				if (__pbn__prom_zone_id == value)
 				{
 					return;
 				}
@@ -450,7 +448,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (gig_uid == value)
+				if (__pbn__gig_uid == value)
 				{
 					return;
 				}
@@ -512,7 +510,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (gig_uid == value)
+				if (__pbn__gig_uid == value)
 				{
 					return;
 				}
@@ -540,7 +538,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (associated_sim_id == value)
+				if (__pbn__associated_sim_id == value)
 				{
 					return;
 				}
@@ -566,7 +564,7 @@ namespace EA.Draneto.Persistence
 
 	/// <summary>
 	/// One trigger and whether it is satisfied; satisfied reads false while unset, and assigning
-	/// false to an unset field leaves it unset.
+	/// false to an unset field stores it.
 	/// </summary>
 	[ProtoContract]
 	public class ActivationTriggerStatus : BRADATOProtoBuf, IExtensible
@@ -585,7 +583,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (trigger_id == value)
+				if (__pbn__trigger_id == value)
 				{
 					return;
 				}
@@ -613,7 +611,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (satisfied == value)
+				if (__pbn__satisfied == value)
 				{
 					return;
 				}
@@ -658,7 +656,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (household_id == value)
+				if (__pbn__household_id == value)
 				{
 					return;
 				}
@@ -686,7 +684,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (remaining_ticks == value)
+				if (__pbn__remaining_ticks == value)
 				{
 					return;
 				}
@@ -735,7 +733,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (activation_status == value)
+				if (__pbn__activation_status == value)
 				{
 					return;
 				}
@@ -769,7 +767,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (pivotal_moment_id == value)
+				if (__pbn__pivotal_moment_id == value)
 				{
 					return;
 				}
@@ -797,7 +795,7 @@ namespace EA.Draneto.Persistence
 			}
 			set
 			{
-				if (activation_trigger_id == value)
+				if (__pbn__activation_trigger_id == value)
 				{
 					return;
 				}
