@@ -1693,7 +1693,7 @@ namespace SolneNia.Core
 						var thumbs = game.FindAllByInstance(other_cobj.Common.VariantThumbImageHash);
 						foreach (var image in thumbs)
 						{
-							var thumb = image.Data<BasicResource>();
+							var thumb = image.Data<BasicResource>().Copy();
 							var thumb_tgi = CloneResource(thumb, timestamp, opts.Renumber, result, true);
 							other_cobj.Common.VariantThumbImageHash = thumb_tgi.Instance;
 						}

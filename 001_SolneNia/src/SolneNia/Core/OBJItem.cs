@@ -545,7 +545,7 @@ namespace SolneNia.Core
                     if (opts.CloneIcon && cat.Common.VariantThumbImageHash > 0)
                         foreach (var image in game.FindAllByInstance(cat.Common.VariantThumbImageHash))
                         {
-                            var img = image.Data<BasicResource>();
+                            var img = image.Data<BasicResource>().Copy();
                             var key = CloneUtils.CloneResource(img, hashSalt, opts.Renumber, result);
                             cat.Common.VariantThumbImageHash = key.Instance;
                         }
