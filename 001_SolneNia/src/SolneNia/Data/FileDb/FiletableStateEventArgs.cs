@@ -9,9 +9,18 @@ namespace SolneNia.Data.FileDb
 {
     public class FiletableStateEventArgs : EventArgs
     {
+        public FiletableStateEventArgs()
+        {
+        }
+
+        public FiletableStateEventArgs(FiletableState filetableState)
+        {
+            FiletableState = filetableState;
+        }
+
         /// <summary>
-        /// Has no public setter or constructor here, so it stays at its default unless set inside
-        /// this class.
+        /// Has no public setter, so it stays at its default unless set through the constructor or
+        /// inside this class.
         /// </summary>
         public FiletableState FiletableState { get; private set; }
     }
