@@ -1,4 +1,5 @@
-// Rigs: bones with parent and opposite links written into a package and read back.
+// Rigs: bones with parent and opposite links written into a package and read back; the highest
+// number among bones named after a pattern.
 using System.IO;
 using System.Linq;
 using System.Numerics;
@@ -30,6 +31,16 @@ namespace SolneNia.Tests.Geometry
             Assert.Null(back.Bones[0].Parent);
             // The child's place in the rig is its own offset moved by its parent's.
             Assert.Equal(new Vector3(2, 1, 0), back.Bones[1].AbsoluteTransform.Translation);
+        }
+
+        [Fact]
+        public void FindIdSkipsBonesWithoutANumberAfterThePattern()
+        {
+            var rig = new RigResource(new ResourceKey(RigResource.Type, 0, 10));
+            rig.Bones.Add(new Bone(rig) { Name = "b__Slot_2" });
+            rig.Bones.Add(new Bone(rig) { Name = "b__Slot_Lid" });
+
+            Assert.Equal(2, rig.FindId("b__Slot_#"));
         }
     }
 }

@@ -195,7 +195,7 @@ namespace SolneNia.Data.IO.Animation
         /// </summary>
         public int FindId(string name)
         {
-            string pattern = name.Replace("#", "([0-9]*)");
+            string pattern = name.Replace("#", "([0-9]+)");
             var ids = Bones.Select(b => new { b, mm = Regex.Matches(b.Name, pattern) })
                 .Select(a => new { a, m = a.mm.Count > 0 ? a.mm[0] : null })
                 .Where(a => a.m != null)
