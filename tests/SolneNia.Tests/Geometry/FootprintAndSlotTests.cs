@@ -3,6 +3,7 @@
 using System.IO;
 using System.Linq;
 using System.Numerics;
+using SolneNia.Data;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.BuyBuild.Slots;
 using SolneNia.Data.IO.Core;
@@ -37,6 +38,21 @@ namespace SolneNia.Tests.Geometry
             Assert.Equal(new Vector3(0.5f, 0, 0.25f), p.Bounds.Max);
             Assert.Equal(2f, back.MaxHeight);
             Assert.Empty(back.RoutingPolygons);
+        }
+
+        [Fact]
+        public void UnlinkedFootprintTakesTheTemplateHeights()
+        {
+            var template = new FootprintResource(new ResourceKey(FootprintResource.Type, 0, 9)) { Version = 12, MaxHeight = 1.5f, MinHeight = -0.25f };
+            template.ObjectPolygons.Add(new FootprintPolygon { NameHash = 0x21 });
+            var game = new PackageResourceProvider(TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "game.package"), template));
+            var footprint = new FootprintResource(new ResourceKey(FootprintResource.Type, 0, 10)) { Version = 12 };
+            footprint.TemplateKey = new ResourceKey(FootprintResource.Type, 0, 9);
+
+            footprint.Unlink(game);
+            var back = RoundTrip(footprint);
+            Assert.Equal((1.5f, -0.25f), (back.MaxHeight, back.MinHeight));
+            Assert.Equal(0x21u, Assert.Single(back.ObjectPolygons).NameHash);
         }
 
         [Fact]

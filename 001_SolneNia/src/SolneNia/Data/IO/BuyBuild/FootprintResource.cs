@@ -675,18 +675,23 @@ namespace SolneNia.Data.IO.BuyBuild
                 }
 
                 // Runs only after both lists have used the overrides, because clearing them
-                // earlier would drop them from the routing copies. With no overrides, MaxHeight
-                // and MinHeight stay as they were, which is 0 after a linked read.
+                // earlier would drop them from the routing copies. MaxHeight and MinHeight are
+                // the template's own heights, widened by the overrides while some object polygon
+                // keeps the template's height, else the overrides' range.
+                MaxHeight = template.MaxHeight;
+                MinHeight = template.MinHeight;
                 if (MaxHeightOverride.Any())
                 {
-                    // For example, max overrides of 1.5 and 2.0 give MaxHeight 2.0.
-                    MaxHeight = MaxHeightOverride.Select(x => x.Height).Max();
+                    // For example, max overrides of 1.5 and 2.0 over a lower template height give MaxHeight 2.0.
+                    var keepsMax = template.ObjectPolygons.Any(p => MaxHeightOverride.All(x => x.NameHash != p.NameHash));
+                    MaxHeight = Math.Max(keepsMax ? MaxHeight : float.MinValue, MaxHeightOverride.Select(x => x.Height).Max());
                     MaxHeightOverride.Clear();
                 }
 
                 if (MinHeightOverride.Any())
                 {
-                    MinHeight = MinHeightOverride.Select(x => x.Height).Min();
+                    var keepsMin = template.ObjectPolygons.Any(p => MinHeightOverride.All(x => x.NameHash != p.NameHash));
+                    MinHeight = Math.Min(keepsMin ? MinHeight : float.MaxValue, MinHeightOverride.Select(x => x.Height).Min());
                     MinHeightOverride.Clear();
                 }
             }
