@@ -64,5 +64,17 @@ namespace SolneNia.Tests.Geometry
             Assert.Equal(new[] { 0, 1, 2 }, idx);
             Assert.Equal(new[] { 1f, 2f, 3f }, idx.Select(i => state[i].Position[0]));
         }
+
+        [Fact]
+        public void Reads16BitIndicesAbove32767Back()
+        {
+            var indices = new IndexBuffer { Flags = new IndexBufferFlags(1), Buffer = { 0, 40000, 65535, 2 } };
+            using var ms = new MemoryStream();
+            indices.Write(ms);
+            ms.Position = 0;
+            var back = new IndexBuffer();
+            back.Read(ms);
+            Assert.Equal(new[] { 0, 40000, 65535, 2 }, back.Buffer);
+        }
     }
 }

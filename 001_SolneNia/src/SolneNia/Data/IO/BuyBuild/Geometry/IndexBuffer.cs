@@ -119,7 +119,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                 }
 
                 // In 16-bit mode a negative difference is stored as its two's-complement value.
-                // For example, -1 becomes 0xFFFF, and ReadInt16 reads it back as -1.
+                // For example, -1 becomes 0xFFFF, and the 16-bit sum on reading wraps back to the index.
                 if (Flags.Index32)
                     wrapper.Write(actual);
                 else wrapper.Write((ushort)actual);
@@ -147,11 +147,13 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
 
                 if (Flags.Index32)
                     next = wrapper.ReadInt32();
-                else next = wrapper.ReadInt16();
+                else next = (ushort)wrapper.ReadInt16();
 
                 if (Flags.DifferencedIndices)
                 {
                     next += previous;
+                    if (!Flags.Index32)
+                        next = (ushort)next;
                     previous = next;
                 }
 
