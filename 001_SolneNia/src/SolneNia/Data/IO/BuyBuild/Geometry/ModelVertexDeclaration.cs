@@ -12,8 +12,8 @@ public class ModelVertexDeclaration
 
     public override bool Equals(object obj)
     {
-        if (obj != null)
-            return (obj.GetHashCode().Equals(this.GetHashCode()));
+        if (obj is ModelVertexDeclaration other)
+            return Usage == other.Usage && Format == other.Format && UsageIndex == other.UsageIndex && Offset == other.Offset;
         return false;
     }
 
