@@ -94,7 +94,7 @@ namespace SolneNia.Data.IO.BuyBuild.Lights
             ReadTag(stream);
             Version = reader.ReadUInt32();
 
-            this.CheckVersion(8, 6);
+            this.CheckVersion(8, 4);
 
             // The size counts the four bytes after it (two count bytes and the ushort), plus 128
             // per light and 14 per occluder. For 2 lights and 1 occluder it is 4 + 256 + 14 = 274.
