@@ -108,6 +108,11 @@ public class RoofPatternResource : BuyBuildSwatchResource, IMaterialListResource
         {
             if (!object.Equals(Materials, value))
             {
+                if (value != null && value.Count > 0 && value[0] is ExternalResource externalResource)
+                {
+                    material = externalResource;
+                    OnPropertyChanged("Material");
+                }
                 base.IsChanged = true;
                 OnPropertyChanged("Materials");
             }
