@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Numerics;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.CAS.Geometry;
@@ -90,6 +91,21 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(new[] { 0f, 1f, 2f }, back.Vertices.Select(v => v.Position[0]));
             Assert.Equal(new[] { 255f, 128f, 10f }, back.Vertices.Select(v => v.Color[0][0]));
             Assert.Equal(new ushort[] { 0, 1, 2 }, back.Indices);
+        }
+
+        [Fact]
+        public void BlendGeometryKeepsItsLodCountAndTheLastVertexDelta()
+        {
+            var lod = new BlendLOD();
+            lod.VertexDeltas.Add(new BlendVertex(10, new Vector3(1, 2, 0.5f), Vector3.Zero) { HasPosition = true });
+            lod.VertexDeltas.Add(new BlendVertex(12, Vector3.Zero, new Vector3(0, 1, 0)) { HasNormal = true });
+            var blend = new BlendGeometryResource(new ResourceKey(BlendGeometryResource.Type, 0, 0x62)) { Lods = new[] { lod } };
+
+            var back = Assert.Single(RoundTrip(blend).Lods);
+            Assert.Equal(new[] { 10, 12 }, back.VertexDeltas.Select(v => v.Id));
+            var last = back.VertexDeltas[1];
+            Assert.True(last.HasNormal);
+            Assert.Equal(new Vector3(0, 1, 0), last.Normal);
         }
 
         [Fact]

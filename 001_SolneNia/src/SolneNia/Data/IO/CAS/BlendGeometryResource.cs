@@ -34,8 +34,8 @@ namespace SolneNia.Data.IO.CAS
         protected override string Tag => "BGEO";
 
         /// <summary>
-        /// Exactly four LODs are preallocated. ReadData indexes Lods[i] directly, so a file with
-        /// more than four LODs cannot be read into this array.
+        /// Exactly four LODs are preallocated. ReadData replaces the array with one sized to the
+        /// file's LOD count.
         /// </summary>
         private BlendLOD[] lods = new[] { new BlendLOD(), new BlendLOD(), new BlendLOD(), new BlendLOD() };
         /// <summary>
@@ -85,6 +85,7 @@ namespace SolneNia.Data.IO.CAS
             Version = br.ReadUInt32();
             this.CheckVersion(0x600);
             uint lodCount = br.ReadUInt32();
+            Lods = Enumerable.Range(0, (int)lodCount).Select(_ => new BlendLOD()).ToArray();
 
             // Both totals are discarded here and recomputed by WriteData.
             br.ReadUInt32(); // totalIndex
@@ -151,17 +152,16 @@ namespace SolneNia.Data.IO.CAS
                         _ => throw new NotSupportedException($"Unsupported flag type: {flag}"),
                     };
 
-                    // The last entry, and the first entry when empty, always becomes a vertex with
-                    // no data, even if its flag carried vectors. This keeps the LOD's id range
+                    // An entry whose vectors are all zero is dropped. The first and last entries,
+                    // when empty, become a vertex with no data. This keeps the LOD's id range
                     // intact on write.
-                    if ((bv == null && j == 0)
-                        || j == length[i] - 1)
-                    {
-                        bv = new(indexVal);
-                    }
-                    else if (bv != null && bv.Position == Vector3.Zero && bv.Normal == Vector3.Zero)
+                    if (bv != null && bv.Position == Vector3.Zero && bv.Normal == Vector3.Zero)
                     {
                         bv = null;
+                    }
+                    if (bv == null && (j == 0 || j == length[i] - 1))
+                    {
+                        bv = new(indexVal);
                     }
 
                     if (bv != null)
