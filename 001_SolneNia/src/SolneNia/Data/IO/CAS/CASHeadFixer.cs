@@ -53,9 +53,9 @@ namespace SolneNia.Data.IO.CAS
 
         private static void FixHead(IDictionary<string, Vertex> basis_map, GeometryResource target, bool includeIds, bool includeColors, bool includeNormals)
         {
-            // Adds an index element to the format so the ids assigned below become part of the
-            // vertex layout.
-            if (!target.VertexFormat.Declarations.Any(x => x.Usage == VertexElementUsage.Index))
+            // With includeIds, adds an index element to the format so the ids assigned below
+            // become part of the vertex layout.
+            if (includeIds && !target.VertexFormat.Declarations.Any(x => x.Usage == VertexElementUsage.Index))
             {
                 target.VertexFormat.Declarations.Add(new()
                 {
@@ -69,9 +69,12 @@ namespace SolneNia.Data.IO.CAS
                 string pos = ApproximatePosition(vt);
                 if (!basis_map.ContainsKey(pos))
                 {
-                    // An unmatched vertex always gets id 0, even with includeIds false. Its colour
+                    // An unmatched vertex gets id 0 when includeIds is set. Its colour
                     // and normal are left unchanged.
-                    vt.Index = new float[] { 0 };
+                    if (includeIds)
+                    {
+                        vt.Index = new float[] { 0 };
+                    }
                     continue;
                 }
                 Vertex vb = basis_map[pos];
@@ -144,8 +147,8 @@ namespace SolneNia.Data.IO.CAS
             bool includeColors,
             bool includeNormals)
         {
-            // Each pass rewrites every target vertex. A vertex unmatched in a later pass is reset
-            // to id 0, even if an earlier pass matched it.
+            // Each pass rewrites every target vertex. With includeIds, a vertex unmatched in a
+            // later pass is reset to id 0, even if an earlier pass matched it.
             foreach (ulong basis_instance in basis_instances)
             {
                 FixHead(basis_instance, game_source, casp, local_source, includeIds, includeColors, includeNormals);
