@@ -1994,6 +1994,30 @@ namespace SolneNia.Data.IO.CAS
                 VersionRaw = kKnittingVersion;
             }
 
+            if (this.VersionRaw < kSpecialMakeupVersion /*44*/ &&
+                (SliderOpacityMinimumValue != 0 ||
+                 SliderOpacityStepValue != 0 ||
+                 SliderHueMinimumValue != 0 ||
+                 SliderHueMaximumValue != 0 ||
+                 SliderHueStepValue != 0 ||
+                 SliderSaturationMinimumValue != 0 ||
+                 SliderSaturationMaximumValue != 0 ||
+                 SliderSaturationStepValue != 0 ||
+                 SliderBrightnessMinimumValue != 0 ||
+                 SliderBrightnessMaximumValue != 0 ||
+                 SliderBrightnessStepValue != 0))
+            {
+                VersionRaw = kSpecialMakeupVersion;
+            }
+
+            if (this.VersionRaw < kWeddingVersion /*46*/ &&
+                (U1.Value != 0 ||
+                 U2.Value != 0 ||
+                 (LinkedParts != null && LinkedParts.Count > 0)))
+            {
+                VersionRaw = kWeddingVersion;
+            }
+
             if (this.VersionRaw < kEmissionMapPatch &&
                 this.EmissionMap.Instance != 0)
             {
