@@ -171,8 +171,7 @@ namespace SolneNia.Data.IO.CAS.Geometry
                     return false;
             }
 
-            // After the element-by-element match, the result also depends on the base comparison.
-            return base.Equals(format);
+            return true;
         }
     }
 }

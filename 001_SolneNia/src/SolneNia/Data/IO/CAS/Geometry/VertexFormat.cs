@@ -151,7 +151,7 @@ namespace SolneNia.Data.IO.CAS.Geometry
                 }
             }
 
-            return base.Equals(format);
+            return true;
         }
     }
 }
