@@ -1,5 +1,6 @@
 // Catalog and CAS resources: an object definition and a CAS mesh written into a package with the
-// program's own classes and read back; the pets patch repaint of a mesh's vertex colours.
+// program's own classes and read back; the pets patch repaint of a mesh's vertex colours; a
+// household template read back.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -116,6 +117,19 @@ namespace SolneNia.Tests.Resources
             // A channel already within the new range is left as it is.
             Assert.Equal(new[] { 63f, 32f, 10f }, geom.Vertices.Select(v => v.Color[0][0]));
             Assert.False(geom.UpdateVertexPaint());
+        }
+
+        [Fact]
+        public void NewHouseholdTemplateIsSavedAndReadBack()
+        {
+            var template = new HouseholdTemplateResource(new ResourceKey(HouseholdTemplateResource.Type, 0, 0x71))
+            {
+                FamilyData = new EA.Draneto.Network.FamilyData { family_account = new EA.Draneto.Network.AccountFamilyData { familyname = "Doe" } }
+            };
+
+            var back = RoundTrip(template);
+            Assert.Equal("Doe", back.DisplayName);
+            Assert.Equal(Bytes(template), Bytes(back));
         }
     }
 }

@@ -129,7 +129,7 @@ public class HouseholdTemplateResource : PackedResource, IDisplayName, IVersionR
         }
         else {
             WriteFamilyData(stream, s);
-            s.Write(B1);
+            s.Write(B1 ?? Array.Empty<byte>());
         }
     }
 
