@@ -1865,13 +1865,9 @@ namespace SolneNia.Data.IO.CAS
 
         IEnumerable<ITagItem> ITagList.Tags => Tags;
 
-        /// <summary>
-        /// The category is dereferenced without a null check, so callers must pass one. Value on an
-        /// empty Nullable throws InvalidOperationException.
-        /// </summary>
         public bool AddTag(TagValue tag, TagCategory? category = null)
         {
-            return Tags.AddTag(category.Value, tag);
+            return Tags.AddTag(category.GetValueOrDefault(), tag);
         }
 
         public bool HasTag(params TagValue[] tag)

@@ -164,12 +164,8 @@ namespace SolneNia.Data.IO.CAS
         public Species Species { get => species; set { if (species != value) { species = value; IsChanged = true; OnPropertyChanged("DisplayName"); OnPropertyChanged(); } } }
         IEnumerable<ITagItem> ITagList.Tags => Tags;
 
-        /// <summary>
-        /// A category must be passed. Reading Value on a null nullable throws
-        /// InvalidOperationException.
-        /// </summary>
         public bool AddTag(TagValue tag, TagCategory? category = default)
-            => TagExtensions.AddTag(Tags, category.Value, tag);
+            => TagExtensions.AddTag(Tags, category.GetValueOrDefault(), tag);
 
         public bool HasTag(params TagValue[] tag)
             => TagExtensions.HasTag(Tags, tag);

@@ -84,9 +84,8 @@ namespace SolneNia.Data.IO.CAS
 
         public bool AddTag(SolneNia.Data.IO.Tags.TagValue tag, SolneNia.Data.IO.Tags.TagCategory? category = null)
         {
-            // category must be non-null: reading .Value on a null Nullable throws
-            // InvalidOperationException, even though the parameter defaults to null.
-            return Tags.AddTag(category.Value, tag);
+            // A null category falls back to the enum's default value.
+            return Tags.AddTag(category.GetValueOrDefault(), tag);
         }
 
         public bool HasTag(params SolneNia.Data.IO.Tags.TagValue[] tag)

@@ -217,8 +217,7 @@ public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplay
 
     public bool AddTag(TagValue tag, TagCategory? category = null)
     {
-        // The category is required despite the default. Passing null throws when .Value is read.
-        return Tags.AddTag(category!.Value, tag);
+        return Tags.AddTag(category.GetValueOrDefault(), tag);
     }
 
     public bool HasTag(params TagValue[] tag)

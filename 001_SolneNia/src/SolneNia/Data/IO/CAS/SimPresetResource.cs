@@ -455,7 +455,7 @@ namespace SolneNia.Data.IO.CAS
         /// <param name="tag">Value to stage</param>
         /// <param name="category">category to use if initial value</param>
         /// <returns>True if actually staged = not present</returns>
-        public bool AddTag(TagValue tag, TagCategory? category = null) => Tags.AddTag(category.Value, tag);
+        public bool AddTag(TagValue tag, TagCategory? category = null) => Tags.AddTag(category.GetValueOrDefault(), tag);
 
         /// <summary>
         /// Check existence of items in collection

@@ -575,11 +575,7 @@ public class SkintoneResource : PackedResource, IVersionResource, ISwatchResourc
 
     IEnumerable<ITagItem> ITagList.Tags => this.Tags;
 
-    /// <summary>
-    /// A category is required. With the default null, category.Value throws
-    /// InvalidOperationException.
-    /// </summary>
-    public bool AddTag(TagValue tag, TagCategory? category = null) => this.Tags.AddTag(category.Value, tag);
+    public bool AddTag(TagValue tag, TagCategory? category = null) => this.Tags.AddTag(category.GetValueOrDefault(), tag);
 
     public bool HasTag(params TagValue[] tag) => this.Tags.HasTag(tag);
 

@@ -508,10 +508,7 @@ public partial class StyledLookResource : PackedResource, ISwatchResource, ISwat
     /// </summary>
     IEnumerable<ITagItem> ITagList.Tags => Tags.Cast<ITagItem>();
 
-    /// <summary>
-    /// As on the skintone: a category is required.
-    /// </summary>
-    public bool AddTag(TagValue tag, TagCategory? category = null) => Tags.AddTag(category.Value, tag);
+    public bool AddTag(TagValue tag, TagCategory? category = null) => Tags.AddTag(category.GetValueOrDefault(), tag);
 
     public bool HasTag(params TagValue[] tag) => Tags.HasTag(tag);
 
