@@ -1,6 +1,6 @@
 // Catalog and CAS resources: an object definition and a CAS mesh written into a package with the
-// program's own classes and read back; the pets patch repaint of a mesh's vertex colours; a
-// household template read back.
+// program's own classes and read back; the pets patch repaint of a mesh's vertex colours; a pet
+// coat pattern and a household template read back.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -117,6 +117,22 @@ namespace SolneNia.Tests.Resources
             // A channel already within the new range is left as it is.
             Assert.Equal(new[] { 63f, 32f, 10f }, geom.Vertices.Select(v => v.Color[0][0]));
             Assert.False(geom.UpdateVertexPaint());
+        }
+
+        [Fact]
+        public void PetCoatPatternReadsIntoAPatternMadeFromItsKey()
+        {
+            var pattern = new PetCoatPatternResource { Version = 1, SortOrder = 2 };
+            pattern.AgeGenderFlags.Value = 0x2020;
+            pattern.Tags.Add(new Tag { Category = TagCategory.Breed, TagValue = TagValue.Archetype_Latin });
+
+            // The package's resource factory makes a resource from its key before reading it.
+            var back = new PetCoatPatternResource(pattern.Key);
+            using var ms = new MemoryStream(Bytes(pattern));
+            back.Read(ms);
+            Assert.Equal(0x2020u, back.AgeGenderFlags.Value);
+            Assert.Equal(TagValue.Archetype_Latin, Assert.Single(back.Tags).TagValue);
+            Assert.Empty(back.PeltLayers);
         }
 
         [Fact]

@@ -14,8 +14,8 @@ namespace SolneNia.Data.IO.CAS;
 public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplayName, IAgeGenderFlags, ITagList
 {
     /// <summary>
-    /// Only this constructor creates the layer list and flags object. Read fills both of them in
-    /// place instead of replacing them.
+    /// This constructor replaces the layer list and flags object created with the fields. Read
+    /// fills both of them in place instead of replacing them.
     /// </summary>
     public PetCoatPatternResource() : this(new ResourceKey(Type))
     {
@@ -328,7 +328,7 @@ public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplay
     uint jju;
     uint jjv;
     bool jjw;
-    List<PeltLayerData> jjx;
-    AgeGenderFlags jjz;
+    List<PeltLayerData> jjx = [];
+    AgeGenderFlags jjz = new AgeGenderFlags();
     uint jka;
 }
