@@ -98,8 +98,10 @@ namespace SolneNia.Data.IO.Core
             // Sized from the whole stream length, so the stream must be seekable and positioned at
             // its start.
             data = new byte[stream.Length];
-            // A single Read call may return fewer bytes than asked; the remainder then stays zero.
-            stream.Read(data, 0, data.Length);
+            // Read repeats until the buffer is full or the stream ends.
+            int offset = 0, count;
+            while (offset < data.Length && (count = stream.Read(data, offset, data.Length - offset)) > 0)
+                offset += count;
         }
 
         /// <summary>
