@@ -117,7 +117,12 @@ namespace SolneNia.Data.IO.Material
                     return;
                 }
                 
-                target!.Value = value.Value;
+                if (target == null)
+                {
+                    throw new KeyNotFoundException("No shader entry for field: " + key);
+                }
+
+                target.Value = value.Value;
 
             }
         }
