@@ -142,7 +142,9 @@ namespace SolneNia.Data.IO.Material
                 return false;
             }
 
-            return other.GetHashCode() == GetHashCode();
+            return MaterialName == other.MaterialName && shader == other.shader &&
+                   is_video_surface == other.is_video_surface && is_painting_surface == other.is_painting_surface &&
+                   Equals(Key, other.Key) && Equals(Material, other.Material);
         }
 
         public uint Version
