@@ -79,5 +79,22 @@ namespace SolneNia.Tests.Packages
             Assert.Null(back.FindKey(new ResourceKey(1, 0, 10)));
             Assert.Equal(TestPackages.Text("alpha"), back.FetchResource<BasicResource>(new ResourceKey(1, 0, 99)).Data);
         }
+
+        [Fact]
+        public void TheHeaderIsReadAndWrittenInItsFullSize()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")));
+            var header = new DBPFHeader();
+            using (var fs = File.OpenRead(file))
+            {
+                header.Read(fs);
+                Assert.Equal(DBPFHeader.Size, fs.Position);
+            }
+
+            var written = new MemoryStream();
+            header.Write(written);
+            Assert.Equal(File.ReadAllBytes(file).Take(DBPFHeader.Size), written.ToArray());
+        }
     }
 }

@@ -49,7 +49,7 @@ public class DBPFHeader : Serializable
 
     private uint[] unused3 = new uint[3];
 
-    private uint[] unused5 = new uint[6];
+    private uint[] unused5 = new uint[7];
 
     /// <summary>
     /// Initializes a new instance of the <see cref="DBPFHeader" /> class.
@@ -62,7 +62,7 @@ public class DBPFHeader : Serializable
         FileVersionMinor = 1u;
         Unused4 = 3u;
         Unused3 = new uint[3];
-        Unused5 = new uint[6];
+        Unused5 = new uint[7];
     }
 
     /// <summary>
