@@ -60,5 +60,18 @@ namespace SolneNia.Tests.Packages
             Assert.Equal(packed.Package.DefragmentedSize, new FileInfo(mergedFile).Length);
             Assert.Equal(TestPackages.Text("alpha"), packed.Package.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
         }
+
+        [Fact]
+        public void ASubPackageFetchesNothingForAKeyOutsideIt()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "m.package"),
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")),
+                TestPackages.Resource(2, 0, 20, TestPackages.Text("beta")));
+            var item = new MergedPackageItem(null);
+            item.Resources.Add(new ResourceKey(2, 0, 20));
+            var subset = new DBPFPackageSubset(new DBPFPackage(file), item);
+
+            Assert.Null(subset.FetchResource<BasicResource>(new ResourceKey(1, 0, 10)));
+        }
     }
 }

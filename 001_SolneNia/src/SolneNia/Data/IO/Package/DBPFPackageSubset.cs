@@ -44,7 +44,10 @@ namespace SolneNia.Data.IO.Package {
         /// <summary>
         /// The key is resolved within the subset, so a key outside it resolves to null.
         /// </summary>
-        public IPackedResource FetchResource(Type t, IResourceKey key, bool nocache = false) => FetchResource(t, FindKey(key), nocache);
+        public IPackedResource FetchResource(Type t, IResourceKey key, bool nocache = false) {
+            var pointer = FindKey(key);
+            return pointer == null ? null : FetchResource(t, pointer, nocache);
+        }
         public IPackedResource FetchResource(Type t, IDBPFResourcePointer key, bool nocache = false) {
             // A cached object is returned only when it has the requested type. Otherwise the
             // resource is fetched again and the cache entry replaced.
