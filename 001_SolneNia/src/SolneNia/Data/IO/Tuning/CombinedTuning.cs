@@ -75,7 +75,10 @@ public static class CombinedTuning
 
         await ExtractTuningResources2(instances, add_comments, includeClassInComments, (TuningResourceBase r) =>
         {
-            trs.Add(r);
+            lock (trs)
+            {
+                trs.Add(r);
+            }
         });
 
         return trs;
