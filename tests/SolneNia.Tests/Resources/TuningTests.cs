@@ -66,6 +66,60 @@ namespace SolneNia.Tests.Resources
             Assert.Equal("0x12345678", xdoc.Descendants("Schema").Single().Attribute("schema_hash").Value);
         }
         [Fact]
+        // Feeds the tables of a packed XML resource to its reader, as SimDataBase.Read hands them
+        // over after parsing the binary.
+        class PackedXml : SimDataPackedXmlResource
+        {
+            public PackedXml() : base(new ResourceKey(CombinedBinaryTuningResource.Type, 0, 8)) { }
+
+            static table_data Table(params (long offset, (string name, object data)[] columns)[] rows)
+            {
+                var table = new table_data();
+                foreach (var (offset, columns) in rows)
+                {
+                    table.rows.Add(new row_data
+                    {
+                        table = table,
+                        offset = offset,
+                        data = columns.Select(c => new column_data { name = c.name, val = new field_data { data = c.data } }).ToList()
+                    });
+                }
+                return table;
+            }
+
+            static ObjectData Ref(long offset) => new ObjectData { mDataOffset = offset };
+
+            public void Process()
+            {
+                var none = Ref(RELOFFSET_NULL);
+                ProcessData(new MemoryStream(), new List<table_data>
+                {
+                    Table((0, new[] { ("first_element", (object)Ref(100)) })),
+                    // <T> at 100 has an empty attribute list; <I n="x"> at 108 holds it.
+                    Table((100, new[] { ("children", (object)none), ("text", 1u), ("attrs", Ref(408)) }),
+                          (108, new[] { ("children", (object)Ref(300)), ("text", 0u), ("attrs", Ref(400)) })),
+                    Table((200, new[] { ("name", (object)2u), ("value", 3u) })),
+                    Table((300, new[] { ((string)null, (object)Ref(100)) }), (304, new[] { ((string)null, (object)none) })),
+                    Table((400, new[] { ((string)null, (object)Ref(200)) }), (404, new[] { ((string)null, (object)none) }),
+                          (408, new[] { ((string)null, (object)none) })),
+                    Table(new[] { "I", "T", "n", "x" }.Select((text, i) => ((long)(500 + i), new[] { ((string)null, (object)text) })).ToArray()),
+                }, new Schema[0]);
+            }
+        }
+
+        [Fact]
+        public void PackedTuningWithAnElementWithoutAttributesIsRead()
+        {
+            var packed = new PackedXml();
+            packed.Process();
+
+            var root = XDocument.Parse(packed.XmlText).Root;
+            Assert.Equal("I", root.Name.LocalName);
+            Assert.Equal("x", root.Attribute("n").Value);
+            Assert.False(root.Element("T").HasAttributes);
+        }
+
+        [Fact]
         public void PackedTuningHeldAsXmlIsKeptAsXml()
         {
             const string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><combined><R n=\"a\" /></combined>";

@@ -196,15 +196,15 @@ public class SimDataPackedXmlResource : SimDataBase
                     from d in t4.data
                     let obj_ref = (ObjectData)d.val.data
                     let data_ref = ((obj_ref.mDataOffset & RELOFFSET_NULL) == 0) ? map[obj_ref.mDataOffset] : null
-                    select data_ref != null ? Tuple.Create(new XAttribute(XName.Get(strings[(int)(uint)data_ref.row.data.First(x => x.name == "name").val.data]),
-                        strings[(int)(uint)data_ref.row.data.First(x => x.name == "value").val.data]), t4.offset) : null).ToArray();
+                    select Tuple.Create(data_ref != null ? new XAttribute(XName.Get(strings[(int)(uint)data_ref.row.data.First(x => x.name == "name").val.data]),
+                        strings[(int)(uint)data_ref.row.data.First(x => x.name == "value").val.data]) : null, t4.offset)).ToArray();
 
         List<XAttribute> alist = new List<XAttribute>();
         long start_offset = -1;
         foreach (Tuple<XAttribute, long> t in attr)
         {
             if ((start_offset < 0)) { start_offset = t.Item2; }
-            if (((t == null)))
+            if (((t.Item1 == null)))
             {
                 //End
                 attributes[start_offset] = alist;
@@ -236,7 +236,7 @@ public class SimDataPackedXmlResource : SimDataBase
         else
         {
             Data = reader.ReadBytes((int)stream.Length);
-            Xml = Encoding.UTF8.GetString(reader.ReadBytes((int)stream.Length));
+            Xml = Encoding.UTF8.GetString(Data);
         }
     }
 
