@@ -66,5 +66,15 @@ namespace SolneNia.Tests.Resources
             // A string key has at most nine hex digits.
             Assert.Empty(t[1].Nodes().OfType<XComment>());
         }
+
+        [Fact]
+        public void CommentsOnValuesThatNameNothingAreKept()
+        {
+            var root = XElement.Parse("<I><T n=\"visible\">True<!--mine--></T></I>");
+
+            Documenter(true).DocumentInstanceNode(root.Elements());
+
+            Assert.Equal("mine", root.Element("T").Nodes().OfType<XComment>().Single().Value);
+        }
     }
 }

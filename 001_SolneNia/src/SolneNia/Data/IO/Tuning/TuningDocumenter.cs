@@ -234,7 +234,7 @@ namespace SolneNia.Data.IO.Tuning {
 
         public class TuningReferenceCommentProvider : ReferenceCommentProvider {
 
-            static Regex regex = new Regex(@"\d*");
+            static Regex regex = new Regex(@"^\d+$");
 
 
             readonly Dictionary<string, TuningReference> instance_lookup = new();
