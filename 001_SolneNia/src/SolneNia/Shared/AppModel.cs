@@ -317,8 +317,8 @@ namespace SolneNia.Shared
         }
         public virtual void OnUnhandledException(object s, UnhandledExceptionEventArgs evt)
         {
-            // The process still terminates after this event; the report is only queued to the
-            // window.
+            // The process still terminates after this event; the report is logged and queued to
+            // the window.
             this.LogUnhandledException((Exception)evt.ExceptionObject, "AppDomain.CurrentDomain.UnhandledException");
         }
 
@@ -440,6 +440,7 @@ namespace SolneNia.Shared
         }
         void LogUnhandledException(Exception e, string evt)
         {
+            BRADATOLog.Instance.Log(e);
             HomeWindow.BeginInvoke(() => HomeWindow.ShowException(e));
         }
         /// <summary>
