@@ -127,6 +127,10 @@ namespace SolneNia.Tests.Commands
                 Assert.Contains("ep.package]", shown);
                 Assert.DoesNotContain("other.package", shown);
                 Assert.Contains("00004321", shown);
+
+                // An upper-case prefix reads as hex too; a number it can't read is told so.
+                Assert.Contains("full.package]", Printed(() => new GameFileResourceSearchCommand().Run(null, "0X99")));
+                Assert.Contains("Please enter a valid decimal or hexadecimal number.", Printed(() => new GameFileResourceSearchCommand().Run(null, "0xZZ")));
             }
             finally
             {

@@ -1,4 +1,5 @@
 using SolneNia.Data.IO.Package;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -14,9 +15,18 @@ namespace SolneNia.Shared.Common
             var sb = new StringBuilder();
 
             var id = args.Length > 0 ? args[0] : await App.HomeWindow.Prompt("Enter the id of the resource you are looking for.");
-            // Only a lower-case "0x" selects hex. The trim also strips leading zeros, so "0x00FF"
-            // gives 255. Invalid input throws here, inside async void.
-            var instance = id.StartsWith("0x") ? Convert.ToUInt64(id.TrimStart('0', 'x'), 16) : Convert.ToUInt64(id);
+            if (string.IsNullOrWhiteSpace(id))
+                return;
+            // A "0x" prefix in either case selects hex; "0x00FF" gives 255. Invalid input is reported.
+            ulong instance;
+            var parsed = id.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+                ? ulong.TryParse(id.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out instance)
+                : ulong.TryParse(id, out instance);
+            if (!parsed)
+            {
+                App.HomeWindow.Alert("Please enter a valid decimal or hexadecimal number.");
+                return;
+            }
 
             var gp = AppModel.Instance.Settings.GamePath;
             Search(sb, instance, gp);
