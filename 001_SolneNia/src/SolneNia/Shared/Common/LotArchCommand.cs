@@ -5,6 +5,7 @@ using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.Core;
 using SolneNia.Data.IO.Images;
 using SolneNia.Data.IO.World.Architecture;
+using SolneNia.Util;
 
 namespace SolneNia.Shared.Common
 {
@@ -61,6 +62,7 @@ namespace SolneNia.Shared.Common
 
                         if (!string.IsNullOrWhiteSpace(dn))
                         {
+                            FileUtil.MakeValid(ref dn);
                             name_prefix = dn + "_" + name_prefix;
                         }
                     }
