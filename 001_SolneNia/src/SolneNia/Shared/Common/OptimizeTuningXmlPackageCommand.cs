@@ -34,7 +34,8 @@ namespace SolneNia.Shared.Common
                     // DescendantNodes is enumerated would change the tree mid-iteration.
                     xml.DescendantNodes().Where(x => x is XComment).Cast<XComment>().ToList().ForEach(x => x.Remove());
                     xml.Save(nInput, SaveOptions.DisableFormatting);
-                    resource.XmlData.XmlText = Encoding.UTF8.GetString(nInput.ToArray());
+                    using StreamReader nReader = new StreamReader(new MemoryStream(nInput.ToArray()), Encoding.UTF8, true);
+                    resource.XmlData.XmlText = nReader.ReadToEnd();
                 }
                 catch (Exception ex)
                 {
