@@ -87,6 +87,14 @@ namespace SolneNia.Tests.Commands
                 Assert.Contains(SolneNia.Resources.Strings.tools_error_must_have_an_open_package, Printed(() => command.Run(null)));
         }
 
+        // slots.optimize on an open package that is not an object has no rigs to go through.
+        [Fact]
+        public void SlotOptimizeLeavesAPackageThatIsNotAnObject()
+        {
+            using var p = Package(TestPackages.Resource(RigResource.Type, 0, 0x10, TestPackages.Text("r")));
+            Printed(() => new RemoveDuplicateSlotCommand().Run(Doc(p)));
+        }
+
         [Fact]
         public void GeometryLosesItsStitchesAndSlotRays()
         {

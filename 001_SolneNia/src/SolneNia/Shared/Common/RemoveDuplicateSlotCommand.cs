@@ -20,6 +20,10 @@ namespace SolneNia.Shared.Common
                 return;
             }
             ObjectCustomContentViewModel vm = doc.StudioViewModel as ObjectCustomContentViewModel;
+            if (vm == null)
+            {
+                return;
+            }
             int del = 0;
             foreach (var rig in vm.Rigs)
             {
