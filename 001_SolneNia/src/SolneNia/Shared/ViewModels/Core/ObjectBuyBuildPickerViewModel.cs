@@ -150,7 +150,7 @@ public class ObjectBuyBuildPickerViewModel : GenericBuyBuildPickerViewModel, IPi
     /// <summary>
     /// The Special category forces debug mode on top of whatever the base decides.
     /// </summary>
-    public override bool AlwaysDebug => SelectedBuyCategory.Value == TagCategory.Special || base.AlwaysDebug;
+    public override bool AlwaysDebug => SelectedBuyCategory?.Value == TagCategory.Special || base.AlwaysDebug;
 
     public IEnumerable<ICloneListFilter> MeshGroupCounts { get; }
 
