@@ -253,7 +253,7 @@ namespace SolneNia.Shared.ViewModels.Tools.ColorPalette
 
                         // The order is palette order first, then any oddballs the user kept.
                         cvm.SetSwatches(applied_swatches);
-                        cvm.SelectedSwatch = cvm.Swatches.First();
+                        cvm.SelectedSwatch = cvm.Swatches.FirstOrDefault();
                     }
                     finally
                     {
