@@ -683,7 +683,14 @@ public abstract class ElementModel : ViewModelBase, IElementModel, IDisposable
     {
       return true;
     }
-    return ParentElement?.HasKeyword(keyword) ?? false;
+    for (ElementModel? p = ParentElement; p != null; p = p.ParentElement)
+    {
+      if (p.Display?.ToLower()?.Contains(keyword.ToLower()) == true)
+      {
+        return true;
+      }
+    }
+    return false;
   }
 
   public static ElementModel Create(XElement e, IElementModel parent)
