@@ -341,9 +341,9 @@ namespace SolneNia.TuningEditor.Models.Document
 
         public void SetupCommands()
         {
-            this.DeleteCommand = new GenericUserCommand(ExecuteDeleteCommand);
-            this.DuplicateCommand = new GenericUserCommand(ExecuteDuplicateCommand);
-            // Only Clear and Paste are given an availability check.
+            this.DeleteCommand = new GenericUserCommand(CanExecuteDeleteCommand, ExecuteDeleteCommand);
+            this.DuplicateCommand = new GenericUserCommand(CanExecuteDuplicateCommand, ExecuteDuplicateCommand);
+            // Only Copy is not given an availability check.
             this.ClearCommand = new GenericUserCommand(CanExecuteClearCommand, ExecuteClearCommand);
             this.CopyCommand = new GenericUserCommand(this.ExecuteCopyCommand);
             this.PasteCommand = new GenericUserCommand(this.CanExecutePasteCommand, this.ExecutePasteCommand);
