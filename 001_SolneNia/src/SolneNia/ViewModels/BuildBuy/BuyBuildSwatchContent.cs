@@ -115,10 +115,11 @@ public class BuyBuildSwatchContent : Sims4SwatchContent, IMesh
 			if (SwatchResource is IBuyBuildCatalogVariantResource tmv)
 				return tmv.MaterialVariant;
 
-			if (HasDefinition)
-				return FNV.Hash32(ObjectDefinition.MaterialVariant);
+			var definition = ObjectDefinition;
+			if (definition != null)
+				return FNV.Hash32(definition.MaterialVariant);
 
-			// Thrown when the swatch is neither a variant nor backed by a definition.
+			// Thrown when the swatch is neither a variant nor backed by a found definition.
 			throw new System.InvalidOperationException();
 		}
 	}
