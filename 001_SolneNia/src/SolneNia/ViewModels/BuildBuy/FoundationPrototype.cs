@@ -164,7 +164,7 @@ namespace SolneNia.ViewModels.BuildBuy
                     proto.ModelResource = new ResourceKey(model.Key);
                 }
 
-                if (opts.CloneLite)
+                if (opts.CloneLite && model_handle != null)
                 {
                     var lights = game_files.FindAll(
                         Data.IO.BuyBuild.Lights.LightResource.Type,
@@ -176,7 +176,7 @@ namespace SolneNia.ViewModels.BuildBuy
                             salt, opts.Renumber, result, true);
                 }
 
-                if (opts.CloneFootprint)
+                if (opts.CloneFootprint && model_handle != null)
                 {
                     var footprint = game_files.FindAll(
                         FootprintResource.Type,
@@ -188,7 +188,7 @@ namespace SolneNia.ViewModels.BuildBuy
                             salt, opts.Renumber, result, true);
                 }
 
-                if (opts.CloneMtbl)
+                if (opts.CloneMtbl && model_handle != null)
                 {
                     var entry = mtblFiles
                         .Where(x => x.Entries.Any(y => y.ModelId == model_handle.Instance))
@@ -329,7 +329,7 @@ namespace SolneNia.ViewModels.BuildBuy
                                 var image = game_files.Find(DSTImageResource.Type, FNV);
                                 if (image != null)
                                 {
-                                    var img_data = image.Data<BasicResource>();
+                                    var img_data = image.Data<BasicResource>().Copy();
                                     img_data.Key.Instance = entry.ModelId.Hash64(suffix);
                                     result.Add(img_data);
                                 }
