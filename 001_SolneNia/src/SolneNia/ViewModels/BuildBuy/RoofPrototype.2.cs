@@ -83,12 +83,13 @@ namespace SolneNia.ViewModels.BuildBuy
 
             // Patch the trim model key
             CloneEngine.CloneResource(model, hash_salt, renumber, package);
+            item.ModelKey = model.Key;
 
             // Patch the key referenced by the roof for the trim
             CloneEngine.CloneResource(item, hash_salt, renumber, package);
 
             // Copy the parent key for trims
-            CloneResourceKey(item.TrimKey, game_files, hash_salt, renumber, package);
+            item.TrimKey = CloneResourceKey(item.TrimKey, game_files, hash_salt, renumber, package);
 
             return item;
         }

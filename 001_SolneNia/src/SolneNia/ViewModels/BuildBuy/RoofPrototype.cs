@@ -50,8 +50,9 @@ namespace SolneNia.ViewModels.BuildBuy {
             CloneEngine.CloneModel(game_files, ref mtx, model, package, hash_salt, "", "",
                 new(), renumber, true, true);
             CloneEngine.CloneResource(model, hash_salt, renumber, package);
+            trim.ModelKey = new ResourceKey(model.Key);
             CloneEngine.CloneResource(trim, hash_salt, renumber, package);
-            CloneEngine.CloneResourceKey(trim.TrimKey, game_files, hash_salt, renumber, package);
+            trim.TrimKey = CloneEngine.CloneResourceKey(trim.TrimKey, game_files, hash_salt, renumber, package);
             return trim;
         }
 
