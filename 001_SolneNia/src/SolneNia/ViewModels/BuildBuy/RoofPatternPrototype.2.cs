@@ -89,7 +89,7 @@ namespace SolneNia.ViewModels.BuildBuy
 
 
             // Clone the material and other values
-            var matd = game_files.Find(value.Material.Key).Data<MaterialDefinition>();
+            var matd = game_files.Find(value.Material.Key).Data<MaterialDefinition>().Copy();
 
             // The second argument, !isReplace, controls whether ids are renumbered; a replacement
             // keeps the original ids so it overrides the game copy.

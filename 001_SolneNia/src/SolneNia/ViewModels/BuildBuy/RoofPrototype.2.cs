@@ -44,7 +44,7 @@ namespace SolneNia.ViewModels.BuildBuy
             item.Common.ThumbnailHash = 0;
             item.PrototypeId = roof.PrototypeId;
 
-            var matd = game_files.Find(item.Material.Key).Data<MaterialDefinition>();
+            var matd = game_files.Find(item.Material.Key).Data<MaterialDefinition>().Copy();
             CloneEngine.CloneMaterial(game_files, package, hash_salt, matd, renumber, true);
 
             // The pattern must point at the cloned material before the pattern itself is cloned.

@@ -23,7 +23,7 @@ namespace SolneNia.ViewModels.BuildBuy {
             pattern.Common.ThumbnailHash = 0;
             pattern.PrototypeId = roof.PrototypeId;
 
-            var matdef = game_files.Find(pattern.Material.Key).Data<MaterialDefinition>();
+            var matdef = game_files.Find(pattern.Material.Key).Data<MaterialDefinition>().Copy();
             // The material is cloned and its new key written into the pattern before the pattern
             // itself is cloned, so the stored pattern refers to the cloned material.
             CloneEngine.CloneMaterial(game_files, package, hash_salt, matdef, renumber, true);
