@@ -46,8 +46,8 @@ namespace SolneNia.ViewModels
         {
             get
             {
-                // The states are built once and cached; a later change to ModelLOD raises States
-                // but does not clear this cache.
+                // The states are built once and cached; a later change to ModelLOD clears this
+                // cache.
                 if (states == null)
                 {
                     var allStates = Meshes.OfType<ObjectMeshItem>()
@@ -221,6 +221,9 @@ namespace SolneNia.ViewModels
                 }
 
                 onb = value;
+                meshes = null;
+                states = null;
+                _selectedState = null;
                 IsChanged = true;
                 OnPropertyChanged(nameof(Meshes));
                 OnPropertyChanged(nameof(States));
@@ -480,9 +483,11 @@ namespace SolneNia.ViewModels
 
                     Window.BeginInvoke(() =>
                     {
-                        // Clearing the cache makes the next read of Meshes build new mesh items
-                        // from the imported meshes.
+                        // Clearing the caches makes the next reads of Meshes and States build new
+                        // items from the imported meshes.
                         this.meshes = null;
+                        this.states = null;
+                        this._selectedState = null;
                         foreach (var swatch in BuyBuildRoot.Swatches)
                             swatch.ReloadTextures();
                         this.OnPropertyChanged(nameof(Meshes));
