@@ -108,7 +108,7 @@ namespace SolneNia.ViewModels.CAS
 			
 			// The texture is copied into the local package first. It gets a new id unless the root
 			// is an override.
-			SelectedTexture.MakeLocal(!CASRoot.IsOverride);
+			(p ?? SelectedTexture).MakeLocal(!CASRoot.IsOverride);
 
 			try
 			{
