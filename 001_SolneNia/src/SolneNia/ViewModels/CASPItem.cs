@@ -37,7 +37,7 @@ namespace SolneNia.ViewModels {
             HasMesh = casp.HasLods;
             // Forms a two-level sort key, so primary 4 and secondary 7 give 47. A secondary value
             // of 10 or more runs into the next primary step.
-            SortIndex = SortIndex * 10 + casp.SecondaryDisplayIndex;
+            SortIndex = (int)casp.DisplayIndex * 10 + casp.SecondaryDisplayIndex;
             Instance = (ulong)casp.Instance;
             PrototypeId = Convert.ToUInt64(casp.PrototypeId, 16);
             package_name = casp.PackageName;
