@@ -51,7 +51,7 @@ namespace SolneNia.ViewModels.Generic
                 if (swatches == null)
                 {
                     // Built on first read from InitSwatches. The sort and select handler is
-                    // attached only to this instance.
+                    // attached here and to any list given to the setter.
                     swatches = new ObservableCollection<Sims4SwatchContent>(InitSwatches());
                     swatches.CollectionChanged += OnSwatchesCollectionChanged;
                 }
@@ -62,7 +62,9 @@ namespace SolneNia.ViewModels.Generic
                 // Raises every member derived from the list, including the explicit
                 // ISwatchCollection names, so bindings made through the interface update too.
                 if (Equals(swatches, value)) return;
+                if (swatches != null) swatches.CollectionChanged -= OnSwatchesCollectionChanged;
                 swatches = value;
+                if (swatches != null) swatches.CollectionChanged += OnSwatchesCollectionChanged;
                 IsChanged = true;
                 OnPropertyChanged(nameof(IsStandalone));
                 OnPropertyChanged(nameof(IsExtraSwatchPack));
