@@ -121,6 +121,9 @@ namespace SolneNia.ViewModels.Generic
                     var msts = new List<MaterialSet>();
 
 
+                    if (Lod == null)
+                        continue;
+
                     foreach (var mesh in Lod.Meshes)
                     {
                         var mat = mesh.Material.Resource;
@@ -151,6 +154,9 @@ namespace SolneNia.ViewModels.Generic
                 foreach (var item in mdl.Lods)
                 {
                     var Lod = item.Model.Resource as ModelLOD ?? GlobalSource.Find(item.Model.Resource.Key)?.Data<ModelLOD>();
+
+                    if (Lod == null)
+                        continue;
 
                     foreach (var mesh in Lod.Meshes.Where(x => x.Material.Resource is MaterialDefinition || x.Material.Resource is MaterialSet))
                     {
