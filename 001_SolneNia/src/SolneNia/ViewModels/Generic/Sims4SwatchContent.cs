@@ -227,7 +227,15 @@ namespace SolneNia.ViewModels.Generic
 
         public virtual void ReloadTextures()
         {
+            if (textures != null)
+            {
+                foreach (var texture in textures)
+                {
+                    texture.Dispose();
+                }
+            }
             textures = null;
+            _selectedTexture = null;
         }
 
         /// <summary>
@@ -342,17 +350,16 @@ namespace SolneNia.ViewModels.Generic
         }
 
         /// <summary>
-        /// These members read swatch_thumbnail_colors directly, not SwatchThumbnailColors, so that
-        /// model must already exist, for example after reading SwatchThumbnails. ChangeSource goes
-        /// through the property and creates it.
+        /// These members read through SwatchThumbnailColors, which creates that model on first
+        /// use.
         /// </summary>
         public Color ColorA
         {
-            get => ((ISwatchEditor)swatch_thumbnail_colors).ColorA;
+            get => ((ISwatchEditor)SwatchThumbnailColors).ColorA;
             set
             {
                 if (ColorA == value) return;
-                ((ISwatchEditor)swatch_thumbnail_colors).ColorA = value;
+                ((ISwatchEditor)SwatchThumbnailColors).ColorA = value;
                 IsChanged = true;
                 OnPropertyChanged("ColorA");
             }
@@ -360,11 +367,11 @@ namespace SolneNia.ViewModels.Generic
 
         public Color ColorB
         {
-            get => ((ISwatchEditor)swatch_thumbnail_colors).ColorB;
+            get => ((ISwatchEditor)SwatchThumbnailColors).ColorB;
             set
             {
                 if (ColorB == value) return;
-                ((ISwatchEditor)swatch_thumbnail_colors).ColorB = value;
+                ((ISwatchEditor)SwatchThumbnailColors).ColorB = value;
                 IsChanged = true;
                 OnPropertyChanged("ColorB");
             }
@@ -372,27 +379,27 @@ namespace SolneNia.ViewModels.Generic
 
         public Color ColorC
         {
-            get => ((ISwatchEditor)swatch_thumbnail_colors).ColorC;
+            get => ((ISwatchEditor)SwatchThumbnailColors).ColorC;
             set
             {
                 if (ColorC == value) return;
-                ((ISwatchEditor)swatch_thumbnail_colors).ColorC = value;
+                ((ISwatchEditor)SwatchThumbnailColors).ColorC = value;
                 IsChanged = true;
                 OnPropertyChanged("ColorC");
             }
         }
 
-        public bool HasColorA => ((ISwatchEditor)swatch_thumbnail_colors).HasColorA;
+        public bool HasColorA => ((ISwatchEditor)SwatchThumbnailColors).HasColorA;
 
-        public bool HasColorB => ((ISwatchEditor)swatch_thumbnail_colors).HasColorB;
+        public bool HasColorB => ((ISwatchEditor)SwatchThumbnailColors).HasColorB;
 
-        public bool HasColorC => ((ISwatchEditor)swatch_thumbnail_colors).HasColorC;
+        public bool HasColorC => ((ISwatchEditor)SwatchThumbnailColors).HasColorC;
 
-        public ICommand ClearColorA => ((ISwatchEditor)swatch_thumbnail_colors).ClearColorA;
+        public ICommand ClearColorA => ((ISwatchEditor)SwatchThumbnailColors).ClearColorA;
 
-        public ICommand ClearColorB => ((ISwatchEditor)swatch_thumbnail_colors).ClearColorB;
+        public ICommand ClearColorB => ((ISwatchEditor)SwatchThumbnailColors).ClearColorB;
 
-        public ICommand ClearColorC => ((ISwatchEditor)swatch_thumbnail_colors).ClearColorC;
+        public ICommand ClearColorC => ((ISwatchEditor)SwatchThumbnailColors).ClearColorC;
 
         public INotifyPropertyChanged ChangeSource => ((ISwatchEditor)SwatchThumbnailColors).ChangeSource;
 
