@@ -60,7 +60,7 @@ namespace SolneNia.ViewModels.Generic
         /// </summary>
         public override string Name => Prefix + Localization.Get($"material_{TextureType.ToString().ToLower().Replace("map", "")}");
 
-        public override bool IsLocal => LocalPackage.FindKey(shader_data.Texture.Key) != null;
+        public override bool IsLocal => LocalPackage?.FindKey(shader_data.Texture.Key) != null;
 
         public override IResourceKey Key => shader_data.Texture.Key;
 
