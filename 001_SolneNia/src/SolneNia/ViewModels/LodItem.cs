@@ -101,6 +101,7 @@ namespace SolneNia.ViewModels
 
         protected LodItem(T parent) : base(parent)
         {
+            this.parent = parent;
         }
     }
 }
