@@ -61,7 +61,7 @@ namespace SolneNia.ViewModels.MyCC
                 foreach (ICCTreeNode node in Children)
                 {
                     yield return node;
-                    foreach (ICCTreeNode descendantNode in node.Children)
+                    foreach (ICCTreeNode descendantNode in node.Descendants)
                         yield return descendantNode;
                 }
             }
