@@ -38,17 +38,17 @@ namespace SolneNia.ViewModels.MyCC
         public void Remove(ICCTreeNode child) => children.Remove(child);
 
         /// <summary>
-        /// Walks only children and grandchildren. Each node's Children is itself filtered by its
-        /// own descendants, though, so a match deeper down still keeps every ancestor visible.
+        /// Walks every unfiltered child and its descendants at any depth, so a match deeper down
+        /// keeps every ancestor visible.
         /// </summary>
         public IEnumerable<ICCTreeNode> Descendants
         {
             get
             {
-                foreach (ICCTreeNode node in Children)
+                foreach (ICCTreeNode node in children)
                 {
                     yield return node;
-                    foreach (ICCTreeNode descendantNode in node.Children)
+                    foreach (ICCTreeNode descendantNode in node.Descendants)
                         yield return descendantNode;
                 }
             }

@@ -56,7 +56,8 @@ namespace SolneNia.ViewModels.MyCC
         }
 
         /// <summary>
-        /// Two levels only, relying on the filtered Children of each node for deeper matches.
+        /// Walks every child the filter shows and its descendants at any depth, so a match deeper
+        /// down keeps every ancestor visible.
         /// </summary>
         public IEnumerable<ICCTreeNode> Descendants
         {
@@ -65,7 +66,7 @@ namespace SolneNia.ViewModels.MyCC
                 foreach (ICCTreeNode node in Children)
                 {
                     yield return node;
-                    foreach (ICCTreeNode descendantNode in node.Children)
+                    foreach (ICCTreeNode descendantNode in node.Descendants)
                         yield return descendantNode;
                 }
             }
