@@ -209,6 +209,9 @@ namespace SolneNia.ViewModels
                 // pointed at the same resource so both stay in step.
                 model_lod = mlod;
                 lod_entry.Model.Resource = mlod;
+                meshes = null;
+                states = null;
+                _selectedState = null;
             }
         }
 
@@ -274,6 +277,11 @@ namespace SolneNia.ViewModels
                     foreach (var meshItem in meshesInGroup)
                     {
                         meshItem.Mesh.GeometryStates.Clear();
+                    }
+                    foreach (var lodItem in ObjectRoot.Lods.OfType<ObjectLodItem>())
+                    {
+                        lodItem.states = null;
+                        lodItem._selectedState = null;
                     }
                     return true;
                 }
@@ -488,6 +496,8 @@ namespace SolneNia.ViewModels
                     Window.BeginInvoke(new Action(() =>
                     {
                         this.meshes = null;
+                        this.states = null;
+                        this._selectedState = null;
                         foreach (var swatch in ObjectRoot.Swatches)
                             swatch.ReloadTextures();
                         OnPropertyChanged("Meshes");
