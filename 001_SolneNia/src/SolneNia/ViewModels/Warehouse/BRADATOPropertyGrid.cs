@@ -55,7 +55,7 @@ namespace SolneNia.ViewModels.Warehouse {
                     var item_types = new List<Type>();
                     var item_type = gargs.First();
                     // Lists of value types or strings keep the default editor.
-                    if (!item_type.IsClass || item_type == typeof(string)) return;
+                    if ((!item_type.IsClass && !item_type.IsInterface) || item_type == typeof(string)) return;
                     if (item_type.IsAbstract || item_type.IsInterface) {
                         // For abstract or interface item types, all concrete implementations in
                         // the same assembly are offered, unless ExternalResource fits, in which
