@@ -286,7 +286,7 @@ namespace SolneNia.ViewModels.Warehouse {
                     }
                 }
                 LoadingScreen.Show(LocExtension.GetLocalizedValue<string>("generic_loading", App.BRADATOMainWindow, null, null), () => { 
-                    foreach (WarehouseResourceViewModelBase r in SelectedResources) {
+                    foreach (WarehouseResourceViewModelBase r in SelectedResources ?? Enumerable.Empty<WarehouseResourceViewModelBase>()) {
                         // Each add is queued on the UI dispatcher at background priority, because
                         // the package belongs to the window's thread, while this loop runs inside
                         // the loading screen's action.
