@@ -13,7 +13,7 @@ namespace SolneNia.ViewModels.Warehouse
     public class ResourcePorter : IResourcePorter
     {
         /// <summary>
-        /// Asks for a save path, then exports. With more than one resource selected it writes
+        /// Asks for a save path, then exports. In batch mode with more than one resource selected it writes
         /// either a .package or loose files. Otherwise only selected_resource is exported, so it
         /// must be non-null.
         /// </summary>
@@ -79,7 +79,7 @@ namespace SolneNia.ViewModels.Warehouse
             var result = window.GetSaveFilepath(opt);
             if (result.Result)
             {
-                if (multi)
+                if (batch & multi)
                 {
                     if (Path.GetExtension(result.FileName).ToLower().Trim() == ".package")
                     {
