@@ -269,15 +269,15 @@ INNER JOIN Game AS g ON g.Id = p.GameId ";
                         case ProductType.DLC:
                             // Takes the last folder name of the game path, for example "EP01" from
                             // "C:\Game\EP01".
-                            string edt = g.Path.Split('\\').Last();
+                            string dlcPath = g.Path.TrimEnd('\\');
+                            string edt = dlcPath.Split('\\').Last();
 
                             switch(p.Priority)
                             {
                                 case 0: return Path.Combine(Path.Combine(g.Path, relType), p.Filename) + ".package";
                                 // For priority 1 the edition folder is swapped for
-                                // Delta\<edition>. Replace removes every occurrence of that name
-                                // from the path, not just the last folder.
-                                case 1: return Path.Combine(Path.Combine(g.Path.Replace(edt, ""), "Delta", edt), p.Filename) + ".package";
+                                // Delta\<edition>. Only the last folder is removed from the path.
+                                case 1: return Path.Combine(Path.Combine(dlcPath.Substring(0, dlcPath.Length - edt.Length), "Delta", edt), p.Filename) + ".package";
                             }
                             // For a DLC priority other than 0 or 1, the code falls out of the
                             // switch to the default path.

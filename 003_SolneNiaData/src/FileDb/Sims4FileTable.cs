@@ -346,8 +346,9 @@ namespace SolneNia.Data.FileDb
             // "C:\Game\Delta\EP01". The version.ini under the Delta folder is preferred when it
             // exists.
             string
-                deltaFolder = install.Split('\\').Last(),
-                baseGameFolder = Path.Combine(install.Replace(deltaFolder, ""), "Delta", deltaFolder),
+                installPath = install.TrimEnd('\\'),
+                deltaFolder = installPath.Split('\\').Last(),
+                baseGameFolder = Path.Combine(installPath.Substring(0, installPath.Length - deltaFolder.Length), "Delta", deltaFolder),
                 current_version_dir = Path.Combine(install, "version.ini"),
                 current_version_dir_alt = Path.Combine(baseGameFolder, "version.ini");
 
