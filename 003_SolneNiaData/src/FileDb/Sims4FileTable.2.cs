@@ -13,9 +13,18 @@ namespace SolneNia.Data.FileDb
 
     public class FiletableStateEventArgs : EventArgs
     {
+        public FiletableStateEventArgs()
+        {
+        }
+
+        public FiletableStateEventArgs(FiletableState filetableState)
+        {
+            FiletableState = filetableState;
+        }
+
         /// <summary>
-        /// This property has no public setter and no constructor sets it, so it always reads as
-        /// Ready.
+        /// This property has no public setter; it is set through the constructor and reads as
+        /// Ready when none is given.
         /// </summary>
         public FiletableState FiletableState { get; private set; }
     }
