@@ -778,7 +778,11 @@ namespace SolneNia.Data.FileDb
             {
                 list.AddRange(connection.Table<TMetadata>());
                 //Did the metadata format change? Then rebuild it.
-                if (list.Any(x => x.MetadataVersion != x.CurrentMetadataVersion())) list.Clear();
+                if (list.Any(x => x.MetadataVersion != x.CurrentMetadataVersion()))
+                {
+                    connection.DeleteAll<TMetadata>();
+                    list.Clear();
+                }
                 // Only game content is cached in the database. The mod items added below are
                 // rebuilt on every call and are never inserted.
                 if (!list.Any())
