@@ -56,9 +56,7 @@ namespace SolneNia.Data.FileDb
         public int CurrentIndex
         {
             get { return this.mCurrentIndex; }
-            // Raises "CurrentItem" instead of "CurrentIndex", so a binding to CurrentIndex is not
-            // notified by this setter.
-            set { this.mCurrentIndex = value; OnPropertyChanged("CurrentItem"); }
+            set { this.mCurrentIndex = value; OnPropertyChanged("CurrentIndex"); }
         }
 
         public string CurrentImage
