@@ -15,7 +15,7 @@ namespace SolneNia.Data.IO.Animation
             // The base name is every underscore-separated part but the last, with a leading
             // underscore. For "a_ctnm_3" this gives "_a_ctnm_".
             var parts = slot.Name.Split('_');
-            base_name = "_" + String.Join("_", parts.Take(parts.Length - 1));
+            base_name = "_" + String.Join("_", parts.Take(parts.Length - 1)) + "_";
         }
         const string _ctnm_ = "_ctnm_";
         /// <summary>
@@ -44,8 +44,10 @@ namespace SolneNia.Data.IO.Animation
                     var parts = slot.Name.Split('_');
                     foreach (var part in parts)
                     {
-                        if (int.TryParse(part, out num))
+                        int parsed;
+                        if (int.TryParse(part, out parsed))
                         {
+                            num = parsed;
                             break;
                         }
                     }
