@@ -42,8 +42,10 @@ namespace SolneNia.Data.IO.Animation
                     {
                         // First numeric part wins; "b__subroot__3" splits into empty parts, "b",
                         // "subroot", "3" and yields 3.
-                        if (int.TryParse(num, out ret))
+                        int parsed;
+                        if (int.TryParse(num, out parsed))
                         {
+                            ret = parsed;
                             break;
                         }
                     }

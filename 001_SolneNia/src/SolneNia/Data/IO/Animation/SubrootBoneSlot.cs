@@ -21,10 +21,10 @@ public class SubrootBoneSlot
             foreach (var part in Slot.Name.Split('_'))
             {
                 // The first underscore-separated part that parses as an int wins, so
-                // "b__subroot__3" gives 3. A failed TryParse resets number to 0, so a name with no
-                // numeric part yields 0, not -1.
-                if (int.TryParse(part, out number))
+                // "b__subroot__3" gives 3. A name with no numeric part yields -1.
+                if (int.TryParse(part, out var parsed))
                 {
+                    number = parsed;
                     break;
                 }
             }
