@@ -77,9 +77,12 @@ namespace SolneNia.Data.IO.Animation
             set
             {
                 var name = slot.Name;
-                // Replaces the "_size_number" text in the original name. It only works when that
-                // text matches the name's own casing, so the result is read back and checked.
-                this.slot.Name = slot.Name.Replace($"_{Size}_{NumberString}", $"_{Size}_{value}");
+                // Replaces the "_size_number" text in the original name. That text is found without
+                // regard to casing, and the result is read back and checked.
+                var find = $"_{Size}_{NumberString}";
+                var at = name.IndexOf(find, StringComparison.OrdinalIgnoreCase);
+                var keep = $"_{Size}_".Length;
+                this.slot.Name = at < 0 ? name : name.Substring(0, at + keep) + value + name.Substring(at + find.Length);
                 if (Number != value)
                 {
                     throw new Exception($"Failed to change slot {name} to number {value}.  Instead changed to {Number}");
