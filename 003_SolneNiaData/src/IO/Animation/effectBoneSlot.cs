@@ -37,8 +37,10 @@ namespace SolneNia.Data.IO.Animation
                     var parts = slot.Name.Split('_');
                     foreach (var part in parts)
                     {
-                        if (int.TryParse(part, out num))
+                        int n;
+                        if (int.TryParse(part, out n))
                         {
+                            num = n;
                             break;
                         }
                     }
