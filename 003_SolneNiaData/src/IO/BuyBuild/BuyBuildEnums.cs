@@ -28,7 +28,7 @@ namespace SolneNia.Data.IO.BuyBuild {
             Storage = 512,// Fun_0x100 = 512,Dressers, Refrigerators, night stand, bookcases
             Comfort = 2048,// Fun_0x400 = 2048 beds, couches, recliners, massage chairs
             Surfaces = 4096,// Fun_0x800 = 4096 Tables, counters, chest
-            Vehicle = 4096,
+            Vehicle = 8192,
             Rugs = 16384,
             /// <summary>
             /// This is the top bit, 0x80000000. It only fits because the enum is based on uint
@@ -121,8 +121,8 @@ namespace SolneNia.Data.IO.BuyBuild {
 
         public bool Vehicle
         {
-            get { return _flag.HasFlag(FlagValue.Surfaces); }
-            set { _flag = (FlagValue) _flag.FlagSet(FlagValue.Surfaces, value); }
+            get { return _flag.HasFlag(FlagValue.Vehicle); }
+            set { _flag = (FlagValue) _flag.FlagSet(FlagValue.Vehicle, value); }
         }
         public bool Electronics
         {

@@ -40,7 +40,7 @@ namespace SolneNia.Data.IO.BuyBuild
         public bool Plumbing { get => _flag.HasFlag(FlagValue.Plumbing); set => _flag = _flag.FlagSet(FlagValue.Plumbing, value); }
         public bool Lights { get => _flag.HasFlag(FlagValue.Lights); set => _flag = _flag.FlagSet(FlagValue.Lights, value); }
         public bool Entertainment { get => _flag.HasFlag(FlagValue.Entertainment); set => _flag = _flag.FlagSet(FlagValue.Entertainment, value); }
-        public bool Vehicle { get => _flag.HasFlag(FlagValue.Surfaces); set => _flag = _flag.FlagSet(FlagValue.Surfaces, value); }
+        public bool Vehicle { get => _flag.HasFlag(FlagValue.Vehicle); set => _flag = _flag.FlagSet(FlagValue.Vehicle, value); }
         public bool Electronics { get => _flag.HasFlag(FlagValue.Electronics); set => _flag = _flag.FlagSet(FlagValue.Electronics, value); }
         public bool Appliances { get => _flag.HasFlag(FlagValue.Appliances); set => _flag = _flag.FlagSet(FlagValue.Appliances, value); }
         public override string ToString() => GetType().Name;
@@ -62,7 +62,7 @@ namespace SolneNia.Data.IO.BuyBuild
             Storage = 512,
             Comfort = 2048,
             Surfaces = 4096,
-            Vehicle = 4096,
+            Vehicle = 8192,
             Rugs = 16384,
             Build = 2147483648
         }
