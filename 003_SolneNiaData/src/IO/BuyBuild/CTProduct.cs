@@ -40,12 +40,13 @@ namespace SolneNia.Data.IO.BuyBuild
 
 		/// <summary>
 		/// Defaults to the version-10 layout, with 9 zeroed reserved bytes, so a new product writes
-		/// the newer branch. ObjectTooltipTags stays null until Read runs, and Write needs it set.
+		/// the newer branch. ObjectTooltipTags starts as an empty list.
 		/// </summary>
 		public CTProduct()
 		{
 			styles = new List<PackedResource>();
 			tags = new List<TagEntry>();
+			object_tooltip_tags = new List<ObjectTooltipTagItem>();
 			this.version = 10;
 			this.pack_flags = new PackFlags(0x80);
 			this.pack_reserved = new byte[9];
