@@ -337,17 +337,22 @@ namespace SolneNia.Data.IO.BuyBuild
                         newpoly.Bounds.Max = new Vector3D(newpoly.Bounds.Max.X, maxh != null ? maxh.Height : newpoly.Bounds.Max.Y, newpoly.Bounds.Max.Z);
                         RoutingPolygons.Add(newpoly);
                     }
-                    // The standalone range is the widest override range, then the overrides are
-                    // cleared because the standalone layout does not store them. Example: max
-                    // overrides 1.2 and 2.0 give MaxHeight 2.0.
+                    // The standalone range is the widest override range, also taking in the
+                    // template's range while some object polygon keeps the template's height,
+                    // then the overrides are cleared because the standalone layout does not store
+                    // them. Example: max overrides 1.2 and 2.0 give MaxHeight 2.0.
+                    MaxHeight = template.MaxHeight;
+                    MinHeight = template.MinHeight;
                     if (MaxHeightOverride.Any())
                     {
-                        MaxHeight = MaxHeightOverride.Select(x => x.Height).Max();
+                        var keepsMax = template.ObjectPolygons.Any(p => MaxHeightOverride.All(x => x.NameHash != p.NameHash));
+                        MaxHeight = Math.Max(keepsMax ? MaxHeight : float.MinValue, MaxHeightOverride.Select(x => x.Height).Max());
                         MaxHeightOverride.Clear();
                     }
                     if (MinHeightOverride.Any())
                     {
-                        MinHeight = MinHeightOverride.Select(x => x.Height).Min();
+                        var keepsMin = template.ObjectPolygons.Any(p => MinHeightOverride.All(x => x.NameHash != p.NameHash));
+                        MinHeight = Math.Min(keepsMin ? MinHeight : float.MaxValue, MinHeightOverride.Select(x => x.Height).Min());
                         MinHeightOverride.Clear();
                     }
                 }
