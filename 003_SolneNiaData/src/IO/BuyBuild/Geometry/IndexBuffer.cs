@@ -22,6 +22,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         public IndexBuffer(IResourceKey key) : base(key)
         {
             buffer = new List<int>();
+            flags = new IndexBufferFlags(0);
         }
 
         public IndexBuffer() : this(new ResourceKey(Type))
@@ -90,8 +91,8 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                     ref_index = I;
                 }
 
-                // Without Index32 each value is cut to 16 bits, so indices or deltas outside that
-                // range do not round-trip.
+                // Without Index32 each value is cut to 16 bits, so indices above 65535 do not
+                // round-trip.
                 if (flags.Index32)
                     wrapper.Write(index);
                 else
@@ -121,11 +122,13 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             while (stream.Position < end) {
                 int index = 0;
                 if (flags.Index32) index = wrapper.ReadInt32();
-                else index = wrapper.ReadInt16();
+                else index = (ushort) wrapper.ReadInt16();
 
-                // Undoes the differencing by keeping a running sum of the stored deltas.
+                // Undoes the differencing by keeping a running sum of the stored deltas; in
+                // 16-bit mode the sum wraps at 16 bits, as the deltas were cut on writing.
                 if (flags.DifferencedIndices) {
                     index += ref_index;
+                    if (!flags.Index32) index = (ushort) index;
                     ref_index = index;
                 }
 

@@ -86,6 +86,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         public IndexBuffer(IResourceKey key) : base(key)
         {
             Buffer = new List<int>();
+            Flags = new IndexBufferFlags(0);
         }
 
         public IndexBuffer() : this(new ResourceKey(Type)) { }
