@@ -376,6 +376,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             mirror_plane_offset = reader.ReadFloat();
             unknown = reader.ReadUInt32();
 
+            this.extra_bounds.Clear();
             // From version 0x206 on, any bytes left before metaEnd are bounding boxes of six
             // floats (24 bytes) each, one per bone. For example, 3 bones leave 72 bytes.
             if (model_lod.Version >= 0x206 && stream.Position < metaEnd)
@@ -388,8 +389,8 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                 {
                     BoundingBox extraBound = new BoundingBox();
                     extraBound.Read(stream);
-                    // Boxes are added to the existing list and it is not cleared first, so a
-                    // second Read on the same object adds to it.
+                    // The list is cleared before reading, so a second Read on the same object
+                    // does not add to it.
                     this.extra_bounds.Add(extraBound);
                 }
             }
@@ -479,7 +480,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                 {
                     // The cast assumes every set entry resolves to a MaterialDefinition.
                     material = materialSet.Entries.Select(x => x.Material.Resource).Cast<MaterialDefinition>().FirstOrDefault();
-                    if (material != null)
+                    if (material != null && material.Material.UVScales != null)
                     {
                         return material.Material.UVScales.FloatValue;
                     }
@@ -534,7 +535,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
 
             ModelVertexFormat src_vf = (ModelVertexFormat)src_mesh.VertexFormat.Resource;
             VertexBuffer src_vb = (VertexBuffer)src_mesh.VertexBuffer.Resource;
-            VertexBuffer dest_vb = (VertexBuffer)src_mesh.VertexBuffer.Resource;
+            VertexBuffer dest_vb = (VertexBuffer)dest_mesh.VertexBuffer.Resource;
             IndexBuffer src_ib = (IndexBuffer)src_mesh.IndexBuffer.Resource;
             IndexBuffer dest_ib = (IndexBuffer)src_mesh.IndexBuffer.Resource;
 

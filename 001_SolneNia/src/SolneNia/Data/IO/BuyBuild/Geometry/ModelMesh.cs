@@ -511,6 +511,8 @@ public class ModelMesh : LinkedResourcePart, IMesh
             }
         }
 
+        // The list is cleared first so reading into an existing mesh does not append to old boxes.
+        ExtraBounds.Clear();
         // Exactly one extra box is read per bone, and only when the flag is set and bones exist.
         if (version >= 0x206 && Flags.ExtraBoundingBox && Bones.Count > 0)
         {
