@@ -42,12 +42,13 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         }
 
         /// <summary>
-        /// Equality compares only the XOR hash of the four fields. Different declarations whose
-        /// hashes collide therefore compare as equal.
+        /// Equality compares each of the four fields with the matching field of the other
+        /// declaration.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return obj == null ? false : obj.GetHashCode().Equals(GetHashCode());
+            ModelVertexDeclaration other = obj as ModelVertexDeclaration;
+            return other != null && other.Offset == this.Offset && other.UsageIndex == this.UsageIndex && other.Format == this.Format && other.Usage == this.Usage;
         }
 
         public override int GetHashCode()
