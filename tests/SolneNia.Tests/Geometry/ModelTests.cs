@@ -76,5 +76,32 @@ namespace SolneNia.Tests.Geometry
             back.Read(ms);
             Assert.Equal(new[] { 0, 40000, 65535, 2 }, back.Buffer);
         }
+
+        [Fact]
+        public void KeepsEachMeshsVerticesWhenTwoBuffersHoldTheSameBytesReordered()
+        {
+            var lod = NewLod();
+            var first = lod.Meshes[0];
+            var vertices = new VertexBuffer { BufferData = new VertexBuffer.Buffer() };
+            var w = new BinaryStreamWrapper(new MemoryStream());
+            for (int i = 3; i >= 0; i--) { w.Write((float)i); w.Write(0f); w.Write(0f); }
+            vertices.BufferData.RawData = ((MemoryStream)w.BaseStream).ToArray();
+            lod.Meshes.Add(new ModelMesh(0x205)
+            {
+                Material = first.Material,
+                VertexFormat = first.VertexFormat,
+                VertexBuffer = Link(vertices),
+                IndexBuffer = first.IndexBuffer,
+                SkinController = null,
+                PrimitiveType = ModelPrimitiveType.TriangleList,
+                VertexCount = 4,
+                PrimitiveCount = 2,
+            });
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "m.package"), lod);
+
+            var back = new SolneNia.Data.IO.Package.DBPFPackage(file).FetchResource<ModelLOD>(new ResourceKey(ModelLOD.Type, 0, 0x42));
+            Assert.Equal(new[] { 0f, 1f, 2f, 3f }, ((VertexBuffer)back.Meshes[0].VertexBuffer.Resource).ReadVertices(back.Meshes[0], null).Select(v => v.Position[0]));
+            Assert.Equal(new[] { 3f, 2f, 1f, 0f }, ((VertexBuffer)back.Meshes[1].VertexBuffer.Resource).ReadVertices(back.Meshes[1], null).Select(v => v.Position[0]));
+        }
     }
 }

@@ -124,7 +124,7 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
 
         public void Clear()
         {
-            buffer.Stream = new MemoryStream();
+            buffer.Clear();
         }
 
         [JsonIgnore]
@@ -160,13 +160,13 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         {
             var other = obj as VertexBuffer;
             if (other == null) return false;
-            return obj.GetHashCode().Equals(GetHashCode());
+            return Equals(other);
         }
 
         public bool Equals(VertexBuffer other)
         {
             if (other == null) return false;
-            return other.GetHashCode() == GetHashCode();
+            return other.GetHashCode() == GetHashCode() && buffer.Equals(other.buffer);
         }
         #endregion
 
@@ -399,11 +399,11 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             public override bool Equals(object obj)
             {
                 var other = obj as Buffer;
-                return other != null && other.GetHashCode() == GetHashCode();
+                return other != null && Equals(other);
             }
             public bool Equals(Buffer other)
             {
-                return other.GetHashCode() == GetHashCode();
+                return other.stream.ToArray().SequenceEqual(stream.ToArray());
             }
 
             public override int GetHashCode()
