@@ -78,7 +78,31 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         public bool Equals(VertexSwizzleInfo other)
         {
             if (other == null) return false;
-            return other.GetHashCode() == GetHashCode();
+            if (other.GetHashCode() != GetHashCode()) return false;
+            if (!Equals(Key, other.Key) || other.segments.Count != segments.Count) return false;
+            for (int i = 0; i < segments.Count; i++)
+            {
+                var a = segments[i];
+                var b = other.segments[i];
+                if (!Equals(a.ByteOffset, b.ByteOffset) ||
+                    !Equals(a.VertexSize, b.VertexSize) ||
+                    !Equals(a.VertexCount, b.VertexCount)) return false;
+                List<object> ca = CommandList(a);
+                List<object> cb = CommandList(b);
+                if (ca.Count != cb.Count) return false;
+                for (int j = 0; j < ca.Count; j++)
+                {
+                    if (!Equals(ca[j], cb[j])) return false;
+                }
+            }
+            return true;
+        }
+
+        private static List<object> CommandList(VertexSwizzleSegment s)
+        {
+            var list = new List<object>();
+            foreach (var c in s.Commands) list.Add(c);
+            return list;
         }
     }
 }
