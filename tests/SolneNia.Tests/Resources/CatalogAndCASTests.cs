@@ -50,6 +50,15 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(Bytes(def), Bytes(back));
         }
 
+        [Fact]
+        public void ObjectDefinitionTakesANewByteProperty()
+        {
+            var def = new ObjectDefinitionResource(new ResourceKey(ObjectDefinitionResource.Type, 0, 0x52)) { Version = 2 };
+            def.U1 = 7;
+
+            Assert.Equal((byte?)7, RoundTrip(def).U1);
+        }
+
         static CTProduct ReadProduct(CTProduct product)
         {
             using var ms = new MemoryStream();

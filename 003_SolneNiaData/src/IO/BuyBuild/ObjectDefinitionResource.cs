@@ -63,7 +63,7 @@ namespace SolneNia.Data.IO.BuyBuild
 
 				// Only tuning names containing a colon update TuningId. The id is the 64-bit hash
 				// with the top bit forced on. Other names leave any existing TuningId as it was.
-				if (value.Contains(":"))
+				if (value != null && value.Contains(":"))
 				{
 					TuningId = FNV.Hash64(value) | 0x8000000000000000;
 				}
@@ -347,13 +347,13 @@ namespace SolneNia.Data.IO.BuyBuild
 			}
 
 			/// <summary>
-			/// Unlike the other scalar setters, this writes into the existing Data buffer rather
-			/// than replacing it.
+			/// Unlike the other scalar setters, this writes into the existing Data buffer, if any,
+			/// rather than replacing it.
 			/// </summary>
 			public byte uint8
 			{
 				get { return Data[0]; }
-				set { Data[0] = value; }
+				set { if (Data == null) Data = new byte[1]; Data[0] = value; }
 			}
 
 			public uint uint32
