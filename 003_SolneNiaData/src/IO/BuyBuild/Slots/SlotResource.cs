@@ -352,11 +352,9 @@ namespace SolneNia.Data.IO.BuyBuild.Slots
             {
                 if (slots.Any())
                 {
-                    // Only offsets that are not default are written, and the reader assigns them
-                    // to the leading slots in order. An example: with three slots where only the
-                    // second has an offset, the count is 1, and on reading that offset lands on
-                    // the first slot.
-                    var items = slots.Where(x => !x.Offset.IsDefault).ToArray();
+                    // Offsets are written for the leading slots up to the last one that is not
+                    // default, because the reader assigns them to the leading slots in order.
+                    var items = slots.Take(slots.Select((x, i) => x.Offset.IsDefault ? 0 : i + 1).Max()).ToArray();
                     // An empty kind writes no count at all, matching the Any() check when reading.
                     // A non-empty kind writes 0 when every offset is default.
                     s.Write(items.Length);
