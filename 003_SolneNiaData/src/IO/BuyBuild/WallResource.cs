@@ -227,6 +227,7 @@ namespace SolneNia.Data.IO.BuyBuild
                 texture_diffuse = new ExternalResource();
                 _textureNormal = new ExternalResource();
                 _textureSpecular = new ExternalResource();
+                flags = new WallCornerFlags((byte)0);
             }
 
             public WallCornerFlags Flags
