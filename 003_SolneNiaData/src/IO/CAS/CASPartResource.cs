@@ -696,8 +696,7 @@ namespace SolneNia.Data.IO.CAS
 			}
 
 			// The pack block is read into the fixed-size pack_reserved array, one byte per
-			// element. That array is only created by the parameterless constructor, so an instance
-			// built through the key constructor has no array here.
+			// element. That array is created by both constructors.
 			if (version >= 34) // probably part of pack info?
 			{
 				pack_id = reader.ReadInt16();
@@ -725,9 +724,8 @@ namespace SolneNia.Data.IO.CAS
 			}
 
 			// Each swatch list is reordered right after reading; with three colours the second and
-			// third swap places, so stored [A,B,C] becomes [A,C,B]. One, two or four-plus colours
-			// keep their first entry, and only counts of 2 or 3 keep more. Write applies the same
-			// swap to restore file order.
+			// third swap places, so stored [A,B,C] becomes [A,C,B]. Other counts keep file order.
+			// Write applies the same swap to restore file order.
 			UnswizzleSwatchColors();
 
 			buff = rkl.GetResource(reader.ReadByte());
@@ -844,8 +842,7 @@ namespace SolneNia.Data.IO.CAS
 
 		/// <summary>
 		/// Rebuilds SwatchColors in place from a snapshot taken first, so the list can be cleared
-		/// and refilled. With more than three colours only the first survives, and the dropped
-		/// entries are gone before Write runs.
+		/// and refilled. With more than three colours file order is kept.
 		/// </summary>
 		private void UnswizzleSwatchColors()
 		{
@@ -860,6 +857,7 @@ namespace SolneNia.Data.IO.CAS
 				SwatchColors.Add(swatchColors[2]);
 				SwatchColors.Add(swatchColors[1]);
 			}
+			else if (swatchColors.Length > 3) SwatchColors.AddRange(swatchColors.Skip(1));
 		}
 
 		/// <summary>
@@ -882,6 +880,10 @@ namespace SolneNia.Data.IO.CAS
 				{
 					list.Add(SwatchColors[2]);
 					list.Add(SwatchColors[1]);
+				}
+				else if (SwatchColors.Count > 3)
+				{
+					list.AddRange(SwatchColors.Skip(1));
 				}
 			}
 
@@ -1072,6 +1074,10 @@ namespace SolneNia.Data.IO.CAS
 		public CASPartResource(IResourceKey key)
 			: base(key)
 		{
+			part_flags = new CASPartFlags(0x0);
+			part_flags2 = new CASPartFlags2(0x0);
+			pack_flags = new PackFlags(0x80);
+			pack_reserved = new int[9];
 		}
 
 		/// <summary>
