@@ -162,6 +162,7 @@ namespace SolneNia.Data.IO.Core
                             MethodInfo mi_data = typeof(IResourceHandle).GetMethod("Data", Type.EmptyTypes);
                             MethodInfo mi_data_G = mi_data.MakeGenericMethod(t);
                             obj = (PackedResource)mi_data_G.Invoke(source, new object[0]);
+                            block.Resource = obj;
                         }
                     }
                     else
@@ -250,6 +251,7 @@ namespace SolneNia.Data.IO.Core
         public ResourceLink GetBlock(int index, LinkedResource wrapper)
         {
             var block = GetChunk(index);
+            if (block == null) return null;
             // As in the typed overload, the wrapper is attached before reading so that cyclic
             // links resolve to it.
             if (block.Resource == null)
@@ -512,7 +514,7 @@ namespace SolneNia.Data.IO.Core
             {
                 var other = obj as Block;
                 if (other == null) return false;
-                return resource.Equals(other.Resource);
+                return resource != null ? resource.Equals(other.Resource) : ReferenceEquals(this, other);
             }
 
             public override int GetHashCode()
