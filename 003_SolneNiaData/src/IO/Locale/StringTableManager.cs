@@ -149,13 +149,13 @@ namespace SolneNia.Data.IO.Locale
         /// <param name="language"></param>
         public void SetAll(LanguageCode language)
         {
-            // Throws if the language has no table, since the result of FirstOrDefault is used
-            // without a null check.
+            // Does nothing if the language has no table.
             var languageTable = Languages.FirstOrDefault(x => x.LanguageCode == language);
+            if (languageTable == null) return;
 
             foreach (var entry in languageTable.StringTable.Entries)
             {
-                SetString(entry.Key, entry.Value);
+                SetString(entry.Key, entry.Value, SelectedLanguage.LanguageCode);
             }
         }
 

@@ -151,11 +151,14 @@ namespace SolneNia.Data.IO.Locale
 
         /// <summary>
         /// Copies every entry of one language into all tables. The ToArray snapshot is needed
-        /// because SetString writes back into this same table.
+        /// because SetString writes back into this same table. Does nothing if the language has no
+        /// table.
         /// </summary>
         public void SetAll(StringTableLocale language)
         {
-            foreach (var kv in Languages.FirstOrDefault(x => x.LanguageCode == language).StringTable.Entries.ToArray()) //to Array to solve enumeration modified error
+            var languageTable = Languages.FirstOrDefault(x => x.LanguageCode == language);
+            if (languageTable == null) return;
+            foreach (var kv in languageTable.StringTable.Entries.ToArray()) //to Array to solve enumeration modified error
             {
                 SetString(kv.Key, kv.Value);
             }
