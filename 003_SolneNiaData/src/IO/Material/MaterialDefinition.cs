@@ -151,17 +151,15 @@ namespace SolneNia.Data.IO.Material
 
         public override int GetHashCode()
         {
-            // The hash uses Material, so a definition with a null block throws here, and with it
-            // Equals.
-            return material_name.GetHashCode() ^ Key.GetHashCode() ^ Material.GetHashCode();
+            // The hash uses Material; a definition with a null block contributes zero for it.
+            return material_name.GetHashCode() ^ Key.GetHashCode() ^ (Material == null ? 0 : Material.GetHashCode());
         }
 
         public bool Equals(MaterialDefinition other)
         {
             if (other == null) return false;
-            // Equality is decided by equal hash codes alone, so two different definitions whose
-            // hashes collide compare as equal.
-            return other.GetHashCode() == GetHashCode();
+            // Equality compares the name, key and block that the hash code is built from.
+            return other.material_name == material_name && Equals(other.Key, Key) && Equals(other.Material, Material);
         }
     }
 }

@@ -211,11 +211,11 @@ namespace SolneNia.Data.IO.Material
         }
 
         /// <summary>
-        /// Material must be set before hashing; the hash covers name, key and block.
+        /// The hash covers name, key and block; a definition with no block yet adds zero for it.
         /// </summary>
         public override int GetHashCode()
         {
-            return MaterialName.GetHashCode() ^ Key.GetHashCode() ^ Material.GetHashCode();
+            return MaterialName.GetHashCode() ^ Key.GetHashCode() ^ (Material?.GetHashCode() ?? 0);
         }
     }
 }
