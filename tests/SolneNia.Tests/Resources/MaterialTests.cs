@@ -49,6 +49,17 @@ namespace SolneNia.Tests.Resources
             Assert.Equal(Bytes(matd), Bytes(back));
         }
         [Fact]
+        public void NewMaterialSetIsWrittenWithNoEntries()
+        {
+            var set = new MaterialSet(new ResourceKey(MaterialSet.Type, 0, 0x23)) { NameHash = 7 };
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "e.package"), set);
+
+            var back = new DBPFPackage(file).FetchResource<MaterialSet>(new ResourceKey(MaterialSet.Type, 0, 0x23));
+            Assert.Equal(7u, back.NameHash);
+            Assert.Empty(back.Entries);
+        }
+
+        [Fact]
         public void MaterialSetKeepsItsLinkedDefinitionsSortedByVariant()
         {
             var set = new MaterialSet(new ResourceKey(MaterialSet.Type, 0, 0x20)) { NameHash = 7, Entries = new System.Collections.Generic.List<MaterialSetEntry>() };

@@ -22,6 +22,7 @@ namespace SolneNia.Data.IO.Material
             // A newly built set starts at version 768; ReadData overwrites it with the stored
             // value.
             version = (uint) 768;
+            entries = new List<MaterialSetEntry>();
         }
 
         public MaterialSet() : this(new ResourceKey(Type))

@@ -18,7 +18,7 @@ namespace SolneNia.Data.IO.Material
         public new static uint Type = 0x2019972;
         private uint m_nameHash;
         private uint m_defaultMaterial;
-        private List<MaterialSetEntry> entries;
+        private List<MaterialSetEntry> entries = new List<MaterialSetEntry>();
         private uint version = 0x300;
 
         public MaterialSet(IResourceKey key) : base(key)
