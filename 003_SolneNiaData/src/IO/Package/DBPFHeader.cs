@@ -10,7 +10,7 @@ namespace SolneNia.Data.IO.Package {
     /// </summary>
     public class DBPFHeader : Serializable {
 		private uint[] unused3 = { 0, 0, 0 },
-		unused5 = { 0, 0, 0, 0, 0, 0 };
+		unused5 = { 0, 0, 0, 0, 0, 0, 0 };
 
 		private uint file_version_major;
 		private uint file_version_minor;
@@ -35,10 +35,10 @@ namespace SolneNia.Data.IO.Package {
 			this.file_version_minor = 1;
 			this.unused4 = 3;
 
-			// These lengths (3 and 6) set how many uints Read and Write handle for these blocks.
+			// These lengths (3 and 7) set how many uints Read and Write handle for these blocks.
 			// Keep them in step with the on-disk layout.
 			this.unused3 = new uint[3];
-			this.unused5 = new uint[6];
+			this.unused5 = new uint[7];
 		}
 
 		public uint[] Unused3 {
