@@ -188,7 +188,7 @@ namespace SolneNia.Data.IO.Tuning
 			// The roots of the tunings being documented are passed as extra tunings, so their
 			// instances and refs are included in the lookups.
 			var xds = tuns.Select(x => XDocument.Load(new System.IO.MemoryStream(x.Data))).Select(x => x.Root).ToArray();
-			GlobalTuningContext((global_string_table, objs, instance_lookup, ref_lookup) =>
+			GlobalTuningContext(ft, (global_string_table, objs, instance_lookup, ref_lookup) =>
 			{
 				foreach (var tun in tuns)
 				{
