@@ -537,8 +537,8 @@ namespace SolneNia.Data.IO.Tuning
                         if (val.mDataOffset != RELOFFSET_NULL)
                         {
                             var ass = find_data(val.mDataOffset);
-                            var tbl = ass.table;
-                            var schema = schemas.FirstOrDefault(sc => sc.mnName == tbl.schema);
+                            var tbl = ass?.table;
+                            var schema = tbl == null ? null : schemas.FirstOrDefault(sc => sc.mnName == tbl.schema);
 
                             if (schema != null)
                             {
@@ -563,8 +563,8 @@ namespace SolneNia.Data.IO.Tuning
                         if (val.Count > 0)
                         {
                             var ass = find_data(val.mDataOffset);
-                            var vector_0_ref_row = ass.row;
-                            var vector_0_schema = schemas.FirstOrDefault(sc => sc.mnName == vector_0_ref_row.table.schema);
+                            var vector_0_ref_row = ass?.row;
+                            var vector_0_schema = vector_0_ref_row == null ? null : schemas.FirstOrDefault(sc => sc.mnName == vector_0_ref_row.table.schema);
 
                             if (vector_0_ref_row != null)
                             {
