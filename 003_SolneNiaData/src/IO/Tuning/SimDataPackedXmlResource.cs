@@ -192,8 +192,8 @@ namespace SolneNia.Data.IO.Tuning
                                      (val.mDataOffset & RELOFFSET_NULL) == 0 ? 
                                      table_1_dict[val.mDataOffset]
                                      : null)
-                                 select data_ref == null ? null :
-                                    Tuple.Create(new XAttribute(XName.Get(strings[(uint)data_ref.row.data.First(x => x.name == "name").val.data]),
+                                 select Tuple.Create(data_ref == null ? null :
+                                    new XAttribute(XName.Get(strings[(uint)data_ref.row.data.First(x => x.name == "name").val.data]),
                                     strings[(uint)data_ref.row.data.First(x => x.name == "value").val.data]),
                                     t4.offset)).ToArray();
 
@@ -202,12 +202,11 @@ namespace SolneNia.Data.IO.Tuning
             long prev = -1;
             foreach (var x in table_3_attrs)
             {
-                // Reads x.Item2 before the null check, so a null entry at the very start of a
-                // group throws.
+                // A group is keyed by the offset of its first entry, terminator included.
                 if (prev < 0)
                     prev = x.Item2;
 
-                if (x == null)
+                if (x.Item1 == null)
                 {
                     attributes[prev] = attr_atm;
                     attr_atm = new List<XAttribute>();
