@@ -66,6 +66,26 @@ namespace SolneNia.Tests.Resources
             Assert.Equal("0x12345678", xdoc.Descendants("Schema").Single().Attribute("schema_hash").Value);
         }
         [Fact]
+        public void SimDataWithACharColumnAndItsSchemaNamedInOtherCaseIsWrittenWhole()
+        {
+            const string xml =
+                "<SimData version=\"0x00000101\" u=\"0x00000000\">" +
+                "<Instances><I name=\"my_instance\" schema=\"myschema\" type=\"Object\">" +
+                "<T name=\"count\">42</T><T name=\"initial\">Y</T></I></Instances>" +
+                "<Schemas><Schema name=\"MySchema\" schema_hash=\"0x12345678\"><Columns>" +
+                "<Column name=\"count\" type=\"Int32\" flags=\"0x00000000\" />" +
+                "<Column name=\"initial\" type=\"Char\" flags=\"0x00000000\" />" +
+                "</Columns></Schema></Schemas></SimData>";
+            var simdata = new SimDataResource(new ResourceKey(SimDataResource.Type, 0, 6)) { XmlText = xml };
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "d.package"), simdata);
+            var back = new DBPFPackage(file).FetchResource<SimDataResource>(new ResourceKey(SimDataResource.Type, 0, 6));
+
+            var instance = XDocument.Parse(back.Xml).Descendants("I").Single();
+            Assert.Equal("MySchema", instance.Attribute("schema").Value);
+            Assert.Equal("42", instance.Elements().Single(e => e.Attribute("name")?.Value == "count").Value);
+            Assert.Equal("Y", instance.Elements().Single(e => e.Attribute("name")?.Value == "initial").Value);
+        }
+
         // Feeds the tables of a packed XML resource to its reader, as SimDataBase.Read hands them
         // over after parsing the binary.
         class PackedXml : SimDataPackedXmlResource

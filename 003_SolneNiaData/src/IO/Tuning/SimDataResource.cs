@@ -124,8 +124,8 @@ namespace SolneNia.Data.IO.Tuning {
 			for (var i = 0; i < tables.Count; i++) {
 				var table = tables[i];
 
-				// Schema lookup by name here is case-sensitive, while GenerateRowData compares
-				// schema names ignoring case.
+				// GenerateRowData names each table by the schema it matched, so this lookup by
+				// name finds it.
 				Schema schema = schemas.FirstOrDefault(x => x.mnName == table.schema);
 				var table_type = SimDataType.TYPE_UNDEFINED;
 				// If the type text does not parse, table_type is left as the enum default and the
@@ -385,7 +385,7 @@ namespace SolneNia.Data.IO.Tuning {
 					s.Write((byte)o);
 					break;
 				case SimDataType.Char:
-					s.Write((byte)o);
+					s.Write(Convert.ToByte(o));
 					break;
 				case SimDataType.SByte:
 					s.Write((sbyte)o);
@@ -683,6 +683,7 @@ namespace SolneNia.Data.IO.Tuning {
 
 			if (sch != null) {
 				type = SimDataType.Object.ToString();
+				schema_name = sch.mnName;
 			}
 
 			// Schemaless rows share one table per type, while schema rows share one table per
