@@ -117,7 +117,7 @@ namespace SolneNia.Data.IO.Tuning
                     }
                     else
                     {
-                        atr.Remove();
+                        atr?.Remove();
                     }
                 }
 
@@ -222,7 +222,7 @@ namespace SolneNia.Data.IO.Tuning
                 OnPropertyChanged("DisplayName");
                 // A name containing a colon derives its id: its 64-bit FNV hash with the top bit
                 // forced on, so such ids always have that bit set.
-                if (value.Contains(":"))
+                if (value != null && value.Contains(":"))
                 {
                     TuningId = FNV.Hash64(value) | 0x8000000000000000UL;
                 }

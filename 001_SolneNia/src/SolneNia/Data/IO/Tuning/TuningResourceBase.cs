@@ -212,7 +212,7 @@ public abstract class TuningResourceBase : XmlResource, IDisplayName
       OnPropertyChanged(nameof(Name));
       OnPropertyChanged(nameof(DisplayName));
 
-      if (value.Contains(":")) {
+      if (value != null && value.Contains(":")) {
         TuningId = FNV.Hash64(value) | 9223372036854775808;
       }
       IsChanged = true;
