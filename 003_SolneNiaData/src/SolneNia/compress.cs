@@ -471,7 +471,7 @@ namespace SolneNia
 
             List<AMD_TC_Texture> texs=new List<AMD_TC_Texture>();
 
-            var mipcount=Math.Max(bmp.Width, bmp.Height);
+            var mipcount=Math.Max(2, Math.Max(bmp.Width, bmp.Height));
             var Width=bmp.Width;
             var Height=bmp.Height;
 
@@ -479,8 +479,8 @@ namespace SolneNia
 
             // Each pass encodes one mip level, largest first. The loop condition uses the size of
             // the level just encoded, not the next one, so the 1x1 level is still produced. For
-            // example, 8x4 gives 8x4, 4x2, 2x1 and 1x1, which is four levels. A 1x1 bitmap never
-            // enters the loop, so no level is written for it.
+            // example, 8x4 gives 8x4, 4x2, 2x1 and 1x1, which is four levels. A 1x1 bitmap enters
+            // the loop once, so its single level is written.
             while(mipcount>1)
             {
                 // Each level is rescaled from the full-size source bitmap, not from the previous
@@ -627,7 +627,7 @@ namespace SolneNia
             source.dwHeight = (uint)header.Height;
             source.dwWidth = (uint)header.Width;
 
-            if (AMDRickFormat(header.PixelFormat.FourCC) != 0)
+            if ((header.PixelFormat.Flags & Gibbed.Draneto.TextureFormats.DDS.PixelFormatFlags.FourCC) != 0)
             {
                 source.format = AMDRickFormat(header.PixelFormat.FourCC);
             }
