@@ -346,8 +346,9 @@ namespace SolneNia.Data.FileDb
             // "C:\Game\Delta\EP01". The version.ini under the Delta folder is preferred when it
             // exists.
             string
-                deltaFolder = install.Split('\\').Last(),
-                baseGameFolder = Path.Combine(install.Replace(deltaFolder, ""), "Delta", deltaFolder),
+                installPath = install.TrimEnd('\\'),
+                deltaFolder = installPath.Split('\\').Last(),
+                baseGameFolder = Path.Combine(installPath.Substring(0, installPath.Length - deltaFolder.Length), "Delta", deltaFolder),
                 current_version_dir = Path.Combine(install, "version.ini"),
                 current_version_dir_alt = Path.Combine(baseGameFolder, "version.ini");
 
@@ -777,7 +778,11 @@ namespace SolneNia.Data.FileDb
             {
                 list.AddRange(connection.Table<TMetadata>());
                 //Did the metadata format change? Then rebuild it.
-                if (list.Any(x => x.MetadataVersion != x.CurrentMetadataVersion())) list.Clear();
+                if (list.Any(x => x.MetadataVersion != x.CurrentMetadataVersion()))
+                {
+                    connection.DeleteAll<TMetadata>();
+                    list.Clear();
+                }
                 // Only game content is cached in the database. The mod items added below are
                 // rebuilt on every call and are never inserted.
                 if (!list.Any())

@@ -1,8 +1,10 @@
 // Catalog and CAS resources: an object definition and a CAS mesh written into a package with the
-// program's own classes and read back; the pets patch repaint of a mesh's vertex colours.
+// program's own classes and read back; the pets patch repaint of a mesh's vertex colours; a pet
+// coat pattern and a household template read back.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Numerics;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.CAS.Geometry;
@@ -46,6 +48,15 @@ namespace SolneNia.Tests.Resources
             Assert.Equal((0x01661233u, 0xABul), (model.Type, model.Instance));
             Assert.Equal(TagValue.Archetype_Asian, Assert.Single(back.EnvironmentScoreEmotionTags).Tag);
             Assert.Equal(Bytes(def), Bytes(back));
+        }
+
+        [Fact]
+        public void ObjectDefinitionTakesANewByteProperty()
+        {
+            var def = new ObjectDefinitionResource(new ResourceKey(ObjectDefinitionResource.Type, 0, 0x52)) { Version = 2 };
+            def.U1 = 7;
+
+            Assert.Equal((byte?)7, RoundTrip(def).U1);
         }
 
         static CTProduct ReadProduct(CTProduct product)
@@ -93,6 +104,21 @@ namespace SolneNia.Tests.Resources
         }
 
         [Fact]
+        public void BlendGeometryKeepsItsLodCountAndTheLastVertexDelta()
+        {
+            var lod = new BlendLOD();
+            lod.VertexDeltas.Add(new BlendVertex(10, new Vector3(1, 2, 0.5f), Vector3.Zero) { HasPosition = true });
+            lod.VertexDeltas.Add(new BlendVertex(12, Vector3.Zero, new Vector3(0, 1, 0)) { HasNormal = true });
+            var blend = new BlendGeometryResource(new ResourceKey(BlendGeometryResource.Type, 0, 0x62)) { Lods = new[] { lod } };
+
+            var back = Assert.Single(RoundTrip(blend).Lods);
+            Assert.Equal(new[] { 10, 12 }, back.VertexDeltas.Select(v => v.Id));
+            var last = back.VertexDeltas[1];
+            Assert.True(last.HasNormal);
+            Assert.Equal(new Vector3(0, 1, 0), last.Normal);
+        }
+
+        [Fact]
         public void PetsPatchRepaintScalesOldColoursOnce()
         {
             var geom = Mesh(255, 128, 10);
@@ -100,6 +126,35 @@ namespace SolneNia.Tests.Resources
             // A channel already within the new range is left as it is.
             Assert.Equal(new[] { 63f, 32f, 10f }, geom.Vertices.Select(v => v.Color[0][0]));
             Assert.False(geom.UpdateVertexPaint());
+        }
+
+        [Fact]
+        public void PetCoatPatternReadsIntoAPatternMadeFromItsKey()
+        {
+            var pattern = new PetCoatPatternResource { Version = 1, SortOrder = 2 };
+            pattern.AgeGenderFlags.Value = 0x2020;
+            pattern.Tags.Add(new Tag { Category = TagCategory.Breed, TagValue = TagValue.Archetype_Latin });
+
+            // The package's resource factory makes a resource from its key before reading it.
+            var back = new PetCoatPatternResource(pattern.Key);
+            using var ms = new MemoryStream(Bytes(pattern));
+            back.Read(ms);
+            Assert.Equal(0x2020u, back.AgeGenderFlags.Value);
+            Assert.Equal(TagValue.Archetype_Latin, Assert.Single(back.Tags).TagValue);
+            Assert.Empty(back.PeltLayers);
+        }
+
+        [Fact]
+        public void NewHouseholdTemplateIsSavedAndReadBack()
+        {
+            var template = new HouseholdTemplateResource(new ResourceKey(HouseholdTemplateResource.Type, 0, 0x71))
+            {
+                FamilyData = new EA.Draneto.Network.FamilyData { family_account = new EA.Draneto.Network.AccountFamilyData { familyname = "Doe" } }
+            };
+
+            var back = RoundTrip(template);
+            Assert.Equal("Doe", back.DisplayName);
+            Assert.Equal(Bytes(template), Bytes(back));
         }
     }
 }

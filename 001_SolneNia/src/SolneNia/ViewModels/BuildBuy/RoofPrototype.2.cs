@@ -44,7 +44,7 @@ namespace SolneNia.ViewModels.BuildBuy
             item.Common.ThumbnailHash = 0;
             item.PrototypeId = roof.PrototypeId;
 
-            var matd = game_files.Find(item.Material.Key).Data<MaterialDefinition>();
+            var matd = game_files.Find(item.Material.Key).Data<MaterialDefinition>().Copy();
             CloneEngine.CloneMaterial(game_files, package, hash_salt, matd, renumber, true);
 
             // The pattern must point at the cloned material before the pattern itself is cloned.
@@ -83,12 +83,13 @@ namespace SolneNia.ViewModels.BuildBuy
 
             // Patch the trim model key
             CloneEngine.CloneResource(model, hash_salt, renumber, package);
+            item.ModelKey = model.Key;
 
             // Patch the key referenced by the roof for the trim
             CloneEngine.CloneResource(item, hash_salt, renumber, package);
 
             // Copy the parent key for trims
-            CloneResourceKey(item.TrimKey, game_files, hash_salt, renumber, package);
+            item.TrimKey = CloneResourceKey(item.TrimKey, game_files, hash_salt, renumber, package);
 
             return item;
         }

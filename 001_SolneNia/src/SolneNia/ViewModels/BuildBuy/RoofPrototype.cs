@@ -23,7 +23,7 @@ namespace SolneNia.ViewModels.BuildBuy {
             pattern.Common.ThumbnailHash = 0;
             pattern.PrototypeId = roof.PrototypeId;
 
-            var matdef = game_files.Find(pattern.Material.Key).Data<MaterialDefinition>();
+            var matdef = game_files.Find(pattern.Material.Key).Data<MaterialDefinition>().Copy();
             // The material is cloned and its new key written into the pattern before the pattern
             // itself is cloned, so the stored pattern refers to the cloned material.
             CloneEngine.CloneMaterial(game_files, package, hash_salt, matdef, renumber, true);
@@ -50,8 +50,9 @@ namespace SolneNia.ViewModels.BuildBuy {
             CloneEngine.CloneModel(game_files, ref mtx, model, package, hash_salt, "", "",
                 new(), renumber, true, true);
             CloneEngine.CloneResource(model, hash_salt, renumber, package);
+            trim.ModelKey = new ResourceKey(model.Key);
             CloneEngine.CloneResource(trim, hash_salt, renumber, package);
-            CloneEngine.CloneResourceKey(trim.TrimKey, game_files, hash_salt, renumber, package);
+            trim.TrimKey = CloneEngine.CloneResourceKey(trim.TrimKey, game_files, hash_salt, renumber, package);
             return trim;
         }
 

@@ -1865,13 +1865,9 @@ namespace SolneNia.Data.IO.CAS
 
         IEnumerable<ITagItem> ITagList.Tags => Tags;
 
-        /// <summary>
-        /// The category is dereferenced without a null check, so callers must pass one. Value on an
-        /// empty Nullable throws InvalidOperationException.
-        /// </summary>
         public bool AddTag(TagValue tag, TagCategory? category = null)
         {
-            return Tags.AddTag(category.Value, tag);
+            return Tags.AddTag(category.GetValueOrDefault(), tag);
         }
 
         public bool HasTag(params TagValue[] tag)
@@ -1992,6 +1988,30 @@ namespace SolneNia.Data.IO.CAS
                 GameplayLockedDescriptionKey > 0)
             {
                 VersionRaw = kKnittingVersion;
+            }
+
+            if (this.VersionRaw < kSpecialMakeupVersion /*44*/ &&
+                (SliderOpacityMinimumValue != 0 ||
+                 SliderOpacityStepValue != 0 ||
+                 SliderHueMinimumValue != 0 ||
+                 SliderHueMaximumValue != 0 ||
+                 SliderHueStepValue != 0 ||
+                 SliderSaturationMinimumValue != 0 ||
+                 SliderSaturationMaximumValue != 0 ||
+                 SliderSaturationStepValue != 0 ||
+                 SliderBrightnessMinimumValue != 0 ||
+                 SliderBrightnessMaximumValue != 0 ||
+                 SliderBrightnessStepValue != 0))
+            {
+                VersionRaw = kSpecialMakeupVersion;
+            }
+
+            if (this.VersionRaw < kWeddingVersion /*46*/ &&
+                (U1.Value != 0 ||
+                 U2.Value != 0 ||
+                 (LinkedParts != null && LinkedParts.Count > 0)))
+            {
+                VersionRaw = kWeddingVersion;
             }
 
             if (this.VersionRaw < kEmissionMapPatch &&

@@ -14,8 +14,8 @@ namespace SolneNia.Data.IO.CAS;
 public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplayName, IAgeGenderFlags, ITagList
 {
     /// <summary>
-    /// Only this constructor creates the layer list and flags object. Read fills both of them in
-    /// place instead of replacing them.
+    /// This constructor replaces the layer list and flags object created with the fields. Read
+    /// fills both of them in place instead of replacing them.
     /// </summary>
     public PetCoatPatternResource() : this(new ResourceKey(Type))
     {
@@ -217,8 +217,7 @@ public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplay
 
     public bool AddTag(TagValue tag, TagCategory? category = null)
     {
-        // The category is required despite the default. Passing null throws when .Value is read.
-        return Tags.AddTag(category!.Value, tag);
+        return Tags.AddTag(category.GetValueOrDefault(), tag);
     }
 
     public bool HasTag(params TagValue[] tag)
@@ -329,7 +328,7 @@ public class PetCoatPatternResource : PackedResource, IVersionResource, IDisplay
     uint jju;
     uint jjv;
     bool jjw;
-    List<PeltLayerData> jjx;
-    AgeGenderFlags jjz;
+    List<PeltLayerData> jjx = [];
+    AgeGenderFlags jjz = new AgeGenderFlags();
     uint jka;
 }

@@ -142,7 +142,9 @@ namespace SolneNia.Data.IO.Material
                 return false;
             }
 
-            return other.GetHashCode() == GetHashCode();
+            return MaterialName == other.MaterialName && shader == other.shader &&
+                   is_video_surface == other.is_video_surface && is_painting_surface == other.is_painting_surface &&
+                   Equals(Key, other.Key) && Equals(Material, other.Material);
         }
 
         public uint Version
@@ -209,11 +211,11 @@ namespace SolneNia.Data.IO.Material
         }
 
         /// <summary>
-        /// Material must be set before hashing; the hash covers name, key and block.
+        /// The hash covers name, key and block; a definition with no block yet adds zero for it.
         /// </summary>
         public override int GetHashCode()
         {
-            return MaterialName.GetHashCode() ^ Key.GetHashCode() ^ Material.GetHashCode();
+            return MaterialName.GetHashCode() ^ Key.GetHashCode() ^ (Material?.GetHashCode() ?? 0);
         }
     }
 }
