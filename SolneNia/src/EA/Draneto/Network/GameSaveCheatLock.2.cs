@@ -1,5 +1,0 @@
-using ProtoBuf;
-
-namespace EA.Draneto.Network
-{
-}
