@@ -87,22 +87,15 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
                 if (!Equals(a.ByteOffset, b.ByteOffset) ||
                     !Equals(a.VertexSize, b.VertexSize) ||
                     !Equals(a.VertexCount, b.VertexCount)) return false;
-                List<object> ca = CommandList(a);
-                List<object> cb = CommandList(b);
+                List<uint> ca = a.Commands;
+                List<uint> cb = b.Commands;
                 if (ca.Count != cb.Count) return false;
                 for (int j = 0; j < ca.Count; j++)
                 {
-                    if (!Equals(ca[j], cb[j])) return false;
+                    if (ca[j] != cb[j]) return false;
                 }
             }
             return true;
-        }
-
-        private static List<object> CommandList(VertexSwizzleSegment s)
-        {
-            var list = new List<object>();
-            foreach (var c in s.Commands) list.Add(c);
-            return list;
         }
     }
 }
