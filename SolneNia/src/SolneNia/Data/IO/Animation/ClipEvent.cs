@@ -6,8 +6,8 @@ namespace SolneNia.Data.IO.Animation;
 
 /// <summary>
 /// The base of the clip events that a ClipResource holds (SoundEvent, SnapEvent...). Each event
-/// starts with two uints and a float timecode (the layout 003's copy of this class shows), and its
-/// subclass appends its own payload; strings are the fixed 128-byte field of 003's SoundEvent.
+/// starts with two uints and a float timecode, and its subclass appends its own payload; strings
+/// are a fixed 128-byte field (ReadString, WriteString).
 /// </summary>
 public abstract class ClipEvent : Serializable
 {

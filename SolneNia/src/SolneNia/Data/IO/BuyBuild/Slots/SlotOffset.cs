@@ -73,7 +73,7 @@ public class SlotOffset : DataObject
 
     /// <summary>
     ///     Gets whether both vectors are exactly zero; any nonzero component, however small, makes
-    ///     the offset non-default. (Folded in from the other copy of this class.)
+    ///     the offset non-default.
     /// </summary>
     public bool IsDefault => this.position.Length() == 0 && this.rotation.Length() == 0;
 }
