@@ -4,8 +4,8 @@ using System.Text.Json.Serialization;
 namespace SolneNia.Shared;
 
 /// <summary>
-/// Moved unchanged out of S4SCLI.cs (which waits on IWindow) into a file of its own, so that
-/// BRADATOJson's converter list can use it.
+/// Routes a clip's event data through the serializer with its runtime type, keeping the shared options.
+/// One of the JSON converters that Shared/BRADATOJson.cs lists.
 /// </summary>
 internal class ClipEventDataSerializer : JsonConverter<Data.IO.Animation.TimelineEventsResource.ClipEventData>
 {

@@ -7,10 +7,9 @@ namespace SolneNia.Shared
 {
     #region JSON Serializer
     /// <summary>
-    /// JSON extensions of the command-line mode. This file's converters and extensions were moved
-    /// unchanged out of S4SCLI.cs (which waits on IWindow) so that BRADATOJson's converter list can
-    /// use them. The serializers of ClipEventData and AudioConfigurationResource entries have files
-    /// of their own.
+    /// JSON extensions of the command-line mode; this file's converters are also in BRADATOJson's
+    /// converter list. The serializers of ClipEventData and AudioConfigurationResource entries have
+    /// files of their own.
     /// </summary>
     public static class JsonObjectExtensions
     {

@@ -4,8 +4,7 @@ using System;
 namespace SolneNia.Data.IO.CAS;
 
 /// <summary>
-/// The occult flags of a sim or part, moved unchanged out of HouseholdTemplateResource.cs so that
-/// it builds on its own.
+/// The occult flags of a sim or part.
 /// </summary>
 public class OccultBitField {
     public OccultBitField(uint value) {

@@ -3,8 +3,7 @@ using SolneNia.Data.IO.Core;
 namespace SolneNia.Data.IO.Images
 {
     /// <summary>
-    /// SaveThumbnail4, moved unchanged out of CatalogThumbnail.2.cs into a file of its own (that
-    /// file's SaveThumbnail1 and SaveThumbnail2 are other copies of SaveGameLotThumbnail1 and 2).
+    /// A save-game thumbnail: like the others, it only adds a fixed type id over CatalogThumbnail.
     /// </summary>
     public class SaveThumbnail4 : CatalogThumbnail
     {

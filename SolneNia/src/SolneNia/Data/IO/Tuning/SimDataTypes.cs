@@ -40,9 +40,8 @@ public class VectorData
 }
 
 /// <summary>
-/// A schema of the SimData binary format. This file's records (schemas, columns and the value kinds
-/// its rows hold) were moved here from CombinedTuning.cs so that the SimData resources build on
-/// their own.
+/// A schema of the SimData binary format. This file holds the format's records: schemas, columns
+/// and the value kinds its rows hold.
 /// </summary>
 public class Schema
 {
