@@ -14,7 +14,7 @@ namespace SolneNia.Shared.Common
         public override void Run(StudioDocumentModel d, params string[] args)
         {
             // Only the first CAS part in the package is used as the reference for every geometry.
-            var caspart = d?.PackageSource.FindAllByType(0x034AEECB)
+            var caspart = d?.PackageSource.FindAllByType(CASPartResource.Type)
                 .Select(x => x.Data<CASPartResource>())
                 .FirstOrDefault();
             // With no CAS part there is nothing to adjust against, so the command ends without an

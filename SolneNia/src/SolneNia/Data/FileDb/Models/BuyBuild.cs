@@ -51,7 +51,7 @@ public class CASContentMetadata : ContentMetadata<CASPartResource>
 
     public int MeshGroups { get; set; }
     
-    public override uint TypeId => 0x034AEECB;
+    public override uint TypeId => CASPartResource.Type;
 
     protected override void DoInitialize(CASPartResource resource, IResourceProvider resources, params object[] extra)
     {

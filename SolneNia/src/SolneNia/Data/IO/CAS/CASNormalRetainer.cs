@@ -85,7 +85,7 @@ namespace SolneNia.Data.IO.CAS
 
         private static void RetainNormals(ulong basis_instance, IResourceProvider game_source, CASPartResource casp, IResourceProvider local_source)
         {
-            CASPartResource basis = game_source.FindAll(0x034AEECBu, instance: basis_instance).FirstOrDefault()?.Data<CASPartResource>();
+            CASPartResource basis = game_source.FindAll(CASPartResource.Type, instance: basis_instance).FirstOrDefault()?.Data<CASPartResource>();
             if (basis == null)
             {
 

@@ -89,7 +89,7 @@ public class CASPickerPreviewViewModel : CASPickerViewModel, IAssetPreviewViewMo
         var pak = new DBPFPackage();
         // Each selected item's part resource is looked up in the global files by its instance.
         var cas = SelectedItems
-            .Select(x => AppModel.Instance.GlobalFiles.Find(0x034AEECB, x.Instance)?.Data<CASPartResource>().Copy())
+            .Select(x => AppModel.Instance.GlobalFiles.Find(CASPartResource.Type, x.Instance)?.Data<CASPartResource>().Copy())
             .ToList();
 
         if (basis is not null)

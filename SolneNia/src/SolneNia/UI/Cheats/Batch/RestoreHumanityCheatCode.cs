@@ -26,7 +26,7 @@ namespace SolneNia.UI.Cheats.Batch
         /// <summary>
         /// Look at THIS resource type specifically
         /// </summary>
-        public override IEnumerable<uint> ResourceTypes { get { yield return 0x034AEECB; /** CASPart **/ } }
+        public override IEnumerable<uint> ResourceTypes { get { yield return CASPartResource.Type; } }
 
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
         /// Re-queried from LocalPackage on every enumeration. Fetched resources that are not
         /// ISwatchResource are dropped by OfType.
         /// </summary>
-        public IEnumerable<ISwatchResource> Swatches => LocalPackage.FindAllByType(0x034AEECB).Select(x => LocalPackage.FetchResource(typeof(CASPartResource), x, false)).OfType<ISwatchResource>();
+        public IEnumerable<ISwatchResource> Swatches => LocalPackage.FindAllByType(CASPartResource.Type).Select(x => LocalPackage.FetchResource(typeof(CASPartResource), x, false)).OfType<ISwatchResource>();
 
         /// <summary>
         /// Builds every tag category up front. Which ones are shown is decided later by
@@ -98,7 +98,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
             {
                 // The edited part is skipped by instance, since it is the source of the values.
                 // Only other resources of this type are visited.
-                foreach (var r in _localPackage.FindAllByType(0x034AEECB).Where(x => x.Instance != cas_part.Key.Instance))
+                foreach (var r in _localPackage.FindAllByType(CASPartResource.Type).Where(x => x.Instance != cas_part.Key.Instance))
                 {
                     // With either restrict flag on, the version upgrade must be accepted before
                     // anything is written. A decline returns before this iteration's copy and
@@ -132,7 +132,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
 
                 // The edited part is excluded by instance; only age and gender are written, and
                 // other fields stay as they were.
-                foreach (var r in _localPackage.FindAllByType(0x034AEECB).Where(x => x.Instance != cas_part.Key.Instance))
+                foreach (var r in _localPackage.FindAllByType(CASPartResource.Type).Where(x => x.Instance != cas_part.Key.Instance))
                 {
                     var swatch = _localPackage.FetchResource<CASPartResource>(r);
                     if (swatch.PrototypeId == cas_part.PrototypeId) {
@@ -151,7 +151,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
                 if (!this.window.Confirm(msg, Strings.main_confirm, PopupType.Confirm_ApplyAllSwatches))
                     return;
 
-                foreach (var r in _localPackage.FindAllByType(0x034AEECB))
+                foreach (var r in _localPackage.FindAllByType(CASPartResource.Type))
                 {
                     var swatch = _localPackage.FetchResource<CASPartResource>(r);
                     if (swatch.PrototypeId == cas_part.PrototypeId)
@@ -982,7 +982,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
             var provider = new PackageResourceProvider(LocalPackage);
             // Every matching resource is loaded and filtered up front. The prompt shows at most
             // once per call, however many swatches are out of date.
-            var parts = provider.FindAllByType(0x034AEECB).Select(x => x.Data<CASPartResource>()).Where(x => x.PrototypeId == cas_part.PrototypeId && x.Version < 40).ToArray();
+            var parts = provider.FindAllByType(CASPartResource.Type).Select(x => x.Data<CASPartResource>()).Where(x => x.PrototypeId == cas_part.PrototypeId && x.Version < 40).ToArray();
             if (parts.Any())
             {
                 if (Window.Confirm(Strings.update_cas_part_prompt))
@@ -1011,7 +1011,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
         public bool EnsureToddlerPatchCASPart()
         {
             var provider = new PackageResourceProvider(LocalPackage);
-            var parts = provider.FindAllByType(0x034AEECB).Select(x => x.Data<CASPartResource>()).Where(x => x.PrototypeId == cas_part.PrototypeId && x.Version < 42).ToArray();
+            var parts = provider.FindAllByType(CASPartResource.Type).Select(x => x.Data<CASPartResource>()).Where(x => x.PrototypeId == cas_part.PrototypeId && x.Version < 42).ToArray();
             if (parts.Any())
             {
                 if (Window.Confirm(Strings.update_cas_part_prompt))
@@ -1115,7 +1115,7 @@ namespace SolneNia.ViewModels.CAS.Categorization
         /// <summary>
         /// The same type id used in every package search in this class.
         /// </summary>
-        public uint TypeId => 0x034AEECB;
+        public uint TypeId => CASPartResource.Type;
 
         public Type Type => typeof(CASPartResource);
 
