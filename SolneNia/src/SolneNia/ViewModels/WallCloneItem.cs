@@ -73,7 +73,7 @@ namespace SolneNia.ViewModels {
                 return false;
             }
 
-            if (entry.Type != 0x3C2A8647)
+            if (entry.Type != BuyBuildThumbnailResource.Type)
                 return false;
 
             return true;
