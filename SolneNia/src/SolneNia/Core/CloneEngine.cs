@@ -731,7 +731,7 @@ namespace SolneNia.Core
 			// every part already in the clone, and a step of 5 leaves room between them. The code
 			// throws if the clone holds no CAS part, and the ushort addition can wrap when the
 			// maximum is near 65535.
-			ushort max = provider.FindAll(55242443, null, null).Select(x=>x.Data<CASPartResource>()).Max(x => x.SecondaryDisplayIndex);
+			ushort max = provider.FindAll(CASPartResource.Type, null, null).Select(x=>x.Data<CASPartResource>()).Max(x => x.SecondaryDisplayIndex);
 
 			var casp = mainCASP.Copy();
 			casp.SecondaryDisplayIndex = (ushort)(max + 5);

@@ -105,7 +105,7 @@ namespace SolneNia.Data.IO.CAS
             bool includeNormals)
         {
             // First throws if the game source holds no resource of this type for the instance.
-            var basis = game_source.FindAll(0x034aeecb, instance: basis_instance).First().Data<CASPartResource>();
+            var basis = game_source.FindAll(CASPartResource.Type, instance: basis_instance).First().Data<CASPartResource>();
             // Target LODs are matched to basis LODs by level. Levels with no basis LOD are left
             // untouched.
             foreach (CASPartLod lodType in casp.Lods.OrderBy(x => x.Level))

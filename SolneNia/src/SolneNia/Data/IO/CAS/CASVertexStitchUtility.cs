@@ -19,7 +19,7 @@ namespace SolneNia.Data.IO.CAS
         {
             var casps = new List<CASPartResource>();
 
-            foreach(var handle in local_source.FindAllByType(0x34AEECB))
+            foreach(var handle in local_source.FindAllByType(CASPartResource.Type))
             {
                 try
                 {

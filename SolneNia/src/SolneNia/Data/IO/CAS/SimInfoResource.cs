@@ -1334,7 +1334,7 @@ public class SimInfoResource : PackedResource, IDisplayName, IVersionResource
                                     // Write stores. The part key's group comes from
                                     // GetCASPartGroup.
                                     BodyType = (BodyType)sub.b,
-                                    PartKey = new ResourceKey(55242443u, GetCASPartGroup(55242443u, sub.p), sub.p),
+                                    PartKey = new ResourceKey(CASPartResource.Type, GetCASPartGroup(CASPartResource.Type, sub.p), sub.p),
                                     ColorShift = sub.s,
                                     ObjectId = sub.o,
                                     LayerId = (byte)sub.l
@@ -1351,7 +1351,7 @@ public class SimInfoResource : PackedResource, IDisplayName, IVersionResource
                 {
                     // Genetic parts from the save carry no colour mask, so they keep PartData's
                     // default. Write emits that default at version 37.
-                    PartKey = new ResourceKey(55242443u, GetCASPartGroup(55242443u, p.id), p.id),
+                    PartKey = new ResourceKey(CASPartResource.Type, GetCASPartGroup(CASPartResource.Type, p.id), p.id),
                     BodyType = (BodyType)p.body_type
                 }).ToList(),
             Sculpts = blobSimFacialCustomizationData2.sculpts?.Select((ulong s) => new ResourceKey(type: SculptResource.Type, group: 0u, instance: s)).ToList() ?? new List<ResourceKey>(),
@@ -1373,7 +1373,7 @@ public class SimInfoResource : PackedResource, IDisplayName, IVersionResource
             PhysiqueBony = physiqueParams[3],
             GrowthParts = source_sim.genetic_data.growth_parts_list?.parts.Select((EA.Draneto.Persistence.PartData p) => new PartData
             {
-                PartKey = new ResourceKey(55242443u, GetCASPartGroup(55242443u, p.id), p.id),
+                PartKey = new ResourceKey(CASPartResource.Type, GetCASPartGroup(CASPartResource.Type, p.id), p.id),
                 BodyType = (BodyType)p.body_type
             }).ToList() ?? new List<PartData>()
         };
@@ -1537,7 +1537,7 @@ public class SimInfoResource : PackedResource, IDisplayName, IVersionResource
                             select new OutfitPartData
                             {
                                 BodyType = (BodyType)sub.b,
-                                PartKey = new ResourceKey(55242443u, GetCASPartGroup(55242443u, sub.p), sub.p),
+                                PartKey = new ResourceKey(CASPartResource.Type, GetCASPartGroup(CASPartResource.Type, sub.p), sub.p),
                                 ColorShift = sub.s
                             }).ToList()
                     }).ToList()
@@ -1551,7 +1551,7 @@ public class SimInfoResource : PackedResource, IDisplayName, IVersionResource
             Parts = (from p in source_sim.genetic_data.parts_list.parts
                 select new PartData
                 {
-                    PartKey = new ResourceKey(55242443u, GetCASPartGroup(55242443u, p.id), p.id),
+                    PartKey = new ResourceKey(CASPartResource.Type, GetCASPartGroup(CASPartResource.Type, p.id), p.id),
                     BodyType = (BodyType)p.body_type
                 }).ToList(),
             Sculpts = blobSimFacialCustomizationData2.sculpts?.Select((ulong s) => new ResourceKey(type: SculptResource.Type, group: 0u, instance: s)).ToList() ?? new List<ResourceKey>(),

@@ -33,7 +33,7 @@ public class FixPetsPatchGlassHair : BatchResourceEditorOld
     /// <summary>
     /// Gets the resource types handled by this batch fix.
     /// </summary>
-    public override IEnumerable<uint> ResourceTypes => new uint[] { 55242443u };
+    public override IEnumerable<uint> ResourceTypes => new uint[] { CASPartResource.Type };
 
     /// <summary>
     /// Gets the blank image used to replace normal maps.

@@ -24,7 +24,7 @@ public class UpdateCASForPetsPatch : BatchResourceEditorOld
     /// <summary>
     /// Gets the resource types handled by this batch fix.
     /// </summary>
-    public override IEnumerable<uint> ResourceTypes => new uint[] { 55242443u };
+    public override IEnumerable<uint> ResourceTypes => new uint[] { CASPartResource.Type };
 
     #endregion Properties
 
