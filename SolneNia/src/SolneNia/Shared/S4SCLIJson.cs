@@ -22,21 +22,21 @@ namespace SolneNia.Shared
         {
             foreach (var p in o.RootElement.EnumerateObject())
             {
-                foreach (var kk in mom(new[] { p.Name }, p.Name, p.Value))
+                foreach (var kk in LeafPaths(new[] { p.Name }, p.Name, p.Value))
                 {
                     yield return string.Join(">", kk);
                 }
             }
         }
-        internal static IEnumerable<IEnumerable<string>> mom(IEnumerable<string> prev, string key, JsonElement e)
+        internal static IEnumerable<IEnumerable<string>> LeafPaths(IEnumerable<string> prev, string key, JsonElement e)
         {
             bool any = false;
             foreach (var p in e.EnumerateObject())
             {
                 any = true;
-                var lp = new List<string>(prev);
-                lp.Add(p.Name);
-                foreach (var kk in mom(lp, p.Name, p.Value))
+                var path = new List<string>(prev);
+                path.Add(p.Name);
+                foreach (var kk in LeafPaths(path, p.Name, p.Value))
                 {
                     yield return kk;
                 }
