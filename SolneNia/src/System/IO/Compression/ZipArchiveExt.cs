@@ -20,9 +20,9 @@ public static class ZipArchiveExt
         if (CompressionMethod.GetValue(entry)!.ToString() == "LZMA")
         {
             var archStream = (Stream)ArchiveStream.GetValue(entry.Archive)!;
-            var OffCompData = (long) OffsetOfCompressedData.Invoke(entry, null)!;
+            var compressedDataOffset = (long) OffsetOfCompressedData.Invoke(entry, null)!;
             // Moves the position of the archive's own stream, which other entries share.
-            archStream.Position = OffCompData;
+            archStream.Position = compressedDataOffset;
 
             Decoder decoder = new();
 
@@ -30,10 +30,10 @@ public static class ZipArchiveExt
             // then the compressed stream.
             var toss1 = new byte[2];
             archStream.Read(toss1);
-            var LZbytes = new byte[2];
-            archStream.Read(LZbytes);
-            var LZMAProp = BitConverter.ToInt16(LZbytes);
-            var property = new byte[LZMAProp];
+            var propertyLengthBytes = new byte[2];
+            archStream.Read(propertyLengthBytes);
+            var propertyLength = BitConverter.ToInt16(propertyLengthBytes);
+            var property = new byte[propertyLength];
             archStream.Read(property);
             decoder.SetDecoderProperties(property);
 
