@@ -18,14 +18,14 @@ namespace SolneNia.Shared.Common
         public override void Run(StudioDocumentModel d, params string[] args)
         {
             // for exporting various lot architecture internals.
-            var op = FilePickerOptions.Folder();
-            var pr = App.HomeWindow.GetFolderPath(op);
+            var options = FilePickerOptions.Folder();
+            var result = App.HomeWindow.GetFolderPath(options);
 
             var ar = new ArchitectureResourceFactory();
 
-            if (pr.Result)
+            if (result.Result)
             {
-                var root = pr.FolderPath!;
+                var root = result.FolderPath!;
 
                 foreach (var entry in BRADATO.WorldQuery.All<WorldLotArchitectureResource>())
                 {

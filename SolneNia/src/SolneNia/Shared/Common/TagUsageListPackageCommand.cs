@@ -11,27 +11,27 @@ public class TagUsageListPackageCommand : StudioPackageCommand
 {
     public override void Run(StudioDocumentModel d, params string[] args)
     {
-        IFilePickerResult path = App.HomeWindow.GetFolderPath(FilePickerOptions.Folder());
+        IFilePickerResult result = App.HomeWindow.GetFolderPath(FilePickerOptions.Folder());
 
-        if (!path.Result)
+        if (!result.Result)
         {
             return;
         }
 
-        System.IO.DirectoryInfo pathInfo = new System.IO.DirectoryInfo(path.FolderPath);
+        System.IO.DirectoryInfo pathInfo = new System.IO.DirectoryInfo(result.FolderPath);
 
         // Only tag lists that are also packed resources are kept, since the instance key goes into
         // each line. Without a display name the line is just the 16-digit hex instance.
         foreach (IGrouping<string, string> g in (from a in (from c in BRADATO.Query.All<ITagList>()
-                                                            select new { cc = c, pr = c as PackedResource })
+                                                            select new { tagList = c, pr = c as PackedResource })
                                                  where a.pr != null
                                                  select new
                                                  {
                                                      a,
-                                                     Name = $"{(a.cc as IDisplayName)?.DisplayName} {a.pr.Key.Instance:X16}".Trim()
+                                                     Name = $"{(a.tagList as IDisplayName)?.DisplayName} {a.pr.Key.Instance:X16}".Trim()
                                                  } into x
-                                                 select new { x, Type = x.a.cc.GetType().Name })
-                 .SelectMany(x => x.x.a.cc.Tags, (x, tag) => new { x, tag })
+                                                 select new { x, Type = x.a.tagList.GetType().Name })
+                 .SelectMany(x => x.x.a.tagList.Tags, (x, tag) => new { x, tag })
                  .Select(a => new { a, tagName = a.tag.Tag.ToString() })
                  .Select(x => new { x.a.x.Type, x.a.x.x.Name, x.tagName })
                  .GroupBy(x => x.tagName, x => x.Type + ": " + x.Name))

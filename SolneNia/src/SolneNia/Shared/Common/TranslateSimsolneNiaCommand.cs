@@ -14,12 +14,12 @@ internal class TranslateSimsolneNiaCommand : StudioPackageCommand
     public override void Run(StudioDocumentModel d, params string[] args)
     {
         ResourceManager mgr = SolneNia.Resources.Strings.ResourceManager;
-        CultureInfo inl = new CultureInfo("en-US");
+        CultureInfo enUS = new CultureInfo("en-US");
         CultureInfo cur = new CultureInfo(Settings.Default.Culture ?? CultureInfo.CurrentCulture.Name);
 
         // Entries whose en-US value is empty or only whitespace are left out, since there is
         // nothing to translate.
-        DictionaryEntry[] original = mgr.GetResourceSet(inl, false, true)
+        DictionaryEntry[] original = mgr.GetResourceSet(enUS, false, true)
                                         .OfType<DictionaryEntry>()
                                         .Where(s => !string.IsNullOrWhiteSpace(s.Value?.ToString()))
                                         .ToArray();
@@ -37,21 +37,21 @@ internal class TranslateSimsolneNiaCommand : StudioPackageCommand
 
         foreach (DictionaryEntry item in original)
         {
-            string nw = mgr.GetString((string)item.Key, cur);
+            string currentText = mgr.GetString((string)item.Key, cur);
 
             // The en-US text goes in the Comment column, and OldText holds the current culture's
             // string. If that culture has no entry, the ResourceManager falls back to the neutral
             // text.
-            sb.AppendLine($"\"{cur}\",\"{item.Key}\",\"{qq(item.Value.ToString())}\",\"{qq(nw)}\",\"\"");
+            sb.AppendLine($"\"{cur}\",\"{item.Key}\",\"{qq(item.Value.ToString())}\",\"{qq(currentText)}\",\"\"");
         }
 
-        var path = FilePickerOptions.CSV();
-        path.DefaultFilepath = $"BRADATO_{cur}.csv";
-        var p2 = App.HomeWindow.GetSaveFilepath(path);
+        var options = FilePickerOptions.CSV();
+        options.DefaultFilepath = $"BRADATO_{cur}.csv";
+        var result = App.HomeWindow.GetSaveFilepath(options);
 
-        if (p2.Result)
+        if (result.Result)
         {
-            using var s = System.IO.File.CreateText(p2.FileName);
+            using var s = System.IO.File.CreateText(result.FileName);
             s.Write(sb);
         }
     }
