@@ -699,10 +699,10 @@ namespace SolneNia.Data.FileDb
                 }
             }
 
-            var lista = DLCAssets;
+            var dlcAssets = DLCAssets;
             // Counted before IncludeUnknownDLC and IncludeSDX append products, so GameIndex can
             // exceed TotalGames.
-            TotalGames = lista.Count;
+            TotalGames = dlcAssets.Count;
             var gameIndex = 0;
             var reinit = false;
             // With no database file there is nothing to compare against, so every product is
@@ -719,7 +719,7 @@ namespace SolneNia.Data.FileDb
                 connection.BeginTransaction();
                 try
                 {
-                    var bg = lista.FirstOrDefault(x => x.Type == ProductType.BG);
+                    var bg = dlcAssets.FirstOrDefault(x => x.Type == ProductType.BG);
                     // DLCAssets always holds a BG entry, so bg is not null here; this writes into
                     // the shared static list.
                     bg.ActualLocation = AppGlobals.CurrentGamePath;

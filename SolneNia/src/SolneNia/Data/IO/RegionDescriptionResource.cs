@@ -433,10 +433,10 @@ public class RegionDescriptionResource : PackedResource, IDisplayName, IVersionR
         {
             MapFlashFileNameHash = reader.ReadUInt64();
             // The count is a single byte, so at most 255 household ids follow.
-            var hellCount = reader.ReadByte();
+            var householdCount = reader.ReadByte();
             // Cleared so that reading again replaces the entries instead of appending to them.
             HouseholdDescriptions.Clear();
-            for (var i = 0; i < hellCount; i++)
+            for (var i = 0; i < householdCount; i++)
             {
                 HouseholdDescriptions.Add(reader.ReadUInt64());
             }

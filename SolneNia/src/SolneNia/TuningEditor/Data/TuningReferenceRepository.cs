@@ -86,12 +86,12 @@ namespace SolneNia.TuningEditor.Data
         {
             get
             {
-                var xdrmv = SolneNia.Shared.AppModel.Instance.CurrentDocument?.Warehouse?.Resources?.Where(x => x.IsTuning).Select(x => x.XmlData).Where(x=>x != null).Select(x => XDocument.Parse(x.XmlText));
+                var documents = SolneNia.Shared.AppModel.Instance.CurrentDocument?.Warehouse?.Resources?.Where(x => x.IsTuning).Select(x => x.XmlData).Where(x=>x != null).Select(x => XDocument.Parse(x.XmlText));
 
-                if (xdrmv == null)
+                if (documents == null)
                     return Enumerable.Empty<TuningReference>();
 
-                return Extract(xdrmv);
+                return Extract(documents);
             }
         }
 

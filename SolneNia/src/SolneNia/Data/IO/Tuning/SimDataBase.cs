@@ -536,8 +536,8 @@ namespace SolneNia.Data.IO.Tuning
                         var val = (ObjectData)col.val.data;
                         if (val.mDataOffset != RELOFFSET_NULL)
                         {
-                            var ass = find_data(val.mDataOffset);
-                            var tbl = ass?.table;
+                            var pair = find_data(val.mDataOffset);
+                            var tbl = pair?.table;
                             var schema = tbl == null ? null : schemas.FirstOrDefault(sc => sc.mnName == tbl.schema);
 
                             if (schema != null)
@@ -549,9 +549,9 @@ namespace SolneNia.Data.IO.Tuning
                                 x.Add(new XAttribute("offset", val.mDataOffset));
                             }
 
-                            if (ass != null)
+                            if (pair != null)
                             {
-                                x.Add(process_row(ass.row, find_data, schemas));
+                                x.Add(process_row(pair.row, find_data, schemas));
                             }
                         }
                     }
@@ -562,8 +562,8 @@ namespace SolneNia.Data.IO.Tuning
                         x.Name = "L";
                         if (val.Count > 0)
                         {
-                            var ass = find_data(val.mDataOffset);
-                            var vector_0_ref_row = ass?.row;
+                            var pair = find_data(val.mDataOffset);
+                            var vector_0_ref_row = pair?.row;
                             var vector_0_schema = vector_0_ref_row == null ? null : schemas.FirstOrDefault(sc => sc.mnName == vector_0_ref_row.table.schema);
 
                             if (vector_0_ref_row != null)
@@ -585,8 +585,8 @@ namespace SolneNia.Data.IO.Tuning
 
                                 for (int i = 1; i < val.Count; i++)
                                 {
-                                    var ass2 = tbl.rows.ToList().IndexOf(vector_0_ref_row);
-                                    var row = tbl.rows.ElementAt(ass2 + i);
+                                    var vector_0_index = tbl.rows.ToList().IndexOf(vector_0_ref_row);
+                                    var row = tbl.rows.ElementAt(vector_0_index + i);
                                     if (!String.IsNullOrEmpty(row.table.schema))
                                     {
                                         x.Add(new XElement("U",
