@@ -29,13 +29,7 @@ namespace SolneNia.Data.IO.Core
             // Consumes the entire block, which satisfies the serializer's check that the read
             // position ends at the block length.
             this.Data = new byte[stream.Length - stream.Position];
-            int offset = 0;
-            while (offset < this.Data.Length)
-            {
-                int read = stream.Read(this.Data, offset, this.Data.Length - offset);
-                if (read <= 0) throw new EndOfStreamException();
-                offset += read;
-            }
+            stream.ReadExactly(this.Data);
         }
     }
 }

@@ -98,10 +98,8 @@ namespace SolneNia.Data.IO.Core
             // Sized from the whole stream length, so the stream must be seekable and positioned at
             // its start.
             data = new byte[stream.Length];
-            // Read repeats until the buffer is full or the stream ends.
-            int offset = 0, count;
-            while (offset < data.Length && (count = stream.Read(data, offset, data.Length - offset)) > 0)
-                offset += count;
+            // Reads until the buffer is full or the stream ends.
+            stream.ReadAtLeast(data, data.Length, throwOnEndOfStream: false);
         }
 
         /// <summary>
