@@ -215,7 +215,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color A is set to a non-transparent value.
     /// </summary>
-    public bool HasColorA => ColorA != Colors.Transparent;
+    public bool HasColorA => ColorA.A > 0;
 
     #endregion Color A
 
@@ -246,7 +246,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color B is set to a non-transparent value.
     /// </summary>
-    public bool HasColorB => ColorB != Colors.Transparent;
+    public bool HasColorB => ColorB.A > 0;
     #endregion Color B
 
     #region Color C
@@ -277,7 +277,7 @@ public class PaletteSwatchViewModel : ViewModelBase, ISwatchEditor, ISwatchColor
     /// <summary>
     /// Gets whether or not the Color C is set to a non-transparent value.
     /// </summary>
-    public bool HasColorC => ColorC != Colors.Transparent;
+    public bool HasColorC => ColorC.A > 0;
 
     #endregion Color C
 
