@@ -777,6 +777,7 @@ public class PaletteViewModel : ViewModelBase, ISwatchCollection, IDisposable
             CurrentFilename = Filename;
         }
 
+        HasChanges = false;
         IsChanged = false;
     }
 
