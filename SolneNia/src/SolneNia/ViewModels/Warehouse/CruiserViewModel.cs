@@ -607,7 +607,8 @@ namespace SolneNia.ViewModels.Warehouse
                     .Union(
                         BRADATO.WorldQuery.Worlds.Where(x => game == null || x.Package.Filename.Contains(game.Path) || x.Package.Filename.Contains(game.DeltaPath))
                             .SelectMany<IResourceProvider, IResourceHandle>(x => x.FindAll(type: null, group: this.group, instance: this.instance).Where(c => selected_types.Contains(c.Type)))
-                            .Select(x => new WarehouseFiletableResourceViewModel(this, x)));
+                            .Select(x => new WarehouseFiletableResourceViewModel(this, x)))
+                    .ToList();
 
                 return resources;
             }
