@@ -441,21 +441,21 @@ namespace SolneNia.ViewModels.Warehouse
         }
 
         /// <summary>
-        /// Terms are split on single spaces and combined with OR: a resource is kept if any test
-        /// from any term matches it.
+        /// Terms are split on spaces (runs of spaces give no empty term) and combined with OR: a
+        /// resource is kept if any test from any term matches it.
         /// </summary>
         public IEnumerable<WarehouseResourceViewModelBase> Filtered
         {
             get
             {
-                if (string.IsNullOrEmpty(this.Filter))
+                if (string.IsNullOrWhiteSpace(this.Filter))
                 {
                     return this.Resources;
                 }
 
                 var termFuncs = new List<Func<WarehouseResourceViewModelBase, bool>>();
 
-                string[] terms = this.Filter.Split(' ');
+                string[] terms = this.Filter.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 foreach (string t in terms)
                 {
                     // Leading '0', 'x' and 'X' characters are stripped only to measure length, so
