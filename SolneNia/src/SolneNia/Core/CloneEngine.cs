@@ -738,9 +738,10 @@ namespace SolneNia.Core
 
 			// A trailing numeric name part is taken to be an old timestamp and is replaced.
 			// Otherwise a new one is added. For example, "me_shirt_20240101" becomes
-			// "me_shirt_<now>".
+			// "me_shirt_<now><random>"; the random number keeps swatches added within the same
+			// 1/10000 second apart.
 			List<string> casp_name = casp.Name.Split('_').ToList();
-			string time_stamp = GetTimestamp(DateTime.Now);
+			string time_stamp = GetTimestamp(DateTime.Now) + (new Random()).Next().ToString();
 
 			decimal orig;
 			if (decimal.TryParse(casp_name.Last(), out orig))
@@ -749,8 +750,7 @@ namespace SolneNia.Core
 				casp_name.Add(time_stamp);
 
 			casp.Name = string.Join("_", casp_name);
-			// The instance hashes the timestamp alone, so two calls within the same 1/10000 second
-			// give the same key.
+			// The instance hashes the salted timestamp alone.
 			casp.Key.Instance = FNV.Hash64(time_stamp);
 			casp.Key.Instance |= InstanceHighBit;
 
