@@ -433,9 +433,8 @@ namespace SolneNia.ViewModels
             buyDefCloned.Key.Instance = newCatInstance;
             defCloned.VariantThumbnailInstance = 0;
             // Keeps the name up to its last underscore, e.g. "chair_01" becomes "chair". A name
-            // with no underscore makes LastIndexOf return -1, and Substring then throws
-            // ArgumentOutOfRangeException.
-            var name = buyDefCloned.Name.Substring(0, buyDefCloned.Name.LastIndexOf("_", StringComparison.OrdinalIgnoreCase));
+            // with no underscore is kept whole.
+            var name = buyDefCloned.Name.Contains('_') ? buyDefCloned.Name.Substring(0, buyDefCloned.Name.LastIndexOf("_", StringComparison.OrdinalIgnoreCase)) : buyDefCloned.Name;
             DefinitionCloneUtils.UpdateObjectSwatchNames(result, buyDefCloned, name, false);
 
             GetNextVariant(buyDefCloned, package);
