@@ -211,10 +211,10 @@ namespace SolneNia.ViewModels.Warehouse {
         /// <value>The filtered resources.</value>
         public IEnumerable<WarehouseResourceViewModelBase> Filtered {
             get {
-                // Filter words are split on single spaces and matched case-insensitively with OR:
-                // a resource is kept if its FilterString contains any word. Consecutive spaces
-                // yield empty words, which match everything.
-                return string.IsNullOrEmpty(Filter) ? Resources : Resources.Where(x => Filter.Split(' ').Any(y => x.FilterString.ToLower().Contains(y.ToLower())));
+                // Filter words are split on spaces and matched case-insensitively with OR: a
+                // resource is kept if its FilterString contains any word. Runs of spaces give no
+                // empty word.
+                return string.IsNullOrWhiteSpace(Filter) ? Resources : Resources.Where(x => Filter.Split(' ', StringSplitOptions.RemoveEmptyEntries).Any(y => x.FilterString.ToLower().Contains(y.ToLower())));
             }
         }
 

@@ -155,7 +155,7 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
     }
 
     /// <summary>
-    /// A resource passes if any space-separated term matches. Term length is counted after
+    /// A resource passes if any space-separated term matches (runs of spaces give no empty term). Term length is counted after
     /// stripping leading '0', 'x' and 'X'. 16 chars is an instance id, 8 chars is a type or group
     /// id, anything else is a case-insensitive text search. For example, "0x1234ABCD" strips to 8
     /// chars and matches on type or group.
@@ -164,9 +164,9 @@ public class WarehousePackageViewModel : ViewModelBase, IWarehouseResourceList, 
     {
         get
         {
-            if (!string.IsNullOrEmpty(Filter))
+            if (!string.IsNullOrWhiteSpace(Filter))
             {
-                return Resources.Where(x => Filter.Split(' ').Select(delegate (string term)
+                return Resources.Where(x => Filter.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(delegate (string term)
                 {
                     // A hex term that converts to 0 counts as not numeric and falls through to the
                     // text search.
