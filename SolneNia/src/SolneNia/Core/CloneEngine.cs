@@ -1306,8 +1306,8 @@ namespace SolneNia.Core
 			// The clone starts with no variant thumbnail.
 			clone_cobj.VariantThumbnailInstance = 0;
 
-			// Throws if the name has no underscore.
-			var name_base = clone_objd.Name.Substring(0, clone_objd.Name.LastIndexOf('_'));
+			// Keeps the name up to its last underscore; a name with no underscore is kept whole.
+			var name_base = clone_objd.Name.Contains('_') ? clone_objd.Name.Substring(0, clone_objd.Name.LastIndexOf('_')) : clone_objd.Name;
 			UpdateObjectSwatchNames(result, clone_objd, name_base, false);
 
 			foreach (var child_key in clone_objd.Model)
