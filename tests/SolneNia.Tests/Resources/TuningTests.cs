@@ -6,6 +6,8 @@ using SolneNia.Data.IO.Package;
 using SolneNia.Data.IO.Tuning;
 using SolneNia.Data.Util;
 using SolneNia.Tests.Packages;
+using SolneNia.TuningEditor.Data;
+using SolneNia.TuningEditor.Models.Document.Elements;
 using Xunit;
 
 namespace SolneNia.Tests.Resources
@@ -36,6 +38,19 @@ namespace SolneNia.Tests.Resources
 
             Assert.Equal(BuffTuningResource.Type, TuningResourceBase.GetTypeId("buff"));
             Assert.Equal(TuningResource.Type, TuningResourceBase.GetTypeId(""));
+        }
+
+        [Fact]
+        public void LocalizedStringHasAValueOnlyWhileAStringIsChosen()
+        {
+            var element = new TunableLocalizedStringModel(new XElement("TunableLocalizedString"), null);
+            Assert.False(element.HasValue);
+
+            element.SelectedItem = new StringTableEntryReference { Instance = "0x1234ABCD", Name = "Hello" };
+            Assert.True(element.HasValue);
+
+            element.ClearValue.Execute(null);
+            Assert.False(element.HasValue);
         }
 
         const string SimDataXml =

@@ -49,10 +49,9 @@ public class TunableLocalizedStringModel : TunableElementModel {
     public ICommand ClearValue { get; }
 
     /// <summary>
-    /// True for null or the "0x0" instance, whatever the name suggests; Text and bindings depend on
-    /// this exact rule.
+    /// False for null or the "0x0" instance that Clear stores.
     /// </summary>
-    public bool HasValue => SelectedItem is null || SelectedItem.Instance?.ToUpper() == "0X0";
+    public bool HasValue => SelectedItem is not null && SelectedItem.Instance?.ToUpper() != "0X0";
 
     public string Text {
         get {
