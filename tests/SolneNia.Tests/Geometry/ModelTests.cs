@@ -1,9 +1,12 @@
 // Models: a detail level (MLOD) with one mesh, its vertex format, vertex and index buffers and a
-// geometry state, written into a package and read back through the program's own classes.
+// geometry state, and a model (MODL) linking it, written into a package and read back through the
+// program's own classes.
 using System.IO;
 using System.Linq;
+using System.Numerics;
 using SolneNia.Data.IO.BuyBuild.Geometry;
 using SolneNia.Data.IO.Core;
+using SolneNia.Data.IO.Core.Geometry;
 using SolneNia.Data.IO.Material;
 using SolneNia.Data.IO.Util;
 using SolneNia.Tests.Packages;
@@ -63,6 +66,23 @@ namespace SolneNia.Tests.Geometry
             var idx = ibuf.GetIndices(mesh, 0xABCD);
             Assert.Equal(new[] { 0, 1, 2 }, idx);
             Assert.Equal(new[] { 1f, 2f, 3f }, idx.Select(i => state[i].Position[0]));
+        }
+
+        [Fact]
+        public void ReadsAModelsExtraBoundsBackAheadOfItsLods()
+        {
+            var key = new ResourceKey(Model.Type, 0, 0x43);
+            var model = new Model(key) { U1 = 1, U5 = 5, Lods = { new ModelLODEntry { Model = Link(NewLod()), Id = ObjectLODID.MediumDetail, MinZ = 1, MaxZ = 2 } } };
+            model.ExtraBounds.Add(new BoundingBox { Min = new Vector3(-1, -2, -3), Max = new Vector3(4, 5, 6) });
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "m.package"), model);
+
+            var back = new SolneNia.Data.IO.Package.DBPFPackage(file).FetchResource<Model>(key);
+            var bounds = Assert.Single(back.ExtraBounds);
+            Assert.Equal((new Vector3(-1, -2, -3), new Vector3(4, 5, 6)), (bounds.Min, bounds.Max));
+            Assert.Equal((1u, 5u), (back.U1, back.U5));
+            var lod = Assert.Single(back.Lods);
+            Assert.Equal((ObjectLODID.MediumDetail, 1f, 2f), (lod.Id, lod.MinZ, lod.MaxZ));
+            Assert.Single(((ModelLOD)lod.Model.Resource).Meshes);
         }
 
         [Fact]

@@ -272,6 +272,17 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             U4 = wrapper.ReadUInt32();
             U5 = wrapper.ReadUInt32();
 
+            // No count is stored for the extra bounds: they fill the bytes the block holds beyond
+            // the LOD entries (20 bytes each), one 24-byte box at a time.
+            ExtraBounds = new List<BoundingBox>();
+            while (stream.Length - stream.Position > Math.Max(count, 0) * 20L)
+            {
+                var bounds = new BoundingBox();
+                bounds.Read(stream);
+
+                ExtraBounds.Add(bounds);
+            }
+
             // A fresh list keeps entries from an earlier read from carrying over. A count of zero
             // or less leaves it empty.
             Lods = new List<ModelLODEntry>();
