@@ -152,7 +152,8 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             f_Writer.Write(u4);
             f_Writer.Write(u5);
 
-            // No count is written for the extra bounds, so a reader must know how many follow.
+            // No count is written for the extra bounds; ReadData takes them from the bytes the block
+            // holds beyond the LOD entries.
             foreach (var x in extra_bounds) {
                 x.Write(stream);
             }
@@ -163,7 +164,8 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
         }
 
         /// <summary>
-        /// Extra bounds are not read here, so ExtraBounds keeps whatever it held before the read.
+        /// Extra bounds have no stored count: they fill the bytes the block holds beyond the LOD
+        /// entries (20 bytes each), one 24-byte box at a time.
         /// </summary>
         public override void ReadData(Stream stream, IReferenceList references)
         {
@@ -179,6 +181,13 @@ namespace SolneNia.Data.IO.BuyBuild.Geometry
             u3 = f_Reader.ReadUInt32();
             u4 = f_Reader.ReadUInt32();
             u5 = f_Reader.ReadUInt32();
+
+            extra_bounds = new List<BoundingBox>();
+            while (stream.Length - stream.Position > System.Math.Max(num_lods, 0) * 20L) {
+                var box = new BoundingBox();
+                box.Read(stream);
+                extra_bounds.Add(box);
+            }
 
             // The list is replaced, not cleared, so any caller holding the old list keeps the old
             // entries.
