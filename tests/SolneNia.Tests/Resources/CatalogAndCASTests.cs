@@ -1,10 +1,11 @@
 // Catalog and CAS resources: an object definition and a CAS mesh written into a package with the
 // program's own classes and read back; the pets patch repaint of a mesh's vertex colours; a pet
-// coat pattern and a household template read back.
+// coat pattern, a household template and a live event reward record read back.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Numerics;
+using SolneNia.Data.IO;
 using SolneNia.Data.IO.BuyBuild;
 using SolneNia.Data.IO.CAS;
 using SolneNia.Data.IO.CAS.Geometry;
@@ -155,6 +156,17 @@ namespace SolneNia.Tests.Resources
             var back = RoundTrip(template);
             Assert.Equal("Doe", back.DisplayName);
             Assert.Equal(Bytes(template), Bytes(back));
+        }
+
+        [Fact]
+        public void NewLiveEventRewardRecordIsSavedUnderItsOwnType()
+        {
+            var reward = new LiveEventRewardData2Resource { Version = 2, Data = new LiveEventRewardData() };
+            reward.Key.Instance = 0x72;
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "r.package"), reward);
+
+            var back = new DBPFPackage(file).FetchResource<LiveEventRewardData2Resource>(new ResourceKey(LiveEventRewardData2Resource.Type, 0, 0x72));
+            Assert.Equal(2u, back?.Version);
         }
     }
 }

@@ -6,4 +6,8 @@ namespace SolneNia.Data.IO;
 public class LiveEventRewardData2Resource : LiveEventResourceBase<LiveEventRewardData>
 {
     public static uint Type = 780803746u;
+
+    public LiveEventRewardData2Resource() : base(Type)
+    {
+    }
 }
