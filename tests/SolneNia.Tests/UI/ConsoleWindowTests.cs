@@ -38,6 +38,12 @@ namespace SolneNia.Tests.UI
         }
 
         [Fact]
+        public void ConfirmIsNoWhenNoInputIsLeft()
+        {
+            Assert.False(WithConsole("", () => S4SCLIWindow.Instance.Confirm("Delete?")).result);
+        }
+
+        [Fact]
         public void AlertAndInfoPrintTheMessageUnderItsCaption()
         {
             var window = S4SCLIWindow.Instance;

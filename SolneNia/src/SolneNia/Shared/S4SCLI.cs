@@ -73,8 +73,8 @@ namespace SolneNia.Shared
             Console.WriteLine(message);
             Console.Write($"(Y/N):");
             // Any answer starting with "y" or "Y" counts as yes. Anything else, including an empty
-            // line, counts as no.
-            return Console.ReadLine().ToLower().StartsWith("y");
+            // line or no input left, counts as no.
+            return (Console.ReadLine() ?? "").ToLower().StartsWith("y");
         }
         /// <summary>
         /// The callback is never called, so a delete request from the console deletes nothing.
