@@ -29,9 +29,7 @@ namespace SolneNia.Data.FileDb.Models
             DescKey = buy_build.Common.DescriptionHash;
             Price = buy_build.Common.SimoleonPrice;
             PrototypeId = buy_build.PrototypeId.ToString("X16");
-            // CatalogFlags is filled from SwatchColorsSortPriority, not from DevCategoryFlags as
-            // in the object metadata.
-            CatalogFlags = buy_build.Common.SwatchColorsSortPriority;
+            CatalogFlags = buy_build.Common.DevCategoryFlags;
             PackID = (short)buy_build.Common.PackID;
         }
 
