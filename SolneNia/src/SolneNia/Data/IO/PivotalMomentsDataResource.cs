@@ -8,4 +8,8 @@ namespace SolneNia.Data.IO;
 public class PivotalMomentsDataResource : LiveEventResourceBase<PivotalMomentsData>
 {
     public static uint Type = 4033406171u;
+
+    public PivotalMomentsDataResource() : base(Type)
+    {
+    }
 }
