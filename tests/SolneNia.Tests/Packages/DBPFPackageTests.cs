@@ -81,6 +81,18 @@ namespace SolneNia.Tests.Packages
         }
 
         [Fact]
+        public void AResourceAddedOverADeletedRecordIsSaved()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"), DBPFCompressionType.DeletedRecord,
+                TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")));
+            var package = new DBPFPackage(file);
+            package.Add(TestPackages.Resource(1, 0, 10, TestPackages.Text("beta")));
+            package.Save();
+
+            Assert.Equal(TestPackages.Text("beta"), new DBPFPackage(file).FetchResource<BasicResource>(new ResourceKey(1, 0, 10)).Data);
+        }
+
+        [Fact]
         public void TheHeaderIsReadAndWrittenInItsFullSize()
         {
             var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),

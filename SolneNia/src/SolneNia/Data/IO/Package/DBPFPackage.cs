@@ -206,8 +206,8 @@ namespace SolneNia.Data.IO.Package
                 SubscribeToResourceChanges(resource);
             }
 
-            // The compressionType argument only applies when a new index entry is created. The
-            // entry gets its own copy of the key.
+            // The compressionType argument only applies when a new index entry is created, or when
+            // the entry under the key is a deleted record. A new entry gets its own copy of the key.
             if (!entries.Contains(resource.Key))
             {
                 DBPFResourcePointer pointer = new DBPFResourcePointer
@@ -217,6 +217,15 @@ namespace SolneNia.Data.IO.Package
                 };
                 AddEntry(pointer);
                 OnResourceAdded(pointer);
+            }
+            else
+            {
+                IDBPFResourcePointer entry = entries.FindKey(resource.Key);
+                if (entry.CompressionType == DBPFCompressionType.DeletedRecord)
+                {
+                    entry.CompressionType = compressionType;
+                    entries.UpdateIndex(entry);
+                }
             }
         }
 
@@ -299,7 +308,9 @@ namespace SolneNia.Data.IO.Package
                         {
                             existing.SizeDecompressed = fresh.SizeDecompressed;
                         }
-                        if (existing.CompressionType != fresh.CompressionType)
+                        // An entry the file holds as a deleted record stays live once a resource
+                        // has been added under its key.
+                        if (existing.CompressionType != fresh.CompressionType && fresh.CompressionType != DBPFCompressionType.DeletedRecord)
                         {
                             existing.CompressionType = fresh.CompressionType;
                         }
