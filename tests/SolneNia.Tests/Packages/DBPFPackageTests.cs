@@ -93,6 +93,18 @@ namespace SolneNia.Tests.Packages
         }
 
         [Fact]
+        public void ANameSetBesideADeletedNameMapIsSaved()
+        {
+            var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"), DBPFCompressionType.DeletedRecord,
+                TestPackages.Resource(NameMapResource.Type, 0, 0, new byte[] { 1, 0, 0, 0, 0, 0, 0, 0 }));
+            var package = new DBPFPackage(file);
+            package.SetName(42, "My Object");
+            package.Save();
+
+            Assert.Equal("My Object", new DBPFPackage(file).GetName(42));
+        }
+
+        [Fact]
         public void TheHeaderIsReadAndWrittenInItsFullSize()
         {
             var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),

@@ -656,7 +656,7 @@ namespace SolneNia.Data.IO.Package
             NameMapResource nameMap = null;
             foreach (IDBPFResourcePointer entry in Entries)
             {
-                if (entry.Type == NameMapResource.Type)
+                if (entry.Type == NameMapResource.Type && entry.CompressionType != DBPFCompressionType.DeletedRecord)
                 {
                     NameMapResource res = this.FetchResource<NameMapResource>(entry);
                     if (nameMap == null)
@@ -664,8 +664,9 @@ namespace SolneNia.Data.IO.Package
                         nameMap = res;
                     }
 
-                    // The first map that already holds the instance is updated in place. Otherwise
-                    // the new name goes into the first map seen.
+                    // Deleted name maps are skipped, as in GetName. The first map that already
+                    // holds the instance is updated in place. Otherwise the new name goes into the
+                    // first map seen.
                     NameMapResource.Entry item = res.Entries.FirstOrDefault(x => x.Instance == instance);
                     if (item != null && item.Instance == instance)
                     {
