@@ -105,6 +105,22 @@ namespace SolneNia.Tests.Packages
         }
 
         [Fact]
+        public void AResourceIsRemovedBesideADeletedMergeManifest()
+        {
+            var file = Path.Combine(TestPackages.NewFolder(), "a.package");
+            var written = new DBPFPackage();
+            written.Add(TestPackages.Resource(1, 0, 10, TestPackages.Text("alpha")));
+            written.Add(TestPackages.Resource(BRADATOMergedPackageManifest.Type, 0, 0, TestPackages.Text("manifest")), DBPFCompressionType.DeletedRecord);
+            written.Save(file);
+
+            var package = new DBPFPackage(file);
+            package.Remove(new ResourceKey(1, 0, 10));
+            package.Save();
+
+            Assert.Null(new DBPFPackage(file).FindKey(new ResourceKey(1, 0, 10)));
+        }
+
+        [Fact]
         public void TheHeaderIsReadAndWrittenInItsFullSize()
         {
             var file = TestPackages.Write(Path.Combine(TestPackages.NewFolder(), "a.package"),

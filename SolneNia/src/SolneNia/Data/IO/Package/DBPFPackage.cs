@@ -600,7 +600,7 @@ namespace SolneNia.Data.IO.Package
             return resource;
         }
 
-        public bool IsMerged => FindAllByType(BRADATOMergedPackageManifest.Type).Any();
+        public bool IsMerged => FindAllByType(BRADATOMergedPackageManifest.Type).Any(x => x.CompressionType != DBPFCompressionType.DeletedRecord);
 
         public IEnumerable<IDBPFResourcePointer> FindAll() => entries.Items;
 
